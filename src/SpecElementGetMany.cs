@@ -1,0 +1,11 @@
+namespace BraveNor.LIMS.DAL.BusinessLogic
+{
+    /// <summary>
+    /// Field positions for selecting spec element records.
+    /// </summary>
+    public enum SpecElementGetMany
+    {
+        SpecID = 0,
+        SpecElementID = 1,
+    }
+}

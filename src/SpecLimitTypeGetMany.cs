@@ -1,0 +1,11 @@
+namespace BraveNor.LIMS.DAL.BusinessLogic
+{
+    /// <summary>
+    /// Field positions for selecting spec limit type records.
+    /// </summary>
+    public enum SpecLimitTypeGetMany
+    {
+        SpecID = 0,
+        SpecLimitTypeID = 1,
+    }
+}
