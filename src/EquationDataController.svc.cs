@@ -138,8 +138,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <param name="domainObject"> the object data</param>
         public void DeleteOne(Equation domainObject)
         {
-            // The delete is keyed by LocationID, the same slot that Search takes first.
-            repository.Remove(domainObject.LocationID);
+            repository.Remove(domainObject.EquationID);
         }
         #endregion
         #region Delete Many
@@ -151,7 +150,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             foreach (Equation element in domainObject)
             {
-                repository.Remove(element.LocationID);
+                repository.Remove(element.EquationID);
             }
         }
         #endregion

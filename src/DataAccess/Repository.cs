@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Dapper;
+using Microsoft.Data.Sqlite;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// Base of every repository: turns a database name into a SQLite connection and creates the
+    /// tables of the entity classes the first time a database is opened.
+    /// </summary>
+    public class Repository
+    {
+        private const string EntityNamespace = "BraveNor.LIMS.DAL.BusinessEntities";
+        private static readonly HashSet<string> preparedDatabases = new HashSet<string>();
+        private readonly string databaseName;
+
+        public Repository(string databaseName)
+        {
+            this.databaseName = databaseName;
+        }
+
+        /// <summary>
+        /// The environment variable ConnectionStrings__name where set, else a file name.db in the
+        /// working folder. Read on every call, so a caller can move to another database.
+        /// </summary>
+        public string ConnectionString
+        {
+            get
+            {
+                string setting = Environment.GetEnvironmentVariable("ConnectionStrings__" + databaseName);
+                return string.IsNullOrEmpty(setting) ? "Data Source=" + databaseName + ".db" : setting;
+            }
+        }
+
+        /// <summary>
+        /// A new, closed connection; the schema is made the first time a database is used.
+        /// </summary>
+        public DbConnection GetDBConnection()
+        {
+            string connectionString = ConnectionString;
+            lock (preparedDatabases)
+            {
+                if (!preparedDatabases.Contains(connectionString))
+                {
+                    using (var connection = new SqliteConnection(connectionString))
+                    {
+                        connection.Execute(SchemaSql());
+                    }
+                    preparedDatabases.Add(connectionString);
+                }
+            }
+            return new SqliteConnection(connectionString);
+        }
+
+        private static string SchemaSql()
+        {
+            var sql = new StringBuilder("BEGIN;");
+            var entities = typeof(Repository).Assembly.GetTypes()
+                .Where(t => t.IsClass && t.IsPublic && t.Namespace == EntityNamespace);
+            foreach (Type entity in entities)
+            {
+                var columns = Columns(entity).Select(p => Quote(p.Name) + " " + SqlType(p.PropertyType)).ToList();
+                if (columns.Count > 0)
+                    sql.AppendLine("CREATE TABLE IF NOT EXISTS " + Quote(entity.Name) + " (" + string.Join(", ", columns) + ");");
+            }
+            return sql.Append("COMMIT;").ToString();
+        }
+
+        /// <summary>
+        /// The properties of an entity that are stored as columns: numbers, text, dates, flags and
+        /// binary data. Lists and other entities are not columns.
+        /// </summary>
+        public static PropertyInfo[] Columns(Type entity)
+        {
+            return entity.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && SqlType(p.PropertyType) != null)
+                .ToArray();
+        }
+
+        private static string SqlType(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (type == typeof(string) || type == typeof(DateTime) || type == typeof(Guid) || type == typeof(TimeSpan) || type == typeof(char))
+                return "TEXT";
+            if (type == typeof(byte[]))
+                return "BLOB";
+            if (type.IsEnum || type == typeof(bool) || type == typeof(byte) || type == typeof(sbyte) || type == typeof(short) || type == typeof(int) || type == typeof(long))
+                return "INTEGER";
+            if (type == typeof(decimal))
+                return "NUMERIC";
+            if (type == typeof(double) || type == typeof(float))
+                return "REAL";
+            return null;
+        }
+
+        /// <summary>
+        /// A table or column name as a quoted identifier, so a name never runs as SQL.
+        /// </summary>
+        protected internal static string Quote(string name)
+        {
+            return "[" + name.Replace("]", "]]") + "]";
+        }
+
+        /// <summary>
+        /// Rows of a query, on the transaction's connection when one is given.
+        /// </summary>
+        protected List<TRow> Query<TRow>(string sql, object param = null, DbTransaction dbTransaction = null)
+        {
+            if (dbTransaction != null)
+                return dbTransaction.Connection.Query<TRow>(sql, param, dbTransaction).ToList();
+            using (DbConnection connection = GetDBConnection())
+            {
+                return connection.Query<TRow>(sql, param).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Runs a statement and returns the number of rows it changed.
+        /// </summary>
+        protected int Execute(string sql, object param = null, DbTransaction dbTransaction = null)
+        {
+            if (dbTransaction != null)
+                return dbTransaction.Connection.Execute(sql, param, dbTransaction);
+            using (DbConnection connection = GetDBConnection())
+            {
+                return connection.Execute(sql, param);
+            }
+        }
+
+        /// <summary>
+        /// Runs work on one transaction: the given one, or a new one committed at the end.
+        /// </summary>
+        protected TResult InTransaction<TResult>(Func<DbTransaction, TResult> work, DbTransaction dbTransaction = null)
+        {
+            if (dbTransaction != null)
+                return work(dbTransaction);
+            using (DbConnection connection = GetDBConnection())
+            {
+                connection.Open();
+                using (DbTransaction transaction = connection.BeginTransaction())
+                {
+                    TResult result = work(transaction);
+                    transaction.Commit();
+                    return result;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,380 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json;
+using System.Xml.Linq;
+using Dapper;
+using BraveNor.LIMS.ServiceObjects;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    /// <summary>
+    /// The work every entity repository shares, on the table named as the entity class: get by
+    /// key, by several keys and all, add, save, remove, the XML batch and the search filter. Each
+    /// member takes an optional transaction, on whose connection it then runs.
+    /// </summary>
+    public class Repository<T> : Repository where T : class, new()
+    {
+        private static readonly PropertyInfo[] columns = Columns(typeof(T));
+        private readonly string[] keyColumns;
+
+        /// <param name="keyColumns">the column(s) that a record is got and removed by</param>
+        public Repository(string databaseName, params string[] keyColumns) : base(databaseName)
+        {
+            this.keyColumns = keyColumns;
+        }
+
+        protected static string Table
+        {
+            get { return Quote(typeof(T).Name); }
+        }
+
+        #region Add, Save, Remove
+        /// <summary>
+        /// Inserts the record. A single numeric key that is not set (null or &lt;= 0) gets the next
+        /// value above the highest in the table, and is written back to the record.
+        /// </summary>
+        public void Add(T item, DbTransaction dbTransaction = null)
+        {
+            InTransaction(transaction =>
+            {
+                PropertyInfo key = keyColumns.Length == 1 ? Column(keyColumns[0]) : null;
+                if (key != null && IsNumeric(key.PropertyType) && !IsSet(key.GetValue(item)))
+                {
+                    long next = transaction.Connection.ExecuteScalar<long>(
+                        "SELECT IFNULL(MAX(" + Quote(key.Name) + "), 0) + 1 FROM " + Table, null, transaction);
+                    key.SetValue(item, Convert.ChangeType(next, Nullable.GetUnderlyingType(key.PropertyType) ?? key.PropertyType));
+                }
+                return transaction.Connection.Execute(
+                    "INSERT INTO " + Table + " (" + string.Join(", ", columns.Select(c => Quote(c.Name))) + ") VALUES ("
+                    + string.Join(", ", columns.Select(c => "@" + c.Name)) + ")", item, transaction);
+            }, dbTransaction);
+        }
+
+        /// <summary>
+        /// Updates every column of the stored record with the same key.
+        /// </summary>
+        public void Save(T item, DbTransaction dbTransaction = null)
+        {
+            var values = columns.Where(c => !IsKey(c.Name)).Select(c => Quote(c.Name) + " = @" + c.Name).ToList();
+            if (values.Count == 0)
+                return;
+            Execute("UPDATE " + Table + " SET " + string.Join(", ", values) + " WHERE "
+                + string.Join(" AND ", keyColumns.Select(k => Quote(Column(k).Name) + " = @" + Column(k).Name)), item, dbTransaction);
+        }
+
+        /// <summary>
+        /// Removes the record(s) whose first key column holds the value.
+        /// </summary>
+        public void Remove(object key, DbTransaction dbTransaction = null)
+        {
+            RemoveWhere(new Dictionary<string, object> { { keyColumns[0], key } }, dbTransaction);
+        }
+
+        /// <summary>
+        /// Removes the records whose columns equal the named values (an anonymous object or a
+        /// dictionary; null matches NULL), and returns how many went.
+        /// </summary>
+        protected int RemoveWhere(object filters, DbTransaction dbTransaction = null)
+        {
+            var parameters = new DynamicParameters();
+            return Execute("DELETE FROM " + Table + EqualsClause(filters, parameters), parameters, dbTransaction);
+        }
+        #endregion
+
+        #region Get
+        /// <summary>
+        /// The record with the key in the first key column, or null.
+        /// </summary>
+        protected T GetOne(object key, DbTransaction dbTransaction = null)
+        {
+            return GetManyWhere(new Dictionary<string, object> { { keyColumns[0], key } }, dbTransaction).FirstOrDefault();
+        }
+
+        protected T GetOneWhere(object filters, DbTransaction dbTransaction = null)
+        {
+            return GetManyWhere(filters, dbTransaction).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The records whose columns equal the named values (null matches NULL).
+        /// </summary>
+        protected List<T> GetManyWhere(object filters, DbTransaction dbTransaction = null)
+        {
+            var parameters = new DynamicParameters();
+            return Query<T>("SELECT * FROM " + Table + EqualsClause(filters, parameters), parameters, dbTransaction);
+        }
+
+        protected List<T> GetAll(DbTransaction dbTransaction = null)
+        {
+            return Query<T>("SELECT * FROM " + Table, null, dbTransaction);
+        }
+
+        /// <summary>
+        /// The records whose column holds one of the values.
+        /// </summary>
+        protected List<T> GetManyIn(string column, IEnumerable values, DbTransaction dbTransaction = null)
+        {
+            return Query<T>("SELECT * FROM " + Table + " WHERE " + Quote(column) + " IN @values",
+                new { values = values.Cast<object>().ToArray() }, dbTransaction);
+        }
+
+        /// <summary>
+        /// Ids as one comma-separated string, "1,2,3".
+        /// </summary>
+        protected List<T> GetManyByIDString(string column, string ids, DbTransaction dbTransaction = null)
+        {
+            var values = (ids ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0);
+            return GetManyIn(column, values, dbTransaction);
+        }
+
+        /// <summary>
+        /// Ids as a JSON array, [1,2,3] or ["a","b"].
+        /// </summary>
+        protected List<T> GetManyByJson(string column, string json, DbTransaction dbTransaction = null)
+        {
+            var values = JsonSerializer.Deserialize<JsonElement[]>(json)
+                .Select(e => e.ValueKind == JsonValueKind.Number ? (object)e.GetDecimal() : e.ToString());
+            return GetManyIn(column, values, dbTransaction);
+        }
+
+        /// <summary>
+        /// Values in an XML list as Global.XMLStringBuilder writes it (one child element a value),
+        /// matched in the column searchField; extraParameter "Column=value" (several joined by
+        /// " and ") narrows the match further.
+        /// </summary>
+        protected List<T> GetManyByField(string xmlFields, string searchField, string extraParameter = "", DbTransaction dbTransaction = null)
+        {
+            var parameters = new DynamicParameters();
+            parameters.Add("values", XDocument.Parse(xmlFields).Root.Elements().Select(e => e.Value).ToArray());
+            string sql = "SELECT * FROM " + Table + " WHERE " + Quote(searchField) + " IN @values";
+            if (!string.IsNullOrWhiteSpace(extraParameter))
+            {
+                foreach (string condition in System.Text.RegularExpressions.Regex.Split(extraParameter, @"\s+and\s+", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                {
+                    int equals = condition.IndexOf('=');
+                    string name = "p" + parameters.ParameterNames.Count();
+                    parameters.Add(name, condition.Substring(equals + 1).Trim().Trim('\''));
+                    sql += " AND " + Quote(condition.Substring(0, equals).Trim()) + " = @" + name;
+                }
+            }
+            return Query<T>(sql, parameters, dbTransaction);
+        }
+        #endregion
+
+        #region XML batch
+        /// <summary>
+        /// Reads a document of records (root, one element a record, one child element a column;
+        /// an empty element is null) and, per record: ActionRequired "Insert", or an empty
+        /// ActionRequired with no key set, inserts; "Delete" deletes; anything else updates. All
+        /// in one transaction. Returns the inserted and updated records as stored, in document
+        /// order.
+        /// </summary>
+        protected List<T> ProcessXML(string xml, DbTransaction dbTransaction = null)
+        {
+            List<T> items = ReadXML(xml);
+            return InTransaction(transaction =>
+            {
+                var stored = new List<T>();
+                foreach (T item in items)
+                {
+                    string action = Column("ActionRequired") == null ? null : (string)Column("ActionRequired").GetValue(item);
+                    bool keySet = keyColumns.All(k => IsSet(Column(k).GetValue(item)));
+                    if (string.Equals(action, "Delete", StringComparison.OrdinalIgnoreCase))
+                    {
+                        RemoveWhere(KeyValues(item), transaction);
+                        continue;
+                    }
+                    if (string.Equals(action, "Insert", StringComparison.OrdinalIgnoreCase) || (string.IsNullOrEmpty(action) && !keySet))
+                        Add(item, transaction);
+                    else
+                        Save(item, transaction);
+                    stored.AddRange(GetManyWhere(KeyValues(item), transaction));
+                }
+                return stored;
+            }, dbTransaction);
+        }
+
+        /// <summary>
+        /// The records of an XML batch, each child element set on the property of its name.
+        /// </summary>
+        protected static List<T> ReadXML(string xml)
+        {
+            var items = new List<T>();
+            foreach (XElement record in XDocument.Parse(xml).Root.Elements())
+            {
+                var item = new T();
+                foreach (XElement field in record.Elements())
+                {
+                    PropertyInfo property = Column(field.Name.LocalName);
+                    if (property == null || field.HasElements)
+                        continue;
+                    object value = ConvertText(field.Value, property.PropertyType);
+                    if (value != null || Nullable.GetUnderlyingType(property.PropertyType) != null || !property.PropertyType.IsValueType)
+                        property.SetValue(item, value);
+                }
+                items.Add(item);
+            }
+            return items;
+        }
+
+        /// <summary>
+        /// Text as the controllers write it into XML, turned into a value of the type; empty text
+        /// is null. Dates are "yyyy-MM-dd hh:mm:ss tt".
+        /// </summary>
+        protected static object ConvertText(string text, Type type)
+        {
+            if (string.IsNullOrEmpty(text))
+                return null;
+            Type target = Nullable.GetUnderlyingType(type) ?? type;
+            if (target == typeof(string))
+                return text;
+            if (target == typeof(DateTime))
+            {
+                DateTime date;
+                if (DateTime.TryParseExact(text, "yyyy-MM-dd hh:mm:ss tt", CultureInfo.CurrentCulture, DateTimeStyles.None, out date)
+                    || DateTime.TryParseExact(text, "yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                    return date;
+                return DateTime.Parse(text, CultureInfo.CurrentCulture);
+            }
+            if (target == typeof(bool))
+                return text == "1" || (text != "0" && bool.Parse(text));
+            if (target == typeof(Guid))
+                return Guid.Parse(text);
+            if (target == typeof(byte[]))
+                return Convert.FromBase64String(text);
+            if (target.IsEnum)
+                return Enum.Parse(target, text);
+            return Convert.ChangeType(text, target, CultureInfo.CurrentCulture);
+        }
+        #endregion
+
+        #region Search
+        /// <summary>
+        /// Records matching the named values (an anonymous object or a dictionary): each name that
+        /// is a column filters it when its value is not null; text holding % is matched with LIKE,
+        /// where "[%]" is a literal percent sign; an int named "column" + "Op" applies that
+        /// WCFSearchParameter.Opcodes to the column's value. Names that are no column, and an
+        /// operator whose value is null, filter nothing.
+        /// </summary>
+        protected List<T> Search(object filters, DbTransaction dbTransaction = null)
+        {
+            var pairs = Pairs(filters);
+            var parameters = new DynamicParameters();
+            var conditions = new List<string>();
+            foreach (var pair in pairs)
+            {
+                PropertyInfo column = Column(pair.Key);
+                if (column == null || pair.Value == null)
+                    continue;
+                string name = "p" + conditions.Count;
+                string quoted = Quote(column.Name);
+                string text = pair.Value as string;
+                if (text != null && text.Contains("%"))
+                {
+                    parameters.Add(name, text.Replace("\\", "\\\\").Replace("[%]", "\\%").Replace("[_]", "\\_"));
+                    conditions.Add(quoted + " LIKE @" + name + " ESCAPE '\\'");
+                    continue;
+                }
+                parameters.Add(name, pair.Value);
+                var opcode = pairs.Where(p => string.Equals(p.Key, pair.Key + "Op", StringComparison.OrdinalIgnoreCase)).Select(p => p.Value).FirstOrDefault();
+                conditions.Add(Condition(quoted, "@" + name, opcode as int?));
+            }
+            string where = conditions.Count == 0 ? "" : " WHERE " + string.Join(" AND ", conditions);
+            return Query<T>("SELECT * FROM " + Table + where, parameters, dbTransaction);
+        }
+
+        private static string Condition(string column, string parameter, int? opcode)
+        {
+            switch ((WCFSearchParameter.Opcodes?)opcode)
+            {
+                case WCFSearchParameter.Opcodes.EqualWithNull:
+                    return "(" + column + " = " + parameter + " OR " + column + " IS NULL)";
+                case WCFSearchParameter.Opcodes.GreaterThanExclusive:
+                    return column + " > " + parameter;
+                case WCFSearchParameter.Opcodes.GreaterThanInclusive:
+                    return column + " >= " + parameter;
+                case WCFSearchParameter.Opcodes.GreaterThanExclusiveWithNull:
+                    return "(" + column + " > " + parameter + " OR " + column + " IS NULL)";
+                case WCFSearchParameter.Opcodes.GreaterThanInclusiveWithNull:
+                    return "(" + column + " >= " + parameter + " OR " + column + " IS NULL)";
+                case WCFSearchParameter.Opcodes.LessThanExclusiveWithNull:
+                    return "(" + column + " < " + parameter + " OR " + column + " IS NULL)";
+                case WCFSearchParameter.Opcodes.LessThanInclusiveWithNull:
+                    return "(" + column + " <= " + parameter + " OR " + column + " IS NULL)";
+                case WCFSearchParameter.Opcodes.NotBetween_ExclusiveWithNull:
+                    return "(" + column + " <> " + parameter + " OR " + column + " IS NULL)";
+                default:
+                    // Equal, In, the text operators and the ranges, which bring one value only.
+                    return column + " = " + parameter;
+            }
+        }
+        #endregion
+
+        #region Helpers
+        protected static PropertyInfo Column(string name)
+        {
+            return columns.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private bool IsKey(string name)
+        {
+            return keyColumns.Any(k => string.Equals(k, name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private Dictionary<string, object> KeyValues(T item)
+        {
+            return keyColumns.ToDictionary(k => k, k => Column(k).GetValue(item));
+        }
+
+        private static bool IsNumeric(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            return type == typeof(int) || type == typeof(long) || type == typeof(short) || type == typeof(byte) || type == typeof(decimal);
+        }
+
+        /// <summary>
+        /// A key is set when it is not null and, for a number, above zero.
+        /// </summary>
+        private static bool IsSet(object key)
+        {
+            if (key == null)
+                return false;
+            if (key is string)
+                return ((string)key).Length > 0;
+            return !IsNumeric(key.GetType()) || Convert.ToDecimal(key) > 0;
+        }
+
+        private static List<KeyValuePair<string, object>> Pairs(object filters)
+        {
+            var dictionary = filters as IDictionary<string, object>;
+            if (dictionary != null)
+                return dictionary.ToList();
+            return filters.GetType().GetProperties().Select(p => new KeyValuePair<string, object>(p.Name, p.GetValue(filters))).ToList();
+        }
+
+        private static string EqualsClause(object filters, DynamicParameters parameters)
+        {
+            var conditions = new List<string>();
+            foreach (var pair in Pairs(filters))
+            {
+                PropertyInfo column = Column(pair.Key);
+                string quoted = Quote(column == null ? pair.Key : column.Name);
+                if (pair.Value == null)
+                {
+                    conditions.Add(quoted + " IS NULL");
+                    continue;
+                }
+                string name = "p" + conditions.Count;
+                parameters.Add(name, pair.Value);
+                conditions.Add(quoted + " = @" + name);
+            }
+            return conditions.Count == 0 ? "" : " WHERE " + string.Join(" AND ", conditions);
+        }
+        #endregion
+    }
+}
