@@ -1,0 +1,11 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class AddressToPhoneEmail
+    {
+        public int AddressID { get; set; }
+        public int AddressToPhoneEmailID { get; set; }
+        public int PhoneEmailID { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Analysis
+    {
+        public string AnalysisCode { get; set; }
+        public int LocationID { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Batch
+    {
+        public long BatchID { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ChartSet
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public int? AssessmentStatusID { get; set; }
+        public long? ChartConfigurationID { get; set; }
+        public long ChartSetID { get; set; }
+        public string ChartSetName { get; set; }
+        public int? ChartStatusID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public short? DivisionID { get; set; }
+        public int? Flags { get; set; }
+        public int? InstrumentID { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public string LockedBy { get; set; }
+        public DateTime? LockedOn { get; set; }
+        public int? SchemeID { get; set; }
+        public int? StandardID { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ClientMapping
+    {
+        public string BelongsTo { get; set; }
+        public int ClientID { get; set; }
+        public int RecordID { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Consumable
+    {
+        public string ActionRequired { get; set; }
+        public string Concentration { get; set; }
+        public int? ConcentrationUnitID { get; set; }
+        public int ConsumableID { get; set; }
+        public bool? IsPurchased { get; set; }
+        public string Type { get; set; }
+        public string UNNumber { get; set; }
+    }
+}

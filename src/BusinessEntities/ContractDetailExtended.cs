@@ -1,0 +1,20 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ContractDetailExtended
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public string BelongsTo { get; set; }
+        public int ContractDetailExtendedID { get; set; }
+        public int? ContractID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string RecordID { get; set; }
+        public int? SequenceNo { get; set; }
+    }
+}

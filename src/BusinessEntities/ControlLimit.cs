@@ -1,0 +1,20 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ControlLimit
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public long ControlLimitID { get; set; }
+        public long? ControlLimitSetID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LimitTypeID { get; set; }
+        public string Name { get; set; }
+        public decimal? Value { get; set; }
+    }
+}

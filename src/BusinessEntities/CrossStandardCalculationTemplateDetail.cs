@@ -1,0 +1,20 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class CrossStandardCalculationTemplateDetail
+    {
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public long CrossStandardCalculationTemplateDetailID { get; set; }
+        public long? CrossStandardCalculationTemplateID { get; set; }
+        public string DependentElementSymbol { get; set; }
+        public int? DependentSchemeElementID { get; set; }
+        public string Equation { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public int? SchemeID { get; set; }
+    }
+}

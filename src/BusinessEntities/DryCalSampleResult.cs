@@ -1,0 +1,36 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class DryCalSampleResult
+    {
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public long DryCalSampleResultID { get; set; }
+        public string ErrorMessage { get; set; }
+        public int? ExternalSystemID { get; set; }
+        public int? Flags { get; set; }
+        public bool? IGN { get; set; }
+        public int? InstrumentID { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public long? ResultID { get; set; }
+        public string SamSample { get; set; }
+        public string ServerName { get; set; }
+        public int? Status { get; set; }
+        public bool? UsedCal { get; set; }
+        public string samBOMB { get; set; }
+        public string samCAL { get; set; }
+        public string samCV { get; set; }
+        public string samDate { get; set; }
+        public string samFactor { get; set; }
+        public int? samID { get; set; }
+        public string samSPIKE { get; set; }
+        public string samSPIKECV { get; set; }
+        public string samStatus { get; set; }
+        public string samTIME { get; set; }
+        public string samType { get; set; }
+        public string samWEIGHT { get; set; }
+    }
+}

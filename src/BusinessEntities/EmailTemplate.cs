@@ -1,0 +1,26 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class EmailTemplate
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public string Body { get; set; }
+        public int? ClientID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public short? DivisionID { get; set; }
+        public int EmailTemplateID { get; set; }
+        public int? Flags { get; set; }
+        public int? GradeID { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LayoutID { get; set; }
+        public int? LocationID { get; set; }
+        public int? ProductID { get; set; }
+        public string Subject { get; set; }
+        public string TemplateDescription { get; set; }
+        public string TemplateName { get; set; }
+    }
+}

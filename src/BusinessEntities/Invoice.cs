@@ -1,0 +1,9 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Invoice
+    {
+        public int InvoiceID { get; set; }
+    }
+}

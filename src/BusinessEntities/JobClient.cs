@@ -1,0 +1,21 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobClient
+    {
+        public string ActionRequired { get; set; }
+        public int? AddressID { get; set; }
+        public string BelongsTo { get; set; }
+        public int? ClientID { get; set; }
+        public string ClientRefNo { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public long? JobID { get; set; }
+        public string RecordID { get; set; }
+        public string ReportedClientName { get; set; }
+        public string ReportedTitle { get; set; }
+        public string SourceSystemClientID { get; set; }
+    }
+}

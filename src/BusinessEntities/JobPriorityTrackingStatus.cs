@@ -1,0 +1,8 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobPriorityTrackingStatus
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobReportControl
+    {
+        public string ActionRequired { get; set; }
+        public string ClientContactEmail { get; set; }
+        public int? ClientContactID { get; set; }
+        public string ClientContactName { get; set; }
+        public string ClientContactPhone { get; set; }
+        public int? ClientID { get; set; }
+        public int? Flags { get; set; }
+        public long? JobID { get; set; }
+        public int JobReportControlID { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobReportsDetail
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public string BelongsTo { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public long JobReportsDetailID { get; set; }
+        public int? JobReportsID { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public long? RecordID { get; set; }
+    }
+}

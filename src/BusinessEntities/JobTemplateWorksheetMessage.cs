@@ -1,0 +1,9 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobTemplateWorksheetMessage
+    {
+        public int JobTemplateWorksheetMessageID { get; set; }
+    }
+}

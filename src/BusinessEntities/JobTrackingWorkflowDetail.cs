@@ -1,0 +1,14 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class JobTrackingWorkflowDetail
+    {
+        public bool IsValid { get; set; }
+        public long JobTrackingWorkflowDetailID { get; set; }
+        public int? JobTrackingWorkflowID { get; set; }
+        public int? StatusID { get; set; }
+        public string UpdatedBy { get; set; }
+        public DateTime UpdatedOn { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class LocationCapability
+    {
+        public string ActionRequired { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DigestCode { get; set; }
+        public short? DivisionID { get; set; }
+        public int? Flags { get; set; }
+        public int LocationCapabilityID { get; set; }
+        public int? LocationID { get; set; }
+    }
+}

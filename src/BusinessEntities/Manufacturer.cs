@@ -1,0 +1,22 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Manufacturer
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public short? DivisionID { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public string ManufacturerCode { get; set; }
+        public string ManufacturerDescription { get; set; }
+        public int ManufacturerID { get; set; }
+        public string ManufacturerName { get; set; }
+        public string ManufacturerType { get; set; }
+    }
+}

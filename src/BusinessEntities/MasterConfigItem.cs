@@ -1,0 +1,24 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class MasterConfigItem
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public short? DivisionID { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public string MasterConfigData { get; set; }
+        public string MasterConfigDataCategory { get; set; }
+        public string MasterConfigDataType { get; set; }
+        public long MasterConfigItemID { get; set; }
+        public int? MasterConfigTypeID { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Note
+    {
+        public string ActionRequired { get; set; }
+        public string BelongsTo { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public int NoteID { get; set; }
+        public string NoteText { get; set; }
+        public int? NoteTypeID { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class NotificationTempQueue
+    {
+        public string ActionRequired { get; set; }
+        public string BelongsTo { get; set; }
+        public int? Flags { get; set; }
+        public bool? IsProcessing { get; set; }
+        public string NotificationCategoryName { get; set; }
+        public int NotificationTempQueueID { get; set; }
+        public string NotificationTriggerName { get; set; }
+        public string RecordID { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class ObjectDataHistory
+    {
+        public string ActionRequired { get; set; }
+        public string BelongsTo { get; set; }
+        public string CreatedBy { get; set; }
+        public string CreatedFrom { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? FieldDataType { get; set; }
+        public string FieldName { get; set; }
+        public string FieldValue { get; set; }
+        public int? Flags { get; set; }
+        public long ObjectDataHistoryID { get; set; }
+        public string Reason { get; set; }
+        public string RecordID { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class Product
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public short? DivisionID { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string PackingGroup { get; set; }
+        public string ProductCategory { get; set; }
+        public string ProductClass { get; set; }
+        public string ProductDescription { get; set; }
+        public int ProductID { get; set; }
+        public string ProductName { get; set; }
+        public string ProductSubCategory { get; set; }
+        public string UNNumber { get; set; }
+    }
+}

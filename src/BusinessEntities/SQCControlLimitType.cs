@@ -1,0 +1,16 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SQCControlLimitType
+    {
+        public string ActionRequired { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string Name { get; set; }
+        public int SQCControlLimitTypeID { get; set; }
+    }
+}

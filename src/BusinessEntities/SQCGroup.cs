@@ -1,0 +1,23 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SQCGroup
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public string BelongsTo { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public short? DivisionID { get; set; }
+        public int? Flags { get; set; }
+        public string GroupName { get; set; }
+        public int? GroupTypeID { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public string RecordID { get; set; }
+        public long SQCGroupID { get; set; }
+        public int? Sequence { get; set; }
+    }
+}

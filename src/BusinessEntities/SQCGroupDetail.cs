@@ -1,0 +1,24 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SQCGroupDetail
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string PrimaryBelongsTo { get; set; }
+        public string PrimaryRecordID { get; set; }
+        public string SQCFunction { get; set; }
+        public long SQCGroupDetailID { get; set; }
+        public long? SQCGroupID { get; set; }
+        public string SecondaryBelongTo { get; set; }
+        public string SecondaryRecordID { get; set; }
+        public int? Sequence { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SampleBlend
+    {
+        public string ActionRequired { get; set; }
+        public string Component { get; set; }
+        public decimal? Composition { get; set; }
+        public int? CompositionUnitID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public decimal? DEVP { get; set; }
+        public int? DEVPUnitID { get; set; }
+        public DateTime? DateSampled { get; set; }
+        public decimal? Density { get; set; }
+        public int? DensityUnitID { get; set; }
+        public string Description { get; set; }
+        public string ExtraInfo { get; set; }
+        public int? Flags { get; set; }
+        public string LastManipulation { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string Product { get; set; }
+        public string Quantity { get; set; }
+        public long SampleBlendID { get; set; }
+        public long? SampleID { get; set; }
+        public int? Sequence { get; set; }
+        public int? UnitID { get; set; }
+    }
+}

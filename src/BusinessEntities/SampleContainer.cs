@@ -1,0 +1,28 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SampleContainer
+    {
+        public string ActionRequired { get; set; }
+        public decimal? Capacity { get; set; }
+        public decimal? CapacityUnit { get; set; }
+        public int? ContainerTypeID { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DeliverTo { get; set; }
+        public string Description { get; set; }
+        public int? DisposalMethodID { get; set; }
+        public int? Flags { get; set; }
+        public bool? IsAllowEarlyDisposal { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public decimal? Qty { get; set; }
+        public decimal? QtyUnit { get; set; }
+        public long SampleContainerID { get; set; }
+        public long? SampleID { get; set; }
+        public string SealNumber { get; set; }
+        public int? StatusID { get; set; }
+        public int? StorageItemID { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SampleType
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public short? DivisionID { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public string SampleTypeDescription { get; set; }
+        public int SampleTypeID { get; set; }
+        public string SampleTypeName { get; set; }
+    }
+}

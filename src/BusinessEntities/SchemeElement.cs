@@ -1,0 +1,54 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SchemeElement
+    {
+        public string ActionRequired { get; set; }
+        public bool? Active { get; set; }
+        public bool? AllowNegatives { get; set; }
+        public string AnalysisCode { get; set; }
+        public decimal? CatchWeight { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DefaultValue { get; set; }
+        public string DetectionLimit { get; set; }
+        public string DigestCode { get; set; }
+        public string DisplayFormat { get; set; }
+        public int? ElementID { get; set; }
+        public string ElementName { get; set; }
+        public string ElementSymbol { get; set; }
+        public int? EquationID { get; set; }
+        public string EquationText { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string ListTypeName { get; set; }
+        public int? LocationID { get; set; }
+        public decimal? MaxCatchWeight { get; set; }
+        public string MaxDL { get; set; }
+        public string MaxDLDisplay { get; set; }
+        public decimal? MinCatchWeight { get; set; }
+        public string MinDL { get; set; }
+        public string MinDLDisplay { get; set; }
+        public bool? PrintWorkSheet { get; set; }
+        public string REquation { get; set; }
+        public int? ReferencedSchemeElementID { get; set; }
+        public short? ReportOrder { get; set; }
+        public bool Reported { get; set; }
+        public string ReportedFormat { get; set; }
+        public string ReportedName { get; set; }
+        public int? ReportedUnitID { get; set; }
+        public string ResultIncrement { get; set; }
+        public int SchemeElementID { get; set; }
+        public int SchemeID { get; set; }
+        public int? SchemeNo { get; set; }
+        public int? SecondFlags { get; set; }
+        public int? SignificantFigure { get; set; }
+        public string TargetElement { get; set; }
+        public string TriggerEquation { get; set; }
+        public string TriggerType { get; set; }
+        public int UnitID { get; set; }
+        public string WeightColumn { get; set; }
+    }
+}

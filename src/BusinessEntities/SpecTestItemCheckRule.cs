@@ -1,0 +1,19 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class SpecTestItemCheckRule
+    {
+        public string Action { get; set; }
+        public string ActionRequired { get; set; }
+        public string ActionType { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? DisplayOrder { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? SpecID { get; set; }
+        public int SpecTestItemCheckRuleID { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class StandardItemJobHistory
+    {
+        public int StandardItemJobHistoryId { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class StandardRevisionToAccreditationBody
+    {
+        public int? AccreditationBodyID { get; set; }
+        public string ActionRequired { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public short? DivisionID { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public decimal? MinReportThreshold { get; set; }
+        public int? SchemeToStandardRevisionID { get; set; }
+        public int StandardRevisionToAccreditationBodyID { get; set; }
+    }
+}

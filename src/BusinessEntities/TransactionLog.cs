@@ -1,0 +1,32 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class TransactionLog
+    {
+        public string ActionRequired { get; set; }
+        public string BelongTo { get; set; }
+        public DateTime? ConfirmedDate { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string Description { get; set; }
+        public short? DivisionID { get; set; }
+        public string ErrorMessage { get; set; }
+        public string ExternalTransactionID { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public string Message { get; set; }
+        public string MessageFormat { get; set; }
+        public string ProcessedBy { get; set; }
+        public DateTime? ProcessedOn { get; set; }
+        public string RecordID { get; set; }
+        public int? SentCount { get; set; }
+        public DateTime? SentDate { get; set; }
+        public long? SourceSystemID { get; set; }
+        public string SourceSystemName { get; set; }
+        public int? StatusID { get; set; }
+        public long TransactionLogID { get; set; }
+        public string Type { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class WeighingAlert
+    {
+        public int WeighingAlertID { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class WidgetFilterUser
+    {
+        public long WidgetFilterUserID { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class WorkCenterDetail
+    {
+        public string ActionRequired { get; set; }
+        public string AnalysisCode { get; set; }
+        public decimal? Capacity { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public string DigestCode { get; set; }
+        public int? Flags { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public long WorkCenterDetailID { get; set; }
+        public string WorkCenterDetailName { get; set; }
+        public int? WorkCenterID { get; set; }
+    }
+}

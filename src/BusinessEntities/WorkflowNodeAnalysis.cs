@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+
+namespace BraveNor.LIMS.DAL.BusinessEntities
+{
+    public class WorkflowNodeAnalysis
+    {
+        public List<WorkflowNodeAnalysisConfiguration> AnalysisConfigurationList { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreatedOn { get; set; }
+        public int? Flags { get; set; }
+        public string Instruction { get; set; }
+        public string LastUpdatedBy { get; set; }
+        public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
+        public int? SchemeID { get; set; }
+        public int WorkflowNodeAnalysisID { get; set; }
+        public int? WorkflowNodeID { get; set; }
+    }
+}

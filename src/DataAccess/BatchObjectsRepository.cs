@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class BatchObjectsRepository : Repository<BatchObjects>
+    {
+        public BatchObjectsRepository(string databaseName) : base(databaseName, "BatchObjectsID")
+        {
+        }
+
+        public List<BatchObjects> GetAllFromBatchObjects()
+        {
+            return GetAll();
+        }
+
+        public List<BatchObjects> GetBatchObjectsByBatchID(long batchID)
+        {
+            return GetManyWhere(new { batchID });
+        }
+
+        public BatchObjects GetBatchObjectsByBatchObjectsID(int batchObjectsID)
+        {
+            return GetOne(batchObjectsID);
+        }
+
+        /// <summary>
+        /// batchIDFrom, batchIDTo, objectTypeFrom, sampleIDTo, objectIDFrom, objectIDTo, batchObjectsIDTo, objectTypeTo name no column of BatchObjects, so they filter nothing.
+        /// </summary>
+        public List<BatchObjects> GetBatchObjectsSearch(long? batchIDFrom, long? batchIDTo, long? batchID, string objectTypeFrom, long? sampleIDTo, int? objectIDFrom, int? objectIDTo, int? batchObjectsIDTo, int? batchObjectsID, string objectTypeTo)
+        {
+            return Search(new { batchIDFrom, batchIDTo, batchID, objectTypeFrom, sampleIDTo, objectIDFrom, objectIDTo, batchObjectsIDTo, batchObjectsID, objectTypeTo });
+        }
+
+        public List<BatchObjects> ProcessManyBatchObjectsXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+    }
+}

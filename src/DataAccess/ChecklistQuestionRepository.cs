@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class ChecklistQuestionRepository : Repository<ChecklistQuestion>
+    {
+        public ChecklistQuestionRepository(string databaseName) : base(databaseName, "ChecklistQuestionID")
+        {
+        }
+
+        public List<ChecklistQuestion> GetAllFromChecklistQuestion()
+        {
+            return GetAll();
+        }
+
+        public ChecklistQuestion GetChecklistQuestionByChecklistQuestionID(int checklistQuestionID)
+        {
+            return GetOne(checklistQuestionID);
+        }
+
+        /// <summary>
+        /// createdOnOperatorID, activeOperatorID name no column of ChecklistQuestion, so they filter nothing.
+        /// </summary>
+        public List<ChecklistQuestion> GetChecklistQuestionSearch(string question, bool? active, int? checklistQuestionID, short? divisionID, int? createdOnOperatorID, int? activeOperatorID, string createdBy)
+        {
+            return Search(new { question, active, checklistQuestionID, divisionID, createdOnOperatorID, activeOperatorID, createdBy });
+        }
+
+        public List<ChecklistQuestion> ProcessManyChecklistQuestionXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class ClientRepository : Repository<Client>
+    {
+        public ClientRepository(string databaseName) : base(databaseName, "ClientID")
+        {
+        }
+
+        public List<Client> GetAllFromClient()
+        {
+            return GetAll();
+        }
+
+        public Client GetClientByClientID(int clientID)
+        {
+            return GetOne(clientID);
+        }
+
+        public List<Client> GetClientByClientIDs(string clientIDs)
+        {
+            return GetManyByIDString("ClientID", clientIDs);
+        }
+
+        /// <summary>
+        /// isActive, searchClientID, searchAddressID, searchInvoiceAddressID_HardCopy, searchClientName, searchLocationID, searchDaysPaymentTerms, searchFaceSheetCopiesPrinted, searchClientIdent, searchClientWebID, searchClientType, searchFaceSheetCopiesEmailed, searchInvoiceCopiesPrinted, searchInvoiceCopiesEmailed, searchCertificateCopiesPrinted, searchAccountingEmail, searchAccountingPassword, searchCertificateCopiesEmailed, searchClientStandardReportTypeID, searchClientPriceListID, searchPaymentTerms, searchClientSpecialInstructions, searchClientLabAccountCode, searchClientDesktopFormat, searchClientDuplicateOrderDefault, searchClientWorkOrderNo, searchOrderStatusPrinted, searchOrderStatusEmailed, searchOrderStatusPagedOperator, searchDefaultEDDFormatOperator, searchDefaultEDDFormatIDs, clientIDs, defaultEmailFormat name no column of Client, so they filter nothing.
+        /// </summary>
+        public List<Client> GetClientSearch(bool? isActive, int? searchClientID, int? searchAddressID, int? searchInvoiceAddressID_HardCopy, string searchClientName, int? searchLocationID, int? searchDaysPaymentTerms, int? searchFaceSheetCopiesPrinted, string searchClientIdent, string searchClientWebID, string searchClientType, int? searchFaceSheetCopiesEmailed, int? searchInvoiceCopiesPrinted, int? searchInvoiceCopiesEmailed, int? searchCertificateCopiesPrinted, string searchAccountingEmail, string searchAccountingPassword, int? searchCertificateCopiesEmailed, int? searchClientStandardReportTypeID, int? searchClientPriceListID, string searchPaymentTerms, string searchClientSpecialInstructions, string searchClientLabAccountCode, int? searchClientDesktopFormat, int? searchClientDuplicateOrderDefault, string searchClientWorkOrderNo, string searchOrderStatusPrinted, string searchOrderStatusEmailed, int? searchOrderStatusPagedOperator, int? searchDefaultEDDFormatOperator, string searchDefaultEDDFormatIDs, string clientIDs, string defaultEmailFormat)
+        {
+            return Search(new { isActive, searchClientID, searchAddressID, searchInvoiceAddressID_HardCopy, searchClientName, searchLocationID, searchDaysPaymentTerms, searchFaceSheetCopiesPrinted, searchClientIdent, searchClientWebID, searchClientType, searchFaceSheetCopiesEmailed, searchInvoiceCopiesPrinted, searchInvoiceCopiesEmailed, searchCertificateCopiesPrinted, searchAccountingEmail, searchAccountingPassword, searchCertificateCopiesEmailed, searchClientStandardReportTypeID, searchClientPriceListID, searchPaymentTerms, searchClientSpecialInstructions, searchClientLabAccountCode, searchClientDesktopFormat, searchClientDuplicateOrderDefault, searchClientWorkOrderNo, searchOrderStatusPrinted, searchOrderStatusEmailed, searchOrderStatusPagedOperator, searchDefaultEDDFormatOperator, searchDefaultEDDFormatIDs, clientIDs, defaultEmailFormat });
+        }
+    }
+}

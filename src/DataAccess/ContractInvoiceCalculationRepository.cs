@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class ContractInvoiceCalculationRepository : Repository<ContractInvoiceCalculation>
+    {
+        public ContractInvoiceCalculationRepository(string databaseName) : base(databaseName, "ContractInvoiceCalculationID")
+        {
+        }
+
+        public List<ContractInvoiceCalculation> GetAllFromContractInvoiceCalculation()
+        {
+            return GetAll();
+        }
+
+        public ContractInvoiceCalculation GetContractInvoiceCalculationByContractInvoiceCalculationID(int contractInvoiceCalculationID)
+        {
+            return GetOne(contractInvoiceCalculationID);
+        }
+
+        /// <summary>
+        /// where_ContractInvoiceCalculationID, where_ContractID, where_WorkTypeID, where_CostItemCategoryID, where_InvoiceCalcConfigDetailID, where_AdhocID, where_SampleID, where_CreatedBy name no column of ContractInvoiceCalculation, so they filter nothing.
+        /// </summary>
+        public List<ContractInvoiceCalculation> GetContractInvoiceCalculationSearch(int? where_ContractInvoiceCalculationID, int? where_ContractID, int? where_WorkTypeID, int? where_CostItemCategoryID, int? where_InvoiceCalcConfigDetailID, int? where_AdhocID, int? where_SampleID, string where_CreatedBy)
+        {
+            return Search(new { where_ContractInvoiceCalculationID, where_ContractID, where_WorkTypeID, where_CostItemCategoryID, where_InvoiceCalcConfigDetailID, where_AdhocID, where_SampleID, where_CreatedBy });
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class DryCalSampleResultRepository : Repository<DryCalSampleResult>
+    {
+        public DryCalSampleResultRepository(string databaseName) : base(databaseName, "DryCalSampleResultID")
+        {
+        }
+
+        public List<DryCalSampleResult> GetAllFromDryCalSampleResult()
+        {
+            return GetAll();
+        }
+
+        public DryCalSampleResult GetDryCalSampleResultByDryCalSampleResultID(long dryCalSampleResultID)
+        {
+            return GetOne(dryCalSampleResultID);
+        }
+
+        /// <summary>
+        /// locationIDIntOp, locationIDStringOp, resultIDIntOp, rowID, createdOnDate, lastUpdatedOnDate, samCALIntOp, samCVintOP name no column of DryCalSampleResult, so they filter nothing.
+        /// </summary>
+        public List<DryCalSampleResult> GetDryCalSampleResultSearch(long? dryCalSampleResultID, int? externalSystemID, string createdBy, string iGN, string instrumentID, int? flags, string lastUpdatedBy, int? locationIDIntOp, int? locationIDStringOp, int? resultIDIntOp, string rowID, DateTime? createdOnDate, string samBOMB, DateTime? lastUpdatedOnDate, int? samCALIntOp, int? samCVintOP, string samCAL, string samCV, string samSample)
+        {
+            return Search(new { dryCalSampleResultID, externalSystemID, createdBy, iGN, instrumentID, flags, lastUpdatedBy, locationIDIntOp, locationIDStringOp, resultIDIntOp, rowID, createdOnDate, samBOMB, lastUpdatedOnDate, samCALIntOp, samCVintOP, samCAL, samCV, samSample });
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class GradeRepository : Repository<Grade>
+    {
+        public GradeRepository(string databaseName) : base(databaseName, "GradeID")
+        {
+        }
+
+        public List<Grade> GetAllFromGrade()
+        {
+            return GetAll();
+        }
+
+        public Grade GetGradeByGradeID(int gradeID)
+        {
+            return GetOne(gradeID);
+        }
+
+        /// <summary>
+        /// lastUpdateByOp, barocde name no column of Grade, so they filter nothing.
+        /// </summary>
+        public List<Grade> GetGradeSearch(int? gradeID, short? divisionID, string gradeName, string gradeDescription, bool? active, int? flagsOp, int? createdByOp, int? lastUpdateByOp, string barocde)
+        {
+            return Search(new { gradeID, divisionID, gradeName, gradeDescription, active, flagsOp, createdByOp, lastUpdateByOp, barocde });
+        }
+
+        public List<Grade> ProcessManyGradeXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+    }
+}

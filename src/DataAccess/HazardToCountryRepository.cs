@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class HazardToCountryRepository : Repository<HazardToCountry>
+    {
+        public HazardToCountryRepository(string databaseName) : base(databaseName, "HazardToCountryID")
+        {
+        }
+
+        public List<HazardToCountry> GetAllFromHazardToCountry()
+        {
+            return GetAll();
+        }
+
+        public HazardToCountry GetHazardToCountryByHazardToCountryID(int hazardToCountryID)
+        {
+            return GetOne(hazardToCountryID);
+        }
+
+        /// <summary>
+        /// partialCountryName name no column of HazardToCountry, so they filter nothing.
+        /// </summary>
+        public List<HazardToCountry> GetHazardToCountrySearch(int? hazardToCountryID, string countryOp, int? hazardID, int? partialCountryName, string actionRequired)
+        {
+            return Search(new { hazardToCountryID, countryOp, hazardID, partialCountryName, actionRequired });
+        }
+
+        public List<HazardToCountry> ProcessManyHazardToCountryXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class HistoricalDataStatisticRepository : Repository<HistoricalDataStatistic>
+    {
+        public HistoricalDataStatisticRepository(string databaseName) : base(databaseName, "HistoricalDataStatisticID")
+        {
+        }
+
+        public List<HistoricalDataStatistic> GetAllFromHistoricalDataStatistic()
+        {
+            return GetAll();
+        }
+
+        public HistoricalDataStatistic GetHistoricalDataStatisticByHistoricalDataStatisticID(long historicalDataStatisticID)
+        {
+            return GetOne(historicalDataStatisticID);
+        }
+
+        /// <summary>
+        /// myResultID, myMinCreatedBy, myMaxCreatedBy, mySkip, myMaxLastUpdatedBy, myActionRequired, myResultFormatedEntry name no column of HistoricalDataStatistic, so they filter nothing.
+        /// </summary>
+        public List<HistoricalDataStatistic> GetHistoricalDataStatisticSearch(long? myResultID, string myMinCreatedBy, string myMaxCreatedBy, int? mySkip, int? myMaxLastUpdatedBy, int? myActionRequired, string myResultFormatedEntry)
+        {
+            return Search(new { myResultID, myMinCreatedBy, myMaxCreatedBy, mySkip, myMaxLastUpdatedBy, myActionRequired, myResultFormatedEntry });
+        }
+
+        public List<HistoricalDataStatistic> ProcessManyHistoricalDataStatisticXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+    }
+}

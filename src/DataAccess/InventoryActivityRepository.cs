@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class InventoryActivityRepository : Repository<InventoryActivity>
+    {
+        public InventoryActivityRepository(string databaseName) : base(databaseName, "InventoryActivityID")
+        {
+        }
+
+        public List<InventoryActivity> GetAllFromInventoryActivity()
+        {
+            return GetAll();
+        }
+
+        public InventoryActivity GetInventoryActivityByInventoryActivityID(int inventoryActivityID)
+        {
+            return GetOne(inventoryActivityID);
+        }
+
+        /// <summary>
+        /// createdByOperator, lastUpdatedByOperator name no column of InventoryActivity, so they filter nothing.
+        /// </summary>
+        public List<InventoryActivity> GetInventoryActivitySearch(int? inventoryActivityID, DateTime? transactionON, string transactionBy, string type, decimal? cost, decimal? quantity, string comment, string pONumber, DateTime? receivedOn, string receivedBy, string invoiceNumber, int? inventoryID, bool? active, int? orderID, int? createdByOperator, int? lastUpdatedByOperator, string actionRequired)
+        {
+            return Search(new { inventoryActivityID, transactionON, transactionBy, type, cost, quantity, comment, pONumber, receivedOn, receivedBy, invoiceNumber, inventoryID, active, orderID, createdByOperator, lastUpdatedByOperator, actionRequired });
+        }
+
+        public List<InventoryActivity> ProcessManyInventoryActivityXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+    }
+}

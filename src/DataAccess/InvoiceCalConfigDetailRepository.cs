@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class InvoiceCalConfigDetailRepository : Repository<InvoiceCalConfigDetail>
+    {
+        public InvoiceCalConfigDetailRepository(string databaseName) : base(databaseName, "InvoiceCalConfigDetailID")
+        {
+        }
+
+        public List<InvoiceCalConfigDetail> GetAllFromInvoiceCalConfigDetail()
+        {
+            return GetAll();
+        }
+
+        public InvoiceCalConfigDetail GetInvoiceCalConfigDetailByInvoiceCalConfigDetailID(int invoiceCalConfigDetailID)
+        {
+            return GetOne(invoiceCalConfigDetailID);
+        }
+
+        /// <summary>
+        /// arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7 name no column of InvoiceCalConfigDetail, so they filter nothing.
+        /// </summary>
+        public List<InvoiceCalConfigDetail> GetInvoiceCalConfigDetailSearch(int? arg0, int? arg1, string arg2, int? arg3, int? arg4, int? arg5, int? arg6, string arg7)
+        {
+            return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7 });
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class JobTypeRepository : Repository<JobType>
+    {
+        public JobTypeRepository(string databaseName) : base(databaseName, "JobTypeID")
+        {
+        }
+
+        public List<JobType> GetAllFromJobType()
+        {
+            return GetAll();
+        }
+
+        public JobType GetJobTypeByJobTypeID(int jobTypeID)
+        {
+            return GetOne(jobTypeID);
+        }
+
+        /// <summary>
+        /// idMax, operatorName, name, idMin, name2, statusCode, managedByOpCode, clientDateOpCode, managedBy name no column of JobType, so they filter nothing.
+        /// </summary>
+        public List<JobType> GetJobTypeSearch(int? idMax, int? operatorName, string name, int? idMin, string name2, string statusCode, int? managedByOpCode, int? clientDateOpCode, string managedBy)
+        {
+            return Search(new { idMax, operatorName, name, idMin, name2, statusCode, managedByOpCode, clientDateOpCode, managedBy });
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class LegacyQCSampleResultRepository : Repository<LegacyQCSampleResult>
+    {
+        public LegacyQCSampleResultRepository(string databaseName) : base(databaseName, "LegacyQCSampleResultID")
+        {
+        }
+
+        public List<LegacyQCSampleResult> GetAllFromLegacyQCSampleResult()
+        {
+            return GetAll();
+        }
+
+        public LegacyQCSampleResult GetLegacyQCSampleResultByLegacyQCSampleResultID(int legacyQCSampleResultID)
+        {
+            return GetOne(legacyQCSampleResultID);
+        }
+
+        /// <summary>
+        /// clientIDSearch, legacyQCFormattedEntrySearch, testNameSearch, qCAuthorisedUserSearch, standardCode name no column of LegacyQCSampleResult, so they filter nothing.
+        /// </summary>
+        public List<LegacyQCSampleResult> GetLegacyQCSampleResultSearch(long? clientIDSearch, string legacyQCFormattedEntrySearch, int? testNameSearch, int? qCAuthorisedUserSearch, string standardCode)
+        {
+            return Search(new { clientIDSearch, legacyQCFormattedEntrySearch, testNameSearch, qCAuthorisedUserSearch, standardCode });
+        }
+    }
+}

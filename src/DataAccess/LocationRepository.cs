@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class LocationRepository : Repository<Location>
+    {
+        public LocationRepository(string databaseName) : base(databaseName, "LocationID")
+        {
+        }
+
+        public List<Location> GetAllFromLocation()
+        {
+            return GetAll();
+        }
+
+        public Location GetLocationByLocationID(int locationID)
+        {
+            return GetOne(locationID);
+        }
+
+        /// <summary>
+        /// arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10 name no column of Location, so they filter nothing.
+        /// </summary>
+        public List<Location> GetLocationSearch(bool? arg0, int? arg1, int? arg2, int? arg3, int? arg4, string arg5, string arg6, short? arg7, int? arg8, int? arg9, string arg10)
+        {
+            return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10 });
+        }
+    }
+}

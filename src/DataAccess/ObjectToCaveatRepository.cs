@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.Data.Common;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class ObjectToCaveatRepository : Repository<ObjectToCaveat>
+    {
+        public ObjectToCaveatRepository(string databaseName) : base(databaseName, "ObjectToCaveatID")
+        {
+        }
+
+        public List<ObjectToCaveat> GetAllFromObjectToCaveat()
+        {
+            return GetAll();
+        }
+
+        public ObjectToCaveat GetObjectToCaveatByObjectToCaveatID(int objectToCaveatID)
+        {
+            return GetOne(objectToCaveatID);
+        }
+
+        /// <summary>
+        /// created_to_ticks, lastUpdatedBy_op, activeOnlyOverride name no column of ObjectToCaveat, so they filter nothing.
+        /// </summary>
+        public List<ObjectToCaveat> GetObjectToCaveatSearch(int? objectToCaveatId, short? divisionId, int? locationId, long? created_to_ticks, int? jobId, string belongsTo, string recordId, string caveatText, int? caveatId, short? flags, int? lastUpdatedBy, int? lastUpdatedBy_op, string actionRequired, bool? activeOnlyOverride)
+        {
+            return Search(new { objectToCaveatId, divisionId, locationId, created_to_ticks, jobId, belongsTo, recordId, caveatText, caveatId, flags, lastUpdatedBy, lastUpdatedBy_op, actionRequired, activeOnlyOverride });
+        }
+
+        public List<ObjectToCaveat> ProcessManyObjectToCaveatXML(string xml, DbTransaction dbTransaction = null)
+        {
+            return ProcessXML(xml, dbTransaction);
+        }
+    }
+}

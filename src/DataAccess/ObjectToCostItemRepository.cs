@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class ObjectToCostItemRepository : Repository<ObjectToCostItem>
+    {
+        public ObjectToCostItemRepository(string databaseName) : base(databaseName, "ObjectToCostItemID")
+        {
+        }
+
+        public List<ObjectToCostItem> GetAllFromObjectToCostItem()
+        {
+            return GetAll();
+        }
+
+        public ObjectToCostItem GetObjectToCostItemByObjectToCostItemID(int objectToCostItemID)
+        {
+            return GetOne(objectToCostItemID);
+        }
+
+        /// <summary>
+        /// lastUpdatedBy_op name no column of ObjectToCostItem, so they filter nothing.
+        /// </summary>
+        public List<ObjectToCostItem> GetObjectToCostItemSearch(int? objectToCostItemId, string belongsTo, string recordId, int? costItemId, decimal? price, int? flags, int? lastUpdatedBy, int? lastUpdatedBy_op, string actionRequired)
+        {
+            return Search(new { objectToCostItemId, belongsTo, recordId, costItemId, price, flags, lastUpdatedBy, lastUpdatedBy_op, actionRequired });
+        }
+
+        public List<ObjectToCostItem> ProcessManyObjectToCostItemXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+    }
+}

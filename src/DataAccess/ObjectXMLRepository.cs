@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class ObjectXMLRepository : Repository<ObjectXML>
+    {
+        public ObjectXMLRepository(string databaseName) : base(databaseName, "ObjectXMLID")
+        {
+        }
+
+        public List<ObjectXML> GetAllFromObjectXML()
+        {
+            return GetAll();
+        }
+
+        public ObjectXML GetObjectXMLByLocationID(int locationID)
+        {
+            return GetOneWhere(new { locationID });
+        }
+
+        public ObjectXML GetObjectXMLByObjectXMLID(int objectXMLID)
+        {
+            return GetOne(objectXMLID);
+        }
+
+        /// <summary>
+        /// lastUpdatedOnFrom, lastUpdatedOnTo, createdOnFrom, createdOnTo name no column of ObjectXML, so they filter nothing.
+        /// </summary>
+        public List<ObjectXML> GetObjectXMLSearch(int? objectXMLID, int? objectXMLTypeID, int? locationID, int? flags, string belongsTo, string objectXMLData, string lastUpdatedBy, string createdBy, DateTime? lastUpdatedOnFrom, DateTime? lastUpdatedOnTo, DateTime? createdOnFrom, DateTime? createdOnTo)
+        {
+            return Search(new { objectXMLID, objectXMLTypeID, locationID, flags, belongsTo, objectXMLData, lastUpdatedBy, createdBy, lastUpdatedOnFrom, lastUpdatedOnTo, createdOnFrom, createdOnTo });
+        }
+
+        public List<ObjectXML> ProcessManyObjectXMLXML(string xml, DbTransaction dbTransaction = null)
+        {
+            return ProcessXML(xml, dbTransaction);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class PrepLogRepository : Repository<PrepLog>
+    {
+        public PrepLogRepository(string databaseName) : base(databaseName, "PrepLogID")
+        {
+        }
+
+        public List<PrepLog> GetAllFromPrepLog()
+        {
+            return GetAll();
+        }
+
+        public PrepLog GetPrepLogByPrepLogID(int prepLogID)
+        {
+            return GetOne(prepLogID);
+        }
+
+        /// <summary>
+        /// prepMethodID, jobid, srj, volume, clientSampleid, weightUnitId, weight name no column of PrepLog, so they filter nothing.
+        /// </summary>
+        public List<PrepLog> GetPrepLogSearch(int? prepMethodID, long? jobid, int? srj, string volume, int? clientSampleid, int? weightUnitId, string weight)
+        {
+            return Search(new { prepMethodID, jobid, srj, volume, clientSampleid, weightUnitId, weight });
+        }
+    }
+}

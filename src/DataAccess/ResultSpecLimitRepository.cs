@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Data.Common;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class ResultSpecLimitRepository : Repository<ResultSpecLimit>
+    {
+        public ResultSpecLimitRepository(string databaseName) : base(databaseName, "ResultSpecLimitID")
+        {
+        }
+
+        public List<ResultSpecLimit> GetAllFromResultSpecLimit()
+        {
+            return GetAll();
+        }
+
+        public List<ResultSpecLimit> GetManyResultSpecLimitByIDs(string xmlFields, string searchField, DbTransaction dbTransaction = null)
+        {
+            return GetManyByField(xmlFields, searchField, "", dbTransaction);
+        }
+
+        public List<ResultSpecLimit> GetManyResultSpecLimitsByField(string xmlFields, string searchField, string extraParameter)
+        {
+            return GetManyByField(xmlFields, searchField, extraParameter);
+        }
+
+        public ResultSpecLimit GetResultSpecLimitByResultSpecLimitID(int resultSpecLimitID)
+        {
+            return GetOne(resultSpecLimitID);
+        }
+
+        /// <summary>
+        /// opt, resultTypeID, repId name no column of ResultSpecLimit, so they filter nothing.
+        /// </summary>
+        public List<ResultSpecLimit> GetResultSpecLimitSearch(int? limitTypeID, long? resultID, int? resultSpecLimitID, string operator2, string specName, int? opt, int? resultTypeID, int? repId, string lastUpdatedBy)
+        {
+            return Search(new { limitTypeID, resultID, resultSpecLimitID, operator2, specName, opt, resultTypeID, repId, lastUpdatedBy });
+        }
+
+        public List<ResultSpecLimit> ProcessManyResultSpecLimitXML(string xml, DbTransaction dbTransaction = null)
+        {
+            return ProcessXML(xml, dbTransaction);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class StandardRevisionToAccreditationBodyRepository : Repository<StandardRevisionToAccreditationBody>
+    {
+        public StandardRevisionToAccreditationBodyRepository(string databaseName) : base(databaseName, "StandardRevisionToAccreditationBodyID")
+        {
+        }
+
+        public List<StandardRevisionToAccreditationBody> GetAllFromStandardRevisionToAccreditationBody()
+        {
+            return GetAll();
+        }
+
+        public StandardRevisionToAccreditationBody GetStandardRevisionToAccreditationBodyByStandardRevisionToAccreditationBodyID(int standardRevisionToAccreditationBodyID)
+        {
+            return GetOne(standardRevisionToAccreditationBodyID);
+        }
+
+        /// <summary>
+        /// propStandardRevisionToAccreditationBodyID, propSchemeToStandardRevisionID, propAccreditationBodyID, propDivisionID, propLocationID, propMinReportThreshold, propCreatedByRelOpt, propLastUpdatedByRelOpt, propActionRequiredRelOpt, propActionRequired name no column of StandardRevisionToAccreditationBody, so they filter nothing.
+        /// </summary>
+        public List<StandardRevisionToAccreditationBody> GetStandardRevisionToAccreditationBodySearch(int? propStandardRevisionToAccreditationBodyID, int? propSchemeToStandardRevisionID, int? propAccreditationBodyID, short? propDivisionID, int? propLocationID, decimal? propMinReportThreshold, int? propCreatedByRelOpt, int? propLastUpdatedByRelOpt, int? propActionRequiredRelOpt, string propActionRequired)
+        {
+            return Search(new { propStandardRevisionToAccreditationBodyID, propSchemeToStandardRevisionID, propAccreditationBodyID, propDivisionID, propLocationID, propMinReportThreshold, propCreatedByRelOpt, propLastUpdatedByRelOpt, propActionRequiredRelOpt, propActionRequired });
+        }
+
+        public List<StandardRevisionToAccreditationBody> ProcessManyStandardRevisionToAccreditationBodyXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+    }
+}

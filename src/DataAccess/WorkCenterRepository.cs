@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class WorkCenterRepository : Repository<WorkCenter>
+    {
+        public WorkCenterRepository(string databaseName) : base(databaseName, "WorkCenterID")
+        {
+        }
+
+        public List<WorkCenter> GetAllFromWorkCenter()
+        {
+            return GetAll();
+        }
+
+        public WorkCenter GetWorkCenterByWorkCenterID(int workCenterID)
+        {
+            return GetOne(workCenterID);
+        }
+
+        /// <summary>
+        /// intLocationID, strRouting, intNextWorkCenterID, intWorkCenterTypeID, intFlags name no column of WorkCenter, so they filter nothing.
+        /// </summary>
+        public List<WorkCenter> GetWorkCenterSearch(int? workCenterID, string workCenterName, int? intLocationID, string strRouting, int? previousWorkCenterID, int? intNextWorkCenterID, int? intWorkCenterTypeID, bool? active, int? intFlags, int? previousWorkCenterIDOp, int? nextWorkCenterIDOp, string actionRequired)
+        {
+            return Search(new { workCenterID, workCenterName, intLocationID, strRouting, previousWorkCenterID, intNextWorkCenterID, intWorkCenterTypeID, active, intFlags, previousWorkCenterIDOp, nextWorkCenterIDOp, actionRequired });
+        }
+
+        public List<WorkCenter> ProcessManyWorkCenterXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class WorkflowNodeAnalysisRepository : Repository<WorkflowNodeAnalysis>
+    {
+        public WorkflowNodeAnalysisRepository(string databaseName) : base(databaseName, "WorkflowNodeAnalysisID")
+        {
+        }
+
+        public List<WorkflowNodeAnalysis> GetAllFromWorkflowNodeAnalysis()
+        {
+            return GetAll();
+        }
+
+        public List<WorkflowNodeAnalysis> GetManyWorkflowNodeAnalysisByWorkflowNodeID(string workflowNodeID)
+        {
+            return GetManyWhere(new { workflowNodeID });
+        }
+
+        public WorkflowNodeAnalysis GetWorkflowNodeAnalysisByWorkflowNodeAnalysisID(int workflowNodeAnalysisID)
+        {
+            return GetOne(workflowNodeAnalysisID);
+        }
+
+        /// <summary>
+        /// workflowID, iD, workflowNodeAnalysisID_multi, flags_multi, comments name no column of WorkflowNodeAnalysis, so they filter nothing.
+        /// </summary>
+        public List<WorkflowNodeAnalysis> GetWorkflowNodeAnalysisSearch(int? workflowNodeAnalysisID, int? workflowID, int? flags, int? createdBy, int? workflowNodeID, int? iD, int? workflowNodeAnalysisID_multi, int? flags_multi, string comments)
+        {
+            return Search(new { workflowNodeAnalysisID, workflowID, flags, createdBy, workflowNodeID, iD, workflowNodeAnalysisID_multi, flags_multi, comments });
+        }
+    }
+}

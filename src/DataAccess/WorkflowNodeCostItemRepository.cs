@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using BraveNor.LIMS.DAL.BusinessEntities;
+
+namespace BraveNor.LIMS.DAL.DataAccess
+{
+    public class WorkflowNodeCostItemRepository : Repository<WorkflowNodeCostItem>
+    {
+        public WorkflowNodeCostItemRepository(string databaseName) : base(databaseName, "WorkflowNodeCostItemID")
+        {
+        }
+
+        public List<WorkflowNodeCostItem> GetAllFromWorkflowNodeCostItem()
+        {
+            return GetAll();
+        }
+
+        public List<WorkflowNodeCostItem> GetManyWorkflowNodeCostItemByWorkflowNodeID(string workflowNodeID)
+        {
+            return GetManyWhere(new { workflowNodeID });
+        }
+
+        public WorkflowNodeCostItem GetWorkflowNodeCostItemByWorkflowNodeCostItemID(int workflowNodeCostItemID)
+        {
+            return GetOne(workflowNodeCostItemID);
+        }
+
+        public List<WorkflowNodeCostItem> GetWorkflowNodeCostItemSearch(int? workflowNodeCostItemID, int? workflowNodeID, int? costItemID, int? costItemCategoryID, int? costItemUnitID, string costCode, bool? active, int? flags, int? locationID, int? lastUpdatedByOp, string objectKey)
+        {
+            return Search(new { workflowNodeCostItemID, workflowNodeID, costItemID, costItemCategoryID, costItemUnitID, costCode, active, flags, locationID, lastUpdatedByOp, objectKey });
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace BraveNor.LIMS.DAL.BusinessLogic
+{
+    /// <summary>
+    /// Slots of the search arrays, in the order the controller reads them.
+    /// </summary>
+    public enum LanguageStrings
+    {
+        CreatedBySearch = 0,
+        LastUpdatedBySearch = 1
+    }
+}

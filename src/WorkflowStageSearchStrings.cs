@@ -1,0 +1,10 @@
+namespace BraveNor.LIMS.DAL.BusinessLogic
+{
+    /// <summary>
+    /// Slots of the search arrays, in the order the controller reads them.
+    /// </summary>
+    public enum WorkflowStageSearchStrings
+    {
+        StageName = 0
+    }
+}
