@@ -1,5 +1,4 @@
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.DataAccess.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class CostItem
     {
+        public int? CostItemCategory { get; set; }
         public int CostItemID { get; set; }
     }
 }

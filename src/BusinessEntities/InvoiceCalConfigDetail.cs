@@ -4,6 +4,8 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class InvoiceCalConfigDetail
     {
+        public int? ContractID { get; set; }
+        public int? Flags { get; set; }
         public int InvoiceCalConfigDetailID { get; set; }
     }
 }

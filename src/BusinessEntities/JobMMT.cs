@@ -19,8 +19,12 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
         public long JobID { get; set; }
         public string LastUpdatedBy { get; set; }
         public DateTime? LastUpdatedOn { get; set; }
+        public int? LocationID { get; set; }
         public string LotNo { get; set; }
         public string Presentation { get; set; }
+        public int? SourceSystemID { get; set; }
+        public string SourceSystemJobName { get; set; }
+        public int? StatusID { get; set; }
         public string Team { get; set; }
     }
 }

@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class JobStatusHistory
     {
+        public long? JobID { get; set; }
         public long JobStatusHistoryID { get; set; }
     }
 }

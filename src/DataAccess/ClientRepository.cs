@@ -31,5 +31,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { isActive, searchClientID, searchAddressID, searchInvoiceAddressID_HardCopy, searchClientName, searchLocationID, searchDaysPaymentTerms, searchFaceSheetCopiesPrinted, searchClientIdent, searchClientWebID, searchClientType, searchFaceSheetCopiesEmailed, searchInvoiceCopiesPrinted, searchInvoiceCopiesEmailed, searchCertificateCopiesPrinted, searchAccountingEmail, searchAccountingPassword, searchCertificateCopiesEmailed, searchClientStandardReportTypeID, searchClientPriceListID, searchPaymentTerms, searchClientSpecialInstructions, searchClientLabAccountCode, searchClientDesktopFormat, searchClientDuplicateOrderDefault, searchClientWorkOrderNo, searchOrderStatusPrinted, searchOrderStatusEmailed, searchOrderStatusPagedOperator, searchDefaultEDDFormatOperator, searchDefaultEDDFormatIDs, clientIDs, defaultEmailFormat });
         }
+
+        /// <summary>
+        /// The clients that JobClient gives to jobs holding a digest of the code (LIKE, so it may
+        /// hold % wildcards); searchStart, when set, keeps those whose ReportedClientName on such a
+        /// job begins with it. dbInstance names the database instance, which is this repository's,
+        /// so it filters nothing.
+        /// </summary>
+        public List<Client> GetClientByDigestCodeSearch(string digestCode, string dbInstance, string searchStart)
+        {
+            return Query<Client>("SELECT * FROM " + Table + " WHERE ClientID IN (SELECT ClientID FROM JobClient WHERE JobID IN (SELECT JobID FROM JobDigest WHERE DigestCode LIKE @digestCode)"
+                + " AND (@searchStart IS NULL OR ReportedClientName LIKE @searchStart || '%'))", new { digestCode, searchStart });
+        }
     }
 }

@@ -26,5 +26,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7 });
         }
+
+        /// <summary>
+        /// The contract's details whose Flags share no bit with flags (a null Flags has none).
+        /// </summary>
+        public List<InvoiceCalConfigDetail> GetInvoiceCalConfigDetailByContractandNotFlags(int contractID, int flags)
+        {
+            return Query<InvoiceCalConfigDetail>("SELECT * FROM " + Table + " WHERE ContractID = @contractID AND (IFNULL(Flags, 0) & @flags) = 0", new { contractID, flags });
+        }
+
+        /// <summary>
+        /// The contract's details whose Flags share at least one bit with flags.
+        /// </summary>
+        public List<InvoiceCalConfigDetail> GetInvoiceCalConfigDetailByContractandWithFlags(int contractID, int flags)
+        {
+            return Query<InvoiceCalConfigDetail>("SELECT * FROM " + Table + " WHERE ContractID = @contractID AND (IFNULL(Flags, 0) & @flags) <> 0", new { contractID, flags });
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { contractCurrencyId, contractId, invoiceGroupID, groupName, active, exclusive, financeperiodID, parentInvoiceGroupID, iGReference });
         }
+
+        public List<InvoiceGroup> GetInvoiceGroupByContractID(int contractID)
+        {
+            return GetManyWhere(new { ContractID = contractID });
+        }
     }
 }

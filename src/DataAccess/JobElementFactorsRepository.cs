@@ -26,5 +26,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { arg0, jobId, arg2, arg3, arg4, arg5, arg6, arg7, arg8 });
         }
+
+        /// <summary>
+        /// Inserts every record of the document, in one transaction.
+        /// </summary>
+        public void InsertJobElementFactorsXML(string xml)
+        {
+            InTransaction(transaction => { ReadXML(xml).ForEach(item => Add(item, transaction)); return 0; });
+        }
     }
 }

@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchString0, searchInt3, searchInt4, searchDate0, searchDate1, searchInt5, searchInt7, searchInt6, searchInt8, searchString1, searchString2, matchAll, isActive, searchInt0, searchInt11, searchInt12, searchString3, searchString4, searchBigInt0, searchString5, searchInt14, searchInt15, searchString6, searchInt17, txtSourcesystemjob name no column of JobOP, so they filter nothing.
+        /// searchString0, searchInt3, searchDate0, searchDate1, searchInt5, searchInt7, searchInt8, searchString1, searchString2, matchAll, isActive, searchInt0, searchInt11, searchInt12, searchString3, searchString5, searchInt14, searchInt15, searchString6, searchInt17, txtSourcesystemjob name no column of JobOP, so they filter nothing.
         /// </summary>
-        public List<JobOP> GetJobOPSearch(string searchString0, int? searchInt3, int? searchInt4, DateTime? searchDate0, DateTime? searchDate1, int? searchInt5, int? searchInt7, int? searchInt6, int? searchInt8, string searchString1, string searchString2, bool? matchAll, bool? isActive, int? searchInt0, int? searchInt11, int? searchInt12, string searchString3, string searchString4, long? searchBigInt0, string searchString5, int? searchInt14, int? searchInt15, string searchString6, int? searchInt17, string txtSourcesystemjob)
+        public List<JobOP> GetJobOPSearch(string searchString0, int? searchInt3, int? locationID, DateTime? searchDate0, DateTime? searchDate1, int? searchInt5, int? searchInt7, int? statusID, int? searchInt8, string searchString1, string searchString2, bool? matchAll, bool? isActive, int? searchInt0, int? searchInt11, int? searchInt12, string searchString3, string sourceSystemJobName, long? sourceSystemID, string searchString5, int? searchInt14, int? searchInt15, string searchString6, int? searchInt17, string txtSourcesystemjob)
         {
-            return Search(new { searchString0, searchInt3, searchInt4, searchDate0, searchDate1, searchInt5, searchInt7, searchInt6, searchInt8, searchString1, searchString2, matchAll, isActive, searchInt0, searchInt11, searchInt12, searchString3, searchString4, searchBigInt0, searchString5, searchInt14, searchInt15, searchString6, searchInt17, txtSourcesystemjob });
+            return Search(new { searchString0, searchInt3, locationID, searchDate0, searchDate1, searchInt5, searchInt7, statusID, searchInt8, searchString1, searchString2, matchAll, isActive, searchInt0, searchInt11, searchInt12, searchString3, sourceSystemJobName, sourceSystemID, searchString5, searchInt14, searchInt15, searchString6, searchInt17, txtSourcesystemjob });
         }
 
         public List<JobOP> GetManyJobOPByJobIDs(string jobIDs)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -25,6 +26,27 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<JobQCRule> GetJobQCRuleSearch(long? jobID, int? jobNumber, int? jobYear, int? qCRuleSetID, int? qCRuleSetNameSearchOp, string qCRuleSetName1, string qCRuleSetName2, string qCRuleEnabled, int? qCRuleBlankSpikeDuplicate, int? qCRuleSearchStringOp, string qCRuleSearchString)
         {
             return Search(new { jobID, jobNumber, jobYear, qCRuleSetID, qCRuleSetNameSearchOp, qCRuleSetName1, qCRuleSetName2, qCRuleEnabled, qCRuleBlankSpikeDuplicate, qCRuleSearchStringOp, qCRuleSearchString });
+        }
+
+        public List<JobQCRule> GetJobQCRuleByJobID(long jobID)
+        {
+            return GetManyWhere(new { JobID = jobID });
+        }
+
+        /// <summary>
+        /// Gives the job one rule for each QC rule set of the comma-separated ids that it does
+        /// not hold yet.
+        /// </summary>
+        public void InsertIntoJobQCByQCRuleSetIDs(long jobID, string qCRuleSetIDs)
+        {
+            InTransaction(transaction =>
+            {
+                var held = GetManyWhere(new { JobID = jobID }, transaction).Select(r => r.QCRuleSetID).ToList();
+                foreach (int id in qCRuleSetIDs.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Select(int.Parse).Distinct())
+                    if (!held.Contains(id))
+                        Add(new JobQCRule { JobID = jobID, QCRuleSetID = id }, transaction);
+                return 0;
+            });
         }
     }
 }

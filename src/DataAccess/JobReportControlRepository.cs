@@ -37,5 +37,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
+
+        public void RemoveByJobID(long jobID)
+        {
+            RemoveWhere(new { JobID = jobID });
+        }
     }
 }

@@ -18,5 +18,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(jobSampleConfigurationID);
         }
+
+        public List<JobSampleConfiguration> GetJobSampleConfigurationByJobID(long jobID)
+        {
+            return GetManyWhere(new { JobID = jobID });
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -26,6 +27,28 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<JobStandardHistory> GetJobStandardHistorySearch(int? clientIDSearchOp, string clientName, string sampleName, int? jobNumberSearchOp, int? jobNumberSearch, string resultName, string jobName1, string jobName2, string jobName3, DateTime? startDate, DateTime? endDate, string createdByNameQuery, string automaticTrafficLightResultQuery, int? jobYearSearch, int? resultID, string standardCRMID)
         {
             return Search(new { clientIDSearchOp, clientName, sampleName, jobNumberSearchOp, jobNumberSearch, resultName, jobName1, jobName2, jobName3, startDate, endDate, createdByNameQuery, automaticTrafficLightResultQuery, jobYearSearch, resultID, standardCRMID });
+        }
+
+        /// <summary>
+        /// The history of the standards of the comma-separated ids, sorted by the column SortBy
+        /// (newest first when none is given), one page of pageSize rows when both paging values
+        /// are set (pages count from 1).
+        /// </summary>
+        public List<JobStandardHistory> GetJobStandardHistoryByStandardCRMIDs(string standardCRMIds, int? currentPage, int? pageSize, string sortBy)
+        {
+            var ids = (standardCRMIds ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Select(int.Parse).ToArray();
+            string order = string.IsNullOrWhiteSpace(sortBy) ? "CreatedOn DESC, JobStandardHistoryID DESC" : Quote(Column(sortBy.Trim()) == null ? sortBy.Trim() : Column(sortBy.Trim()).Name);
+            string page = currentPage.HasValue && pageSize.HasValue ? " LIMIT @pageSize OFFSET @offset" : "";
+            return Query<JobStandardHistory>("SELECT * FROM " + Table + " WHERE StandardCRMID IN @ids ORDER BY " + order + page,
+                new { ids, pageSize, offset = (currentPage.GetValueOrDefault(1) - 1) * pageSize.GetValueOrDefault() });
+        }
+
+        /// <summary>
+        /// Inserts every record of the document, in one transaction.
+        /// </summary>
+        public void InsertJobStandardHistoryXML(string xml)
+        {
+            InTransaction(transaction => { ReadXML(xml).ForEach(item => Add(item, transaction)); return 0; });
         }
     }
 }

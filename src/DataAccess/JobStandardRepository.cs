@@ -18,5 +18,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(jobStandardID);
         }
+
+        public List<JobStandard> GetJobStandardByDigestCodeAndByJobID(string digestCode, long jobID)
+        {
+            return GetManyWhere(new { DigestCode = digestCode, JobID = jobID });
+        }
+
+        public void DeleteJobStandardsByJobID(long jobID)
+        {
+            RemoveWhere(new { JobID = jobID });
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -17,6 +18,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public JobStatusHistory GetJobStatusHistoryByJobStatusHistoryID(long jobStatusHistoryID)
         {
             return GetOne(jobStatusHistoryID);
+        }
+
+        /// <summary>
+        /// The job's latest status history record (highest JobStatusHistoryID), or null.
+        /// </summary>
+        public JobStatusHistory GetJobStatusHistoryByJobID(long jobID)
+        {
+            return Query<JobStatusHistory>("SELECT * FROM " + Table + " WHERE JobID = @jobID ORDER BY JobStatusHistoryID DESC LIMIT 1", new { jobID }).FirstOrDefault();
         }
     }
 }

@@ -18,5 +18,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(jobTemplateFinalizeID);
         }
+
+        /// <summary>
+        /// arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7 name no column of JobTemplateFinalize, so they filter nothing.
+        /// </summary>
+        public List<JobTemplateFinalize> GetJobTemplateFinalizeSearch(int? arg0, int? arg1, int? arg2, string arg3, string arg4, int? arg5, int? arg6, string arg7)
+        {
+            return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7 });
+        }
     }
 }

@@ -18,5 +18,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(jobTemplateSampleConfigurationID);
         }
+
+        /// <summary>
+        /// arg0, arg1, arg2, arg3, arg4, arg5, arg6 name no column of JobTemplateSampleConfiguration, so they filter nothing.
+        /// </summary>
+        public List<JobTemplateSampleConfiguration> GetJobTemplateSampleConfigurationSearch(int? arg0, int? arg1, int? arg2, string arg3, int? arg4, int? arg5, string arg6)
+        {
+            return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6 });
+        }
     }
 }
