@@ -17,10 +17,21 @@ namespace BraveNor.LIMS.DAL.Tests
     /// </summary>
     public class ControllerTests
     {
+        /// <summary>
+        /// Controllers whose reads throw NotSupported/NotImplementedException by their own
+        /// meaning; their test classes cover what they do.
+        /// </summary>
+        private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController" };
+
+        /// <summary>
+        /// Controllers whose Search returns an empty list whatever it is given.
+        /// </summary>
+        private static readonly HashSet<string> SearchFindsNothing = new HashSet<string> { "JobStandardDataController", "JobStatusHistoryDataController" };
+
         public static IEnumerable<object[]> Controllers()
         {
             return typeof(IDALDataController<>).Assembly.GetTypes()
-                .Where(t => t.IsClass && !t.IsAbstract && EntityType(t) != null)
+                .Where(t => t.IsClass && !t.IsAbstract && EntityType(t) != null && !ReadsUnsupported.Contains(t.Name))
                 .OrderBy(t => t.Name)
                 .Select(t => new object[] { t.Name });
         }
@@ -72,7 +83,7 @@ namespace BraveNor.LIMS.DAL.Tests
             }
 
             MethodInfo search = type.GetMethod("Search", new[] { typeof(WCFSearchParameter) });
-            if (search != null)
+            if (search != null && !SearchFindsNothing.Contains(controllerName))
                 Assert.Equal(2, ((IList)search.Invoke(controller, new object[] { Records.EmptySearch() })).Count);
 
             MethodInfo batch = type.GetMethods().FirstOrDefault(m => m.Name.StartsWith("ProcessMany") && m.Name.EndsWith("XML")

@@ -56,12 +56,12 @@ namespace BraveNor.LIMS.DAL.Tests
         {
             return new WCFSearchParameter
             {
-                SearchInts = new int?[40],
-                SearchBigInts = new long?[40],
-                SearchTinyInts = new byte?[40],
-                SearchStrings = new string[40],
-                SearchDates = new DateTime?[40],
-                SearchObjects = new object[40]
+                SearchInts = new int?[64],
+                SearchBigInts = new long?[64],
+                SearchTinyInts = new byte?[64],
+                SearchStrings = new string[64],
+                SearchDates = new DateTime?[64],
+                SearchObjects = new object[64]
             };
         }
     }

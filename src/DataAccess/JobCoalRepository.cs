@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -24,9 +26,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(jobID, dbTransaction);
         }
 
+        /// <summary>
+        /// The jobs of the ids in a JSON array, in the order of the ids.
+        /// </summary>
         public List<Job> GetManyJobByJsonJobIDs(string jobIDs)
         {
-            return GetManyByJson("JobID", jobIDs);
+            List<long> order = JsonSerializer.Deserialize<List<long>>(jobIDs);
+            return GetManyByJson("JobID", jobIDs).OrderBy(job => order.IndexOf(job.JobID)).ToList();
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -28,9 +30,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return Search(new { isStaff, isFromMyClient, jobID, createdBy, jobType, workflowID, jobPriority, tRFStatus, assignedTo, salesperson, finAction, labID, laboratory, contactID, appendToJobIDOp, deliveryPoint, procFacility, printTemplateID, searchInt13, jobStatus, workflowStatus, recSampleLocation, deliveryPerson, invoiceToID, sampleQty, flags, totalTATTime, totalSamplePrepTime, totalTestingTime, totalOverdueTime, chargeableMonitor, searchInt26, op1, op2, op3, op4, op5, op6, op7, op8, op9, op10, op11, op12, op14, rptDateFrom, rptDateTo, deliveryDateFrom, deliveryDateTo, rptDateStart, rptDateEnd, op13, op15, op16, searchInt41, searchInt42, searchInt43, op17, totalMonitor });
         }
 
+        /// <summary>
+        /// The jobs of the ids in a JSON array, in the order of the ids.
+        /// </summary>
         public List<Job> GetManyJobByJsonJobIDs(string jobIDs)
         {
-            return GetManyByJson("JobID", jobIDs);
+            List<long> order = JsonSerializer.Deserialize<List<long>>(jobIDs);
+            return GetManyByJson("JobID", jobIDs).OrderBy(job => order.IndexOf(job.JobID)).ToList();
         }
     }
 }
