@@ -142,9 +142,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<JobLocation> GetJobLocationsByJobID(long jobId)
         {
-            // The job id goes in the second argument slot, which Search fills with FileId, not
-            // JobId.
-            return repository.GetJobLocationSearch(null, jobId, null, null,
+            return repository.GetJobLocationSearch(null, null, jobId, null,
                 null, null, null, null,
                 null, null,
                 null, null, null, null);

@@ -21,9 +21,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// fileId, jobId, filePath, jobLocationStatusId, jobStatusId, jobPriorityId, dateCreatedFrom, historyRef, dateCreatedTo, lastUpdatedBy, accountNoLocationId, supplierLocationID, technician name no column of JobLocation, so they filter nothing.
+        /// fileId, filePath, jobLocationStatusId, jobStatusId, jobPriorityId, dateCreatedFrom, historyRef, dateCreatedTo, lastUpdatedBy, accountNoLocationId, supplierLocationID, technician name no column of JobLocation, so they filter nothing.
         /// </summary>
-        public List<JobLocation> GetJobLocationSearch(int? jobLocationID, long? fileId, int? jobId, string filePath, int? jobLocationStatusId, int? jobStatusId, int? jobPriorityId, DateTime? dateCreatedFrom, string historyRef, DateTime? dateCreatedTo, string lastUpdatedBy, int? accountNoLocationId, int? supplierLocationID, string technician)
+        public List<JobLocation> GetJobLocationSearch(int? jobLocationID, long? fileId, long? jobId, string filePath, int? jobLocationStatusId, int? jobStatusId, int? jobPriorityId, DateTime? dateCreatedFrom, string historyRef, DateTime? dateCreatedTo, string lastUpdatedBy, int? accountNoLocationId, int? supplierLocationID, string technician)
         {
             return Search(new { jobLocationID, fileId, jobId, filePath, jobLocationStatusId, jobStatusId, jobPriorityId, dateCreatedFrom, historyRef, dateCreatedTo, lastUpdatedBy, accountNoLocationId, supplierLocationID, technician });
         }
