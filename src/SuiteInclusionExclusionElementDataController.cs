@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.Common;
 using System.Data.Common;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -165,7 +164,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             Nullable<long> GSuiteID = domainObject.SearchBigInts[0];
             Nullable<long> GSuiteExclusionTemplateID = domainObject.SearchBigInts[1];
 
-            return repository.GetSuiteInclusionExclusionElementSearch(GSuiteInclusionExclusionElementID, GJobID, GSuiteID, BraveNor.LIMS.Common.SearchHelper.StringOp(GVarietyTypeIndicator, GDesiredElementRangeCode), BraveNor.LIMS.Common.SearchHelper.StringOp(GElementID, GDesiredMethod), BraveNor.LIMS.Common.SearchHelper.StringOp(GDuplicates, GSuiteTemplateIdentifier), GSuiteExclusionTemplateID, GStandards, GExclusionElement, GCustomAdditionalCharge);
+            return repository.GetSuiteInclusionExclusionElementSearch(GSuiteInclusionExclusionElementID, GJobID, GSuiteID, SearchHelper.StringOp(GVarietyTypeIndicator, GDesiredElementRangeCode), SearchHelper.StringOp(GElementID, GDesiredMethod), SearchHelper.StringOp(GDuplicates, GSuiteTemplateIdentifier), GSuiteExclusionTemplateID, GStandards, GExclusionElement, GCustomAdditionalCharge);
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -25,11 +27,81 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10 name no column of JobElement, so they filter nothing.
+        /// orderBy names the column the elements are ordered by; text that names no column (the
+        /// search's element ids) orders nothing. arg2, arg5, arg8 and arg9 name no column of
+        /// JobElement, so they filter nothing.
         /// </summary>
-        public List<JobElement> GetJobElementSearch(long? jobID, int? arg1, int? arg2, string arg3, string arg4, string arg5, string arg6, int? arg7, int? arg8, int? arg9, string arg10)
+        public List<JobElement> GetJobElementSearch(long? jobID, int? locationID, int? arg2, string elementSymbol, string elementName, string arg5, string reportedName, int? flags, int? arg8, int? arg9, string orderBy)
         {
-            return Search(new { jobID, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10 });
+            List<JobElement> found = Search(new { jobID, locationID, arg2, elementSymbol, elementName, arg5, reportedName, flags, arg8, arg9 });
+            PropertyInfo order = orderBy == null ? null : Column(orderBy);
+            return order == null ? found : found.OrderBy(e => order.GetValue(e)).ToList();
+        }
+
+        /// <summary>
+        /// Job ids as "1,2,3"; flags, when given, keeps the elements whose Flags hold all its bits.
+        /// </summary>
+        public List<JobElement> GetManyJobElementByManyJobID(string jobIDs, int? flags)
+        {
+            return GetManyByIDString("JobID", jobIDs).Where(e => flags == null || ((e.Flags ?? 0) & flags) == flags).ToList();
+        }
+
+        /// <summary>
+        /// The elements at the location of the jobs that have a production list priority, in
+        /// priority order, then by job and display order.
+        /// </summary>
+        public List<JobElement> GetPriorityJobElements(int locationID)
+        {
+            return Query<JobElement>("SELECT e.* FROM JobElement e JOIN Job j ON j.JobID = e.JobID"
+                + " WHERE e.LocationID = @locationID AND j.ProductionListPriority IS NOT NULL"
+                + " ORDER BY j.ProductionListPriority, e.JobID, e.DisplayOrder", new { locationID });
+        }
+
+        public void DeleteJobElementsByJobID(long jobID)
+        {
+            RemoveWhere(new { jobID });
+        }
+
+        public void DeleteJobElementByJobElementIds(string jobElementIds)
+        {
+            var ids = (jobElementIds ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray();
+            Execute("DELETE FROM " + Table + " WHERE JobElementID IN @ids", new { ids });
+        }
+
+        /// <summary>
+        /// The document holds the elements that each of its jobs keeps: every stored element of
+        /// those jobs that the document does not list is deleted.
+        /// </summary>
+        public void JobElementDeleteAndSelectJobElementXML(string xml)
+        {
+            List<JobElement> kept = ReadXML(xml);
+            InTransaction(transaction =>
+            {
+                foreach (var job in kept.GroupBy(e => e.JobID))
+                    Execute("DELETE FROM " + Table + " WHERE JobID = @jobID AND JobElementID NOT IN @ids",
+                        new { jobID = job.Key, ids = job.Select(e => e.JobElementID).ToArray() }, transaction);
+                return 0;
+            });
+        }
+
+        /// <summary>
+        /// Each element of the document that is stored (by JobElementID) is updated; the others
+        /// are inserted, a JobElementID of 0 or less getting a new one.
+        /// </summary>
+        public void JobElementInsertAndUpdateXML(string xml)
+        {
+            List<JobElement> items = ReadXML(xml);
+            InTransaction(transaction =>
+            {
+                foreach (JobElement item in items)
+                {
+                    if (item.JobElementID > 0 && GetOne(item.JobElementID, transaction) != null)
+                        Save(item, transaction);
+                    else
+                        Add(item, transaction);
+                }
+                return 0;
+            });
         }
     }
 }

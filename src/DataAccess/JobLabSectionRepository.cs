@@ -38,5 +38,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetManyWhere(new { jobID }, dbTransaction);
         }
+
+        public List<JobLabSection> GetManyJobLabSectionByManyJobID(List<long> jobIDs)
+        {
+            return GetManyIn("JobID", jobIDs ?? new List<long>());
+        }
+
+        public void RemoveByJobID(long jobID)
+        {
+            RemoveWhere(new { jobID });
+        }
     }
 }

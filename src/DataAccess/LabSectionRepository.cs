@@ -27,5 +27,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { active, reportDisplayOrder, asJobLabSectionID, labSectionName, labSectionID, locationID, inspectFlag, departmentID, departmentLocationIDOp, description });
         }
+
+        public LabSection GetLabSectionByDepartmentIDAndByLocationID(int departmentID, int locationID)
+        {
+            return GetOneWhere(new { departmentID, locationID });
+        }
     }
 }

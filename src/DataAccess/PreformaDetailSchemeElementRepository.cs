@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -27,6 +28,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<PreformaDetailSchemeElement> ProcessManyPreformaDetailSchemeElementXML(string xml)
         {
             return ProcessXML(xml);
+        }
+
+        public IEnumerable<PreformaDetailSchemeElement> GetPreformaDetailSchemeElementsByPreformedHeaderIDs(string preformedHeaderIDs, DbTransaction dbTransaction = null)
+        {
+            return GetManyByIDString("PreformedheaderID", preformedHeaderIDs, dbTransaction);
         }
     }
 }

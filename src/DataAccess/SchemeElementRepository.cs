@@ -37,5 +37,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
+
+        public IEnumerable<SchemeElement> GetManySchemeElementBySchemeElementIDs(string schemeElementIDs, DbTransaction dbTransaction = null)
+        {
+            return GetManyByIDString("SchemeElementID", schemeElementIDs, dbTransaction);
+        }
+
+        /// <summary>
+        /// The method code is the elements' AnalysisCode.
+        /// </summary>
+        public List<SchemeElement> GetSchemeElementsByMethodCode(int locationID, string methodCode)
+        {
+            return GetManyWhere(new { locationID, analysisCode = methodCode });
+        }
     }
 }
