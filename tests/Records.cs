@@ -54,9 +54,10 @@ namespace BraveNor.LIMS.DAL.Tests
         /// </summary>
         public static WCFSearchParameter EmptySearch()
         {
+            // 50 ints: JobDataController.Search reads SearchInts[45].
             return new WCFSearchParameter
             {
-                SearchInts = new int?[40],
+                SearchInts = new int?[50],
                 SearchBigInts = new long?[40],
                 SearchTinyInts = new byte?[40],
                 SearchStrings = new string[40],

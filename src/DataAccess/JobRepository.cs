@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
+using System.Text.Json;
 using System.Xml.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -36,9 +37,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, locationID, arg11, arg12, arg13, arg14, arg15, arg16, arg17, arg18, arg19, arg20, arg21, arg22, arg23, arg24, arg25, arg26, arg27, arg28, arg29, arg30, arg31, arg32, arg33, arg34, arg35, arg36, arg37, arg38, arg39, arg40, arg41, arg42, arg43, arg44, arg45, arg46, arg47, arg48, arg49, arg50, arg51, jobName, arg53, arg54, arg55, arg56, arg57, arg58 });
         }
 
+        /// <summary>
+        /// The jobs in the order of the ids in the JSON array.
+        /// </summary>
         public List<Job> GetManyJobByJsonJobIDs(string jobIDs)
         {
-            return GetManyByJson("JobID", jobIDs);
+            List<long> order = JsonSerializer.Deserialize<List<long>>(jobIDs);
+            return GetManyByJson("JobID", jobIDs).OrderBy(job => order.IndexOf(job.JobID)).ToList();
         }
 
         public Job GetJobByJobTypeIDAndByLocationIDAndByStatusID(int jobTypeID, int locationID, int statusID)
