@@ -26,11 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// allowNegativeRowsSelected, eSymbol name no column of SchemeElement, so they filter nothing.
+        /// allowNegativeRowsSelected names no column of SchemeElement, so it filters nothing.
         /// </summary>
-        public List<SchemeElement> GetSchemeElementSearch(string analysisCode, bool? active, int? schemeID, int? activeOp, int? allowNegativesOp, bool? printWorksheet, string createdBy, string elementName, string catchWeight, int? printWorksheetOp, string detectionLimit, string digestCode, int? analysisCodeOp, int? detectionLimitOp, int? digestCodeOp, int? allowNegativeRowsSelected, string eSymbol, bool? allowNegatives, int? resultIncrementOp, string equationText, string lastUpdatedBy, int? maxCatchWeightOp, int? weightColumnOp, int? equationTextOp, int? schemeNoOp, string weightColumn)
+        public List<SchemeElement> GetSchemeElementSearch(string analysisCode, bool? active, int? schemeID, int? activeOp, int? allowNegativesOp, bool? printWorksheet, string createdBy, string elementName, string catchWeight, int? printWorksheetOp, string detectionLimit, string digestCode, int? analysisCodeOp, int? detectionLimitOp, int? digestCodeOp, int? allowNegativeRowsSelected, string elementSymbol, bool? allowNegatives, int? resultIncrementOp, string equationText, string lastUpdatedBy, int? maxCatchWeightOp, int? weightColumnOp, int? equationTextOp, int? schemeNoOp, string weightColumn)
         {
-            return Search(new { analysisCode, active, schemeID, activeOp, allowNegativesOp, printWorksheet, createdBy, elementName, catchWeight, printWorksheetOp, detectionLimit, digestCode, analysisCodeOp, detectionLimitOp, digestCodeOp, allowNegativeRowsSelected, eSymbol, allowNegatives, resultIncrementOp, equationText, lastUpdatedBy, maxCatchWeightOp, weightColumnOp, equationTextOp, schemeNoOp, weightColumn });
+            return Search(new { analysisCode, active, schemeID, activeOp, allowNegativesOp, printWorksheet, createdBy, elementName, catchWeight, printWorksheetOp, detectionLimit, digestCode, analysisCodeOp, detectionLimitOp, digestCodeOp, allowNegativeRowsSelected, elementSymbol, allowNegatives, resultIncrementOp, equationText, lastUpdatedBy, maxCatchWeightOp, weightColumnOp, equationTextOp, schemeNoOp, weightColumn });
         }
 
         public List<SchemeElement> ProcessManySchemeElementXML(string xml)
