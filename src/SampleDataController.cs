@@ -176,8 +176,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             foreach (var item in iD)
             {
                 // The id occupies the fourth argument, which Search also uses for jobID. Every
-                // other filter is null except the literal string argument.
-                var sample = repository.GetSampleSearch(null, null, null, (int)item, null, null, null, null, null, null, null, null, null, "JobElementID", null, null, null, null, null, null, null, null, null, null, null);
+                // other filter is null.
+                var sample = repository.GetSampleSearch(null, null, null, (int)item, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null);
                 samples.AddRange(sample.ToArray());
             }
 
