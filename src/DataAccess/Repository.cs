@@ -19,6 +19,28 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private static readonly HashSet<string> preparedDatabases = new HashSet<string>();
         private readonly string databaseName;
 
+        static Repository()
+        {
+            SqlMapper.AddTypeHandler(new DecimalHandler());
+        }
+
+        /// <summary>
+        /// A NUMERIC column holds whole numbers as integers and others as reals, so one column can
+        /// give both kinds; decimals are read from either.
+        /// </summary>
+        private class DecimalHandler : SqlMapper.TypeHandler<decimal>
+        {
+            public override decimal Parse(object value)
+            {
+                return Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
+            }
+
+            public override void SetValue(System.Data.IDbDataParameter parameter, decimal value)
+            {
+                parameter.Value = value;
+            }
+        }
+
         public Repository(string databaseName)
         {
             this.databaseName = databaseName;
