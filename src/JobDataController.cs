@@ -297,8 +297,6 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 JobLabSectionDataController jobLabSection = new JobLabSectionDataController();
                 List<Test> tests = new List<Test>();
                 var job = GetOne(jobID, dbTransaction);
-                // A job that is not stored (its tests outlived it) has no lab sections to reset.
-                if (job == null) return;
                 List<JobLabSection> jobLabSections = jobLabSection.GetManyByJobID(jobID, dbTransaction);
                 // Division 5 jobs take tests only from their samples with category 13. Other
                 // divisions take every test on the job.
