@@ -54,14 +54,15 @@ namespace BraveNor.LIMS.DAL.Tests
         /// </summary>
         public static WCFSearchParameter EmptySearch()
         {
+            // 50 ints: JobDataController.Search reads SearchInts[45].
             return new WCFSearchParameter
             {
-                SearchInts = new int?[64],
-                SearchBigInts = new long?[64],
-                SearchTinyInts = new byte?[64],
-                SearchStrings = new string[64],
-                SearchDates = new DateTime?[64],
-                SearchObjects = new object[64]
+                SearchInts = new int?[50],
+                SearchBigInts = new long?[40],
+                SearchTinyInts = new byte?[40],
+                SearchStrings = new string[40],
+                SearchDates = new DateTime?[40],
+                SearchObjects = new object[40]
             };
         }
     }
