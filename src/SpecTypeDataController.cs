@@ -86,5 +86,37 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             }
             return returning;
         }
+
+        public SpecType InsertOne(SpecType domainObject)
+        {
+            repository.Add(domainObject);
+            return domainObject;
+        }
+
+        public void UpdateOne(SpecType domainObject)
+        {
+            repository.Save(domainObject);
+        }
+
+        public void UpdateMany(List<SpecType> domainObject)
+        {
+            foreach(SpecType q in domainObject)
+            {
+                repository.Save(q);
+            }
+        }
+
+        public void DeleteOne(SpecType domainObject)
+        {
+            repository.Remove(domainObject.SpecTypeID);
+        }
+
+        public void DeleteMany(List<SpecType> domainObject)
+        {
+            foreach(SpecType q in domainObject)
+            {
+                repository.Remove(q.SpecTypeID);
+            }
+        }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BraveNor.LIMS.DAL.ServiceObjects;
 using BraveNor.LIMS.DAL.DataAccess;
-using BraveNor.LIMS.DAL.PhysicalObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BraveNor.LIMS.DAL.ContractInterfaces;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 

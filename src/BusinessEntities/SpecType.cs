@@ -4,5 +4,6 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class SpecType
     {
+        public int SpecTypeID { get; set; }
     }
 }

@@ -4,6 +4,10 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class StandardCRM
     {
+        public string DigestCode { get; set; }
+        public string Element { get; set; }
+        public int? LocationID { get; set; }
         public int StandardCRMID { get; set; }
+        public int? StandardID { get; set; }
     }
 }

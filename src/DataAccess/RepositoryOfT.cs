@@ -35,14 +35,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         #region Add, Save, Remove
         /// <summary>
-        /// Inserts the record. A single numeric key that is not set (null or &lt;= 0) gets the next
-        /// value above the highest in the table, and is written back to the record.
+        /// Inserts the record. A numeric key (the first key column) that is not set (null or &lt;= 0)
+        /// gets the next value above the highest in the table, and is written back to the record.
         /// </summary>
         public void Add(T item, DbTransaction dbTransaction = null)
         {
             InTransaction(transaction =>
             {
-                PropertyInfo key = keyColumns.Length == 1 ? Column(keyColumns[0]) : null;
+                PropertyInfo key = Column(keyColumns[0]);
                 if (key != null && IsNumeric(key.PropertyType) && !IsSet(key.GetValue(item)))
                 {
                     long next = transaction.Connection.ExecuteScalar<long>(

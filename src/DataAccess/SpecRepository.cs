@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -30,6 +32,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<Spec> GetSpecSearch(int? specID, string subset1, string subset2, string subset3, int? processID, int? productGroupID, string customer1, string customer2, string groupName, string process, string prepRequired, int? prepRequiredSpecID, int? endPrepRequiredSpecID, int? version, int? parentVersion, string startEffectiveDate, int? effectiveVersion, short? departmentID, string startChangedDate, string specTitle, string referenceNumber, int? complexityID)
         {
             return Search(new { specID, subset1, subset2, subset3, processID, productGroupID, customer1, customer2, groupName, process, prepRequired, prepRequiredSpecID, endPrepRequiredSpecID, version, parentVersion, startEffectiveDate, effectiveVersion, departmentID, startChangedDate, specTitle, referenceNumber, complexityID });
+        }
+
+        public List<Spec> UpdateSpecsXML(string specsXML)
+        {
+            return ProcessXML(specsXML);
+        }
+
+        /// <summary>
+        /// Specs of the headers in the comma-separated list; isFromHeader, when not null, keeps
+        /// only the specs whose IsFromHeader equals it.
+        /// </summary>
+        public List<Spec> GetSpecsByPreformedHeaderIDsSearch(string preformedHeaderIDs, bool? isFromHeader, DbTransaction dbTransaction = null)
+        {
+            return GetManyByIDString("PreFormedHeaderID", preformedHeaderIDs, dbTransaction)
+                .Where(s => isFromHeader == null || s.IsFromHeader == isFromHeader).ToList();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -30,6 +31,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<StandardCRMDefault> GetStandardCRMDefaultSearch(int? mSStandardID, string elementRange, string rsd, int? materialID, int? zone, string certValueOp)
         {
             return Search(new { mSStandardID, elementRange, rsd, materialID, zone, certValueOp });
+        }
+
+        /// <summary>
+        /// Both arguments are comma-separated lists that the record's column must be in; an empty
+        /// list matches nothing.
+        /// </summary>
+        public List<StandardCRMDefault> StandardCRMDefaultByElementbyStandardID(string elements, string standardIDs)
+        {
+            return Query<StandardCRMDefault>("SELECT * FROM " + Table + " WHERE [Element] IN @elements AND [StandardID] IN @standardIDs",
+                new { elements = Values(elements), standardIDs = Values(standardIDs) });
+        }
+
+        private static string[] Values(string list)
+        {
+            return (list ?? "").Split(',').Select(v => v.Trim()).Where(v => v.Length > 0).ToArray();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -25,6 +26,33 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<StandardCRM> GetStandardCRMSearch(int? arg0, string arg1, string arg2, int? arg3, int? arg4, string arg5, int? arg6)
         {
             return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6 });
+        }
+
+        /// <summary>
+        /// Each argument is a comma-separated list that the record's column must be in; an empty
+        /// list matches nothing.
+        /// </summary>
+        public List<StandardCRM> GetStandardCRMByElementbyDigestByStandardID(string elements, string digestcodes, string standardIDs, string locationIds)
+        {
+            return Query<StandardCRM>("SELECT * FROM " + Table + " WHERE [Element] IN @elements AND [DigestCode] IN @digestcodes AND [StandardID] IN @standardIDs AND [LocationID] IN @locationIds",
+                new { elements = Values(elements), digestcodes = Values(digestcodes), standardIDs = Values(standardIDs), locationIds = Values(locationIds) });
+        }
+
+        public List<StandardCRM> GetStandardCRMByDigestByStandardID(string digestcodes, string standardIDs, string locationIds)
+        {
+            return Query<StandardCRM>("SELECT * FROM " + Table + " WHERE [DigestCode] IN @digestcodes AND [StandardID] IN @standardIDs AND [LocationID] IN @locationIds",
+                new { digestcodes = Values(digestcodes), standardIDs = Values(standardIDs), locationIds = Values(locationIds) });
+        }
+
+        public List<StandardCRM> GetStandardCRMByManyDigest(string digestcodes, string locationIds)
+        {
+            return Query<StandardCRM>("SELECT * FROM " + Table + " WHERE [DigestCode] IN @digestcodes AND [LocationID] IN @locationIds",
+                new { digestcodes = Values(digestcodes), locationIds = Values(locationIds) });
+        }
+
+        private static string[] Values(string list)
+        {
+            return (list ?? "").Split(',').Select(v => v.Trim()).Where(v => v.Length > 0).ToArray();
         }
     }
 }

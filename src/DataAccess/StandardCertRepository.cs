@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -36,6 +36,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<StandardCert> ProcessManyStandardCertXML(string xml)
         {
             return ProcessXML(xml);
+        }
+
+        public StandardCert GetStandardCertByStandardIDAndCertNo(int standardID, string standardCertNo)
+        {
+            return GetOneWhere(new { standardID, standardCertNo });
         }
     }
 }

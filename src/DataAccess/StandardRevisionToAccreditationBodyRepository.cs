@@ -31,5 +31,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
+
+        public void Remove(int schemeToStandardRevisionID, short? divisionID)
+        {
+            RemoveWhere(new { schemeToStandardRevisionID, divisionID });
+        }
     }
 }

@@ -28,5 +28,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetManyWhere(new { standardSetID });
         }
+
+        public void Remove(int standardID, int standardSetID)
+        {
+            RemoveWhere(new { standardID, standardSetID });
+        }
     }
 }

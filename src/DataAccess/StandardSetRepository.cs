@@ -21,5 +21,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { standardSetID, standardClassID, contextID, standardSetName, standardSetCode, newSearch, activeOperator, orderByField, pageNumber, pageSize, isoMethod, procedureListing, procedureListingOperator, standardGroupID });
         }
+
+        public StandardSet GetStandardSetByStandradSetID(int standardSetID)
+        {
+            return GetOne(standardSetID);
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -17,6 +19,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public Status GetStatusByStatusID(int statusID)
         {
             return GetOne(statusID);
+        }
+
+        /// <summary>
+        /// The first status of the location, by StatusID.
+        /// </summary>
+        public Status GetStatusByLocationID(int locationID)
+        {
+            return GetManyWhere(new { locationID }).OrderBy(s => s.StatusID).FirstOrDefault();
+        }
+
+        public List<Status> GetStatusByStatusTypeID(int statusTypeID, DbTransaction dbTransaction = null)
+        {
+            return GetManyWhere(new { statusTypeID }, dbTransaction);
         }
     }
 }

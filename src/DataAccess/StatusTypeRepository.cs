@@ -27,5 +27,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { statusTypeID, active, tableType, isFinal, statusTypeName, orderByField, pageNumber, abbreviation }, dbTransaction);
         }
+
+        public List<StatusType> GetStatusTypeByLocationID(int locationID)
+        {
+            return GetManyWhere(new { locationID });
+        }
     }
 }

@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -29,6 +29,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         public List<SubContract> ProcessManySubContractXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+
+        /// <summary>
+        /// Ids as one comma-separated string, "1,2,3".
+        /// </summary>
+        public IEnumerable<SubContract> GetManySubContractBySubContractIDs(string subContractIDs)
+        {
+            return GetManyByIDString("SubContractID", subContractIDs);
+        }
+
+        public List<SubContract> UpdateSubContractsXML(string xml)
         {
             return ProcessXML(xml);
         }

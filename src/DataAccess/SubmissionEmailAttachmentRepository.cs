@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { submissionEmailAttachmentID, fileName, filePath, fileSize, submissionEmailID, standardOperationProcedureID, blobSize, containerName, flags, createdBy, lastUpdatedBy, actionRequired });
         }
+
+        public List<SubmissionEmailAttachment> GetSubmissionEmailAttachmentsBySubmissionEmailID(int submissionEmailID)
+        {
+            return GetManyWhere(new { submissionEmailID });
+        }
     }
 }

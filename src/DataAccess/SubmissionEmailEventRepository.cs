@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { submissionEmailID, eventDescription, eventError, eventSuccessful, submissionEmailEventTypeID, createdBy, lastUpdatedBy, actionRequired });
         }
+
+        public List<SubmissionEmailEvent> SearchBySubmissionEmailID(int submissionEmailID)
+        {
+            return GetManyWhere(new { submissionEmailID });
+        }
     }
 }

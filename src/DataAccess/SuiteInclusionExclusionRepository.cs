@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -21,16 +22,36 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// provideSuiteAdditive, labelNoLIMS, specTypeID, reportingUnitText, containerTypeText, suiteDetailID, isContainerTypeInM, containerTypeNumericColumnName name no column of SuiteInclusionExclusion, so they filter nothing.
+        /// provideSuiteAdditive, specTypeID, reportingUnitText, containerTypeText, suiteDetailID, isContainerTypeInM, containerTypeNumericColumnName name no column of SuiteInclusionExclusion, so they filter nothing.
         /// </summary>
-        public List<SuiteInclusionExclusion> GetSuiteInclusionExclusionSearch(int? suiteID, int? suiteInclusionExclusionID, string elementName, int? preFormedHeaderID, string preFormedHeaderName, bool? provideSuiteAdditive, long? labelNoLIMS, int? specTypeID, string lastUpdatedBy, int? invoiceGroupID, short? reportingUnitID, string reportingUnitText, string containerTypeText, int? suiteDetailID, int? isContainerTypeInM, string containerTypeNumericColumnName, DbTransaction dbTransaction = null)
+        public List<SuiteInclusionExclusion> GetSuiteInclusionExclusionSearch(int? suiteID, int? suiteInclusionExclusionID, string elementName, int? preFormedHeaderID, string preFormedHeaderName, bool? provideSuiteAdditive, long? jobID, int? specTypeID, string lastUpdatedBy, int? invoiceGroupID, short? reportingUnitID, string reportingUnitText, string containerTypeText, int? suiteDetailID, int? isContainerTypeInM, string containerTypeNumericColumnName, DbTransaction dbTransaction = null)
         {
-            return Search(new { suiteID, suiteInclusionExclusionID, elementName, preFormedHeaderID, preFormedHeaderName, provideSuiteAdditive, labelNoLIMS, specTypeID, lastUpdatedBy, invoiceGroupID, reportingUnitID, reportingUnitText, containerTypeText, suiteDetailID, isContainerTypeInM, containerTypeNumericColumnName }, dbTransaction);
+            return Search(new { suiteID, suiteInclusionExclusionID, elementName, preFormedHeaderID, preFormedHeaderName, provideSuiteAdditive, jobID, specTypeID, lastUpdatedBy, invoiceGroupID, reportingUnitID, reportingUnitText, containerTypeText, suiteDetailID, isContainerTypeInM, containerTypeNumericColumnName }, dbTransaction);
         }
 
         public List<SuiteInclusionExclusion> ProcessManySuiteInclusionExclusionXML(string xml, DbTransaction dbTransaction = null)
         {
             return ProcessXML(xml, dbTransaction);
+        }
+
+        /// <summary>
+        /// In one transaction, removes the records whose ids are in the comma-separated list and
+        /// inserts every record of the XML document as new; returns the inserted records.
+        /// </summary>
+        public List<SuiteInclusionExclusion> DeleteAndInsertSuite(string suiteInclusionExclusionIDs, string xml)
+        {
+            var ids = (suiteInclusionExclusionIDs ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray();
+            return InTransaction(transaction =>
+            {
+                Execute("DELETE FROM " + Table + " WHERE [SuiteInclusionExclusionID] IN @ids", new { ids }, transaction);
+                var inserted = ReadXML(xml);
+                foreach (SuiteInclusionExclusion item in inserted)
+                {
+                    item.SuiteInclusionExclusionID = 0;
+                    Add(item, transaction);
+                }
+                return inserted;
+            });
         }
     }
 }
