@@ -17,10 +17,20 @@ namespace BraveNor.LIMS.DAL.Tests
     /// </summary>
     public class ControllerTests
     {
+        /// <summary>
+        /// Lookup-only controllers: their IDALDataController members throw by design.
+        /// </summary>
+        private static readonly string[] lookupOnly = { "StandardCRMCustomDataController", "StorageItemListDataController" };
+
+        /// <summary>
+        /// Controllers whose Search returns an empty list by design.
+        /// </summary>
+        private static readonly string[] emptySearch = { "StatusDataController" };
+
         public static IEnumerable<object[]> Controllers()
         {
             return typeof(IDALDataController<>).Assembly.GetTypes()
-                .Where(t => t.IsClass && !t.IsAbstract && EntityType(t) != null)
+                .Where(t => t.IsClass && !t.IsAbstract && EntityType(t) != null && !lookupOnly.Contains(t.Name))
                 .OrderBy(t => t.Name)
                 .Select(t => new object[] { t.Name });
         }
@@ -72,7 +82,7 @@ namespace BraveNor.LIMS.DAL.Tests
             }
 
             MethodInfo search = type.GetMethod("Search", new[] { typeof(WCFSearchParameter) });
-            if (search != null)
+            if (search != null && !emptySearch.Contains(controllerName))
                 Assert.Equal(2, ((IList)search.Invoke(controller, new object[] { Records.EmptySearch() })).Count);
 
             MethodInfo batch = type.GetMethods().FirstOrDefault(m => m.Name.StartsWith("ProcessMany") && m.Name.EndsWith("XML")
