@@ -25,11 +25,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// rs_SpecElementRuleExpressionID, rs_SpecSubGroupRuleID, rs_SpecGroupRuleID, rs_SpecID, rs_SpecElementRuleID, rs_DisplayOrder, rs_ColumnID, rs_ColumnStr, rs_OperatorStr, rs_OperandStr, rs_OperatorBitwise, rs_ActionRequired, rs_ActionRequiredStr name no column of SpecElementRuleExpression, so they filter nothing.
+        /// rs_ColumnStr, rs_OperatorBitwise, rs_ActionRequired, rs_ActionRequiredStr name no column of SpecElementRuleExpression, so they filter nothing.
         /// </summary>
-        public List<SpecElementRuleExpression> GetSpecElementRuleExpressionSearch(int? rs_SpecElementRuleExpressionID, int? rs_SpecSubGroupRuleID, int? rs_SpecGroupRuleID, int? rs_SpecID, int? rs_SpecElementRuleID, short? rs_DisplayOrder, int? rs_ColumnID, string rs_ColumnStr, string rs_OperatorStr, string rs_OperandStr, int? rs_OperatorBitwise, int? rs_ActionRequired, string rs_ActionRequiredStr)
+        public List<SpecElementRuleExpression> GetSpecElementRuleExpressionSearch(int? specElementRuleExpressionID, int? specSubGroupRuleID, int? specGroupRuleID, int? specID, int? specElementRuleID, short? displayOrder, int? columnID, string rs_ColumnStr, string @operator, string operand, int? rs_OperatorBitwise, int? rs_ActionRequired, string rs_ActionRequiredStr)
         {
-            return Search(new { rs_SpecElementRuleExpressionID, rs_SpecSubGroupRuleID, rs_SpecGroupRuleID, rs_SpecID, rs_SpecElementRuleID, rs_DisplayOrder, rs_ColumnID, rs_ColumnStr, rs_OperatorStr, rs_OperandStr, rs_OperatorBitwise, rs_ActionRequired, rs_ActionRequiredStr });
+            return Search(new { specElementRuleExpressionID, specSubGroupRuleID, specGroupRuleID, specID, specElementRuleID, displayOrder, columnID, rs_ColumnStr, @operator, operand, rs_OperatorBitwise, rs_ActionRequired, rs_ActionRequiredStr });
         }
 
         public List<SpecElementRuleExpression> ProcessManySpecElementRuleExpressionXML(string xml)

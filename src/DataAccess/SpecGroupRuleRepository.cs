@@ -25,11 +25,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// rs_SpecGroupRuleID, rs_SpecID, rs_NameStr, rs_DisplayOrder, rs_Flags, rs_ActionRequired, rs_ActionRequiredStr name no column of SpecGroupRule, so they filter nothing.
+        /// rs_ActionRequired, rs_ActionRequiredStr name no column of SpecGroupRule, so they filter nothing.
         /// </summary>
-        public List<SpecGroupRule> GetSpecGroupRuleSearch(int? rs_SpecGroupRuleID, int? rs_SpecID, string rs_NameStr, short? rs_DisplayOrder, int? rs_Flags, int? rs_ActionRequired, string rs_ActionRequiredStr)
+        public List<SpecGroupRule> GetSpecGroupRuleSearch(int? specGroupRuleID, int? specID, string name, short? displayOrder, int? flags, int? rs_ActionRequired, string rs_ActionRequiredStr)
         {
-            return Search(new { rs_SpecGroupRuleID, rs_SpecID, rs_NameStr, rs_DisplayOrder, rs_Flags, rs_ActionRequired, rs_ActionRequiredStr });
+            return Search(new { specGroupRuleID, specID, name, displayOrder, flags, rs_ActionRequired, rs_ActionRequiredStr });
         }
 
         public List<SpecGroupRule> ProcessManySpecGroupRuleXML(string xml)

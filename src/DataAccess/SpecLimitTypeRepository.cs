@@ -25,11 +25,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// rs_SpecLimitTypeID, rs_CodeID, rs_SortOrder, rs_NullLimits, rs_NameStr, rs_DescriptionStr, rs_SpecialTypeStr, rs_Flags, rs_ActionRequired, rs_ActionRequiredStr name no column of SpecLimitType, so they filter nothing.
+        /// rs_CodeID, rs_SortOrder, rs_NullLimits, rs_NameStr, rs_DescriptionStr, rs_SpecialTypeStr, rs_Flags, rs_ActionRequired, rs_ActionRequiredStr name no column of SpecLimitType, so they filter nothing.
         /// </summary>
-        public List<SpecLimitType> GetSpecLimitTypeSearch(int? rs_SpecLimitTypeID, int? rs_CodeID, int? rs_SortOrder, int? rs_NullLimits, string rs_NameStr, string rs_DescriptionStr, string rs_SpecialTypeStr, int? rs_Flags, int? rs_ActionRequired, string rs_ActionRequiredStr)
+        public List<SpecLimitType> GetSpecLimitTypeSearch(int? specLimitTypeID, int? rs_CodeID, int? rs_SortOrder, int? rs_NullLimits, string rs_NameStr, string rs_DescriptionStr, string rs_SpecialTypeStr, int? rs_Flags, int? rs_ActionRequired, string rs_ActionRequiredStr)
         {
-            return Search(new { rs_SpecLimitTypeID, rs_CodeID, rs_SortOrder, rs_NullLimits, rs_NameStr, rs_DescriptionStr, rs_SpecialTypeStr, rs_Flags, rs_ActionRequired, rs_ActionRequiredStr });
+            return Search(new { specLimitTypeID, rs_CodeID, rs_SortOrder, rs_NullLimits, rs_NameStr, rs_DescriptionStr, rs_SpecialTypeStr, rs_Flags, rs_ActionRequired, rs_ActionRequiredStr });
         }
     }
 }

@@ -27,7 +27,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// subset1, subset2, subset3, processID, productGroupID, customer1, customer2, groupName, process, prepRequired, prepRequiredSpecID, endPrepRequiredSpecID, version, parentVersion, startEffectiveDate, effectiveVersion, departmentID, startChangedDate, specTitle, referenceNumber, complexityID name no column of Spec, so they filter nothing.
+        /// subset1, subset2, subset3, processID, productGroupID, customer1, customer2, groupName, process, prepRequired, prepRequiredSpecID, endPrepRequiredSpecID, version, parentVersion, startEffectiveDate, effectiveVersion, departmentID, startChangedDate, referenceNumber, complexityID name no column of Spec, so they filter nothing.
         /// </summary>
         public List<Spec> GetSpecSearch(int? specID, string subset1, string subset2, string subset3, int? processID, int? productGroupID, string customer1, string customer2, string groupName, string process, string prepRequired, int? prepRequiredSpecID, int? endPrepRequiredSpecID, int? version, int? parentVersion, string startEffectiveDate, int? effectiveVersion, short? departmentID, string startChangedDate, string specTitle, string referenceNumber, int? complexityID)
         {

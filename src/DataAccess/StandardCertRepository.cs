@@ -26,11 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// propStandardCertID, propStandardID, propStandardCertNo, propStandardCertDesc, propStandardCertDescRelOpt, propReceivedDate, propInServiceDate, propDisposalDate, propStandardSupplierRelOpt, propPreparedByRelOpt, propLinkedStandardCertIDRelOpt, propOtherInfoRelOpt, propStandardSupplier name no column of StandardCert, so they filter nothing.
+        /// propStandardCertDescRelOpt, propStandardSupplierRelOpt, propPreparedByRelOpt, propLinkedStandardCertIDRelOpt, propOtherInfoRelOpt name no column of StandardCert, so they filter nothing.
         /// </summary>
-        public List<StandardCert> GetStandardCertSearch(int? propStandardCertID, int? propStandardID, string propStandardCertNo, string propStandardCertDesc, short? propStandardCertDescRelOpt, DateTime? propReceivedDate, DateTime? propInServiceDate, DateTime? propDisposalDate, int? propStandardSupplierRelOpt, int? propPreparedByRelOpt, int? propLinkedStandardCertIDRelOpt, int? propOtherInfoRelOpt, string propStandardSupplier)
+        public List<StandardCert> GetStandardCertSearch(int? standardCertID, int? standardID, string standardCertNo, string standardCertDesc, short? propStandardCertDescRelOpt, DateTime? receivedDate, DateTime? inServiceDate, DateTime? disposalDate, int? propStandardSupplierRelOpt, int? propPreparedByRelOpt, int? propLinkedStandardCertIDRelOpt, int? propOtherInfoRelOpt, string standardSupplier)
         {
-            return Search(new { propStandardCertID, propStandardID, propStandardCertNo, propStandardCertDesc, propStandardCertDescRelOpt, propReceivedDate, propInServiceDate, propDisposalDate, propStandardSupplierRelOpt, propPreparedByRelOpt, propLinkedStandardCertIDRelOpt, propOtherInfoRelOpt, propStandardSupplier });
+            return Search(new { standardCertID, standardID, standardCertNo, standardCertDesc, propStandardCertDescRelOpt, receivedDate, inServiceDate, disposalDate, propStandardSupplierRelOpt, propPreparedByRelOpt, propLinkedStandardCertIDRelOpt, propOtherInfoRelOpt, standardSupplier });
         }
 
         public List<StandardCert> ProcessManyStandardCertXML(string xml)

@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// schemeIDOp, locationIDOp, activeOp, standardIDOp, digestCodeOp, createdBy, elementIDOP, digestCode, lastUpdatedBy, uncertainty name no column of StandardItem, so they filter nothing.
+        /// schemeIDOp, locationIDOp, activeOp, createdBy, elementIDOP, lastUpdatedBy, uncertainty name no column of StandardItem, so they filter nothing.
         /// </summary>
         public List<StandardItem> GetStandardItemSearch(int? schemeIDOp, int? locationIDOp, int? activeOp, int? standardIDOp, int? digestCodeOp, string createdBy, int? elementIDOP, string digestCode, string lastUpdatedBy, string uncertainty)
         {

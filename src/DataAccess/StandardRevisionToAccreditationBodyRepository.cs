@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// propStandardRevisionToAccreditationBodyID, propSchemeToStandardRevisionID, propAccreditationBodyID, propDivisionID, propLocationID, propMinReportThreshold, propCreatedByRelOpt, propLastUpdatedByRelOpt, propActionRequiredRelOpt, propActionRequired name no column of StandardRevisionToAccreditationBody, so they filter nothing.
+        /// propCreatedByRelOpt, propLastUpdatedByRelOpt, propActionRequiredRelOpt, propActionRequired name no column of StandardRevisionToAccreditationBody, so they filter nothing.
         /// </summary>
-        public List<StandardRevisionToAccreditationBody> GetStandardRevisionToAccreditationBodySearch(int? propStandardRevisionToAccreditationBodyID, int? propSchemeToStandardRevisionID, int? propAccreditationBodyID, short? propDivisionID, int? propLocationID, decimal? propMinReportThreshold, int? propCreatedByRelOpt, int? propLastUpdatedByRelOpt, int? propActionRequiredRelOpt, string propActionRequired)
+        public List<StandardRevisionToAccreditationBody> GetStandardRevisionToAccreditationBodySearch(int? standardRevisionToAccreditationBodyID, int? schemeToStandardRevisionID, int? accreditationBodyID, short? divisionID, int? locationID, decimal? minReportThreshold, int? propCreatedByRelOpt, int? propLastUpdatedByRelOpt, int? propActionRequiredRelOpt, string propActionRequired)
         {
-            return Search(new { propStandardRevisionToAccreditationBodyID, propSchemeToStandardRevisionID, propAccreditationBodyID, propDivisionID, propLocationID, propMinReportThreshold, propCreatedByRelOpt, propLastUpdatedByRelOpt, propActionRequiredRelOpt, propActionRequired });
+            return Search(new { standardRevisionToAccreditationBodyID, schemeToStandardRevisionID, accreditationBodyID, divisionID, locationID, minReportThreshold, propCreatedByRelOpt, propLastUpdatedByRelOpt, propActionRequiredRelOpt, propActionRequired });
         }
 
         public List<StandardRevisionToAccreditationBody> ProcessManyStandardRevisionToAccreditationBodyXML(string xml)

@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchActionInt, searchActionString, searchStatusChangeHistoryID, searchCreatedBy, searchPageNumber, searchPageSize, searchLastUpdateBy, searchDateChanged, searchWorkflowStepID, searchWorkflowStepStatusID, searchSortColumn name no column of StatusChangeHistory, so they filter nothing.
+        /// searchActionInt, searchActionString, searchCreatedBy, searchPageNumber, searchPageSize, searchLastUpdateBy, searchDateChanged, searchWorkflowStepID, searchWorkflowStepStatusID, searchSortColumn name no column of StatusChangeHistory, so they filter nothing.
         /// </summary>
-        public List<StatusChangeHistory> GetStatusChangeHistorySearch(int? searchActionInt, string searchActionString, long? searchStatusChangeHistoryID, string searchCreatedBy, int? searchPageNumber, int? searchPageSize, string searchLastUpdateBy, DateTime? searchDateChanged, int? searchWorkflowStepID, int? searchWorkflowStepStatusID, string searchSortColumn)
+        public List<StatusChangeHistory> GetStatusChangeHistorySearch(int? searchActionInt, string searchActionString, long? statusChangeHistoryID, string searchCreatedBy, int? searchPageNumber, int? searchPageSize, string searchLastUpdateBy, DateTime? searchDateChanged, int? searchWorkflowStepID, int? searchWorkflowStepStatusID, string searchSortColumn)
         {
-            return Search(new { searchActionInt, searchActionString, searchStatusChangeHistoryID, searchCreatedBy, searchPageNumber, searchPageSize, searchLastUpdateBy, searchDateChanged, searchWorkflowStepID, searchWorkflowStepStatusID, searchSortColumn });
+            return Search(new { searchActionInt, searchActionString, statusChangeHistoryID, searchCreatedBy, searchPageNumber, searchPageSize, searchLastUpdateBy, searchDateChanged, searchWorkflowStepID, searchWorkflowStepStatusID, searchSortColumn });
         }
     }
 }

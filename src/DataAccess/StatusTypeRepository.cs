@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// active, tableType, isFinal, statusTypeName, orderByField, pageNumber, abbreviation name no column of StatusType, so they filter nothing.
+        /// active, tableType, isFinal, orderByField, pageNumber, abbreviation name no column of StatusType, so they filter nothing.
         /// </summary>
         public List<StatusType> GetStatusTypeSearch(int? statusTypeID, int? active, int? tableType, int? isFinal, string statusTypeName, int? orderByField, int? pageNumber, string abbreviation, DbTransaction dbTransaction = null)
         {

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// storageItemID, quantity, movementTypeID, movementNotes name no column of StorageMovement, so they filter nothing.
+        /// quantity, movementTypeID, movementNotes name no column of StorageMovement, so they filter nothing.
         /// </summary>
         public List<StorageMovement> GetStorageMovementSearch(int? storageMovementID, long? storageItemID, int? quantity, int? movementTypeID, string movementNotes)
         {

@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// cnf_BelongsTO_ID, cnf_SubcontractNumber, cnf_BelongsTo, cnf_Type, cnf_userJob, cnf_startDateAdded, cnf_Cancelled, cnf_BelongsTo_Options, cnf_LocationID_Options, cnf_Reason_Options, cnf_Type_Options, cnf_Reason, cnf_InstructedBy, cnf_Attention, cnf_LocationID, cnf_SubContractIDs, cnf_Type_Operater, cnf_BelongsTo_Operater, cnf_endDateAdded, cnf_DateExternalPrinted name no column of SubContract, so they filter nothing.
+        /// cnf_BelongsTO_ID, cnf_userJob, cnf_startDateAdded, cnf_Cancelled, cnf_BelongsTo_Options, cnf_LocationID_Options, cnf_Reason_Options, cnf_Type_Options, cnf_LocationID, cnf_SubContractIDs, cnf_Type_Operater, cnf_BelongsTo_Operater, cnf_endDateAdded, cnf_DateExternalPrinted name no column of SubContract, so they filter nothing.
         /// </summary>
-        public List<SubContract> GetSubContractSearch(long? cnf_BelongsTO_ID, string cnf_SubcontractNumber, string cnf_BelongsTo, string cnf_Type, long? cnf_userJob, DateTime? cnf_startDateAdded, bool? cnf_Cancelled, short? cnf_BelongsTo_Options, int? cnf_LocationID_Options, int? cnf_Reason_Options, int? cnf_Type_Options, string cnf_Reason, string cnf_InstructedBy, string cnf_Attention, string cnf_LocationID, string cnf_SubContractIDs, int? cnf_Type_Operater, int? cnf_BelongsTo_Operater, DateTime? cnf_endDateAdded, DateTime? cnf_DateExternalPrinted)
+        public List<SubContract> GetSubContractSearch(long? cnf_BelongsTO_ID, string subContractNumber, string belongsTo, string type, long? cnf_userJob, DateTime? cnf_startDateAdded, bool? cnf_Cancelled, short? cnf_BelongsTo_Options, int? cnf_LocationID_Options, int? cnf_Reason_Options, int? cnf_Type_Options, string reason, string instructedBy, string attention, string cnf_LocationID, string cnf_SubContractIDs, int? cnf_Type_Operater, int? cnf_BelongsTo_Operater, DateTime? cnf_endDateAdded, DateTime? cnf_DateExternalPrinted)
         {
-            return Search(new { cnf_BelongsTO_ID, cnf_SubcontractNumber, cnf_BelongsTo, cnf_Type, cnf_userJob, cnf_startDateAdded, cnf_Cancelled, cnf_BelongsTo_Options, cnf_LocationID_Options, cnf_Reason_Options, cnf_Type_Options, cnf_Reason, cnf_InstructedBy, cnf_Attention, cnf_LocationID, cnf_SubContractIDs, cnf_Type_Operater, cnf_BelongsTo_Operater, cnf_endDateAdded, cnf_DateExternalPrinted });
+            return Search(new { cnf_BelongsTO_ID, subContractNumber, belongsTo, type, cnf_userJob, cnf_startDateAdded, cnf_Cancelled, cnf_BelongsTo_Options, cnf_LocationID_Options, cnf_Reason_Options, cnf_Type_Options, reason, instructedBy, attention, cnf_LocationID, cnf_SubContractIDs, cnf_Type_Operater, cnf_BelongsTo_Operater, cnf_endDateAdded, cnf_DateExternalPrinted });
         }
 
         public List<SubContract> ProcessManySubContractXML(string xml)

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// fileName, filePath, fileSize, submissionEmailID, standardOperationProcedureID, blobSize, containerName, flags, createdBy, lastUpdatedBy, actionRequired name no column of SubmissionEmailAttachment, so they filter nothing.
+        /// fileName, filePath, fileSize, standardOperationProcedureID, blobSize, containerName, flags, createdBy, lastUpdatedBy, actionRequired name no column of SubmissionEmailAttachment, so they filter nothing.
         /// </summary>
         public List<SubmissionEmailAttachment> GetSubmissionEmailAttachmentSearch(int? submissionEmailAttachmentID, string fileName, string filePath, int? fileSize, int? submissionEmailID, int? standardOperationProcedureID, long? blobSize, string containerName, int? flags, int? createdBy, int? lastUpdatedBy, string actionRequired)
         {

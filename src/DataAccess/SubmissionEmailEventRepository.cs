@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// submissionEmailID, eventDescription, eventError, eventSuccessful, submissionEmailEventTypeID, createdBy, lastUpdatedBy, actionRequired name no column of SubmissionEmailEvent, so they filter nothing.
+        /// eventDescription, eventError, eventSuccessful, submissionEmailEventTypeID, createdBy, lastUpdatedBy, actionRequired name no column of SubmissionEmailEvent, so they filter nothing.
         /// </summary>
         public List<SubmissionEmailEvent> GetSubmissionEmailEventSearch(int? submissionEmailID, string eventDescription, string eventError, bool? eventSuccessful, int? submissionEmailEventTypeID, int? createdBy, int? lastUpdatedBy, string actionRequired)
         {
