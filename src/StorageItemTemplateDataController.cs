@@ -166,9 +166,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<StorageItemTemplate> GetStorageItemTemplateByLocation(int locationID)
         {
-            // locationID goes into the second argument, the one Search fills from SearchInts[0];
-            // it is ordered by StorageItemTemplateID with an empty filter.
-            return repository.GetStorageItemTemplateSearch(null, locationID, null, null, String.Empty, null, null, "StorageItemTemplateID");
+            // Ordered by StorageItemTemplateID with an empty filter.
+            return repository.GetStorageItemTemplateSearch(null, null, locationID, null, String.Empty, null, null, "StorageItemTemplateID");
         }
     }
 }

@@ -25,7 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// specID, productionGroupID, productionSubgroupID, specIDOp, productionGroupIDOp, productionSubgroupIDOp, pageIndex, pageSize, sortList name no column of SpecRule, so they filter nothing.
+        /// productionGroupID, productionSubgroupID, productionGroupIDOp, productionSubgroupIDOp, pageIndex, pageSize, sortList name no column of SpecRule, so they filter nothing.
         /// </summary>
         public List<SpecRule> GetSpecRuleSearch(int? specRuleID, int? specID, int? productionGroupID, int? productionSubgroupID, string specRuleIDOp, string specIDOp, string productionGroupIDOp, string productionSubgroupIDOp, int? pageIndex, int? pageSize, string sortList)
         {

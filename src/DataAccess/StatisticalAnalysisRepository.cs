@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11 name no column of StatisticalAnalysis, so they filter nothing.
+        /// arg3, arg4, arg8, arg9, arg11 name no column of StatisticalAnalysis, so they filter nothing.
         /// </summary>
-        public List<StatisticalAnalysis> GetStatisticalAnalysisSearch(long? arg0, long? chartSetID, long? arg2, string arg3, int? arg4, int? arg5, short? arg6, bool? arg7, int? arg8, int? arg9, int? arg10, string arg11)
+        public List<StatisticalAnalysis> GetStatisticalAnalysisSearch(long? statisticalAnalysisID, long? chartSetID, long? chartDataID, string arg3, int? arg4, int? divisionID, short? locationID, bool? active, int? arg8, int? arg9, int? statusID, string arg11)
         {
-            return Search(new { arg0, chartSetID, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11 });
+            return Search(new { statisticalAnalysisID, chartSetID, chartDataID, arg3, arg4, divisionID, locationID, active, arg8, arg9, statusID, arg11 });
         }
 
         public List<StatisticalAnalysis> ProcessManyStatisticalAnalysisXML(string xml)

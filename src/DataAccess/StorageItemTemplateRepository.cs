@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// includeDisabled, locationID, yearCreated, searchFilter, yearCreatedOp, locationIDOp, orderby name no column of StorageItemTemplate, so they filter nothing.
+        /// includeDisabled, yearCreated, searchFilter, yearCreatedOp, orderby name no column of StorageItemTemplate, so they filter nothing.
         /// </summary>
         public List<StorageItemTemplate> GetStorageItemTemplateSearch(bool? includeDisabled, int? storageTemplateID, int? locationID, int? yearCreated, string searchFilter, int? yearCreatedOp, int? locationIDOp, string orderby)
         {
