@@ -19,14 +19,15 @@ namespace BraveNor.LIMS.DAL.Tests
     {
         /// <summary>
         /// Controllers whose reads throw NotSupported/NotImplementedException by their own
-        /// meaning; their test classes cover what they do.
+        /// meaning, and lookup-only controllers whose IDALDataController members throw; their test
+        /// classes cover what they do.
         /// </summary>
-        private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController" };
+        private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController", "StandardCRMCustomDataController", "StorageItemListDataController" };
 
         /// <summary>
         /// Controllers whose Search returns an empty list whatever it is given.
         /// </summary>
-        private static readonly HashSet<string> SearchFindsNothing = new HashSet<string> { "JobStandardDataController", "JobStatusHistoryDataController" };
+        private static readonly HashSet<string> SearchFindsNothing = new HashSet<string> { "JobStandardDataController", "JobStatusHistoryDataController", "StatusDataController" };
 
         public static IEnumerable<object[]> Controllers()
         {
