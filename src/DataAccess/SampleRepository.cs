@@ -40,7 +40,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetManyWhere(new { jobID });
         }
 
-        public Sample GetSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusID(int jobID, int locationID, int sampleCategoryID, int statusID)
+        /// <summary>
+        /// Takes the sample category before the location, in the order that SampleDataController
+        /// passes them.
+        /// </summary>
+        public Sample GetSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusID(int jobID, int sampleCategoryID, int locationID, int statusID)
         {
             return GetOneWhere(new { jobID, locationID, sampleCategoryID, statusID });
         }
