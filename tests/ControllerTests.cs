@@ -43,6 +43,11 @@ namespace BraveNor.LIMS.DAL.Tests
             bool bigInt = type.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IDALDataBigIntController<>));
             PropertyInfo key = entity.GetProperty(entity.Name + "ID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             Type listType = typeof(List<>).MakeGenericType(entity);
+            // TestDataController brings each test's job's lab sections in line with its tests, so
+            // the jobs of the records (JobID 10, 11, 12) must exist.
+            if (controllerName == "TestDataController")
+                for (int i = 0; i < 3; i++)
+                    new JobDataController().InsertOne((BraveNor.LIMS.DAL.BusinessEntities.Job)Records.Filled(typeof(BraveNor.LIMS.DAL.BusinessEntities.Job), i));
 
             IList records = (IList)Activator.CreateInstance(listType);
             records.Add(Records.Filled(entity, 0));
