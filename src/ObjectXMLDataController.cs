@@ -5,9 +5,7 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Web;
-using BraveNor.LIMS.DAL.ServiceObjects;
 using BraveNor.LIMS.DAL.DataAccess;
-using BraveNor.LIMS.DAL.PhysicalObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
 

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using BraveNor.LIMS.ServiceObjects;
-using DAL = BraveNor.LIMS.DAL.BusinessEntities;
 using DAO = BraveNor.LIMS.DAL.DataAccess;
 using ILDAC = BraveNor.LIMS.DAL.BusinessLogic;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
+    using DAL = BraveNor.LIMS.DAL.BusinessEntities;
     /// <summary>
     /// Controller for ovens, backed by one shared repository.
     /// </summary>

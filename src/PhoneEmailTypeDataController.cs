@@ -8,7 +8,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 {
     /// <summary>
     /// Passes each call for PhoneEmailType records to one repository shared by every instance of
-    /// this controller. Its IDataController region has no GetOne or GetMany.
+    /// this controller.
     /// </summary>
     public class PhoneEmailTypeDataController : IDALDataController<PhoneEmailType>
     {
@@ -29,6 +29,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         #endregion
 
         #region Interface IDataController
+
+        public PhoneEmailType GetOne(int iD)
+        {
+            return repository.GetPhoneEmailTypeByPhoneEmailTypeID(iD);
+        }
+
+        public List<PhoneEmailType> GetMany(List<int> iD)
+        {
+            if (iD == null) throw new System.Exception("You must supply an id for PhoneEmailType.GetMany.");
+
+            List<PhoneEmailType> results = new List<PhoneEmailType>();
+            foreach (int id in iD)
+            {
+                results.Add(repository.GetPhoneEmailTypeByPhoneEmailTypeID(id));
+            }
+            return results;
+        }
 
         public List<BusinessEntities.PhoneEmailType> GetAll()
         {

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BraveNor.LIMS.ServiceObjects;
-using DAL = BraveNor.LIMS.DAL.BusinessEntities;
 using DAO = BraveNor.LIMS.DAL.DataAccess;
 using ILDAC = BraveNor.LIMS.DAL.BusinessLogic;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
+    using DAL = BraveNor.LIMS.DAL.BusinessEntities;
     /// <summary>
     /// Controller for preparation admin settings. The search and location lookups go to one shared
     /// repository.

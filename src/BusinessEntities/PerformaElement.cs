@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class PerformaElement
     {
+        public int? PerformaID { get; set; }
         public int PerformaElementID { get; set; }
     }
 }

@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class PrepLog
     {
+        public long? JobID { get; set; }
         public int PrepLogID { get; set; }
     }
 }

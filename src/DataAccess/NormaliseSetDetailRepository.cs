@@ -9,6 +9,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
         }
 
+        public List<NormaliseSetDetail> GetNormaliseSetDetailByNormaliseSetID(int normaliseSetID)
+        {
+            return GetManyWhere(new { normaliseSetID });
+        }
+
         public List<NormaliseSetDetail> GetAllFromNormaliseSetDetail()
         {
             return GetAll();

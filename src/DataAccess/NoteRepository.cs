@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -32,11 +33,27 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, arg1, arg2, arg3, arg4, arg6, arg7, arg8, arg9, arg10, arg11 name no column of Note, so they filter nothing.
+        /// The dates bound CreatedOn and LastUpdatedOn from and to, inclusive, where given.
         /// </summary>
-        public List<Note> GetNoteSearch(int? arg0, int? arg1, int? arg2, int? arg3, string arg4, string belongsTo, string arg6, string arg7, DateTime? arg8, DateTime? arg9, DateTime? arg10, DateTime? arg11)
+        public List<Note> GetNoteSearch(int? noteID, int? locationID, int? noteTypeID, int? flags, string noteText, string belongsTo, string createdBy, string lastUpdatedBy, DateTime? createdOnStart, DateTime? createdOnEnd, DateTime? lastUpdatedOnStart, DateTime? lastUpdatedOnEnd)
         {
-            return Search(new { arg0, arg1, arg2, arg3, arg4, belongsTo, arg6, arg7, arg8, arg9, arg10, arg11 });
+            return Search(new { noteID, locationID, noteTypeID, flags, noteText, belongsTo, createdBy, lastUpdatedBy })
+                .Where(n => (createdOnStart == null || n.CreatedOn >= createdOnStart) && (createdOnEnd == null || n.CreatedOn <= createdOnEnd)
+                    && (lastUpdatedOnStart == null || n.LastUpdatedOn >= lastUpdatedOnStart) && (lastUpdatedOnEnd == null || n.LastUpdatedOn <= lastUpdatedOnEnd))
+                .ToList();
+        }
+
+        /// <summary>
+        /// Notes whose BelongsTo is one of a comma-separated list, of the note type where given.
+        /// </summary>
+        public List<Note> GetSearchByBelongsToListAndNoteType(string belongsTos, int? noteTypeID)
+        {
+            return GetManyByIDString("BelongsTo", belongsTos).Where(n => noteTypeID == null || n.NoteTypeID == noteTypeID).ToList();
+        }
+
+        public void RemoveByBelongsToAndNoteType(string belongsTo, int noteTypeID, DbTransaction dbTransaction = null)
+        {
+            RemoveWhere(new { belongsTo, noteTypeID }, dbTransaction);
         }
 
         public List<Note> ProcessManyNoteXML(string xml, DbTransaction dbTransaction = null)

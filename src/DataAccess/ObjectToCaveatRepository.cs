@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -26,6 +27,30 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<ObjectToCaveat> GetObjectToCaveatSearch(int? objectToCaveatId, short? divisionId, int? locationId, long? created_to_ticks, int? jobId, string belongsTo, string recordId, string caveatText, int? caveatId, short? flags, int? lastUpdatedBy, int? lastUpdatedBy_op, string actionRequired, bool? activeOnlyOverride)
         {
             return Search(new { objectToCaveatId, divisionId, locationId, created_to_ticks, jobId, belongsTo, recordId, caveatText, caveatId, flags, lastUpdatedBy, lastUpdatedBy_op, actionRequired, activeOnlyOverride });
+        }
+
+        /// <summary>
+        /// RecordIDs as an XML list (Global.XMLStringBuilder), within the kind of record belongsTo.
+        /// </summary>
+        public List<ObjectToCaveat> GetManyObjectToCaveatsByBelongsToAndRecordIDs(string belongsTo, string xmlFields)
+        {
+            return GetManyByField(xmlFields, "RecordID").Where(o => o.BelongsTo == belongsTo).ToList();
+        }
+
+        /// <summary>
+        /// RecordIDs as a JSON array, within the kind of record belongsTo.
+        /// </summary>
+        public List<ObjectToCaveat> GetManyObjectToCaveatsByBelongsToAndJsonRecordIDs(string belongsTo, string jsonRecordIds)
+        {
+            return GetManyByJson("RecordID", jsonRecordIds).Where(o => o.BelongsTo == belongsTo).ToList();
+        }
+
+        /// <summary>
+        /// Records whose BelongsTo is one of a comma-separated list.
+        /// </summary>
+        public List<ObjectToCaveat> SearchByBelongsToCollection(string belongsTos)
+        {
+            return GetManyByIDString("BelongsTo", belongsTos);
         }
 
         public List<ObjectToCaveat> ProcessManyObjectToCaveatXML(string xml, DbTransaction dbTransaction = null)

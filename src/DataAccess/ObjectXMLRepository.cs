@@ -34,6 +34,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return Search(new { objectXMLID, objectXMLTypeID, locationID, flags, belongsTo, objectXMLData, lastUpdatedBy, createdBy, lastUpdatedOnFrom, lastUpdatedOnTo, createdOnFrom, createdOnTo });
         }
 
+        /// <summary>
+        /// BelongsTo values as an XML list (Global.XMLStringBuilder), of the one object XML type.
+        /// </summary>
+        public List<ObjectXML> GetManyObjectXMLsByBelongsToANDObjectXMLTypeID(string xmlFields, int objectXMLTypeID, DbTransaction dbTransaction = null)
+        {
+            return GetManyByField(xmlFields, "BelongsTo", "ObjectXMLTypeID=" + objectXMLTypeID, dbTransaction);
+        }
+
         public List<ObjectXML> ProcessManyObjectXMLXML(string xml, DbTransaction dbTransaction = null)
         {
             return ProcessXML(xml, dbTransaction);

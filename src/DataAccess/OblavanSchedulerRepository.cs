@@ -18,5 +18,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(oblavanSchedulerID);
         }
+
+        /// <summary>
+        /// taskID, comments, createdBy, lastUpdatedBy, frequency, shiftType and type name no column
+        /// of OblavanScheduler, so they filter nothing.
+        /// </summary>
+        public List<OblavanScheduler> GetOblavanSchedulerSearch(bool? active, int? oblavanSchedulerID, int? taskID, string comments, string createdBy, string lastUpdatedBy, int? frequency, int? shiftType, string type)
+        {
+            return Search(new { active, oblavanSchedulerID, taskID, comments, createdBy, lastUpdatedBy, frequency, shiftType, type });
+        }
     }
 }

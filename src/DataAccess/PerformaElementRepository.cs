@@ -16,5 +16,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { methodElementID, instrumentBlockID, instrumentFusionParameterId, manuallyEnteredInstrumentChannelId, sInstrument, sLocation, location, method, startError, finishError, password });
         }
+
+        public void DeletePerformaElementsByPerformaID(int performaID)
+        {
+            RemoveWhere(new { performaID });
+        }
     }
 }

@@ -21,5 +21,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { possiblyContaminated, promisedTAT, nominatedPrepLogID, comment, clientID, clientContactID, performaClass });
         }
+
+        public List<Performa> GetPerformaByLocationID(int locationID)
+        {
+            return GetManyWhere(new { locationID });
+        }
+
+        /// <summary>
+        /// Performas of the scheme at the location; a null locationID takes every location.
+        /// </summary>
+        public List<Performa> GetPerformaByLocationIDAndSchemeID(int? locationID, int? schemeID)
+        {
+            return Search(new { locationID, schemeID });
+        }
     }
 }

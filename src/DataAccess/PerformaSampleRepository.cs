@@ -21,5 +21,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { isRejected, schemeSampleID, comment, performaSampleStatusID, performaID, conditionOnArrivalID, fileDestgnation });
         }
+
+        public List<PerformaSample> GetPerformaSampleByPerformaID(int performaID)
+        {
+            return GetManyWhere(new { performaID });
+        }
     }
 }

@@ -13,5 +13,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetAll();
         }
+
+        public Permission GetPermissionByID(int permissionID)
+        {
+            return GetOne(permissionID);
+        }
     }
 }

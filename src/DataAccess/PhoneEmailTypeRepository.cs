@@ -9,6 +9,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
         }
 
+        public PhoneEmailType GetPhoneEmailTypeByPhoneEmailTypeID(int phoneEmailTypeID)
+        {
+            return GetOne(phoneEmailTypeID);
+        }
+
         public List<PhoneEmailType> GetAllFromPhoneEmailType()
         {
             return GetAll();

@@ -20,11 +20,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// prepMethodID, jobid, srj, volume, clientSampleid, weightUnitId, weight name no column of PrepLog, so they filter nothing.
+        /// prepMethodID, jobID, srj, volume, clientSampleid, weightUnitId, weight name no column of PrepLog, so they filter nothing.
         /// </summary>
-        public List<PrepLog> GetPrepLogSearch(int? prepMethodID, long? jobid, int? srj, string volume, int? clientSampleid, int? weightUnitId, string weight)
+        public List<PrepLog> GetPrepLogSearch(int? prepMethodID, long? jobID, int? srj, string volume, int? clientSampleid, int? weightUnitId, string weight)
         {
-            return Search(new { prepMethodID, jobid, srj, volume, clientSampleid, weightUnitId, weight });
+            return Search(new { prepMethodID, jobID, srj, volume, clientSampleid, weightUnitId, weight });
+        }
+
+        public List<PrepLog> GetManyPrepLogsByJobIDs(string jobIDs)
+        {
+            return GetManyByIDString("JobID", jobIDs);
         }
     }
 }
