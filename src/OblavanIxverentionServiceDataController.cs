@@ -148,9 +148,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             /// <param name="ActionOperator">Operator for action.</param>
             public List<OblavanIxverentionService> SearchByActionName(string actionName, bool isProcessed, int ActionOperator)
         {
-            // The actionName filter sits in the eighth position, isProcessed goes in the tenth,
+            // The actionName filter sits in the fourth position, isProcessed goes in the tenth,
             // and the thirteenth position is always true. Every other filter is null.
-            return repository.GetOblavanIxverentionServiceSearch(null, null, null, null, null, null, null, SearchHelper.StringOp(ActionOperator, actionName), null, isProcessed, null, null, true, null, null, null, null,null, null, null);
+            return repository.GetOblavanIxverentionServiceSearch(null, null, null, SearchHelper.StringOp(ActionOperator, actionName), null, null, null, null, null, isProcessed, null, null, true, null, null, null, null,null, null, null);
             
         }
     }

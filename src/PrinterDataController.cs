@@ -119,6 +119,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public void RemoveUserToPrinter(string userName, int printerID)
         {
             var repo = new UserToPrinterRepository("Oblavan");
+            repo.RemoveUserToPrinter(userName, printerID);
         }
 
         /// <summary>

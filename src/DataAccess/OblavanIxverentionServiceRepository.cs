@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// oblavanIxverentionID, instrument, resultID, action, arguments, resultSet, functionResults, maxRow, sentToOblavan, belongsTo, instrumentOp, isIxverented, fromATimeStamp, objectID, toATimeStamp, recordID, recordIDOperator, oblavanResponseMessagOperator, oblavanResponseMessage name no column of OblavanIxverentionService, so they filter nothing.
+        /// oblavanIxverentionID, instrument, resultID, arguments, resultSet, functionResults, maxRow, belongsTo, instrumentOp, fromATimeStamp, objectID, toATimeStamp, recordID, recordIDOperator, oblavanResponseMessagOperator, oblavanResponseMessage name no column of OblavanIxverentionService, so they filter nothing.
         /// </summary>
         public List<OblavanIxverentionService> GetOblavanIxverentionServiceSearch(long? oblavanIxverentionID, string instrument, long? resultID, string action, long? oblavanIxverentionServiceID, string arguments, string resultSet, string functionResults, int? maxRow, bool? sentToOblavan, string belongsTo, int? instrumentOp, bool? isIxverented, DateTime? fromATimeStamp, string objectID, DateTime? toATimeStamp, string recordID, int? recordIDOperator, int? oblavanResponseMessagOperator, string oblavanResponseMessage)
         {

@@ -15,11 +15,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// isRejected, schemeSampleID, comment, performaSampleStatusID, performaID, conditionOnArrivalID, fileDestgnation name no column of PerformaSample, so they filter nothing.
+        /// isRejected, schemeSampleID, comment, performaSampleStatusID, conditionOnArrivalID, fileDestgnation name no column of PerformaSample, so they filter nothing.
         /// </summary>
         public List<PerformaSample> GetPerformaSampleSearch(bool? isRejected, int? schemeSampleID, string comment, int? performaSampleStatusID, int? performaID, int? conditionOnArrivalID, string fileDestgnation)
         {
-            return Search(new { isRejected, schemeSampleID, comment, performaSampleStatusID, performaID, conditionOnArrivalID, fileDestgnation });
+            return Search(new { isRejected, schemeSampleID, comment, performaSampleStatusID, conditionOnArrivalID, fileDestgnation });
         }
 
         public List<PerformaSample> GetPerformaSampleByPerformaID(int performaID)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// pgIsActive, pgPhoneEmailID, pgPhoneEmailIDOP, pgPhoneEmailName, pgPhoneEmailNameOP, pgLastUpdatedOn, pgLastUpdatedOnOP, pgExtension, pgLocationID, pgLocationIDOP name no column of PhoneEmail, so they filter nothing.
+        /// phoneEmailNameOP, lastUpdatedOnDays and its operator name no column of PhoneEmail, so they filter nothing.
         /// </summary>
-        public List<PhoneEmail> GetPhoneEmailSearch(bool? pgIsActive, int? pgPhoneEmailID, int? pgPhoneEmailIDOP, string pgPhoneEmailName, string pgPhoneEmailNameOP, int? pgLastUpdatedOn, int? pgLastUpdatedOnOP, string pgExtension, int? pgLocationID, int? pgLocationIDOP)
+        public List<PhoneEmail> GetPhoneEmailSearch(bool? active, int? phoneEmailID, int? phoneEmailIDOp, string phoneEmailName, string phoneEmailNameOP, int? lastUpdatedOnDays, int? lastUpdatedOnDaysOp, string extension, int? locationID, int? locationIDOp)
         {
-            return Search(new { pgIsActive, pgPhoneEmailID, pgPhoneEmailIDOP, pgPhoneEmailName, pgPhoneEmailNameOP, pgLastUpdatedOn, pgLastUpdatedOnOP, pgExtension, pgLocationID, pgLocationIDOP });
+            return Search(new { active, phoneEmailID, phoneEmailIDOp, phoneEmailName, phoneEmailNameOP, lastUpdatedOnDays, lastUpdatedOnDaysOp, extension, locationID, locationIDOp });
         }
 
         public List<PhoneEmail> ProcessManyPhoneEmailXML(string xml)

@@ -10,11 +10,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iLocationID, strPrepKey, iPrepKeyType, iIsActive, strPrepDetails, strPrepNotes name no column of PrepAdmin, so they filter nothing.
+        /// iPrepKeyType, iIsActive, strPrepDetails, strPrepNotes name no column of PrepAdmin, so they filter nothing.
         /// </summary>
-        public List<PrepAdmin> GetPrepAdminSearch(int? iLocationID, string strPrepKey, int? iPrepKeyType, int? iIsActive, string strPrepDetails, string strPrepNotes)
+        public List<PrepAdmin> GetPrepAdminSearch(int? locationID, string prepKey, int? iPrepKeyType, int? iIsActive, string strPrepDetails, string strPrepNotes)
         {
-            return Search(new { iLocationID, strPrepKey, iPrepKeyType, iIsActive, strPrepDetails, strPrepNotes });
+            return Search(new { locationID, prepKey, iPrepKeyType, iIsActive, strPrepDetails, strPrepNotes });
         }
     }
 }

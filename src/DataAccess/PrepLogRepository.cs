@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// prepMethodID, jobID, srj, volume, clientSampleid, weightUnitId, weight name no column of PrepLog, so they filter nothing.
+        /// prepMethodID, srj, volume, clientSampleid, weightUnitId, weight name no column of PrepLog, so they filter nothing.
         /// </summary>
         public List<PrepLog> GetPrepLogSearch(int? prepMethodID, long? jobID, int? srj, string volume, int? clientSampleid, int? weightUnitId, string weight)
         {

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iFuelSupprierid, iFuelSupplierCodeid, iLocationid, iLocodeDetailid, sFuelSupplierCode, sLocation, sLocode1, bEnabled, sMaterialType, sClientCode, iUseridChecked, iClientid, sMaterialGrade name no column of Printer, so they filter nothing.
+        /// iFuelSupprierid, iFuelSupplierCodeid, iLocationid, iLocodeDetailid, sLocation, sLocode1, sMaterialType, sClientCode, iUseridChecked, iClientid, sMaterialGrade name no column of Printer, so they filter nothing.
         /// </summary>
-        public List<Printer> GetPrinterSearch(int? iFuelSupprierid, int? iFuelSupplierCodeid, int? iLocationid, int? iLocodeDetailid, string sFuelSupplierCode, string sLocation, string sLocode1, bool? bEnabled, string sMaterialType, string sClientCode, int? iUseridChecked, int? iClientid, string sMaterialGrade)
+        public List<Printer> GetPrinterSearch(int? iFuelSupprierid, int? iFuelSupplierCodeid, int? iLocationid, int? iLocodeDetailid, string printerName, string sLocation, string sLocode1, bool? enabled, string sMaterialType, string sClientCode, int? iUseridChecked, int? iClientid, string sMaterialGrade)
         {
-            return Search(new { iFuelSupprierid, iFuelSupplierCodeid, iLocationid, iLocodeDetailid, sFuelSupplierCode, sLocation, sLocode1, bEnabled, sMaterialType, sClientCode, iUseridChecked, iClientid, sMaterialGrade });
+            return Search(new { iFuelSupprierid, iFuelSupplierCodeid, iLocationid, iLocodeDetailid, printerName, sLocation, sLocode1, enabled, sMaterialType, sClientCode, iUseridChecked, iClientid, sMaterialGrade });
         }
     }
 }

@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { isActive, userToPrinterID, divisionID, userToPrinterName, printerTypeID, transactionModifiedUser, printerName });
         }
+
+        public void RemoveUserToPrinter(string userName, int printerID)
+        {
+            RemoveWhere(new { userName, printerID });
+        }
     }
 }
