@@ -7,8 +7,8 @@ using Xunit;
 namespace BraveNor.LIMS.DAL.Tests
 {
     /// <summary>
-    /// Points the controllers' database "Oblavan" at a new file in a temporary folder, so each
-    /// test starts on an empty database.
+    /// Points the controllers' databases "Oblavan" and "OblavanInterfaceService" at new files in a
+    /// temporary folder, so each test starts on empty databases.
     /// </summary>
     public static class Database
     {
@@ -18,6 +18,7 @@ namespace BraveNor.LIMS.DAL.Tests
         {
             Directory.CreateDirectory(folder);
             Environment.SetEnvironmentVariable("ConnectionStrings__Oblavan", "Data Source=" + Path.Combine(folder, Guid.NewGuid().ToString("N") + ".db") + ";Pooling=False");
+            Environment.SetEnvironmentVariable("ConnectionStrings__OblavanInterfaceService", "Data Source=" + Path.Combine(folder, Guid.NewGuid().ToString("N") + ".db") + ";Pooling=False");
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -38,11 +39,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// RecordIDs as a JSON array, within the kind of record belongsTo.
+        /// RecordIDs as a JSON array of numbers or text, within the kind of record belongsTo;
+        /// RecordID is text, so each id is matched as its text.
         /// </summary>
         public List<ObjectToCaveat> GetManyObjectToCaveatsByBelongsToAndJsonRecordIDs(string belongsTo, string jsonRecordIds)
         {
-            return GetManyByJson("RecordID", jsonRecordIds).Where(o => o.BelongsTo == belongsTo).ToList();
+            var recordIDs = JsonSerializer.Deserialize<JsonElement[]>(jsonRecordIds).Select(e => e.ToString());
+            return GetManyIn("RecordID", recordIDs).Where(o => o.BelongsTo == belongsTo).ToList();
         }
 
         /// <summary>
