@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.BusinessEntities.Validation;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {

@@ -18,10 +18,11 @@ namespace BraveNor.LIMS.DAL.Tests
     public class ControllerTests
     {
         /// <summary>
-        /// Controllers whose GetAll (and GetOne or GetMany) the first commit leaves unimplemented on
+        /// Controllers whose first-commit GetOne, GetMany, GetAll or Search is left unimplemented on
         /// purpose, returning new empty objects, so no round trip can be read back through them.
         /// </summary>
-        private static readonly string[] unreadable = { "PerformaDataController", "PerformaElementDataController", "PerformaSampleDataController", "PrepAdminDataController" };
+        private static readonly string[] unreadable = { "PerformaDataController", "PerformaElementDataController", "PerformaSampleDataController", "PrepAdminDataController",
+            "SampleConfigurationDataController", "SamplePrepSizeDataController" };
 
         public static IEnumerable<object[]> Controllers()
         {

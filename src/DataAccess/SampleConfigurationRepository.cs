@@ -18,5 +18,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(sampleConfigurationID);
         }
+
+        public SampleConfiguration GetSampleConfigurationByJobTypeIDAndByLocationID(int jobTypeID, int locationID)
+        {
+            return GetOneWhere(new { jobTypeID, locationID });
+        }
     }
 }

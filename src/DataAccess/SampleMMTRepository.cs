@@ -31,5 +31,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
+
+        public IEnumerable<SampleMMT> GetManySampleMMTBySampleIDs(string sampleIDs)
+        {
+            return GetManyByIDString("SampleID", sampleIDs);
+        }
+
+        /// <summary>
+        /// The records of the samples (Sample.JobID) of the job.
+        /// </summary>
+        public List<SampleMMT> GetManySampleMMTsByJobID(long jobID)
+        {
+            return Query<SampleMMT>("SELECT * FROM " + Table + " WHERE SampleID IN (SELECT SampleID FROM Sample WHERE JobID = @jobID)", new { jobID });
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { mbi1, mbi2, mi1, mi2, ms1 });
         }
+
+        public List<SamplePrepSize> GetSamplePrepSizeByJobID(long jobID)
+        {
+            return GetManyWhere(new { jobID });
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { samplePrepTypeID, departmentID, locationID, newDescription, description, descriptionType, newObjectDescription, wcfDisabled });
         }
+
+        public SamplePrepType GetSamplePrepTypeByLocationID(int locationID)
+        {
+            return GetOneWhere(new { locationID });
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Data.Common;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -25,6 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<SampleTemplateConfigurationDisplayElementSymbol> GetSampleTemplateConfigurationDisplayElementSymbolSearch(int? iD01, long? bigID01, string name01, int? iD02, bool? active, int? iD04, int? iD05, string name02)
         {
             return Search(new { iD01, bigID01, name01, iD02, active, iD04, iD05, name02 });
+        }
+
+        public List<SampleTemplateConfigurationDisplayElementSymbol> ProcessManySampleTemplateConfigurationDisplayElementSymbolXML(string xml, DbTransaction dbTransaction = null)
+        {
+            return ProcessXML(xml, dbTransaction);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Data.Common;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -25,6 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<SampleTemplateConfigurationFilter> GetSampleTemplateConfigurationFilterSearch(int? sampleTemplateConfigurationFilterID, long? vSID, string operator1EditText, string operator2EditText, int? sampleTemplateConfigurationRuleID, bool? isActive, int? booleanOperatorType, int? sortOrder, string propertyName)
         {
             return Search(new { sampleTemplateConfigurationFilterID, vSID, operator1EditText, operator2EditText, sampleTemplateConfigurationRuleID, isActive, booleanOperatorType, sortOrder, propertyName });
+        }
+
+        public List<SampleTemplateConfigurationFilter> ProcessManySampleTemplateConfigurationFilterXML(string xml, DbTransaction dbTransaction = null)
+        {
+            return ProcessXML(xml, dbTransaction);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Data.Common;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -25,6 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<SampleTemplateConfigurationQCRule> GetSampleTemplateConfigurationQCRuleSearch(int? sampleTemplateConfigurationQCRuleID, long? vSID, int? testID, string operator1EditText, string operator2EditText, int? operatorType, bool? isActive, int? booleanOperatorType, int? sortOrder, string propertyName)
         {
             return Search(new { sampleTemplateConfigurationQCRuleID, vSID, testID, operator1EditText, operator2EditText, operatorType, isActive, booleanOperatorType, sortOrder, propertyName });
+        }
+
+        public List<SampleTemplateConfigurationQCRule> ProcessManySampleTemplateConfigurationQCRuleXML(string xml, DbTransaction dbTransaction = null)
+        {
+            return ProcessXML(xml, dbTransaction);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -25,6 +26,27 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<SamplesJobCrossStandardCalculation> GetSamplesJobCrossStandardCalculationSearch(long? samplesJobCrossStandardCalculationIDStart, long? samplesJobCrossStandardCalculationIDEnd, long? jobIDStart, long? jobIDEnd, int? crossStandardCalculationTemplateIDSearchOperator, int? flagsSearchOperator, int? locationIDSearchOperator, int? createdBySearchOperator, string createdBySearchValue)
         {
             return Search(new { samplesJobCrossStandardCalculationIDStart, samplesJobCrossStandardCalculationIDEnd, jobIDStart, jobIDEnd, crossStandardCalculationTemplateIDSearchOperator, flagsSearchOperator, locationIDSearchOperator, createdBySearchOperator, createdBySearchValue });
+        }
+
+        /// <summary>
+        /// Inserts every record of the document, in one transaction, and returns them as stored.
+        /// </summary>
+        public List<SamplesJobCrossStandardCalculation> InsertManySamplesJobCrossStandardCalculationXML(string xml)
+        {
+            return InTransaction(transaction =>
+            {
+                List<SamplesJobCrossStandardCalculation> items = ReadXML(xml);
+                items.ForEach(item => Add(item, transaction));
+                return items.Select(item => GetOne(item.SamplesJobCrossStandardCalculationID, transaction)).ToList();
+            });
+        }
+
+        /// <summary>
+        /// Updates every record of the document by its key, in one transaction.
+        /// </summary>
+        public void UpdateManySamplesJobCrossStandardCalculationXML(string xml)
+        {
+            InTransaction(transaction => { ReadXML(xml).ForEach(item => Save(item, transaction)); return 0; });
         }
     }
 }

@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { dbActive, siteID, locationID, siteName, siteCategoryID, linkedWithEDD, attn2Op, siteAttn2, limsName });
         }
+
+        public Site GetSiteByLocationID(int locationID)
+        {
+            return GetOneWhere(new { locationID });
+        }
     }
 }

@@ -23,5 +23,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(siteToClientID);
         }
+
+        public void Remove(int siteID, int clientID)
+        {
+            RemoveWhere(new { siteID, clientID });
+        }
     }
 }
