@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class SpecElement
     {
+        public int? SpecID { get; set; }
         public int SpecElementID { get; set; }
     }
 }

@@ -4,6 +4,8 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class SpecElementLimit
     {
+        public int? SpecElementID { get; set; }
+        public int? SpecID { get; set; }
         public int SpecElementLimitID { get; set; }
     }
 }

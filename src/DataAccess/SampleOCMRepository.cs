@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -25,11 +26,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, jobID, empty, arg3, empty2, empty3, arg6, arg7, arg8, empty4 name no column of SampleOCM, so they filter nothing.
+        /// arg0, empty, arg3, empty2, empty3, arg6, arg7, arg8, empty4 name no column of SampleOCM, so they filter nothing; jobID keeps the records of that job's samples (Sample.JobID).
         /// </summary>
         public List<SampleOCM> GetSampleOCMSearch(long? arg0, long? jobID, string empty, long? arg3, string empty2, string empty3, int? arg6, int? arg7, int? arg8, string empty4)
         {
-            return Search(new { arg0, jobID, empty, arg3, empty2, empty3, arg6, arg7, arg8, empty4 });
+            List<SampleOCM> found = Search(new { arg0, jobID, empty, arg3, empty2, empty3, arg6, arg7, arg8, empty4 });
+            if (jobID == null)
+                return found;
+            List<long> ofJob = Query<long>("SELECT SampleID FROM Sample WHERE JobID = @jobID", new { jobID });
+            return found.Where(s => ofJob.Contains(s.SampleID)).ToList();
         }
 
         public List<SampleOCM> ProcessManySampleOCMXML(string xml)

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.BusinessLogic;
+using Xunit;
+
+namespace BraveNor.LIMS.DAL.Tests
+{
+    public class SampleToSpecDataControllerTests
+    {
+        public SampleToSpecDataControllerTests()
+        {
+            Database.Fresh();
+        }
+
+        [Fact]
+        public void GetSampleToSpecsBySampleIDsTakesACommaSeparatedList()
+        {
+            var sampleSpecs = new SampleToSpecDataController();
+            sampleSpecs.InsertMany(new List<SampleToSpec> { new SampleToSpec { SpecID = 1, SampleID = 10 }, new SampleToSpec { SpecID = 2, SampleID = 20 }, new SampleToSpec { SpecID = 3, SampleID = 30 } });
+
+            Assert.Equal(new[] { 1, 3 }, sampleSpecs.GetSampleToSpecsBySampleIDs("10,30").Select(s => s.SpecID).OrderBy(i => i));
+        }
+    }
+}
