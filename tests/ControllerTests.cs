@@ -19,10 +19,11 @@ namespace BraveNor.LIMS.DAL.Tests
     {
         /// <summary>
         /// Controllers whose reads throw NotSupported/NotImplementedException by their own
-        /// meaning, and lookup-only controllers whose IDALDataController members throw; their test
-        /// classes cover what they do.
+        /// meaning, lookup-only controllers whose IDALDataController members throw, and controllers
+        /// whose reads return new empty objects on purpose; their test classes cover what they do.
         /// </summary>
-        private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController", "StandardCRMCustomDataController", "StorageItemListDataController" };
+        private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController", "StandardCRMCustomDataController", "StorageItemListDataController",
+            "PerformaDataController", "PerformaElementDataController", "PerformaSampleDataController", "PrepAdminDataController", "SampleConfigurationDataController", "SamplePrepSizeDataController" };
 
         /// <summary>
         /// Controllers whose Search returns an empty list whatever it is given.
