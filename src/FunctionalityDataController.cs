@@ -3,7 +3,6 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Web.UI;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -37,6 +36,19 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public BusinessEntities.Functionality GetOne(int iD)
         {
             return repository.GetFunctionalityByFunctionalityID(iD);
+        }
+
+        public List<Functionality> GetMany(List<int> iD)
+        {
+            if (iD == null)
+                throw new System.Exception("You must supply an id for Functionality.GetMany.");
+
+            List<Functionality> list = new List<Functionality>();
+            foreach (int item in iD)
+            {
+                list.Add(repository.GetFunctionalityByFunctionalityID(item));
+            }
+            return list;
         }
 
         public List<BusinessEntities.Functionality> GetAll()

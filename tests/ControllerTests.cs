@@ -21,6 +21,9 @@ namespace BraveNor.LIMS.DAL.Tests
         {
             return typeof(IDALDataController<>).Assembly.GetTypes()
                 .Where(t => t.IsClass && !t.IsAbstract && EntityType(t) != null)
+                // ImportExportDataController's GetOne, GetMany and GetAll are documented not to reach
+                // the repository (it is read by name); ImportExportDataControllerTests covers it.
+                .Where(t => t.Name != "ImportExportDataController")
                 .OrderBy(t => t.Name)
                 .Select(t => new object[] { t.Name });
         }

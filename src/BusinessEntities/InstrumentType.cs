@@ -5,5 +5,6 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
     public class InstrumentType
     {
         public int InstrumentTypeID { get; set; }
+        public int? LocationID { get; set; }
     }
 }

@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { disabled, elementID, elementGroupID, equipmentProfile, xRFFormula, symXRF, legalElementSymbol, errorLimit, alternateEPMethod, elementCode, @operator, symMetric2, symMetric5, digestCode });
         }
+
+        public List<Element> GetElementByDigestCode(string digestCode)
+        {
+            return GetManyWhere(new { digestCode });
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -35,6 +36,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<EmailSpoolerDetail> ProcessManyEmailSpoolerDetailXML(string xml)
         {
             return ProcessXML(xml);
+        }
+
+        /// <summary>
+        /// The details of the owner type whose RecordID is one of the values in xmlFields.
+        /// </summary>
+        public List<EmailSpoolerDetail> GetManyEmailSpoolerDetailByBelongsToAndRecordIDs(string belongsTo, string xmlFields)
+        {
+            return GetManyByField(xmlFields, "RecordID").Where(d => d.BelongsTo == belongsTo).ToList();
         }
     }
 }

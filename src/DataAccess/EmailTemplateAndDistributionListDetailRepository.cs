@@ -26,5 +26,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
+
+        public EmailTemplateAndDistributionListDetail GetEmailTemplateAndDistributionListDetailByEmailTemplateAndDistributionListDetailID(int emailTemplateAndDistributionListDetailID)
+        {
+            return GetOne(emailTemplateAndDistributionListDetailID);
+        }
+
+        public void RemoveByBelongToAndRecordID(string belongsTo, string recordID)
+        {
+            RemoveWhere(new { belongsTo, recordID });
+        }
     }
 }

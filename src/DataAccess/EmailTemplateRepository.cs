@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -30,6 +31,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<EmailTemplate> ProcessManyEmailTemplateXML(string xml)
         {
             return ProcessXML(xml);
+        }
+
+        /// <summary>
+        /// The templates of the division whose LocationID is one of the ids of the JSON array.
+        /// </summary>
+        public List<EmailTemplate> SearchReportingTemplateByDivisionIdAndLocationIds(short divisionID, string locationIdsInJson)
+        {
+            return GetManyByJson("LocationID", locationIdsInJson).Where(t => t.DivisionID == divisionID).ToList();
         }
     }
 }

@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { equationSetID, equationSetDetailID, equation, equationShortName, equationUnCertainty, isobsolete, createdby, modifiedby, createddate });
         }
+
+        public void Remove(int equationSetDetailID, int equationSetID)
+        {
+            RemoveWhere(new { equationSetDetailID, equationSetID });
+        }
     }
 }

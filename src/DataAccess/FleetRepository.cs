@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { fleetID, divisionID, fleetName, shortName, managerID, contractNo, purchaseOrderProcess, webSiteURL, contractDurationStartDate, fleetIDMatchType, flags, lastUpdatedBy });
         }
+
+        public List<Fleet> GetManyFleet(string xmlFields, string searchField)
+        {
+            return GetManyByField(xmlFields, searchField);
+        }
     }
 }

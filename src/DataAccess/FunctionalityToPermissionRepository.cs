@@ -13,5 +13,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetAll();
         }
+
+        public FunctionalityToPermission GetFunctionalityToPermissionByID(int functionalityToPermissionID)
+        {
+            return GetOne(functionalityToPermissionID);
+        }
+
+        public List<FunctionalityToPermission> GetFunctionalityToPermissionByFunctionID(int functionID)
+        {
+            return GetManyWhere(new { functionID });
+        }
     }
 }

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// lastUpdateByOp, barocde name no column of Grade, so they filter nothing.
+        /// lastUpdateByOp name no column of Grade, so they filter nothing.
         /// </summary>
-        public List<Grade> GetGradeSearch(int? gradeID, short? divisionID, string gradeName, string gradeDescription, bool? active, int? flagsOp, int? createdByOp, int? lastUpdateByOp, string barocde)
+        public List<Grade> GetGradeSearch(int? gradeID, short? divisionID, string gradeName, string gradeDescription, bool? active, int? flagsOp, int? createdByOp, int? lastUpdateByOp, string barcode)
         {
-            return Search(new { gradeID, divisionID, gradeName, gradeDescription, active, flagsOp, createdByOp, lastUpdateByOp, barocde });
+            return Search(new { gradeID, divisionID, gradeName, gradeDescription, active, flagsOp, createdByOp, lastUpdateByOp, barcode });
         }
 
         public List<Grade> ProcessManyGradeXML(string xml)

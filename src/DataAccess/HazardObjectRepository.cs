@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// isActive, partialCode, partialDescription name no column of HazardObject, so they filter nothing.
+        /// partialCode, partialDescription name no column of HazardObject, so they filter nothing.
         /// </summary>
-        public List<HazardObject> GetHazardObjectSearch(int? hazardObjectID, int? hazardID, string belongsTo, string recordID, string severity, bool? isActive, int? partialCode, int? partialDescription, int? noteID, string actionRequired)
+        public List<HazardObject> GetHazardObjectSearch(int? hazardObjectID, int? hazardID, string belongsTo, string recordID, string severity, bool? active, int? partialCode, int? partialDescription, int? noteID, string actionRequired)
         {
-            return Search(new { hazardObjectID, hazardID, belongsTo, recordID, severity, isActive, partialCode, partialDescription, noteID, actionRequired });
+            return Search(new { hazardObjectID, hazardID, belongsTo, recordID, severity, active, partialCode, partialDescription, noteID, actionRequired });
         }
 
         public List<HazardObject> GetManyHazardObjectsByField(string xmlFields, string searchField, string extraParameter)
@@ -36,6 +36,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<HazardObject> ProcessManyHazardObjectXML(string xml, DbTransaction dbTransaction = null)
         {
             return ProcessXML(xml, dbTransaction);
+        }
+
+        public List<HazardObject> GetManyHazardObjectByBelongsTo(string belongsTo, string recordID)
+        {
+            return GetManyWhere(new { belongsTo, recordID });
+        }
+
+        public void RemoveByBelongsToAndRecordID(string belongsTo, string recordID, DbTransaction dbTransaction = null)
+        {
+            RemoveWhere(new { belongsTo, recordID }, dbTransaction);
         }
     }
 }

@@ -22,9 +22,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// partialCountryName name no column of HazardToCountry, so they filter nothing.
         /// </summary>
-        public List<HazardToCountry> GetHazardToCountrySearch(int? hazardToCountryID, string countryOp, int? hazardID, int? partialCountryName, string actionRequired)
+        public List<HazardToCountry> GetHazardToCountrySearch(int? hazardToCountryID, string country, int? hazardID, int? partialCountryName, string actionRequired)
         {
-            return Search(new { hazardToCountryID, countryOp, hazardID, partialCountryName, actionRequired });
+            return Search(new { hazardToCountryID, country, hazardID, partialCountryName, actionRequired });
         }
 
         public List<HazardToCountry> ProcessManyHazardToCountryXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// myResultID, myMinCreatedBy, myMaxCreatedBy, mySkip, myMaxLastUpdatedBy, myActionRequired, myResultFormatedEntry name no column of HistoricalDataStatistic, so they filter nothing.
+        /// myMinCreatedBy, myMaxCreatedBy, mySkip, myMaxLastUpdatedBy, myActionRequired name no column of HistoricalDataStatistic, so they filter nothing.
         /// </summary>
-        public List<HistoricalDataStatistic> GetHistoricalDataStatisticSearch(long? myResultID, string myMinCreatedBy, string myMaxCreatedBy, int? mySkip, int? myMaxLastUpdatedBy, int? myActionRequired, string myResultFormatedEntry)
+        public List<HistoricalDataStatistic> GetHistoricalDataStatisticSearch(long? resultID, string myMinCreatedBy, string myMaxCreatedBy, int? mySkip, int? myMaxLastUpdatedBy, int? myActionRequired, string resultFormatedEntry)
         {
-            return Search(new { myResultID, myMinCreatedBy, myMaxCreatedBy, mySkip, myMaxLastUpdatedBy, myActionRequired, myResultFormatedEntry });
+            return Search(new { resultID, myMinCreatedBy, myMaxCreatedBy, mySkip, myMaxLastUpdatedBy, myActionRequired, resultFormatedEntry });
         }
 
         public List<HistoricalDataStatistic> ProcessManyHistoricalDataStatisticXML(string xml)

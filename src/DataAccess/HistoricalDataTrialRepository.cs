@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, iD, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15, arg16 name no column of HistoricalDataTrial, so they filter nothing.
+        /// arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15 name no column of HistoricalDataTrial, so they filter nothing.
         /// </summary>
-        public List<HistoricalDataTrial> GetHistoricalDataTrialSearch(long? arg0, long? iD, int? arg2, short? arg3, DateTime? arg4, DateTime? arg5, int? arg6, decimal? arg7, decimal? arg8, decimal? arg9, decimal? arg10, int? arg11, decimal? arg12, decimal? arg13, int? arg14, int? arg15, string arg16)
+        public List<HistoricalDataTrial> GetHistoricalDataTrialSearch(long? historicalDataTrialID, long? historicalDataID, int? jobTypeID, short? arg3, DateTime? arg4, DateTime? arg5, int? arg6, decimal? arg7, decimal? arg8, decimal? arg9, decimal? arg10, int? arg11, decimal? arg12, decimal? arg13, int? arg14, int? arg15, string createdBy)
         {
-            return Search(new { arg0, iD, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15, arg16 });
+            return Search(new { historicalDataTrialID, historicalDataID, jobTypeID, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15, createdBy });
         }
 
         public List<HistoricalDataTrial> ProcessManyHistoricalDataTrialXML(string xml)

@@ -16,5 +16,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { locationID, name, deletePhysical, labid, slotID, description });
         }
+
+        public ImportExport GetImportExportByName(string name)
+        {
+            return GetOneWhere(new { name });
+        }
     }
 }

@@ -26,5 +26,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { instrumentconfigurationid, instrumentid, arg2, arg3, centriorstationid, departmentid, revenuecentreid, businessid, equationsetid_sulphur, equationsetid_carbon, equationsetid_nitrogen, equationsetid_oxygen, equationsetid_ash, instrumenttypeid, arg14, arg15, arg16, arg17, active, version, colorindicator, modifiedby_Op, instrumentconfigurationname });
         }
+
+        /// <summary>
+        /// Ids as one comma-separated string, "1,2,3".
+        /// </summary>
+        public List<InstrumentConfiguration> GetManyInstrumentConfigurationByInstrumentConfigurations(string instrumentConfigurationIDs)
+        {
+            return GetManyByIDString("InstrumentConfigurationID", instrumentConfigurationIDs);
+        }
     }
 }

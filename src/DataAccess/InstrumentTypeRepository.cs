@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { instrumenttypeid, disciplineid, arg2, active, modifiedby, instrumenttypename });
         }
+
+        public List<InstrumentType> GetInstrumentTypeByLocationID(int locationID)
+        {
+            return GetManyWhere(new { locationID });
+        }
     }
 }

@@ -26,5 +26,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7 });
         }
+
+        public List<InvoiceCalConfigCostItemIdentify> GetInvoiceCalConfigCostItemIdentifyByInvoiceCalConfigDetailID(int invoiceCalConfigDetailID)
+        {
+            return GetManyWhere(new { invoiceCalConfigDetailID });
+        }
+
+        public List<InvoiceCalConfigCostItemIdentify> GetInvoiceCalConfigCostItemIdentify(int invoiceCalConfigDetailID, int locationID)
+        {
+            return GetManyWhere(new { invoiceCalConfigDetailID, locationID });
+        }
     }
 }

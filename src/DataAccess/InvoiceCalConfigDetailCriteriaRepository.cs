@@ -26,5 +26,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8 });
         }
+
+        public List<InvoiceCalConfigDetailCriteria> GetInvoiceCalConfigDetailCriteriaByInvoiceCalConfigDetailID(int invoiceCalConfigDetailID)
+        {
+            return GetManyWhere(new { invoiceCalConfigDetailID });
+        }
+
+        public List<InvoiceCalConfigDetailCriteria> GetInvoiceCalConfigDetailCritera(int invoiceCalConfigDetailID, int locationID)
+        {
+            return GetManyWhere(new { invoiceCalConfigDetailID, locationID });
+        }
     }
 }
