@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.Common;
 
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -166,7 +165,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
 			// The int slot is narrowed to short for the division filter. The other string filters
 			// are paired with an int slot through StringOp.
-			return repository.GetTaskSearch((Nullable<short>)GDivisionID, BraveNor.LIMS.Common.SearchHelper.StringOp(GDescription, GActionRequired), BraveNor.LIMS.Common.SearchHelper.StringOp(GCreatedBy, GTaskID), GActive, GCategory, BraveNor.LIMS.Common.SearchHelper.StringOp(GLastUpdatedBy, GCreatedOn), GFlags, GType, GLastUpdatedOn);
+			return repository.GetTaskSearch((Nullable<short>)GDivisionID, SearchHelper.StringOp(GDescription, GActionRequired), SearchHelper.StringOp(GCreatedBy, GTaskID), GActive, GCategory, SearchHelper.StringOp(GLastUpdatedBy, GCreatedOn), GFlags, GType, GLastUpdatedOn);
         }
 
         #endregion

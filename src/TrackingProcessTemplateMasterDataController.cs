@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.Common;
 
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -173,7 +172,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // The order of arguments follows the repository signature, not the order the slots are
             // read. StringOp pairs an int slot with a string slot.
-            return repository.GetTrackingProcessTemplateMasterSearch(GTrackingProcessTemplateName, BraveNor.LIMS.Common.SearchHelper.StringOp(GLocationID, GTrackingProcessTemplateID), BraveNor.LIMS.Common.SearchHelper.StringOp(GFlags, GCreatedOn), GDescription, GActive, GCreatedBy, GLastUpdatedBy, GLastUpdatedOn);
+            return repository.GetTrackingProcessTemplateMasterSearch(GTrackingProcessTemplateName, SearchHelper.StringOp(GLocationID, GTrackingProcessTemplateID), SearchHelper.StringOp(GFlags, GCreatedOn), GDescription, GActive, GCreatedBy, GLastUpdatedBy, GLastUpdatedOn);
             
         }
 

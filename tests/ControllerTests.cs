@@ -24,6 +24,9 @@ namespace BraveNor.LIMS.DAL.Tests
                 // ImportExportDataController's GetOne, GetMany and GetAll are documented not to reach
                 // the repository (it is read by name); ImportExportDataControllerTests covers it.
                 .Where(t => t.Name != "ImportExportDataController")
+                // WeighingDataAndDetailDataController is read only by design: every interface member
+                // throws NotSupportedException; WeighingDataAndDetailDataControllerTests covers it.
+                .Where(t => t.Name != "WeighingDataAndDetailDataController")
                 .OrderBy(t => t.Name)
                 .Select(t => new object[] { t.Name });
         }
@@ -44,7 +47,10 @@ namespace BraveNor.LIMS.DAL.Tests
             Type entity = EntityType(type);
             object controller = Activator.CreateInstance(type);
             bool bigInt = type.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IDALDataBigIntController<>));
-            PropertyInfo key = entity.GetProperty(entity.Name + "ID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            // A record keyed by <Entity>AutoID (TrackingProcessTemplate) also holds an <Entity>ID
+            // that is not its key.
+            PropertyInfo key = entity.GetProperty(entity.Name + "AutoID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
+                ?? entity.GetProperty(entity.Name + "ID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             Type listType = typeof(List<>).MakeGenericType(entity);
 
             IList records = (IList)Activator.CreateInstance(listType);

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// disabled, elementGroupID, equipmentProfile, xRFFormula, symXRF, legalElementSymbol, errorLimit, alternateEPMethod, elementCode, @operator, symMetric2, symMetric5, digestCode name no column of Element, so they filter nothing.
+        /// disabled, elementGroupID, equipmentProfile, xRFFormula, symXRF, legalElementSymbol, errorLimit, alternateEPMethod, elementCode, @operator, symMetric2, symMetric5 name no column of Element, so they filter nothing.
         /// </summary>
         public List<Element> GetElementSearch(bool? disabled, int? elementID, int? elementGroupID, int? equipmentProfile, int? xRFFormula, string symXRF, string legalElementSymbol, string errorLimit, string alternateEPMethod, string elementCode, short? @operator, int? symMetric2, int? symMetric5, string digestCode)
         {

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// partialCountryName name no column of HazardToCountry, so they filter nothing.
+        /// partialCountryName names no column of HazardToCountry, so they filter nothing.
         /// </summary>
         public List<HazardToCountry> GetHazardToCountrySearch(int? hazardToCountryID, string country, int? hazardID, int? partialCountryName, string actionRequired)
         {

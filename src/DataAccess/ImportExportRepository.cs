@@ -10,7 +10,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// locationID, name, deletePhysical, labid, slotID, description name no column of ImportExport, so they filter nothing.
+        /// locationID, deletePhysical, labid, slotID, description name no column of ImportExport, so they filter nothing.
         /// </summary>
         public List<ImportExport> GetImportExportSearch(int? locationID, string name, bool? deletePhysical, int? labid, int? slotID, string description)
         {

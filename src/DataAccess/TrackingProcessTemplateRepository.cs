@@ -5,7 +5,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 {
     public class TrackingProcessTemplateRepository : Repository<TrackingProcessTemplate>
     {
-        public TrackingProcessTemplateRepository(string databaseName) : base(databaseName, "TrackingProcessTemplateID")
+        public TrackingProcessTemplateRepository(string databaseName) : base(databaseName, "TrackingProcessTemplateAutoID")
         {
         }
 
@@ -16,7 +16,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public TrackingProcessTemplate GetTrackingProcessTemplateByTrackingProcessTemplateAutoID(int trackingProcessTemplateAutoID)
         {
-            return GetOneWhere(new { trackingProcessTemplateAutoID });
+            return GetOne(trackingProcessTemplateAutoID);
         }
 
         /// <summary>

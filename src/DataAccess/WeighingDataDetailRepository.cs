@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// weighingDataID, weighingtackheapes, weighingTackHeapProperty, enteredWeight, user, row, containerWeight name no column of WeighingDataDetail, so they filter nothing.
+        /// weighingtackheapes, weighingTackHeapProperty, user, row, containerWeight name no column of WeighingDataDetail, so they filter nothing.
         /// </summary>
         public List<WeighingDataDetail> GetWeighingDataDetailSearch(long? weighingDataDetailID, long? weighingDataID, long? weighingtackheapes, string weighingTackHeapProperty, string enteredWeight, int? user, int? row, string containerWeight)
         {

@@ -20,11 +20,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// label, categoryDescOp, isDisabled, locationID, lensUnitID, jobSpecificAdditions, creator, categoryDesc name no column of WeightCategory, so they filter nothing.
+        /// label, categoryDescOp, isDisabled, lensUnitID, jobSpecificAdditions, creator, categoryDesc name no column of WeightCategory, so they filter nothing.
         /// </summary>
         public List<WeightCategory> GetWeightCategorySearch(int? weightCategoryID, string label, string categoryDescOp, bool? isDisabled, int? locationID, int? lensUnitID, string jobSpecificAdditions, int? creator, int? categoryDesc)
         {
             return Search(new { weightCategoryID, label, categoryDescOp, isDisabled, locationID, lensUnitID, jobSpecificAdditions, creator, categoryDesc });
+        }
+
+        public WeightCategory GetWeightCategoryByLocationID(int locationID)
+        {
+            return GetOneWhere(new { locationID });
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -20,9 +21,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(widgetAccessID);
         }
 
+        /// <summary>
+        /// One record per id found, in the order of the ids.
+        /// </summary>
         public List<WidgetAccess> GetWidgetAccessByWidgetAccessIDs(List<int> widgetAccessIDs)
         {
-            return GetManyIn("WidgetAccessID", widgetAccessIDs);
+            List<WidgetAccess> found = GetManyIn("WidgetAccessID", widgetAccessIDs);
+            return widgetAccessIDs.SelectMany(id => found.Where(r => r.WidgetAccessID == id)).ToList();
         }
 
         /// <summary>

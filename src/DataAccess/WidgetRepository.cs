@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -20,9 +21,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(widgetID);
         }
 
+        /// <summary>
+        /// One record per id found, in the order of the ids.
+        /// </summary>
         public List<Widget> GetWidgetByWidgetIDs(List<int> widgetIDs)
         {
-            return GetManyIn("WidgetID", widgetIDs);
+            List<Widget> found = GetManyIn("WidgetID", widgetIDs);
+            return widgetIDs.SelectMany(id => found.Where(r => r.WidgetID == id)).ToList();
         }
 
         /// <summary>

@@ -14,9 +14,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetAll();
         }
 
-        public List<WorkflowNodeAnalysisConfiguration> GetManyWorkflowNodeAnalysisConfigurationByWorkflowNodeAnalysisID(string workflowNodeAnalysisID)
+        /// <summary>
+        /// Ids as one comma-separated string, "1,2,3".
+        /// </summary>
+        public List<WorkflowNodeAnalysisConfiguration> GetManyWorkflowNodeAnalysisConfigurationByWorkflowNodeAnalysisID(string workflowNodeAnalysisIDs)
         {
-            return GetManyWhere(new { workflowNodeAnalysisID });
+            return GetManyByIDString("WorkflowNodeAnalysisID", workflowNodeAnalysisIDs);
         }
 
         public WorkflowNodeAnalysisConfiguration GetWorkflowNodeAnalysisConfigurationByWorkflowNodeAnalysisConfigurationID(int workflowNodeAnalysisConfigurationID)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -14,9 +15,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetAll();
         }
 
-        public List<WorkflowNodeAnalysis> GetManyWorkflowNodeAnalysisByWorkflowNodeID(string workflowNodeID)
+        /// <summary>
+        /// Ids as one comma-separated string, "1,2,3".
+        /// </summary>
+        public List<WorkflowNodeAnalysis> GetManyWorkflowNodeAnalysisByWorkflowNodeID(string workflowNodeIDs)
         {
-            return GetManyWhere(new { workflowNodeID });
+            return GetManyByIDString("WorkflowNodeID", workflowNodeIDs);
         }
 
         public WorkflowNodeAnalysis GetWorkflowNodeAnalysisByWorkflowNodeAnalysisID(int workflowNodeAnalysisID)
@@ -30,6 +34,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<WorkflowNodeAnalysis> GetWorkflowNodeAnalysisSearch(int? workflowNodeAnalysisID, int? workflowID, int? flags, int? createdBy, int? workflowNodeID, int? iD, int? workflowNodeAnalysisID_multi, int? flags_multi, string comments)
         {
             return Search(new { workflowNodeAnalysisID, workflowID, flags, createdBy, workflowNodeID, iD, workflowNodeAnalysisID_multi, flags_multi, comments });
+        }
+
+        /// <summary>
+        /// Removes the analysis together with its analysis configurations.
+        /// </summary>
+        public void RemoveCustom(int workflowNodeAnalysisID, DbTransaction dbTransaction = null)
+        {
+            Execute("DELETE FROM WorkflowNodeAnalysisConfiguration WHERE WorkflowNodeAnalysisID = @workflowNodeAnalysisID;"
+                + " DELETE FROM WorkflowNodeAnalysis WHERE WorkflowNodeAnalysisID = @workflowNodeAnalysisID;", new { workflowNodeAnalysisID }, dbTransaction);
         }
     }
 }

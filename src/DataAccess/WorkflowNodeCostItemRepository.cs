@@ -14,9 +14,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetAll();
         }
 
-        public List<WorkflowNodeCostItem> GetManyWorkflowNodeCostItemByWorkflowNodeID(string workflowNodeID)
+        /// <summary>
+        /// Ids as one comma-separated string, "1,2,3".
+        /// </summary>
+        public List<WorkflowNodeCostItem> GetManyWorkflowNodeCostItemByWorkflowNodeID(string workflowNodeIDs)
         {
-            return GetManyWhere(new { workflowNodeID });
+            return GetManyByIDString("WorkflowNodeID", workflowNodeIDs);
         }
 
         public WorkflowNodeCostItem GetWorkflowNodeCostItemByWorkflowNodeCostItemID(int workflowNodeCostItemID)

@@ -14,9 +14,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetAll();
         }
 
-        public List<WorkflowNodeLabel> GetManyWorkflowNodeLabelByWorkflowNodeID(string workflowNodeID)
+        /// <summary>
+        /// Ids as one comma-separated string, "1,2,3".
+        /// </summary>
+        public List<WorkflowNodeLabel> GetManyWorkflowNodeLabelByWorkflowNodeID(string workflowNodeIDs)
         {
-            return GetManyWhere(new { workflowNodeID });
+            return GetManyByIDString("WorkflowNodeID", workflowNodeIDs);
         }
 
         public WorkflowNodeLabel GetWorkflowNodeLabelByWorkflowNodeLabelID(int workflowNodeLabelID)
