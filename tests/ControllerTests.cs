@@ -23,7 +23,8 @@ namespace BraveNor.LIMS.DAL.Tests
         /// whose reads return new empty objects on purpose; their test classes cover what they do.
         /// </summary>
         private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController", "StandardCRMCustomDataController", "StorageItemListDataController",
-            "PerformaDataController", "PerformaElementDataController", "PerformaSampleDataController", "PrepAdminDataController", "SampleConfigurationDataController", "SamplePrepSizeDataController" };
+            "PerformaDataController", "PerformaElementDataController", "PerformaSampleDataController", "PrepAdminDataController", "SampleConfigurationDataController", "SamplePrepSizeDataController",
+            "ImportExportDataController", "WeighingDataAndDetailDataController" };
 
         /// <summary>
         /// Controllers whose Search returns an empty list whatever it is given.
@@ -54,7 +55,10 @@ namespace BraveNor.LIMS.DAL.Tests
             Type entity = EntityType(type);
             object controller = Activator.CreateInstance(type);
             bool bigInt = type.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IDALDataBigIntController<>));
-            PropertyInfo key = entity.GetProperty(entity.Name + "ID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            // A record keyed by <Entity>AutoID (TrackingProcessTemplate) also holds an <Entity>ID
+            // that is not its key.
+            PropertyInfo key = entity.GetProperty(entity.Name + "AutoID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
+                ?? entity.GetProperty(entity.Name + "ID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             Type listType = typeof(List<>).MakeGenericType(entity);
             // TestDataController brings each test's job's lab sections in line with its tests, so
             // the jobs of the records (JobID 10, 11, 12) must exist.
