@@ -300,10 +300,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </returns>
         public List<JobTrackingWorkflow> SearchJobTrackingWorkflowByJobID(long jobID, bool isValid)
         {
-            // The long jobID is passed in the second position, which is the long
-            // currentJobTrackingWorkflowDetailID slot in Search. The empty strings and nulls fill
-            // the other filter slots.
-            return repository.GetJobTrackingWorkflowSearch(null, jobID, isValid, string.Empty, string.Empty, null, null, null, null, null);
+            // Only the job and validity filter; the nulls leave the other filter slots open.
+            return repository.GetJobTrackingWorkflowSearch(null, null, isValid, null, null, null, jobID, null, null, null);
         }
 
         /// <summary>
@@ -318,7 +316,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // Same call as the overload above, except that isValid is null instead of a fixed
             // value.
-            return repository.GetJobTrackingWorkflowSearch(null, jobID, null, string.Empty, string.Empty, null, null, null, null, null);
+            return repository.GetJobTrackingWorkflowSearch(null, null, null, null, null, null, jobID, null, null, null);
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Text;
 
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
-using BraveNor.LIMS.DAL.Utility;
 
 using BraveNor.LIMS.ServiceObjects;
 

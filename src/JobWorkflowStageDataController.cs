@@ -5,7 +5,6 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
     using System.Web;
     using System.Transactions;
     using BraveNor.LIMS.ServiceObjects;
-    using BraveNor.LIMS.ServiceObjects.Contract;    
     
     using BraveNor.LIMS.DAL.BusinessEntities;
     using BraveNor.LIMS.DAL.DataAccess;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using BraveNor.LIMS.DAL.ServiceObjects;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.DataAccess;
 

@@ -4,7 +4,6 @@ using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using BraveNor.LIMS.DAL.ServiceObjects;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.DataAccess;
 

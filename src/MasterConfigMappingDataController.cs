@@ -10,7 +10,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
     /// <summary>
     /// Class to control all MasterConfigMapping business logic.
     /// </summary>
-    public class MasterConfigMappingDataController: IDALDataController<MasterConfigMapping>
+    public class MasterConfigMappingDataController
     {
         #region initialisation
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
-using Utilities = BraveNor.LIMS.DAL.Utilities.ILDataUtilities;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace BraveNor.LIMS.DAL.BusinessEntities
 {
@@ -31,6 +32,8 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
         public string GradeSulphurContent { get; set; }
         public bool? IsNoticeGiven { get; set; }
         public long JobID { get; set; }
+        public JobVerifuelPickup JobVerifuelPickup { get; set; }
+        public List<JobVerifuelSeal> JobVerifuelSeals { get; set; }
         public string LastUpdatedBy { get; set; }
         public DateTime? LastUpdatedOn { get; set; }
         public int? ProductGradeID { get; set; }
@@ -45,8 +48,8 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
         public string SepConfiguration { get; set; }
         public decimal? SepInletFlowRate { get; set; }
         public int? SepInletFlowRateUnitID { get; set; }
-        public int? SepInletTempUnitID { get; set; }
         public decimal? SepInletTemperature { get; set; }
+        public int? SepInletTempUnitID { get; set; }
         public DateTime? StartPumping { get; set; }
         public decimal? Sulphur { get; set; }
         public int? SulphurUnitID { get; set; }

@@ -10,6 +10,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
         public int? Flags { get; set; }
         public long? JobID { get; set; }
         public int JobWorkflowNodeAnalysisConfigurationID { get; set; }
+        public int? JobWorkflowNodeAnalysisID { get; set; }
         public string LastUpdatedBy { get; set; }
         public DateTime? LastUpdatedOn { get; set; }
         public int? LocationID { get; set; }

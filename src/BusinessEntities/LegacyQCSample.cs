@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class LegacyQCSample
     {
+        public int? ClientID { get; set; }
         public int LegacyQCSampleID { get; set; }
     }
 }

@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class LegacyQCSampleResult
     {
+        public int? ClientID { get; set; }
         public int LegacyQCSampleResultID { get; set; }
     }
 }

@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class NameValueSet
     {
+        public int? NameKeyValueTypeID { get; set; }
         public int NameValueSetID { get; set; }
     }
 }

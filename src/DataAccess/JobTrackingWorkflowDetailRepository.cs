@@ -23,5 +23,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { jobTrackingWorkflowDetailID, isValid, jobTrackingWorkflowID, statusID, updatedBy });
         }
-    }
+    
+
+        /// <summary>
+        /// The details of the job's tracking workflow rows, in the order they were stored.
+        /// </summary>
+        public List<JobTrackingWorkflowDetail> GetJobTrackingWorkflowDetailByJobID(long jobID)
+        {
+            return Query<JobTrackingWorkflowDetail>("SELECT d.* FROM JobTrackingWorkflowDetail d JOIN JobTrackingWorkflow w ON w.JobTrackingWorkflowID = d.JobTrackingWorkflowID"
+                + " WHERE w.JobID = @jobID ORDER BY d.JobTrackingWorkflowDetailID", new { jobID });
+        }
+}
 }

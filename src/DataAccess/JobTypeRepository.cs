@@ -26,5 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { idMax, operatorName, name, idMin, name2, statusCode, managedByOpCode, clientDateOpCode, managedBy });
         }
-    }
+    
+
+        public JobType GetJobTypeByLocationID(int locationID)
+        {
+            return GetOneWhere(new { LocationID = locationID });
+        }
+}
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Data.Common;
 using System;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -37,5 +39,36 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
-    }
+    
+
+        /// <summary>
+        /// Adds the record together with its job: a JobID that is not set gets the next id above
+        /// the highest Job, and a Job row of that id is inserted where none exists.
+        /// </summary>
+        public void AddIncludedJob(JobVerifuel jobVerifuel, DbTransaction dbTransaction = null)
+        {
+            InTransaction(transaction =>
+            {
+                if (jobVerifuel.JobID <= 0)
+                    jobVerifuel.JobID = Query<long>("SELECT IFNULL(MAX(JobID), 0) + 1 FROM Job", null, transaction)[0];
+                Execute("INSERT INTO Job (JobID) SELECT @JobID WHERE NOT EXISTS (SELECT 1 FROM Job WHERE JobID = @JobID)", new { jobVerifuel.JobID }, transaction);
+                Add(jobVerifuel, transaction);
+                return 0;
+            }, dbTransaction);
+        }
+
+        /// <summary>
+        /// The record of the job with its pickup and its seals, or null.
+        /// </summary>
+        public JobVerifuel GetJobVerifuelByJobIDWithDetail(long jobID)
+        {
+            JobVerifuel jobVerifuel = GetOne(jobID);
+            if (jobVerifuel != null)
+            {
+                jobVerifuel.JobVerifuelPickup = Query<JobVerifuelPickup>("SELECT * FROM JobVerifuelPickup WHERE JobID = @jobID", new { jobID }).FirstOrDefault();
+                jobVerifuel.JobVerifuelSeals = Query<JobVerifuelSeal>("SELECT * FROM JobVerifuelSeal WHERE JobID = @jobID ORDER BY JobVerifuelSealID", new { jobID });
+            }
+            return jobVerifuel;
+        }
+}
 }

@@ -1,3 +1,5 @@
+using System.Xml.Linq;
+using System.Linq;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -26,5 +28,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { jobWorkflowNodelabelID, schemeID, jobWorkflowNodeID, jobID, labelType, locationID, line1Text });
         }
-    }
+    
+
+        /// <summary>
+        /// The labels whose column fieldName holds one of the ids of the XML list; for "SampleID",
+        /// the labels of the nodes of the jobs of those samples. locationID and flags narrow the
+        /// match when set.
+        /// </summary>
+        public List<JobWorkflowNodeLabel> GetManyJobWorkflowNodeLabelByCustomIDs(string xmlIDs, string fieldName, int? locationID, int? flags)
+        {
+            string match = fieldName == "SampleID"
+                ? "JobWorkflowNodeID IN (SELECT JobWorkflowNodeID FROM JobWorkflowNode WHERE JobID IN (SELECT JobID FROM Sample WHERE SampleID IN @ids))"
+                : Quote(fieldName) + " IN @ids";
+            return Query<JobWorkflowNodeLabel>("SELECT * FROM JobWorkflowNodeLabel WHERE " + match
+                + " AND (@locationID IS NULL OR LocationID = @locationID) AND (@flags IS NULL OR Flags = @flags)",
+                new { ids = XDocument.Parse(xmlIDs).Root.Elements().Select(e => e.Value).ToArray(), locationID, flags });
+        }
+}
 }

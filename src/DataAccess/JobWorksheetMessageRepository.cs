@@ -18,5 +18,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(jobWorksheetMessageID);
         }
-    }
+    
+
+        /// <summary>
+        /// The job's messages of the note; a null noteID matches the messages without a note.
+        /// </summary>
+        public List<JobWorksheetMessage> GetJobWorksheetMessageByJobIDAndByNoteID(int jobID, int? noteID)
+        {
+            return GetManyWhere(new { JobID = jobID, NoteID = noteID });
+        }
+}
 }

@@ -1,3 +1,5 @@
+using System.Xml.Linq;
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -27,5 +29,18 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { labelSettingID, locationID, workTypeID, labelTypeID, reportTemplateID, lims_ContainerID2, preservativeTypeID, isActive, lims_ContainerTypeID, fromdate, samplingLocation, todate, sampleIDList, jobID, flags, labelTitle });
         }
-    }
+    
+
+        /// <summary>
+        /// The settings whose column fieldName holds one of the ids of the XML list; locationID,
+        /// workTypeID, isActive and flags narrow the match when set.
+        /// </summary>
+        public List<LabelSetting> GetManyLabelSettingByCustomIDs(string xmlIDs, string fieldName, int? locationID, int? workTypeID, bool? isActive, int? flags)
+        {
+            return Query<LabelSetting>("SELECT * FROM LabelSetting WHERE " + Quote(fieldName) + " IN @ids"
+                + " AND (@locationID IS NULL OR LocationID = @locationID) AND (@workTypeID IS NULL OR WorkTypeID = @workTypeID)"
+                + " AND (@isActive IS NULL OR IsActive = @isActive) AND (@flags IS NULL OR Flags = @flags)",
+                new { ids = XDocument.Parse(xmlIDs).Root.Elements().Select(e => e.Value).ToArray(), locationID, workTypeID, isActive, flags });
+        }
+}
 }

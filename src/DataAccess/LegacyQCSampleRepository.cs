@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// clientIDSearch, legacyQCJobReference, jobName1, createdByIDSearch, dateEnteredSearchOpEnum, jobName2 name no column of LegacyQCSample, so they filter nothing.
+        /// legacyQCJobReference, jobName1, createdByIDSearch, dateEnteredSearchOpEnum, jobName2 name no column of LegacyQCSample, so they filter nothing.
         /// </summary>
-        public List<LegacyQCSample> GetLegacyQCSampleSearch(int? clientIDSearch, string legacyQCJobReference, string jobName1, int? createdByIDSearch, int? dateEnteredSearchOpEnum, string jobName2)
+        public List<LegacyQCSample> GetLegacyQCSampleSearch(int? clientID, string legacyQCJobReference, string jobName1, int? createdByIDSearch, int? dateEnteredSearchOpEnum, string jobName2)
         {
-            return Search(new { clientIDSearch, legacyQCJobReference, jobName1, createdByIDSearch, dateEnteredSearchOpEnum, jobName2 });
+            return Search(new { clientID, legacyQCJobReference, jobName1, createdByIDSearch, dateEnteredSearchOpEnum, jobName2 });
         }
     }
 }

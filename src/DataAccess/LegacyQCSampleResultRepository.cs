@@ -26,5 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { clientIDSearch, legacyQCFormattedEntrySearch, testNameSearch, qCAuthorisedUserSearch, standardCode });
         }
-    }
+    
+
+        public List<LegacyQCSampleResult> GetLegacyQCSampleResultByClientID(int clientID)
+        {
+            return GetManyWhere(new { ClientID = clientID });
+        }
+}
 }

@@ -13,5 +13,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetAll();
         }
-    }
+    
+
+        public List<LimitCode> GetLimitCodeByLimitCode(string code)
+        {
+            return GetManyWhere(new { Code = code });
+        }
+}
 }

@@ -28,5 +28,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
-    }
+    
+
+        /// <summary>
+        /// Each value filters the column of its name when set.
+        /// </summary>
+        public List<ListEntry> GetListEntrySearch(int? listEntryID, int? listTypeID, int? parentID, string displayValue, string storeValue, int? sequence, short? divisionID, int? locationID, int? flags, string description)
+        {
+            return Search(new { listEntryID, listTypeID, parentID, displayValue, storeValue, sequence, divisionID, locationID, flags, description });
+        }
+}
 }

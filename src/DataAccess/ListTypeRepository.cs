@@ -18,5 +18,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(listTypeID);
         }
-    }
+    
+
+        /// <summary>
+        /// Each value filters the column of its name when set.
+        /// </summary>
+        public List<ListType> GetListTypeSearch(int? listTypeID, int? parentID, string listTypeName, short? divisionID, int? locationID, int? flags, string description, int? sequence)
+        {
+            return Search(new { listTypeID, parentID, listTypeName, divisionID, locationID, flags, description, sequence });
+        }
+}
 }

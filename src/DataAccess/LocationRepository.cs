@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -26,5 +27,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10 });
         }
-    }
+    
+
+        public Location GetLocationByAddressID(int addressID)
+        {
+            return GetOneWhere(new { AddressID = addressID });
+        }
+
+        /// <summary>
+        /// The locations of the comma-separated ids, in the order of the ids.
+        /// </summary>
+        public IEnumerable<Location> GetLocationsByLocationIDs(string locationIDs)
+        {
+            List<string> order = locationIDs.Split(',').Select(id => id.Trim()).ToList();
+            return GetManyByIDString("LocationID", locationIDs).OrderBy(l => order.IndexOf(l.LocationID.ToString())).ToList();
+        }
+}
 }

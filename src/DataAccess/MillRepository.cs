@@ -18,5 +18,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(millID);
         }
-    }
+    
+
+        public List<Mill> GetMillByJobID(long jobID)
+        {
+            return GetManyWhere(new { JobID = jobID });
+        }
+
+        /// <summary>
+        /// Each value filters the column of its name when set.
+        /// </summary>
+        public List<Mill> GetMillSearch(int? millID, int? sampleRequestOrderPackID, int? mill, int? jobID, int? actualQuantity, string createdBy)
+        {
+            return Search(new { millID, sampleRequestOrderPackID, mill, jobID, actualQuantity, createdBy });
+        }
+}
 }

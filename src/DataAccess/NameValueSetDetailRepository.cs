@@ -31,5 +31,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { mi1, ms1, ms2, ms3, ms4, ms5, mi7, ms7, mi8, mi10, mi11, ms6 });
         }
-    }
+    
+
+        /// <summary>
+        /// The details of the name-value sets of the type.
+        /// </summary>
+        public List<NameValueSetDetail> GetNameValueSetDetailByTypeID(int nameKeyValueTypeID)
+        {
+            return Query<NameValueSetDetail>("SELECT d.* FROM NameValueSetDetail d JOIN NameValueSet s ON s.NameValueSetID = d.NameValueSetID"
+                + " WHERE s.NameKeyValueTypeID = @nameKeyValueTypeID ORDER BY d.NameValueSetDetailID", new { nameKeyValueTypeID });
+        }
+}
 }

@@ -18,5 +18,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(nameValueSetMappingID);
         }
-    }
+    
+
+        public List<NameValueSetMapping> GetNameValueSetMappingByBelongsToAndByNameValueSetID(string belongsTo, int nameValueSetID)
+        {
+            return GetManyWhere(new { BelongsTo = belongsTo, NameValueSetID = nameValueSetID });
+        }
+}
 }
