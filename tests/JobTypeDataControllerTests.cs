@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.BusinessLogic;
+using Xunit;
+
+namespace BraveNor.LIMS.DAL.Tests
+{
+    public class JobTypeDataControllerTests
+    {
+        public JobTypeDataControllerTests()
+        {
+            Database.Fresh();
+        }
+
+        [Fact]
+        public void GetOneByLocationFindsTheLocationsJobTypeOrNull()
+        {
+            var jobTypes = new JobTypeDataController();
+            jobTypes.InsertMany(new List<JobType> { new JobType { LocationID = 3 }, new JobType { LocationID = 4 } });
+
+            Assert.Equal(2, jobTypes.GetOneByLocationID(4).JobTypeID);
+            Assert.Null(jobTypes.GetOneByLocationID(5));
+        }
+    }
+}
