@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using BraveNor.LIMS.ServiceObjects;
-using DAL = BraveNor.LIMS.DAL.BusinessEntities;
 using DAO = BraveNor.LIMS.DAL.DataAccess;
 using ILDAC = BraveNor.LIMS.DAL.BusinessLogic;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
+    using DAL = BraveNor.LIMS.DAL.BusinessEntities;
+
     /// <summary>
     /// Controller for pulverizers, backed by one shared repository.
     /// </summary>

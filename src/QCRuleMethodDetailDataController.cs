@@ -4,7 +4,6 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using System.Data.SqlClient;
 using BraveNor.LIMS.ServiceObjects;
-using BraveNor.LIMS.ServiceObjects.WCFServices;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {

@@ -112,9 +112,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             String searchString = domainObject.SearchStrings[0];
             String searchStringOp = domainObject.SearchStrings[1];
 
-            // StringOp here takes the operator string first and the search string second, the
-            // reverse of the int-and-op form used elsewhere.
-            return repository.GetRegisterBETableSearch(searchInt, searchInt2, SearchHelper.StringOp(searchStringOp, searchString));
+            // The operator arrives as text, so it is read as its number for StringOp; empty
+            // means no operator.
+            return repository.GetRegisterBETableSearch(searchInt, searchInt2, SearchHelper.StringOp(string.IsNullOrEmpty(searchStringOp) ? (int?)null : int.Parse(searchStringOp), searchString));
 
         }
     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
-using BraveNor.LIMS.ServiceObjects.Utility;
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
 	/// <summary>

@@ -4,7 +4,6 @@ using System.Text;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
-using BraveNor.LIMS.ServiceObjects.Utility;
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
 	/// <summary>

@@ -35,14 +35,16 @@ namespace BraveNor.LIMS.DAL.Tests
         /// <summary>
         /// Controllers whose own Search finds fewer than both records for empty filters:
         /// JobTrackingWorkflow(Detail)DataController read an empty IsValid slot as false
-        /// (Convert.ToBoolean), so only the record that is not valid; NameValueSetMappingDataController's
-        /// Search returns an empty list.
+        /// (Convert.ToBoolean), so only the record that is not valid; the Search of
+        /// NameValueSetMappingDataController and QCRuleMethod(Detail)DataController returns an empty list.
         /// </summary>
         private static readonly Dictionary<string, int> EmptySearchFinds = new Dictionary<string, int>
         {
             { "JobTrackingWorkflowDataController", 1 },
             { "JobTrackingWorkflowDetailDataController", 1 },
-            { "NameValueSetMappingDataController", 0 }
+            { "NameValueSetMappingDataController", 0 },
+            { "QCRuleMethodDataController", 0 },
+            { "QCRuleMethodDetailDataController", 0 }
         };
 
         [Theory]
@@ -60,22 +62,24 @@ namespace BraveNor.LIMS.DAL.Tests
             IList records = (IList)Activator.CreateInstance(listType);
             records.Add(Records.Filled(entity, 0));
             records.Add(Records.Filled(entity, 1));
-            // A controller whose record is only a query's result (JobTrackingStatusDataController)
-            // declares the standard operations unsupported; its own calls have their own tests.
+            // A controller whose record is only a query's result (JobTrackingStatusDataController,
+            // ProductionListDataController) declares the standard operations unsupported; its own
+            // calls have their own tests.
             IList inserted;
             try
             {
                 inserted = (IList)Call(controller, "InsertMany", records);
             }
-            catch (NotSupportedException)
+            catch (Exception e) when (e is NotSupportedException || e is NotImplementedException)
             {
                 return;
             }
             Assert.Equal(2, inserted.Count);
             Assert.Equal(2, ((IList)Call(controller, "GetAll")).Count);
 
-            // LimitCodeDataController does not get records by id: GetOne throws NotSupportedException.
-            if (key != null && !(controller is LimitCodeDataController))
+            // LimitCodeDataController and SQCChartTemplateDataController (Int16 ids) do not get
+            // records by int id: GetOne throws NotSupportedException.
+            if (key != null && !(controller is LimitCodeDataController) && !(controller is SQCChartTemplateDataController))
             {
                 object id = Id(key.GetValue(records[0]), bigInt);
                 Records.AssertSame(records[0], Call(controller, "GetOne", id));

@@ -4,6 +4,11 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class ResultReporting
     {
+        public long? JobID { get; set; }
+        public int? ReportedUnitID { get; set; }
+        public long? ResultID { get; set; }
         public int ResultReportingID { get; set; }
+        public long? SampleID { get; set; }
+        public int? UnitID { get; set; }
     }
 }

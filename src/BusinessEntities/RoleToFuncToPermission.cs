@@ -5,5 +5,6 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
     public class RoleToFuncToPermission
     {
         public int FunctionalityToPermissionID { get; set; }
+        public int? RoleID { get; set; }
     }
 }

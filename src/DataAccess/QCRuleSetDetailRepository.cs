@@ -26,5 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10 });
         }
-    }
+    
+
+        public List<QCRuleSetDetail> GetQCRuleSetDetailByQCRuleSetID(int qcRuleSetID)
+        {
+            return GetManyWhere(new { QCRuleSetID = qcRuleSetID });
+        }
+}
 }

@@ -31,5 +31,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
-    }
+    
+
+        /// <summary>
+        /// The XML batch of DESIGN.md: records without a key are inserted, "Delete" deletes, the
+        /// others are updated.
+        /// </summary>
+        public List<ReportBatchEvent> UpdateReportBatchEventsXML(string xml)
+        {
+            return ProcessXML(xml);
+        }
+}
 }

@@ -21,5 +21,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { reportExportTemplateID, groupName, reportExportTemplateTypeID, priority, condition, flags, lastUpdatedBy, actionRequired, templatePath });
         }
-    }
+    
+
+        public ReportExportTemplate GetReportExportTemplateByID(int reportExportTemplateID)
+        {
+            return GetOne(reportExportTemplateID);
+        }
+
+        public List<ReportExportTemplate> GetManyReportExportTemplateByIDs(string xmlIDs)
+        {
+            return GetManyByField(xmlIDs, "ReportExportTemplateID");
+        }
+}
 }

@@ -21,5 +21,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { reportExportTemplateTypeID, name, priority, condition, flags, lastUpdatedBy, actionRequired, description });
         }
-    }
+    
+
+        public ReportExportTemplateType GetReportExportTemplateTypeByID(int reportExportTemplateTypeID)
+        {
+            return GetOne(reportExportTemplateTypeID);
+        }
+
+        public List<ReportExportTemplateType> GetManyReportExportTemplateTypeByIDs(string xmlIDs)
+        {
+            return GetManyByField(xmlIDs, "ReportExportTemplateTypeID");
+        }
+}
 }

@@ -31,5 +31,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
-    }
+    
+
+        public void DeleteByReportTemplateID(int reportingTemplateID)
+        {
+            RemoveWhere(new { ReportingTemplateID = reportingTemplateID });
+        }
+}
 }

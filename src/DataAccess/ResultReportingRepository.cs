@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -18,5 +19,60 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetOne(resultReportingID);
         }
-    }
+    
+
+        public List<ResultReporting> GetResultReportingsByJobID(long jobID)
+        {
+            return GetManyWhere(new { JobID = jobID });
+        }
+
+        public List<ResultReporting> GetResultReportingsBySampleID(long sampleID)
+        {
+            return GetManyWhere(new { SampleID = sampleID });
+        }
+
+        /// <summary>
+        /// The job's rows whose reported unit is not the result's unit.
+        /// </summary>
+        public List<ResultReporting> GetResultReportingByReportedUnitDiffByJobID(long jobID)
+        {
+            return Query<ResultReporting>("SELECT * FROM ResultReporting WHERE JobID = @jobID AND ReportedUnitID IS NOT UnitID ORDER BY ResultReportingID", new { jobID });
+        }
+
+        /// <summary>
+        /// Inserts every record of the document (root, one element a record) for the job.
+        /// </summary>
+        public void InsertResultReportingXML(string xml, long jobID)
+        {
+            InTransaction(transaction =>
+            {
+                foreach (ResultReporting item in ReadXML(xml))
+                {
+                    item.JobID = jobID;
+                    Add(item, transaction);
+                }
+                return 0;
+            });
+        }
+
+        /// <summary>
+        /// Updates every record of the document by its ResultReportingID.
+        /// </summary>
+        public void UpdateResultReportingXML(string xml)
+        {
+            InTransaction(transaction =>
+            {
+                ReadXML(xml).ForEach(item => Save(item, transaction));
+                return 0;
+            });
+        }
+
+        /// <summary>
+        /// Removes the rows of the results whose ids are given comma-separated.
+        /// </summary>
+        public void DeleteResultReportingByIDs(string resultIDs)
+        {
+            Execute("DELETE FROM ResultReporting WHERE ResultID IN @ids", new { ids = resultIDs.Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray() });
+        }
+}
 }

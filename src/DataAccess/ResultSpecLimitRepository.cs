@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -42,5 +43,34 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml, dbTransaction);
         }
-    }
+    
+
+        /// <summary>
+        /// The spec's limits on the results of the sample.
+        /// </summary>
+        public List<ResultSpecLimit> GetManyResultSpecLimitsBySampleIDAndSpecID(long sampleID, int specID)
+        {
+            return Query<ResultSpecLimit>("SELECT * FROM ResultSpecLimit WHERE SpecID = @specID AND ResultID IN (SELECT ResultID FROM Result WHERE SampleID = @sampleID) ORDER BY ResultSpecLimitID", new { sampleID, specID });
+        }
+
+        public void DeleteResultSpecLimitBySampleIDAndSpecID(long sampleID, int specID)
+        {
+            Execute("DELETE FROM ResultSpecLimit WHERE SpecID = @specID AND ResultID IN (SELECT ResultID FROM Result WHERE SampleID = @sampleID)", new { sampleID, specID });
+        }
+
+        /// <summary>
+        /// The document holds one element a pair, with SampleID and SpecID child elements; the
+        /// limits of each pair are removed, all in one transaction.
+        /// </summary>
+        public void DeleteResultSpecLimitBySampleIDsAndSpecIDs(string xml)
+        {
+            InTransaction(transaction =>
+            {
+                foreach (XElement pair in XDocument.Parse(xml).Root.Elements())
+                    Execute("DELETE FROM ResultSpecLimit WHERE SpecID = @specID AND ResultID IN (SELECT ResultID FROM Result WHERE SampleID = @sampleID)",
+                        new { sampleID = (long)pair.Element("SampleID"), specID = (int)pair.Element("SpecID") }, transaction);
+                return 0;
+            });
+        }
+}
 }

@@ -13,5 +13,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetAll();
         }
-    }
+    
+
+        /// <summary>
+        /// The record's id is its FunctionalityToPermissionID.
+        /// </summary>
+        public RoleToFuncToPermission GetRoleToFuncToPermissionByRoleToFuncToPermissionID(int id)
+        {
+            return GetOne(id);
+        }
+
+        public List<RoleToFuncToPermission> GetRoleToFuncToPermissionByRoleID(int roleID)
+        {
+            return GetManyWhere(new { RoleID = roleID });
+        }
+}
 }

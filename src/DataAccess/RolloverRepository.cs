@@ -26,5 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { mi1, mi2, mi3, mi4, mb1, mi5, mi6, ms1 });
         }
-    }
+    
+
+        public List<Rollover> GetRolloverByUnitID(int unitID)
+        {
+            return GetManyWhere(new { UnitID = unitID });
+        }
+}
 }
