@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -16,9 +17,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetAll();
         }
 
+        /// <summary>
+        /// The limits whose column searchField holds one of the ids of the XML list; for
+        /// "SampleID", the limits on the results of those samples.
+        /// </summary>
         public List<ResultSpecLimit> GetManyResultSpecLimitByIDs(string xmlFields, string searchField, DbTransaction dbTransaction = null)
         {
-            return GetManyByField(xmlFields, searchField, "", dbTransaction);
+            if (searchField != "SampleID")
+                return GetManyByField(xmlFields, searchField, "", dbTransaction);
+            return Query<ResultSpecLimit>("SELECT * FROM ResultSpecLimit WHERE ResultID IN (SELECT ResultID FROM Result WHERE SampleID IN @ids) ORDER BY ResultSpecLimitID",
+                new { ids = XDocument.Parse(xmlFields).Root.Elements().Select(e => e.Value).ToArray() }, dbTransaction);
         }
 
         public List<ResultSpecLimit> GetManyResultSpecLimitsByField(string xmlFields, string searchField, string extraParameter)

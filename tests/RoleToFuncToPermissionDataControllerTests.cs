@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BraveNor.LIMS.DAL.BusinessEntities;
+using BraveNor.LIMS.DAL.BusinessLogic;
+using Xunit;
+
+namespace BraveNor.LIMS.DAL.Tests
+{
+    public class RoleToFuncToPermissionDataControllerTests
+    {
+        [Fact]
+        public void ManyByRoleFindsTheRolesPermissions()
+        {
+            Database.Fresh();
+            var permissions = new RoleToFuncToPermissionDataController();
+            permissions.InsertMany(new List<RoleToFuncToPermission> { new RoleToFuncToPermission { RoleID = 1 }, new RoleToFuncToPermission { RoleID = 2 }, new RoleToFuncToPermission { RoleID = 1 } });
+
+            Assert.Equal(new[] { 1, 3 }, permissions.GetManyByRoleID(1).Select(p => p.FunctionalityToPermissionID));
+            Assert.Equal(2, permissions.GetOne(2).RoleID);
+        }
+    }
+}
