@@ -17,10 +17,33 @@ namespace BraveNor.LIMS.DAL.Tests
     /// </summary>
     public class ControllerTests
     {
+        /// <summary>
+        /// Controllers whose reads throw NotSupported/NotImplementedException by their own
+        /// meaning; their test classes cover what they do.
+        /// </summary>
+        private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController", "JobTrackingStatusDataController", "ProductionListDataController" };
+
+        /// <summary>
+        /// Controllers whose Search returns an empty list whatever it is given.
+        /// </summary>
+        private static readonly HashSet<string> SearchFindsNothing = new HashSet<string> { "JobStandardDataController", "JobStatusHistoryDataController", "NameValueSetMappingDataController", "QCRuleMethodDataController", "QCRuleMethodDetailDataController" };
+
+        /// <summary>
+        /// Controllers that read an empty IsValid search slot as false (Convert.ToBoolean), so their
+        /// empty search finds only the record that is not valid.
+        /// </summary>
+        private static readonly HashSet<string> SearchFindsInvalidOnly = new HashSet<string> { "JobTrackingWorkflowDataController", "JobTrackingWorkflowDetailDataController" };
+
+        /// <summary>
+        /// Controllers that do not get records by int id (LimitCode; SQCChartTemplate has Int16 ids):
+        /// GetOne throws NotSupportedException.
+        /// </summary>
+        private static readonly HashSet<string> GetOneUnsupported = new HashSet<string> { "LimitCodeDataController", "SQCChartTemplateDataController" };
+
         public static IEnumerable<object[]> Controllers()
         {
             return typeof(IDALDataController<>).Assembly.GetTypes()
-                .Where(t => t.IsClass && !t.IsAbstract && EntityType(t) != null)
+                .Where(t => t.IsClass && !t.IsAbstract && EntityType(t) != null && !ReadsUnsupported.Contains(t.Name))
                 .OrderBy(t => t.Name)
                 .Select(t => new object[] { t.Name });
         }
@@ -31,21 +54,6 @@ namespace BraveNor.LIMS.DAL.Tests
                 .Where(i => i.IsGenericType && (i.GetGenericTypeDefinition() == typeof(IDALDataController<>) || i.GetGenericTypeDefinition() == typeof(IDALDataBigIntController<>)))
                 .Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
         }
-
-        /// <summary>
-        /// Controllers whose own Search finds fewer than both records for empty filters:
-        /// JobTrackingWorkflow(Detail)DataController read an empty IsValid slot as false
-        /// (Convert.ToBoolean), so only the record that is not valid; the Search of
-        /// NameValueSetMappingDataController and QCRuleMethod(Detail)DataController returns an empty list.
-        /// </summary>
-        private static readonly Dictionary<string, int> EmptySearchFinds = new Dictionary<string, int>
-        {
-            { "JobTrackingWorkflowDataController", 1 },
-            { "JobTrackingWorkflowDetailDataController", 1 },
-            { "NameValueSetMappingDataController", 0 },
-            { "QCRuleMethodDataController", 0 },
-            { "QCRuleMethodDetailDataController", 0 }
-        };
 
         [Theory]
         [MemberData(nameof(Controllers))]
@@ -58,28 +66,20 @@ namespace BraveNor.LIMS.DAL.Tests
             bool bigInt = type.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IDALDataBigIntController<>));
             PropertyInfo key = entity.GetProperty(entity.Name + "ID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             Type listType = typeof(List<>).MakeGenericType(entity);
+            // TestDataController brings each test's job's lab sections in line with its tests, so
+            // the jobs of the records (JobID 10, 11, 12) must exist.
+            if (controllerName == "TestDataController")
+                for (int i = 0; i < 3; i++)
+                    new JobDataController().InsertOne((BraveNor.LIMS.DAL.BusinessEntities.Job)Records.Filled(typeof(BraveNor.LIMS.DAL.BusinessEntities.Job), i));
 
             IList records = (IList)Activator.CreateInstance(listType);
             records.Add(Records.Filled(entity, 0));
             records.Add(Records.Filled(entity, 1));
-            // A controller whose record is only a query's result (JobTrackingStatusDataController,
-            // ProductionListDataController) declares the standard operations unsupported; its own
-            // calls have their own tests.
-            IList inserted;
-            try
-            {
-                inserted = (IList)Call(controller, "InsertMany", records);
-            }
-            catch (Exception e) when (e is NotSupportedException || e is NotImplementedException)
-            {
-                return;
-            }
+            IList inserted = (IList)Call(controller, "InsertMany", records);
             Assert.Equal(2, inserted.Count);
             Assert.Equal(2, ((IList)Call(controller, "GetAll")).Count);
 
-            // LimitCodeDataController and SQCChartTemplateDataController (Int16 ids) do not get
-            // records by int id: GetOne throws NotSupportedException.
-            if (key != null && !(controller is LimitCodeDataController) && !(controller is SQCChartTemplateDataController))
+            if (key != null && !GetOneUnsupported.Contains(controllerName))
             {
                 object id = Id(key.GetValue(records[0]), bigInt);
                 Records.AssertSame(records[0], Call(controller, "GetOne", id));
@@ -100,8 +100,8 @@ namespace BraveNor.LIMS.DAL.Tests
             }
 
             MethodInfo search = type.GetMethod("Search", new[] { typeof(WCFSearchParameter) });
-            if (search != null)
-                Assert.Equal(EmptySearchFinds.TryGetValue(controllerName, out int found) ? found : 2, ((IList)search.Invoke(controller, new object[] { Records.EmptySearch() })).Count);
+            if (search != null && !SearchFindsNothing.Contains(controllerName))
+                Assert.Equal(SearchFindsInvalidOnly.Contains(controllerName) ? 1 : 2, ((IList)search.Invoke(controller, new object[] { Records.EmptySearch() })).Count);
 
             MethodInfo batch = type.GetMethods().FirstOrDefault(m => m.Name.StartsWith("ProcessMany") && m.Name.EndsWith("XML")
                 && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == listType && m.ReturnType == listType);

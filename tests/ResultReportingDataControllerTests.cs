@@ -36,7 +36,7 @@ namespace BraveNor.LIMS.DAL.Tests
             reportings.InsertResultReportingXML("<Rows><ResultReporting><ResultID>700</ResultID></ResultReporting></Rows>", 7);
             reportings.UpdateResultReportingXML("<Rows><ResultReporting><ResultReportingID>1</ResultReportingID><JobID>5</JobID><ReportedUnitID>9</ReportedUnitID></ResultReporting></Rows>");
 
-            Assert.Equal(new long?[] { 700 }, reportings.GetResultReportingsByJobID(7).Select(r => r.ResultID));
+            Assert.Equal(new int?[] { 700 }, reportings.GetResultReportingsByJobID(7).Select(r => r.ResultID));
             Assert.Equal(9, reportings.GetOne(1).ReportedUnitID);
         }
 

@@ -6,7 +6,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
     {
         public long? JobID { get; set; }
         public int? ReportedUnitID { get; set; }
-        public long? ResultID { get; set; }
+        public int? ResultID { get; set; }
         public int ResultReportingID { get; set; }
         public long? SampleID { get; set; }
         public int? UnitID { get; set; }
