@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -15,9 +17,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetAll();
         }
 
+        /// <summary>
+        /// The limits whose column searchField holds one of the ids of the XML list; for
+        /// "SampleID", the limits on the results of those samples.
+        /// </summary>
         public List<ResultSpecLimit> GetManyResultSpecLimitByIDs(string xmlFields, string searchField, DbTransaction dbTransaction = null)
         {
-            return GetManyByField(xmlFields, searchField, "", dbTransaction);
+            if (searchField != "SampleID")
+                return GetManyByField(xmlFields, searchField, "", dbTransaction);
+            return Query<ResultSpecLimit>("SELECT * FROM ResultSpecLimit WHERE ResultID IN (SELECT ResultID FROM Result WHERE SampleID IN @ids) ORDER BY ResultSpecLimitID",
+                new { ids = XDocument.Parse(xmlFields).Root.Elements().Select(e => e.Value).ToArray() }, dbTransaction);
         }
 
         public List<ResultSpecLimit> GetManyResultSpecLimitsByField(string xmlFields, string searchField, string extraParameter)
@@ -42,5 +51,34 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml, dbTransaction);
         }
-    }
+    
+
+        /// <summary>
+        /// The spec's limits on the results of the sample.
+        /// </summary>
+        public List<ResultSpecLimit> GetManyResultSpecLimitsBySampleIDAndSpecID(long sampleID, int specID)
+        {
+            return Query<ResultSpecLimit>("SELECT * FROM ResultSpecLimit WHERE SpecID = @specID AND ResultID IN (SELECT ResultID FROM Result WHERE SampleID = @sampleID) ORDER BY ResultSpecLimitID", new { sampleID, specID });
+        }
+
+        public void DeleteResultSpecLimitBySampleIDAndSpecID(long sampleID, int specID)
+        {
+            Execute("DELETE FROM ResultSpecLimit WHERE SpecID = @specID AND ResultID IN (SELECT ResultID FROM Result WHERE SampleID = @sampleID)", new { sampleID, specID });
+        }
+
+        /// <summary>
+        /// The document holds one element a pair, with SampleID and SpecID child elements; the
+        /// limits of each pair are removed, all in one transaction.
+        /// </summary>
+        public void DeleteResultSpecLimitBySampleIDsAndSpecIDs(string xml)
+        {
+            InTransaction(transaction =>
+            {
+                foreach (XElement pair in XDocument.Parse(xml).Root.Elements())
+                    Execute("DELETE FROM ResultSpecLimit WHERE SpecID = @specID AND ResultID IN (SELECT ResultID FROM Result WHERE SampleID = @sampleID)",
+                        new { sampleID = (long)pair.Element("SampleID"), specID = (int)pair.Element("SpecID") }, transaction);
+                return 0;
+            });
+        }
+}
 }
