@@ -138,7 +138,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         protected List<T> GetManyByJson(string column, string json, DbTransaction dbTransaction = null)
         {
             var values = JsonSerializer.Deserialize<JsonElement[]>(json)
-                .Select(e => e.ValueKind == JsonValueKind.Number ? (object)e.GetDecimal() : e.ToString());
+                .Select(e => e.ValueKind != JsonValueKind.Number ? e.ToString() : e.TryGetInt64(out long whole) ? whole : (object)e.GetDecimal());
             return GetManyIn(column, values, dbTransaction);
         }
 
