@@ -10,7 +10,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
     /// Data controller for business units, keyed by business unit name rather than by a numeric id.
     /// Every instance shares one repository.
     /// </summary>
-    public class BusinessUnitDataController : IDALDataController<BusinessUnit>
+    public class BusinessUnitDataController
     {
         
         private static BusinessUnitRepository repository;

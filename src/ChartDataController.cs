@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Text;
 
-using BraveNor.LIMS.DAL.Data;
 using BraveNor.LIMS.ServiceObjects;
-using DataAccess;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 

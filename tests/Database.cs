@@ -7,8 +7,9 @@ using Xunit;
 namespace BraveNor.LIMS.DAL.Tests
 {
     /// <summary>
-    /// Points the controllers' database "Oblavan" at a new file in a temporary folder, so each
-    /// test starts on an empty database.
+    /// Points each database that the controllers name ("Oblavan", and "labuser", "Lakemoor",
+    /// "OblavanInterfaceService" of a few) at a new file in a temporary folder, so each test
+    /// starts on empty databases.
     /// </summary>
     public static class Database
     {
@@ -17,7 +18,8 @@ namespace BraveNor.LIMS.DAL.Tests
         public static void Fresh()
         {
             Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("ConnectionStrings__Oblavan", "Data Source=" + Path.Combine(folder, Guid.NewGuid().ToString("N") + ".db") + ";Pooling=False");
+            foreach (string name in new[] { "Oblavan", "labuser", "Lakemoor", "OblavanInterfaceService" })
+                Environment.SetEnvironmentVariable("ConnectionStrings__" + name, "Data Source=" + Path.Combine(folder, Guid.NewGuid().ToString("N") + ".db") + ";Pooling=False");
         }
     }
 }

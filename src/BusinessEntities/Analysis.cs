@@ -6,5 +6,6 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
     {
         public string AnalysisCode { get; set; }
         public int LocationID { get; set; }
+        public int AnalysisID { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
     {
         public long BatchID { get; set; }
         public string Name { get; set; }
+        public int? SchemeID { get; set; }
     }
 }

@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class BatchTemplateAnalysis
     {
+        public long? BatchID { get; set; }
         public int BatchTemplateAnalysisID { get; set; }
     }
 }

@@ -21,5 +21,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetAll();
         }
+
+        public Address GetAddressByID(int addressID)
+        {
+            return GetOne(addressID);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -17,6 +18,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<AddressToPhoneEmail> GetAllFromAddressToPhoneEmail()
         {
             return GetAll();
+        }
+
+        /// <summary>
+        /// Removes the link between the address and the phone/e-mail.
+        /// </summary>
+        public void Remove(int addressID, int phoneEmailID, DbTransaction dbTransaction = null)
+        {
+            RemoveWhere(new { addressID, phoneEmailID }, dbTransaction);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 {
     public class AnalysisRepository : Repository<Analysis>
     {
-        public AnalysisRepository(string databaseName) : base(databaseName, "AnalysisCode", "LocationID")
+        public AnalysisRepository(string databaseName) : base(databaseName, "AnalysisID")
         {
         }
 
@@ -30,6 +30,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public void Remove(object analysisCode, object locationID)
         {
             RemoveWhere(new Dictionary<string, object> { { "AnalysisCode", analysisCode }, { "LocationID", locationID } });
+        }
+
+        public Analysis GetAnalysisByAnalysisID(int analysisID)
+        {
+            return GetOne(analysisID);
         }
     }
 }

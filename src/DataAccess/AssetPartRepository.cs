@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { operatoerID, assetPartNoOp, descriptionOp, positionValue, gaugeLengthMin, positionOp, gaugeLengthMax, widthMMOp, includeBoolean1, assetPartNoValue, operatoerID1, operatoerID2, widthMMValue, includeBoolean2, heightMMValue, lengthMMValue, conditionOp, assetPartIDMinMax, diameterMMValue });
         }
+
+        public void RemoveByAssetID(int assetID)
+        {
+            RemoveWhere(new { assetID });
+        }
     }
 }

@@ -36,5 +36,22 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetManyByField(xmlFields, searchField, extraParameter);
         }
+
+        /// <summary>
+        /// Inserts every record of the document (root, one AuditDetail element a record), each
+        /// with a new key.
+        /// </summary>
+        public void InsertAuditDetailXML(string xml)
+        {
+            InTransaction(transaction =>
+            {
+                foreach (AuditDetail detail in ReadXML(xml))
+                {
+                    detail.AuditDetailID = 0;
+                    Add(detail, transaction);
+                }
+                return 0;
+            });
+        }
     }
 }

@@ -26,5 +26,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { auditTypeTo, createdOnDateFrom, auditIDTo, createdOnDateTo, auditIDFrom, auditTypeFrom, dueDateFrom, createdByUserTypeID, createdBy, dueDateTo, dueDate });
         }
+
+        /// <summary>
+        /// Brings back a removed audit: its record is stored again when it is missing while audit
+        /// details still refer to it. An audit that exists, or of which nothing remains, is left
+        /// as it is.
+        /// </summary>
+        public void Recovery(long auditID)
+        {
+            Execute("INSERT INTO " + Table + " (" + Quote("AuditID") + ") SELECT @auditID"
+                + " WHERE NOT EXISTS (SELECT 1 FROM " + Table + " WHERE " + Quote("AuditID") + " = @auditID)"
+                + " AND EXISTS (SELECT 1 FROM " + Quote("AuditDetail") + " WHERE " + Quote("AuditID") + " = @auditID)", new { auditID });
+        }
     }
 }

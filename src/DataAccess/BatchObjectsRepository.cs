@@ -36,5 +36,28 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return ProcessXML(xml);
         }
+
+        public List<BatchObjects> GetManyBatchObjectsByBatchID(List<long> batchIDs)
+        {
+            return GetManyIn("BatchID", batchIDs);
+        }
+
+        /// <summary>
+        /// Inserts every record of the document, each with a new key, and returns them as stored.
+        /// </summary>
+        public List<BatchObjects> InsertManyBatchObjectsXML(string xml)
+        {
+            return InTransaction(transaction =>
+            {
+                var stored = new List<BatchObjects>();
+                foreach (BatchObjects item in ReadXML(xml))
+                {
+                    item.BatchObjectsID = 0;
+                    Add(item, transaction);
+                    stored.Add(GetOne(item.BatchObjectsID, transaction));
+                }
+                return stored;
+            });
+        }
     }
 }

@@ -26,5 +26,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { batchIDFrom, schemeIDFrom, batchNameFrom, batchNameTo, schemeIDTo, batchDateTo, batchDate, schemeIDOp, batchName, batchNameFromOp, batchNameToOp, isCustomerTo, batchIDTo, batchDateOp, receiptNoFromOp, batchDateFrom, batchID, receiptNoToOp, receiptNoOp, receiptNoFrom, receiptNoTo, batchStatusOp, receiptNo, isCustomerFrom, batchCategoryFrom, batchCategoryTo });
         }
+
+        /// <summary>
+        /// A null scheme matches a batch of any scheme.
+        /// </summary>
+        public List<Batch> GetBatchByBatchIDAndSchemeID(long batchID, int? schemeID)
+        {
+            return Search(new { batchID, schemeID });
+        }
+
+        /// <summary>
+        /// The batch name is the Name column; a null scheme matches a batch of any scheme.
+        /// </summary>
+        public List<Batch> GetBatchByBatchNameAndSchemeID(string batchName, int? schemeID)
+        {
+            return GetManyWhere(schemeID == null ? (object)new { name = batchName } : new { name = batchName, schemeID });
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { batchIDFrom, batchIDTo, batchEmailIDFrom, batchEmailIDTo, batchEmailIDOp, sampleEmailRequiredFrom, sampleEmailRequiredTo, sampleEmailDraftIDFrom, batchReportRequiredFrom, sampleEmailDraftIDTo, sampleEmailDraftIDOp, userIDTo, userIDFromOp, userIDToOp });
         }
+
+        public List<BatchTemplateAnalysis> GetBatchTemplateAnalysisByBatchID(long batchID)
+        {
+            return GetManyWhere(new { batchID });
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -30,6 +31,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<ClientContact> ProcessManyClientContactXML(string xml)
         {
             return ProcessXML(xml);
+        }
+
+        /// <summary>
+        /// Removes the contact by its key; actionRequired, the caller's pending action for it,
+        /// does not narrow the removal.
+        /// </summary>
+        public void Remove(int clientContactID, string actionRequired, DbTransaction dbTransaction = null)
+        {
+            Remove(clientContactID, dbTransaction);
         }
     }
 }

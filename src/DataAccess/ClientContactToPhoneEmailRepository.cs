@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -22,6 +23,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<ClientContactToPhoneEmail> ProcessManyClientContactToPhoneEmailXML(string xml)
         {
             return ProcessXML(xml);
+        }
+
+        /// <summary>
+        /// Removes the link between the contact and the phone/e-mail; a null phoneEmailID removes
+        /// every link of the contact.
+        /// </summary>
+        public void Remove(int clientContactID, int? phoneEmailID, DbTransaction dbTransaction = null)
+        {
+            RemoveWhere(phoneEmailID == null ? (object)new { clientContactID } : new { clientContactID, phoneEmailID }, dbTransaction);
         }
     }
 }
