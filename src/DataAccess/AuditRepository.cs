@@ -28,15 +28,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Brings back a removed audit: its record is stored again when it is missing while audit
-        /// details still refer to it. An audit that exists, or of which nothing remains, is left
-        /// as it is.
+        /// Brings back a removed audit: its record is stored again under its id when it is
+        /// missing. An audit that exists is left as it is.
         /// </summary>
         public void Recovery(long auditID)
         {
             Execute("INSERT INTO " + Table + " (" + Quote("AuditID") + ") SELECT @auditID"
-                + " WHERE NOT EXISTS (SELECT 1 FROM " + Table + " WHERE " + Quote("AuditID") + " = @auditID)"
-                + " AND EXISTS (SELECT 1 FROM " + Quote("AuditDetail") + " WHERE " + Quote("AuditID") + " = @auditID)", new { auditID });
+                + " WHERE NOT EXISTS (SELECT 1 FROM " + Table + " WHERE " + Quote("AuditID") + " = @auditID)", new { auditID });
         }
     }
 }
