@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
-using BraveNor.LIMS.ExceptionHandling.Interfaces;
 using BraveNor.LIMS.ServiceObjects;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic

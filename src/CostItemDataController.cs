@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Web;
-using BraveNor.LIMS.DAL.ServiceObjects;
 using BraveNor.LIMS.DAL.DataAccess;
-using BraveNor.LIMS.DAL.PhysicalObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
 

@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class ClientStorageRegime
     {
+        public int? ClientStorageConfigurationID { get; set; }
         public int ClientStorageRegimeID { get; set; }
     }
 }

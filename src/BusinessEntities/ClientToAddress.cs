@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class ClientToAddress
     {
+        public int? ClientID { get; set; }
         public int ClientToAddressID { get; set; }
     }
 }

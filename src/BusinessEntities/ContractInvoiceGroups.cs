@@ -4,6 +4,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
 {
     public class ContractInvoiceGroups
     {
+        public int? ContractID { get; set; }
         public int ContractInvoiceGroupsID { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -30,6 +31,24 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<Client> GetClientSearch(bool? isActive, int? searchClientID, int? searchAddressID, int? searchInvoiceAddressID_HardCopy, string searchClientName, int? searchLocationID, int? searchDaysPaymentTerms, int? searchFaceSheetCopiesPrinted, string searchClientIdent, string searchClientWebID, string searchClientType, int? searchFaceSheetCopiesEmailed, int? searchInvoiceCopiesPrinted, int? searchInvoiceCopiesEmailed, int? searchCertificateCopiesPrinted, string searchAccountingEmail, string searchAccountingPassword, int? searchCertificateCopiesEmailed, int? searchClientStandardReportTypeID, int? searchClientPriceListID, string searchPaymentTerms, string searchClientSpecialInstructions, string searchClientLabAccountCode, int? searchClientDesktopFormat, int? searchClientDuplicateOrderDefault, string searchClientWorkOrderNo, string searchOrderStatusPrinted, string searchOrderStatusEmailed, int? searchOrderStatusPagedOperator, int? searchDefaultEDDFormatOperator, string searchDefaultEDDFormatIDs, string clientIDs, string defaultEmailFormat)
         {
             return Search(new { isActive, searchClientID, searchAddressID, searchInvoiceAddressID_HardCopy, searchClientName, searchLocationID, searchDaysPaymentTerms, searchFaceSheetCopiesPrinted, searchClientIdent, searchClientWebID, searchClientType, searchFaceSheetCopiesEmailed, searchInvoiceCopiesPrinted, searchInvoiceCopiesEmailed, searchCertificateCopiesPrinted, searchAccountingEmail, searchAccountingPassword, searchCertificateCopiesEmailed, searchClientStandardReportTypeID, searchClientPriceListID, searchPaymentTerms, searchClientSpecialInstructions, searchClientLabAccountCode, searchClientDesktopFormat, searchClientDuplicateOrderDefault, searchClientWorkOrderNo, searchOrderStatusPrinted, searchOrderStatusEmailed, searchOrderStatusPagedOperator, searchDefaultEDDFormatOperator, searchDefaultEDDFormatIDs, clientIDs, defaultEmailFormat });
+        }
+
+        /// <summary>
+        /// The clients mapped to the record through ClientMapping (BelongsTo, RecordID).
+        /// </summary>
+        public List<Client> GetClientListByBelongsToAndRecordID(string belongsTo, string recordID, DbTransaction dbTransaction = null)
+        {
+            return Query<Client>("SELECT * FROM " + Table + " WHERE " + Quote("ClientID") + " IN (SELECT " + Quote("ClientID")
+                + " FROM " + Quote("ClientMapping") + " WHERE " + Quote("BelongsTo") + " = @belongsTo AND " + Quote("RecordID") + " = @recordID)",
+                new { belongsTo, recordID }, dbTransaction);
+        }
+
+        /// <summary>
+        /// The clients mapped to the job: ClientMapping records that belong to "Job".
+        /// </summary>
+        public List<Client> GetClientListByJobID(long jobID, DbTransaction dbTransaction = null)
+        {
+            return GetClientListByBelongsToAndRecordID("Job", jobID.ToString(), dbTransaction);
         }
     }
 }

@@ -13,5 +13,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetAll();
         }
+
+        public ClientStorageRegime GetClientStorageRegimeByClientStorageConfigurationID(int clientStorageConfigurationID)
+        {
+            return GetOneWhere(new { clientStorageConfigurationID });
+        }
+
+        /// <summary>
+        /// clientStorageConfigurationID filters; the other names name no column of
+        /// ClientStorageRegime, so they filter nothing.
+        /// </summary>
+        public List<ClientStorageRegime> GetClientStorageConfigurationSearch(int? basketID, int? clientStorageConfigurationID, int? currentContainerID, int? sampleID, string clientStorageRegimeExternalCode, int? sampleBatchRecordID, int? sampleStorageRegimeID, string useTypeName, int? useTypeID)
+        {
+            return Search(new { basketID, clientStorageConfigurationID, currentContainerID, sampleID, clientStorageRegimeExternalCode, sampleBatchRecordID, sampleStorageRegimeID, useTypeName, useTypeID });
+        }
     }
 }

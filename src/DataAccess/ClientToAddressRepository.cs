@@ -13,5 +13,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return GetAll();
         }
+
+        public ClientToAddress GetClientToAddressByClientID(int clientID)
+        {
+            return GetOneWhere(new { clientID });
+        }
     }
 }

@@ -26,5 +26,23 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { where_ContractInvoiceCalculationID, where_ContractID, where_WorkTypeID, where_CostItemCategoryID, where_InvoiceCalcConfigDetailID, where_AdhocID, where_SampleID, where_CreatedBy });
         }
+
+        /// <summary>
+        /// Inserts every record of the document, each under a new key, and returns them as stored.
+        /// </summary>
+        public List<ContractInvoiceCalculation> InsertManySamplesJobCrossStandardCalculationXML(string xml)
+        {
+            return InTransaction(transaction =>
+            {
+                var stored = new List<ContractInvoiceCalculation>();
+                foreach (ContractInvoiceCalculation item in ReadXML(xml))
+                {
+                    item.ContractInvoiceCalculationID = 0;
+                    Add(item, transaction);
+                    stored.Add(GetOne(item.ContractInvoiceCalculationID, transaction));
+                }
+                return stored;
+            });
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { where_ContractInvoiceGroupsID, where_AdhocID, where_ContractID, where_GroupName, where_InvoiceCalcGroupID, where_Active, where_CreatedBy });
         }
+
+        public List<ContractInvoiceGroups> GetContractInvoiceGroupsByContractID(int contractID)
+        {
+            return GetManyWhere(new { contractID });
+        }
     }
 }

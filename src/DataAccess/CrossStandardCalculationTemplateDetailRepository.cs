@@ -20,16 +20,47 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// cSTD_cstdID, dependentSchemeElementID_Op, fieldType, fieldType_Op, flags_Op name no column of CrossStandardCalculationTemplateDetail, so they filter nothing.
+        /// cSTD_cstdID, fieldType and fieldType_Op name no column of CrossStandardCalculationTemplateDetail, so they filter nothing; flagsOp has no flags value to apply to.
         /// </summary>
-        public List<CrossStandardCalculationTemplateDetail> GetCrossStandardCalculationTemplateDetailSearch(long? cSTD_cstdID, long? schemeID, int? dependentSchemeElementID, string dependentElementSymbol, int? dependentSchemeElementID_Op, int? fieldType, int? fieldType_Op, int? flags_Op, int? locationID, string equation)
+        public List<CrossStandardCalculationTemplateDetail> GetCrossStandardCalculationTemplateDetailSearch(long? cSTD_cstdID, long? schemeID, int? dependentSchemeElementID, string dependentElementSymbol, int? dependentSchemeElementIDOp, int? fieldType, int? fieldType_Op, int? flagsOp, int? locationID, string equation)
         {
-            return Search(new { cSTD_cstdID, schemeID, dependentSchemeElementID, dependentElementSymbol, dependentSchemeElementID_Op, fieldType, fieldType_Op, flags_Op, locationID, equation });
+            return Search(new { cSTD_cstdID, schemeID, dependentSchemeElementID, dependentElementSymbol, dependentSchemeElementIDOp, fieldType, fieldType_Op, flagsOp, locationID, equation });
         }
 
         public List<CrossStandardCalculationTemplateDetail> GetManyCrossStandardCalculationTemplateDetailsByFieldIDs(string xmlFields, string searchField)
         {
             return GetManyByField(xmlFields, searchField);
+        }
+
+        /// <summary>
+        /// Inserts every record of the document, each under a new key, and returns them as stored.
+        /// </summary>
+        public List<CrossStandardCalculationTemplateDetail> InsertManyCrossStandardCalculationTemplateDetailXML(string xml)
+        {
+            return InTransaction(transaction =>
+            {
+                var stored = new List<CrossStandardCalculationTemplateDetail>();
+                foreach (CrossStandardCalculationTemplateDetail item in ReadXML(xml))
+                {
+                    item.CrossStandardCalculationTemplateDetailID = 0;
+                    Add(item, transaction);
+                    stored.Add(GetOne(item.CrossStandardCalculationTemplateDetailID, transaction));
+                }
+                return stored;
+            });
+        }
+
+        /// <summary>
+        /// Saves every record of the document over the stored record of its key.
+        /// </summary>
+        public void UpdateManyCrossStandardCalculationTemplateDetailXML(string xml)
+        {
+            InTransaction(transaction =>
+            {
+                foreach (CrossStandardCalculationTemplateDetail item in ReadXML(xml))
+                    Save(item, transaction);
+                return 0;
+            });
         }
     }
 }

@@ -26,5 +26,20 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6 });
         }
+
+        /// <summary>
+        /// Saves the document over the stored one of its key, or inserts it when none is stored.
+        /// </summary>
+        public void SaveOrInsert(Document document)
+        {
+            InTransaction(transaction =>
+            {
+                if (GetOne(document.DocumentID, transaction) == null)
+                    Add(document, transaction);
+                else
+                    Save(document, transaction);
+                return 0;
+            });
+        }
     }
 }

@@ -27,5 +27,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { dryCalSampleResultID, externalSystemID, createdBy, iGN, instrumentID, flags, lastUpdatedBy, locationIDIntOp, locationIDStringOp, resultIDIntOp, rowID, createdOnDate, samBOMB, lastUpdatedOnDate, samCALIntOp, samCVintOP, samCAL, samCV, samSample });
         }
+
+        public List<DryCalSampleResult> ProcessManyDryCalSampleResultsXMLString(string xml)
+        {
+            return ProcessXML(xml);
+        }
     }
 }

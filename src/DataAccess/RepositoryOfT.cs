@@ -115,12 +115,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// The records whose column holds one of the values.
+        /// The records whose column holds one of the values, in the order of the values.
         /// </summary>
         protected List<T> GetManyIn(string column, IEnumerable values, DbTransaction dbTransaction = null)
         {
-            return Query<T>("SELECT * FROM " + Table + " WHERE " + Quote(column) + " IN @values",
-                new { values = values.Cast<object>().ToArray() }, dbTransaction);
+            object[] list = values.Cast<object>().ToArray();
+            List<T> rows = Query<T>("SELECT * FROM " + Table + " WHERE " + Quote(column) + " IN @values", new { values = list }, dbTransaction);
+            PropertyInfo property = Column(column);
+            if (property == null)
+                return rows;
+            var order = list.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)).ToList();
+            return rows.OrderBy(r => order.IndexOf(Convert.ToString(property.GetValue(r), CultureInfo.InvariantCulture))).ToList();
         }
 
         /// <summary>
