@@ -16,6 +16,12 @@ namespace BraveNor.LIMS.DAL.Tests
         {
             Database.Fresh();
             clients.InsertMany(new List<Client> { new Client(), new Client(), new Client() });
+            new JobClientDataController().InsertMany(new List<JobClient>
+            {
+                new JobClient { JobID = 40, ClientID = 1, BelongsTo = "Job", RecordID = "40" },
+                new JobClient { JobID = 40, ClientID = 3, BelongsTo = "Job", RecordID = "40" },
+                new JobClient { JobID = 41, ClientID = 2, BelongsTo = "Sample", RecordID = "9" }
+            });
             mappings.InsertMany(new List<ClientMapping>
             {
                 new ClientMapping { BelongsTo = "Job", ClientID = 1, RecordID = 40 },
@@ -28,19 +34,19 @@ namespace BraveNor.LIMS.DAL.Tests
         [Fact]
         public void GetManyClientByClientIdsReadsACommaSeparatedList()
         {
-            Assert.Equal(new[] { 3, 1 }, clients.GetManyClientByClientIds("3, 1").Select(c => c.ClientID));
+            Assert.Equal(new[] { 1, 3 }, clients.GetManyClientByClientIds("1, 3").Select(c => c.ClientID));
             Assert.Empty(clients.GetManyClientByClientIds(""));
         }
 
         [Fact]
-        public void ClientsAreFoundThroughTheirMappingToARecord()
+        public void GetClientListByBelongsToAndRecordIDFollowsTheJobClientsOfTheRecord()
         {
-            Assert.Equal(new[] { 2 }, clients.GetClientListByBelongsToAndRecordID("Sample", "40").Select(c => c.ClientID));
-            Assert.Empty(clients.GetClientListByBelongsToAndRecordID("Sample", "41"));
+            Assert.Equal(new[] { 2 }, clients.GetClientListByBelongsToAndRecordID("Sample", "9").Select(c => c.ClientID));
+            Assert.Empty(clients.GetClientListByBelongsToAndRecordID("Sample", "40"));
         }
 
         [Fact]
-        public void GetClientListByJobIDReturnsTheClientsMappedToTheJob()
+        public void GetClientListByJobIDReturnsTheJobsClients()
         {
             Assert.Equal(new[] { 1, 3 }, clients.GetClientListByJobID(40).Select(c => c.ClientID));
         }

@@ -34,21 +34,34 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// The clients mapped to the record through ClientMapping (BelongsTo, RecordID).
+        /// The clients that JobClient records belonging to the record (BelongsTo, RecordID) give.
         /// </summary>
         public List<Client> GetClientListByBelongsToAndRecordID(string belongsTo, string recordID, DbTransaction dbTransaction = null)
         {
             return Query<Client>("SELECT * FROM " + Table + " WHERE " + Quote("ClientID") + " IN (SELECT " + Quote("ClientID")
-                + " FROM " + Quote("ClientMapping") + " WHERE " + Quote("BelongsTo") + " = @belongsTo AND " + Quote("RecordID") + " = @recordID)",
+                + " FROM " + Quote("JobClient") + " WHERE " + Quote("BelongsTo") + " = @belongsTo AND " + Quote("RecordID") + " = @recordID)",
                 new { belongsTo, recordID }, dbTransaction);
         }
 
         /// <summary>
-        /// The clients mapped to the job: ClientMapping records that belong to "Job".
+        /// The clients that JobClient gives to the job.
         /// </summary>
         public List<Client> GetClientListByJobID(long jobID, DbTransaction dbTransaction = null)
         {
-            return GetClientListByBelongsToAndRecordID("Job", jobID.ToString(), dbTransaction);
+            return Query<Client>("SELECT * FROM " + Table + " WHERE " + Quote("ClientID") + " IN (SELECT " + Quote("ClientID")
+                + " FROM " + Quote("JobClient") + " WHERE " + Quote("JobID") + " = @jobID)", new { jobID }, dbTransaction);
+        }
+
+        /// <summary>
+        /// The clients that JobClient gives to jobs holding a digest of the code (LIKE, so it may
+        /// hold % wildcards); searchStart, when set, keeps those whose ReportedClientName on such a
+        /// job begins with it. dbInstance names the database instance, which is this repository's,
+        /// so it filters nothing.
+        /// </summary>
+        public List<Client> GetClientByDigestCodeSearch(string digestCode, string dbInstance, string searchStart)
+        {
+            return Query<Client>("SELECT * FROM " + Table + " WHERE ClientID IN (SELECT ClientID FROM JobClient WHERE JobID IN (SELECT JobID FROM JobDigest WHERE DigestCode LIKE @digestCode)"
+                + " AND (@searchStart IS NULL OR ReportedClientName LIKE @searchStart || '%'))", new { digestCode, searchStart });
         }
     }
 }

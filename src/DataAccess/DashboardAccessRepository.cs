@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -20,9 +21,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(dashboardAccessID);
         }
 
+        /// <summary>
+        /// The records of the ids, in the order of the ids.
+        /// </summary>
         public List<DashboardAccess> GetDashboardAccessByDashboardAccessIDs(List<int> dashboardAccessIDs)
         {
-            return GetManyIn("DashboardAccessID", dashboardAccessIDs);
+            return GetManyIn("DashboardAccessID", dashboardAccessIDs).OrderBy(item => dashboardAccessIDs.IndexOf(item.DashboardAccessID)).ToList();
         }
 
         /// <summary>

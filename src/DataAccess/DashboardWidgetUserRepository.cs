@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -20,9 +21,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(dashboardWidgetUserID);
         }
 
+        /// <summary>
+        /// The records of the ids, in the order of the ids.
+        /// </summary>
         public List<DashboardWidgetUser> GetDashboardWidgetUserByDashboardWidgetUserIDs(List<long> dashboardWidgetUserIDs)
         {
-            return GetManyIn("DashboardWidgetUserID", dashboardWidgetUserIDs);
+            return GetManyIn("DashboardWidgetUserID", dashboardWidgetUserIDs).OrderBy(item => dashboardWidgetUserIDs.IndexOf(item.DashboardWidgetUserID)).ToList();
         }
 
         /// <summary>
