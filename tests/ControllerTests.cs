@@ -19,14 +19,17 @@ namespace BraveNor.LIMS.DAL.Tests
     {
         /// <summary>
         /// Controllers whose reads throw NotSupported/NotImplementedException by their own
-        /// meaning; their test classes cover what they do.
+        /// meaning, lookup-only controllers whose IDALDataController members throw, and controllers
+        /// whose reads return new empty objects on purpose; their test classes cover what they do.
         /// </summary>
-        private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController" };
+        private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController", "StandardCRMCustomDataController", "StorageItemListDataController",
+            "PerformaDataController", "PerformaElementDataController", "PerformaSampleDataController", "PrepAdminDataController", "SampleConfigurationDataController", "SamplePrepSizeDataController",
+            "ImportExportDataController", "WeighingDataAndDetailDataController", "ClientConfigurationDataController" };
 
         /// <summary>
         /// Controllers whose Search returns an empty list whatever it is given.
         /// </summary>
-        private static readonly HashSet<string> SearchFindsNothing = new HashSet<string> { "JobStandardDataController", "JobStatusHistoryDataController" };
+        private static readonly HashSet<string> SearchFindsNothing = new HashSet<string> { "JobStandardDataController", "JobStatusHistoryDataController", "StatusDataController" };
 
         public static IEnumerable<object[]> Controllers()
         {
@@ -52,7 +55,10 @@ namespace BraveNor.LIMS.DAL.Tests
             Type entity = EntityType(type);
             object controller = Activator.CreateInstance(type);
             bool bigInt = type.GetInterfaces().Any(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IDALDataBigIntController<>));
-            PropertyInfo key = entity.GetProperty(entity.Name + "ID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            // A record keyed by <Entity>AutoID (TrackingProcessTemplate) also holds an <Entity>ID
+            // that is not its key.
+            PropertyInfo key = entity.GetProperty(entity.Name + "AutoID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
+                ?? entity.GetProperty(entity.Name + "ID", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             Type listType = typeof(List<>).MakeGenericType(entity);
             // TestDataController brings each test's job's lab sections in line with its tests, so
             // the jobs of the records (JobID 10, 11, 12) must exist.
@@ -65,9 +71,9 @@ namespace BraveNor.LIMS.DAL.Tests
             records.Add(Records.Filled(entity, 1));
             IList inserted = (IList)Call(controller, "InsertMany", records);
             Assert.Equal(2, inserted.Count);
-            Assert.Equal(2, Stored(controller));
+            Assert.Equal(2, ((IList)Call(controller, "GetAll")).Count);
 
-            if (key != null && !readNothing.Contains(controllerName))
+            if (key != null)
             {
                 object id = Id(key.GetValue(records[0]), bigInt);
                 Records.AssertSame(records[0], Call(controller, "GetOne", id));
@@ -103,33 +109,16 @@ namespace BraveNor.LIMS.DAL.Tests
                 IList stored = (IList)batch.Invoke(controller, new object[] { batchRecords });
                 Assert.Equal(2, stored.Count);
                 Assert.True(Convert.ToInt64(key.GetValue(stored[1])) > 0);
-                Assert.Equal(3, Stored(controller));
+                Assert.Equal(3, ((IList)Call(controller, "GetAll")).Count);
             }
 
-            int before = Stored(controller);
+            int before = ((IList)Call(controller, "GetAll")).Count;
             Call(controller, "DeleteOne", records[0]);
-            Assert.Equal(before - 1, Stored(controller));
+            Assert.Equal(before - 1, ((IList)Call(controller, "GetAll")).Count);
             IList rest = (IList)Activator.CreateInstance(listType);
             rest.Add(records[1]);
             Call(controller, "DeleteMany", rest);
-            Assert.Equal(before - 2, Stored(controller));
-        }
-
-        /// <summary>
-        /// Controllers whose own GetOne, GetMany and GetAll read nothing (a new empty record, an
-        /// empty list) whatever is stored.
-        /// </summary>
-        private static readonly string[] readNothing = { "ClientConfigurationDataController" };
-
-        /// <summary>
-        /// How many records are stored: through GetAll, or through an empty Search where GetAll
-        /// reads nothing by the controller's own code.
-        /// </summary>
-        private static int Stored(object controller)
-        {
-            if (readNothing.Contains(controller.GetType().Name))
-                return ((IList)Call(controller, "Search", Records.EmptySearch())).Count;
-            return ((IList)Call(controller, "GetAll")).Count;
+            Assert.Equal(before - 2, ((IList)Call(controller, "GetAll")).Count);
         }
 
         private static object Id(object value, bool bigInt)

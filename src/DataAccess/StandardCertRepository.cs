@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -26,16 +26,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// propStandardCertID, propStandardID, propStandardCertNo, propStandardCertDesc, propStandardCertDescRelOpt, propReceivedDate, propInServiceDate, propDisposalDate, propStandardSupplierRelOpt, propPreparedByRelOpt, propLinkedStandardCertIDRelOpt, propOtherInfoRelOpt, propStandardSupplier name no column of StandardCert, so they filter nothing.
+        /// propStandardCertDescRelOpt, propStandardSupplierRelOpt, propPreparedByRelOpt, propLinkedStandardCertIDRelOpt, propOtherInfoRelOpt name no column of StandardCert, so they filter nothing.
         /// </summary>
-        public List<StandardCert> GetStandardCertSearch(int? propStandardCertID, int? propStandardID, string propStandardCertNo, string propStandardCertDesc, short? propStandardCertDescRelOpt, DateTime? propReceivedDate, DateTime? propInServiceDate, DateTime? propDisposalDate, int? propStandardSupplierRelOpt, int? propPreparedByRelOpt, int? propLinkedStandardCertIDRelOpt, int? propOtherInfoRelOpt, string propStandardSupplier)
+        public List<StandardCert> GetStandardCertSearch(int? standardCertID, int? standardID, string standardCertNo, string standardCertDesc, short? propStandardCertDescRelOpt, DateTime? receivedDate, DateTime? inServiceDate, DateTime? disposalDate, int? propStandardSupplierRelOpt, int? propPreparedByRelOpt, int? propLinkedStandardCertIDRelOpt, int? propOtherInfoRelOpt, string standardSupplier)
         {
-            return Search(new { propStandardCertID, propStandardID, propStandardCertNo, propStandardCertDesc, propStandardCertDescRelOpt, propReceivedDate, propInServiceDate, propDisposalDate, propStandardSupplierRelOpt, propPreparedByRelOpt, propLinkedStandardCertIDRelOpt, propOtherInfoRelOpt, propStandardSupplier });
+            return Search(new { standardCertID, standardID, standardCertNo, standardCertDesc, propStandardCertDescRelOpt, receivedDate, inServiceDate, disposalDate, propStandardSupplierRelOpt, propPreparedByRelOpt, propLinkedStandardCertIDRelOpt, propOtherInfoRelOpt, standardSupplier });
         }
 
         public List<StandardCert> ProcessManyStandardCertXML(string xml)
         {
             return ProcessXML(xml);
+        }
+
+        public StandardCert GetStandardCertByStandardIDAndCertNo(int standardID, string standardCertNo)
+        {
+            return GetOneWhere(new { standardID, standardCertNo });
         }
     }
 }
