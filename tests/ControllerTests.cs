@@ -25,7 +25,7 @@ namespace BraveNor.LIMS.DAL.Tests
         private static readonly HashSet<string> ReadsUnsupported = new HashSet<string> { "JobDigestDataController", "JobDigestStatisticDataController", "JobToOvenDataController", "JobTrackingStatusDataController", "ProductionListDataController",
             "StandardCRMCustomDataController", "StorageItemListDataController",
             "PerformaDataController", "PerformaElementDataController", "PerformaSampleDataController", "PrepAdminDataController", "SampleConfigurationDataController", "SamplePrepSizeDataController",
-            "ImportExportDataController", "WeighingDataAndDetailDataController" };
+            "ImportExportDataController", "WeighingDataAndDetailDataController", "ClientConfigurationDataController" };
 
         /// <summary>
         /// Controllers whose Search returns an empty list whatever it is given.

@@ -26,5 +26,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             return Search(new { auditTypeTo, createdOnDateFrom, auditIDTo, createdOnDateTo, auditIDFrom, auditTypeFrom, dueDateFrom, createdByUserTypeID, createdBy, dueDateTo, dueDate });
         }
+
+        /// <summary>
+        /// Brings back a removed audit: its record is stored again under its id when it is
+        /// missing. An audit that exists is left as it is.
+        /// </summary>
+        public void Recovery(long auditID)
+        {
+            Execute("INSERT INTO " + Table + " (" + Quote("AuditID") + ") SELECT @auditID"
+                + " WHERE NOT EXISTS (SELECT 1 FROM " + Table + " WHERE " + Quote("AuditID") + " = @auditID)", new { auditID });
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -20,9 +21,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(dashboardID);
         }
 
+        /// <summary>
+        /// The records of the ids, in the order of the ids.
+        /// </summary>
         public List<Dashboard> GetDashboardByDashboardIDs(List<int> dashboardIDs)
         {
-            return GetManyIn("DashboardID", dashboardIDs);
+            return GetManyIn("DashboardID", dashboardIDs).OrderBy(item => dashboardIDs.IndexOf(item.DashboardID)).ToList();
         }
 
         /// <summary>

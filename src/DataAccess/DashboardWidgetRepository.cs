@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -20,9 +21,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(dashboardWidgetID);
         }
 
+        /// <summary>
+        /// The records of the ids, in the order of the ids.
+        /// </summary>
         public List<DashboardWidget> GetDashboardWidgetByDashboardWidgetIDs(List<int> dashboardWidgetIDs)
         {
-            return GetManyIn("DashboardWidgetID", dashboardWidgetIDs);
+            return GetManyIn("DashboardWidgetID", dashboardWidgetIDs).OrderBy(item => dashboardWidgetIDs.IndexOf(item.DashboardWidgetID)).ToList();
         }
 
         /// <summary>
