@@ -29,9 +29,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// search slots, of which no value meets its operator) name no column, so they filter
         /// nothing.
         /// </summary>
-        public List<ChartConfiguration> GetChartConfigurationSearch(long? calculationSearchTerm1, string name, string nameSearchTerm1, int? chartConfigurationIDSearchOp, int? instrumentIDSearchOp, string nameSearchTerm2, int? schemeIDSearchOp, int? statusIDSearchOp, int? standardIDSearchOp, string descriptionSearchTerm1, string ownersSearchOp, int? standardSetIDSearchOp, int? chartTypeIDSearchOp, short? controlStrategyIDSearchOp, int? divisionIDSearchOp, bool? archived, string description, int? flagsSearchOp, int? minimumCapacitySearchOp, string owners)
+        public List<ChartConfiguration> GetChartConfigurationSearch(long? calculationSearchTerm1, string name, string nameSearchTerm1, int? chartConfigurationIDOp, int? instrumentIDOp, string nameSearchTerm2, int? schemeIDOp, int? statusIDOp, int? standardIDOp, string descriptionSearchTerm1, string ownersSearchOp, int? standardSetIDOp, int? chartTypeIDOp, short? controlStrategyIDOp, int? divisionIDOp, bool? archived, string description, int? flagsOp, int? minimumCapacitySearchOp, string owners)
         {
-            return Search(new { calculationSearchTerm1, name, nameSearchTerm1, chartConfigurationIDSearchOp, instrumentIDSearchOp, nameSearchTerm2, schemeIDSearchOp, statusIDSearchOp, standardIDSearchOp, descriptionSearchTerm1, ownersSearchOp, standardSetIDSearchOp, chartTypeIDSearchOp, controlStrategyIDSearchOp, divisionIDSearchOp, archived, description, flagsSearchOp, minimumCapacitySearchOp, owners });
+            return Search(new { calculationSearchTerm1, name, nameSearchTerm1, chartConfigurationIDOp, instrumentIDOp, nameSearchTerm2, schemeIDOp, statusIDOp, standardIDOp, descriptionSearchTerm1, ownersSearchOp, standardSetIDOp, chartTypeIDOp, controlStrategyIDOp, divisionIDOp, archived, description, flagsOp, minimumCapacitySearchOp, owners });
         }
     }
 }

@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg14, arg15, arg16, arg17 name no column of ChartDataPoint, so they filter nothing.
+        /// sSearchBigInt1, sSearchString1, sSearchInt1, sSearchBigInt4, sSearchBigInt5, sSearchDate1, sSearchString2, sSearchBigInt6, sSearchInt2, sSearchInt3, sSearchInt4, sSearchInt5, sSearchInt8, sSearchInt9, sSearchString3 name no column of ChartDataPoint, so they filter nothing.
         /// </summary>
-        public List<ChartDataPoint> GetChartDataPointSearch(long? arg0, long? chartDataId, long? chartSetID, string arg3, int? arg4, long? arg5, long? arg6, DateTime? arg7, string arg8, long? arg9, int? arg10, int? arg11, int? arg12, bool? active, int? arg14, int? arg15, int? arg16, string arg17)
+        public List<ChartDataPoint> GetChartDataPointSearch(long? sSearchBigInt1, long? chartDataId, long? chartSetID, string sSearchString1, int? sSearchInt1, long? sSearchBigInt4, long? sSearchBigInt5, DateTime? sSearchDate1, string sSearchString2, long? sSearchBigInt6, int? sSearchInt2, int? sSearchInt3, int? sSearchInt4, bool? active, int? sSearchInt5, int? sSearchInt8, int? sSearchInt9, string sSearchString3)
         {
-            return Search(new { arg0, chartDataId, chartSetID, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, active, arg14, arg15, arg16, arg17 });
+            return Search(new { sSearchBigInt1, chartDataId, chartSetID, sSearchString1, sSearchInt1, sSearchBigInt4, sSearchBigInt5, sSearchDate1, sSearchString2, sSearchBigInt6, sSearchInt2, sSearchInt3, sSearchInt4, active, sSearchInt5, sSearchInt8, sSearchInt9, sSearchString3 });
         }
 
         public List<ChartDataPoint> GetChartDataPointsByChartDataPointIds(string chartDataPointIDs)

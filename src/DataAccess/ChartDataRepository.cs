@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15, arg16, arg17, arg19, arg20, arg21, arg22 name no column of ChartData, so they filter nothing.
+        /// sSearchBigInt1, sSearchString1, sSearchInt1, sSearchString2, sSearchString3, sSearchString4, sSearchInt2, sSearchString5, sSearchInt3, sSearchString6, sSearchString7, sSearchString8, sSearchString9, sSearchInt4, sSearchString10, arg16, sSearchInt6, sSearchInt7, sSearchInt18, sSearchInt19, sSearchString11 name no column of ChartData, so they filter nothing.
         /// </summary>
-        public List<ChartData> GetChartDataSearch(long? arg0, long? chartSetID, string arg2, int? arg3, string arg4, string arg5, string arg6, int? arg7, string arg8, int? arg9, string arg10, string arg11, string arg12, string arg13, int? arg14, string arg15, short? arg16, int? arg17, bool? active, int? arg19, int? arg20, int? arg21, string arg22)
+        public List<ChartData> GetChartDataSearch(long? sSearchBigInt1, long? chartSetID, string sSearchString1, int? sSearchInt1, string sSearchString2, string sSearchString3, string sSearchString4, int? sSearchInt2, string sSearchString5, int? sSearchInt3, string sSearchString6, string sSearchString7, string sSearchString8, string sSearchString9, int? sSearchInt4, string sSearchString10, short? arg16, int? sSearchInt6, bool? active, int? sSearchInt7, int? sSearchInt18, int? sSearchInt19, string sSearchString11)
         {
-            return Search(new { arg0, chartSetID, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15, arg16, arg17, active, arg19, arg20, arg21, arg22 });
+            return Search(new { sSearchBigInt1, chartSetID, sSearchString1, sSearchInt1, sSearchString2, sSearchString3, sSearchString4, sSearchInt2, sSearchString5, sSearchInt3, sSearchString6, sSearchString7, sSearchString8, sSearchString9, sSearchInt4, sSearchString10, arg16, sSearchInt6, active, sSearchInt7, sSearchInt18, sSearchInt19, sSearchString11 });
         }
 
         public List<ChartData> ProcessManyChartDataXML(string xml)

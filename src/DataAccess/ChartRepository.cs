@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, arg1, arg3, arg4, arg5, arg6, arg7, arg9, arg10, arg11, arg12, arg13 name no column of Chart, so they filter nothing.
+        /// idfrom, idto, strOptional1, idsearchmethod, intOptional1searchmethod, intOptional2searchmethod, s8searchmehod, s9searchmehod, s10searchmehod, s13searchmehod, s14searchmehod, strOptional2 name no column of Chart, so they filter nothing.
         /// </summary>
-        public List<Chart> GetChartSearch(long? arg0, long? arg1, long? chartSetID, string arg3, int? arg4, int? arg5, short? arg6, int? arg7, bool? active, int? arg9, int? arg10, int? arg11, int? arg12, string arg13)
+        public List<Chart> GetChartSearch(long? idfrom, long? idto, long? chartSetID, string strOptional1, int? idsearchmethod, int? intOptional1searchmethod, short? intOptional2searchmethod, int? s8searchmehod, bool? active, int? s9searchmehod, int? s10searchmehod, int? s13searchmehod, int? s14searchmehod, string strOptional2)
         {
-            return Search(new { arg0, arg1, chartSetID, arg3, arg4, arg5, arg6, arg7, active, arg9, arg10, arg11, arg12, arg13 });
+            return Search(new { idfrom, idto, chartSetID, strOptional1, idsearchmethod, intOptional1searchmethod, intOptional2searchmethod, s8searchmehod, active, s9searchmehod, s10searchmehod, s13searchmehod, s14searchmehod, strOptional2 });
         }
 
         public List<Chart> ProcessManyChartXML(string xml)

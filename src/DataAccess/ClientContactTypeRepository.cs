@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchClientContactTypeID, searchGroupFlags, searchClientContactTypeDescription, isActive, searchClientContactTypeSynonymOperator, searchEmailOperator, searchAlertMessageOperator, searchClientContactTypeSynonym name no column of ClientContactType, so they filter nothing.
+        /// searchGroupFlags, searchClientContactTypeDescription, isActive, searchClientContactTypeSynonymOperator, searchEmailOperator, searchAlertMessageOperator, searchClientContactTypeSynonym name no column of ClientContactType, so they filter nothing.
         /// </summary>
-        public List<ClientContactType> GetClientContactTypeSearch(int? searchClientContactTypeID, short? searchGroupFlags, string searchClientContactTypeDescription, bool? isActive, int? searchClientContactTypeSynonymOperator, int? searchEmailOperator, int? searchAlertMessageOperator, string searchClientContactTypeSynonym)
+        public List<ClientContactType> GetClientContactTypeSearch(int? clientContactTypeID, short? searchGroupFlags, string searchClientContactTypeDescription, bool? isActive, int? searchClientContactTypeSynonymOperator, int? searchEmailOperator, int? searchAlertMessageOperator, string searchClientContactTypeSynonym)
         {
-            return Search(new { searchClientContactTypeID, searchGroupFlags, searchClientContactTypeDescription, isActive, searchClientContactTypeSynonymOperator, searchEmailOperator, searchAlertMessageOperator, searchClientContactTypeSynonym });
+            return Search(new { clientContactTypeID, searchGroupFlags, searchClientContactTypeDescription, isActive, searchClientContactTypeSynonymOperator, searchEmailOperator, searchAlertMessageOperator, searchClientContactTypeSynonym });
         }
     }
 }

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// basketID, currentContainerID, sampleID, sampleBatchID, externalCode, sampleStorageRegimeID, useTypeID, useTypeName name no column of ClientStorageConfiguration, so they filter nothing.
+        /// basketID, sampleID, sampleBatchID, externalCode, sampleStorageRegimeID, useTypeID, useTypeName name no column of ClientStorageConfiguration, so they filter nothing.
         /// </summary>
-        public List<ClientStorageConfiguration> GetClientStorageConfigurationSearch(int? basketID, int? currentContainerID, int? sampleID, int? sampleBatchID, string externalCode, int? sampleStorageRegimeID, int? useTypeID, string useTypeName)
+        public List<ClientStorageConfiguration> GetClientStorageConfigurationSearch(int? basketID, int? clientStorageConfigurationID, int? sampleID, int? sampleBatchID, string externalCode, int? sampleStorageRegimeID, int? useTypeID, string useTypeName)
         {
-            return Search(new { basketID, currentContainerID, sampleID, sampleBatchID, externalCode, sampleStorageRegimeID, useTypeID, useTypeName });
+            return Search(new { basketID, clientStorageConfigurationID, sampleID, sampleBatchID, externalCode, sampleStorageRegimeID, useTypeID, useTypeName });
         }
     }
 }

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// beginPK, endPK, createdBy_op name no column of ControlLimit, so they filter nothing.
+        /// beginPK, endPK name no column of ControlLimit, so they filter nothing.
         /// </summary>
-        public List<ControlLimit> GetControlLimitSearch(long? beginPK, long? endPK, string name, int? controlLimitSetID, decimal? value, bool? active, int? limitTypeID, int? flags, int? createdBy_op, string createdBy)
+        public List<ControlLimit> GetControlLimitSearch(long? beginPK, long? endPK, string name, int? controlLimitSetID, decimal? value, bool? active, int? limitTypeID, int? flags, int? createdByOp, string createdBy)
         {
-            return Search(new { beginPK, endPK, name, controlLimitSetID, value, active, limitTypeID, flags, createdBy_op, createdBy });
+            return Search(new { beginPK, endPK, name, controlLimitSetID, value, active, limitTypeID, flags, createdByOp, createdBy });
         }
 
         public List<ControlLimit> ProcessManyControlLimitXML(string xml)

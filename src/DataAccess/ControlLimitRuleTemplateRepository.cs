@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// beginPK, endPK, limitTemplateNo, createdBy_op name no column of ControlLimitRuleTemplate, so they filter nothing.
+        /// beginPK, endPK, limitTemplateNo name no column of ControlLimitRuleTemplate, so they filter nothing.
         /// </summary>
-        public List<ControlLimitRuleTemplate> GetControlLimitRuleTemplateSearch(long? beginPK, long? endPK, short? sQCLimitTypeID, int? evaluartionOrder, string limitTemplateNo, string @operator, string value1, bool? active, int? controlLimitTemplateID, int? flags, int? createdBy_op, string createdBy)
+        public List<ControlLimitRuleTemplate> GetControlLimitRuleTemplateSearch(long? beginPK, long? endPK, short? sQCLimitTypeID, int? evaluartionOrder, string limitTemplateNo, string @operator, string value1, bool? active, int? controlLimitTemplateID, int? flags, int? createdByOp, string createdBy)
         {
-            return Search(new { beginPK, endPK, sQCLimitTypeID, evaluartionOrder, limitTemplateNo, @operator, value1, active, controlLimitTemplateID, flags, createdBy_op, createdBy });
+            return Search(new { beginPK, endPK, sQCLimitTypeID, evaluartionOrder, limitTemplateNo, @operator, value1, active, controlLimitTemplateID, flags, createdByOp, createdBy });
         }
 
         public List<ControlLimitRuleTemplate> ProcessManyControlLimitRuleTemplateXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// active, iIsleID, sIsle, isleDescRpt, iCrusherID, iCrusherSearch, crusherDescRpt name no column of Crusher, so they filter nothing.
+        /// active, iIsleID, sIsle, isleDescRpt, iCrusherSearch, crusherDescRpt name no column of Crusher, so they filter nothing.
         /// </summary>
-        public List<Crusher> GetCrusherSearch(bool? active, int? iIsleID, string sIsle, string isleDescRpt, int? iCrusherID, int? iCrusherSearch, string crusherDescRpt)
+        public List<Crusher> GetCrusherSearch(bool? active, int? iIsleID, string sIsle, string isleDescRpt, int? crusherID, int? iCrusherSearch, string crusherDescRpt)
         {
-            return Search(new { active, iIsleID, sIsle, isleDescRpt, iCrusherID, iCrusherSearch, crusherDescRpt });
+            return Search(new { active, iIsleID, sIsle, isleDescRpt, crusherID, iCrusherSearch, crusherDescRpt });
         }
     }
 }

@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// currencyID, currencyID_To, conversionFactor, createdOn_Start, createdOn_End, currencyRateConversionID_Op, flags, flags_Op, lockID name no column of CurrencyRateConversion, so they filter nothing.
+        /// currencyID, currencyID_To, conversionFactor, createdOn_Start, createdOn_End, flags, flags_Op, lockID name no column of CurrencyRateConversion, so they filter nothing.
         /// </summary>
-        public List<CurrencyRateConversion> GetCurrencyRateConversionSearch(int? currencyID, int? currencyID_To, int? currencyRateConversionID, decimal? conversionFactor, DateTime? createdOn_Start, DateTime? createdOn_End, int? currencyRateConversionID_Op, int? flags, int? flags_Op, string lockID)
+        public List<CurrencyRateConversion> GetCurrencyRateConversionSearch(int? currencyID, int? currencyID_To, int? currencyRateConversionID, decimal? conversionFactor, DateTime? createdOn_Start, DateTime? createdOn_End, int? currencyRateConversionIDOp, int? flags, int? flags_Op, string lockID)
         {
-            return Search(new { currencyID, currencyID_To, currencyRateConversionID, conversionFactor, createdOn_Start, createdOn_End, currencyRateConversionID_Op, flags, flags_Op, lockID });
+            return Search(new { currencyID, currencyID_To, currencyRateConversionID, conversionFactor, createdOn_Start, createdOn_End, currencyRateConversionIDOp, flags, flags_Op, lockID });
         }
     }
 }

@@ -30,11 +30,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// dashboardAccessID_Op, createdBy, createdBy_Op, createdBy_On, dashboardCode, dashboardName, lastUpdatedBy, dashboardID, isActive, lastUpdatedBy_On, createdOn_Start, lastUpdatedBy_Op, createdOn_End, siteID, widgetID, lockID name no column of DashboardAccess, so they filter nothing.
+        /// createdBy, createdBy_Op, createdBy_On, dashboardCode, dashboardName, lastUpdatedBy, dashboardID, isActive, lastUpdatedBy_On, createdOn_Start, lastUpdatedBy_Op, createdOn_End, siteID, widgetID, lockID name no column of DashboardAccess, so they filter nothing.
         /// </summary>
-        public List<DashboardAccess> GetDashboardAccessSearch(int? dashboardAccessID, int? dashboardAccessID_Op, string createdBy, string createdBy_Op, string createdBy_On, string dashboardCode, string dashboardName, string lastUpdatedBy, int? dashboardID, bool? isActive, string lastUpdatedBy_On, DateTime? createdOn_Start, string lastUpdatedBy_Op, DateTime? createdOn_End, int? siteID, int? widgetID, string lockID)
+        public List<DashboardAccess> GetDashboardAccessSearch(int? dashboardAccessID, int? dashboardAccessIDOp, string createdBy, string createdBy_Op, string createdBy_On, string dashboardCode, string dashboardName, string lastUpdatedBy, int? dashboardID, bool? isActive, string lastUpdatedBy_On, DateTime? createdOn_Start, string lastUpdatedBy_Op, DateTime? createdOn_End, int? siteID, int? widgetID, string lockID)
         {
-            return Search(new { dashboardAccessID, dashboardAccessID_Op, createdBy, createdBy_Op, createdBy_On, dashboardCode, dashboardName, lastUpdatedBy, dashboardID, isActive, lastUpdatedBy_On, createdOn_Start, lastUpdatedBy_Op, createdOn_End, siteID, widgetID, lockID });
+            return Search(new { dashboardAccessID, dashboardAccessIDOp, createdBy, createdBy_Op, createdBy_On, dashboardCode, dashboardName, lastUpdatedBy, dashboardID, isActive, lastUpdatedBy_On, createdOn_Start, lastUpdatedBy_Op, createdOn_End, siteID, widgetID, lockID });
         }
     }
 }

@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15 name no column of HistoricalDataTrial, so they filter nothing.
+        /// myMinSkip, myFirstResultDateMinRange, myLastResultDateMaxRange, myMinTake, myMaxMaxOutlier, myMinMaxOutlier, myMaxMaxResult, myMinMaxResult, myMaxSkip, myMaxMinOutlier, myMinMinOutlier, myMaxTake, myMinTotalResult name no column of HistoricalDataTrial, so they filter nothing.
         /// </summary>
-        public List<HistoricalDataTrial> GetHistoricalDataTrialSearch(long? historicalDataTrialID, long? historicalDataID, int? jobTypeID, short? arg3, DateTime? arg4, DateTime? arg5, int? arg6, decimal? arg7, decimal? arg8, decimal? arg9, decimal? arg10, int? arg11, decimal? arg12, decimal? arg13, int? arg14, int? arg15, string createdBy)
+        public List<HistoricalDataTrial> GetHistoricalDataTrialSearch(long? historicalDataTrialID, long? historicalDataID, int? jobTypeID, short? myMinSkip, DateTime? myFirstResultDateMinRange, DateTime? myLastResultDateMaxRange, int? myMinTake, decimal? myMaxMaxOutlier, decimal? myMinMaxOutlier, decimal? myMaxMaxResult, decimal? myMinMaxResult, int? myMaxSkip, decimal? myMaxMinOutlier, decimal? myMinMinOutlier, int? myMaxTake, int? myMinTotalResult, string createdBy)
         {
-            return Search(new { historicalDataTrialID, historicalDataID, jobTypeID, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10, arg11, arg12, arg13, arg14, arg15, createdBy });
+            return Search(new { historicalDataTrialID, historicalDataID, jobTypeID, myMinSkip, myFirstResultDateMinRange, myLastResultDateMaxRange, myMinTake, myMaxMaxOutlier, myMinMaxOutlier, myMaxMaxResult, myMinMaxResult, myMaxSkip, myMaxMinOutlier, myMinMinOutlier, myMaxTake, myMinTotalResult, createdBy });
         }
 
         public List<HistoricalDataTrial> ProcessManyHistoricalDataTrialXML(string xml)

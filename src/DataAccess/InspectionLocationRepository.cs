@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// inspectionLocationTypeID, createdOnOperator, lastUpdatedOnOperator name no column of InspectionLocation, so they filter nothing.
+        /// inspectionLocationTypeID name no column of InspectionLocation, so they filter nothing.
         /// </summary>
-        public List<InspectionLocation> GetInspectionLocationSearch(int? inspectionLocationID, string inspectionLocationName, string description, bool? active, int? inspectionLocationTypeID, string lastUpdatedBy, short? divisionID, int? createdOnOperator, int? lastUpdatedOnOperator, string actionRequired, string country, string city)
+        public List<InspectionLocation> GetInspectionLocationSearch(int? inspectionLocationID, string inspectionLocationName, string description, bool? active, int? inspectionLocationTypeID, string lastUpdatedBy, short? divisionID, int? createdOnOp, int? lastUpdatedOnOp, string actionRequired, string country, string city)
         {
-            return Search(new { inspectionLocationID, inspectionLocationName, description, active, inspectionLocationTypeID, lastUpdatedBy, divisionID, createdOnOperator, lastUpdatedOnOperator, actionRequired, country, city });
+            return Search(new { inspectionLocationID, inspectionLocationName, description, active, inspectionLocationTypeID, lastUpdatedBy, divisionID, createdOnOp, lastUpdatedOnOp, actionRequired, country, city });
         }
 
         public List<InspectionLocation> ProcessManyInspectionLocationXML(string xml)

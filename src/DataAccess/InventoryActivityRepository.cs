@@ -20,12 +20,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(inventoryActivityID);
         }
 
-        /// <summary>
-        /// createdByOperator, lastUpdatedByOperator name no column of InventoryActivity, so they filter nothing.
-        /// </summary>
-        public List<InventoryActivity> GetInventoryActivitySearch(int? inventoryActivityID, DateTime? transactionON, string transactionBy, string type, decimal? cost, decimal? quantity, string comment, string pONumber, DateTime? receivedOn, string receivedBy, string invoiceNumber, int? inventoryID, bool? active, int? orderID, int? createdByOperator, int? lastUpdatedByOperator, string actionRequired)
+        public List<InventoryActivity> GetInventoryActivitySearch(int? inventoryActivityID, DateTime? transactionON, string transactionBy, string type, decimal? cost, decimal? quantity, string comment, string pONumber, DateTime? receivedOn, string receivedBy, string invoiceNumber, int? inventoryID, bool? active, int? orderID, int? createdByOp, int? lastUpdatedByOp, string actionRequired)
         {
-            return Search(new { inventoryActivityID, transactionON, transactionBy, type, cost, quantity, comment, pONumber, receivedOn, receivedBy, invoiceNumber, inventoryID, active, orderID, createdByOperator, lastUpdatedByOperator, actionRequired });
+            return Search(new { inventoryActivityID, transactionON, transactionBy, type, cost, quantity, comment, pONumber, receivedOn, receivedBy, invoiceNumber, inventoryID, active, orderID, createdByOp, lastUpdatedByOp, actionRequired });
         }
 
         public List<InventoryActivity> ProcessManyInventoryActivityXML(string xml)

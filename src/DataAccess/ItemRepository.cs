@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// sItemCode, sDescription, bActive, sManufacturer, sDefaultStorageLocation, sBarcode, dDefaultCost, iItemID, iDefaultCurrencyID, iDefaultQuantity, sBelongsTo, iDefaultVendorID, iDefaultUnitID, iThresholdMinQty, sRecordID, bEnableInventory, iThresholdMaxQty, iLocationID, sCreatedBy, sLastUpdatedBy, iDivisionID, iFlags, iManufacturerOp, iDefaultStorageLocationOp, sActionRequired name no column of Item, so they filter nothing.
+        /// sBelongsTo name no column of Item, so they filter nothing.
         /// </summary>
-        public List<Item> GetItemSearch(string sItemCode, string sDescription, bool? bActive, string sManufacturer, string sDefaultStorageLocation, string sBarcode, decimal? dDefaultCost, int? iItemID, int? iDefaultCurrencyID, int? iDefaultQuantity, string sBelongsTo, int? iDefaultVendorID, int? iDefaultUnitID, int? iThresholdMinQty, string sRecordID, bool? bEnableInventory, int? iThresholdMaxQty, short? iLocationID, string sCreatedBy, string sLastUpdatedBy, int? iDivisionID, int? iFlags, int? iManufacturerOp, int? iDefaultStorageLocationOp, string sActionRequired)
+        public List<Item> GetItemSearch(string itemCode, string description, bool? active, string manufacturer, string defaultStorageLocation, string barcode, decimal? defaultCost, int? itemID, int? defaultCurrencyID, int? defaultQuantity, string sBelongsTo, int? defaultVendorID, int? defaultUnitID, int? thresholdMinQty, string recordID, bool? enableInventory, int? thresholdMaxQty, short? locationID, string createdBy, string lastUpdatedBy, int? divisionID, int? flags, int? manufacturerOp, int? defaultStorageLocationOp, string actionRequired)
         {
-            return Search(new { sItemCode, sDescription, bActive, sManufacturer, sDefaultStorageLocation, sBarcode, dDefaultCost, iItemID, iDefaultCurrencyID, iDefaultQuantity, sBelongsTo, iDefaultVendorID, iDefaultUnitID, iThresholdMinQty, sRecordID, bEnableInventory, iThresholdMaxQty, iLocationID, sCreatedBy, sLastUpdatedBy, iDivisionID, iFlags, iManufacturerOp, iDefaultStorageLocationOp, sActionRequired });
+            return Search(new { itemCode, description, active, manufacturer, defaultStorageLocation, barcode, defaultCost, itemID, defaultCurrencyID, defaultQuantity, sBelongsTo, defaultVendorID, defaultUnitID, thresholdMinQty, recordID, enableInventory, thresholdMaxQty, locationID, createdBy, lastUpdatedBy, divisionID, flags, manufacturerOp, defaultStorageLocationOp, actionRequired });
         }
 
         public List<Item> ProcessManyItemXML(string xml)

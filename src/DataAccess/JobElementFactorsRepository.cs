@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, arg2, arg3, arg4, arg5, arg6, arg7, arg8 name no column of JobElementFactors, so they filter nothing.
+        /// appliedFactor name no column of JobElementFactors, so they filter nothing.
         /// </summary>
-        public List<JobElementFactors> GetJobElementFactorsSearch(int? arg0, long? jobId, string arg2, decimal? arg3, string arg4, int? arg5, int? arg6, int? arg7, string arg8)
+        public List<JobElementFactors> GetJobElementFactorsSearch(int? jobElementFactorsID, long? jobId, string elementSymbol, decimal? factorA, string type, int? appliedFactor, int? applyCorrection, int? interElementSource, string factorB)
         {
-            return Search(new { arg0, jobId, arg2, arg3, arg4, arg5, arg6, arg7, arg8 });
+            return Search(new { jobElementFactorsID, jobId, elementSymbol, factorA, type, appliedFactor, applyCorrection, interElementSource, factorB });
         }
 
         /// <summary>

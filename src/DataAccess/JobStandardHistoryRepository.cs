@@ -22,11 +22,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// clientIDSearchOp, clientName, jobNumberSearchOp, jobNumberSearch, resultName, jobName1, jobName2, jobName3, startDate, endDate, createdByNameQuery, automaticTrafficLightResultQuery, jobYearSearch name no column of JobStandardHistory, so they filter nothing.
+        /// clientIDSearchOp, clientName, jobNumberSearchOp, jobNumberSearch, resultName, jobName2, jobName3, startDate, endDate, createdByNameQuery, automaticTrafficLightResultQuery, jobYearSearch name no column of JobStandardHistory, so they filter nothing.
         /// </summary>
-        public List<JobStandardHistory> GetJobStandardHistorySearch(int? clientIDSearchOp, string clientName, string sampleName, int? jobNumberSearchOp, int? jobNumberSearch, string resultName, string jobName1, string jobName2, string jobName3, DateTime? startDate, DateTime? endDate, string createdByNameQuery, string automaticTrafficLightResultQuery, int? jobYearSearch, int? resultID, string standardCRMID)
+        public List<JobStandardHistory> GetJobStandardHistorySearch(int? clientIDSearchOp, string clientName, string sampleName, int? jobNumberSearchOp, int? jobNumberSearch, string resultName, string jobName, string jobName2, string jobName3, DateTime? startDate, DateTime? endDate, string createdByNameQuery, string automaticTrafficLightResultQuery, int? jobYearSearch, int? resultID, string standardCRMID)
         {
-            return Search(new { clientIDSearchOp, clientName, sampleName, jobNumberSearchOp, jobNumberSearch, resultName, jobName1, jobName2, jobName3, startDate, endDate, createdByNameQuery, automaticTrafficLightResultQuery, jobYearSearch, resultID, standardCRMID });
+            return Search(new { clientIDSearchOp, clientName, sampleName, jobNumberSearchOp, jobNumberSearch, resultName, jobName, jobName2, jobName3, startDate, endDate, createdByNameQuery, automaticTrafficLightResultQuery, jobYearSearch, resultID, standardCRMID });
         }
 
         /// <summary>

@@ -19,12 +19,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(jobVerifuelSealID);
         }
 
-        /// <summary>
-        /// arg0, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9 name no column of JobVerifuelSeal, so they filter nothing.
-        /// </summary>
-        public List<JobVerifuelSeal> GetJobVerifuelSealSearch(long? arg0, long? jobID, string arg2, string arg3, string arg4, string arg5, int? arg6, int? arg7, int? arg8, string arg9)
+        public List<JobVerifuelSeal> GetJobVerifuelSealSearch(long? jobVerifuelSealID, long? jobID, string sealNumber, string counterSealNumber, string sampleDescription, string witnessedBy, int? flags, int? createdOn, int? lastUpdatedOn, string actionRequired)
         {
-            return Search(new { arg0, jobID, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9 });
+            return Search(new { jobVerifuelSealID, jobID, sealNumber, counterSealNumber, sampleDescription, witnessedBy, flags, createdOn, lastUpdatedOn, actionRequired });
         }
 
         public List<JobVerifuelSeal> ProcessManyJobVerifuelSealXML(string xml)

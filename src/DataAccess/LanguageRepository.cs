@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// languageIDSearch, createdBySearch, seqnSearch, lastUpdatedOnSearchOperator, flagsSearch, lastUpdatedBySearch name no column of Language, so they filter nothing.
+        /// createdBySearch, seqnSearch, lastUpdatedOnSearchOperator, flagsSearch, lastUpdatedBySearch name no column of Language, so they filter nothing.
         /// </summary>
-        public List<Language> GetLanguageSearch(int? languageIDSearch, string createdBySearch, int? seqnSearch, int? lastUpdatedOnSearchOperator, int? flagsSearch, string lastUpdatedBySearch)
+        public List<Language> GetLanguageSearch(int? languageID, string createdBySearch, int? seqnSearch, int? lastUpdatedOnSearchOperator, int? flagsSearch, string lastUpdatedBySearch)
         {
-            return Search(new { languageIDSearch, createdBySearch, seqnSearch, lastUpdatedOnSearchOperator, flagsSearch, lastUpdatedBySearch });
+            return Search(new { languageID, createdBySearch, seqnSearch, lastUpdatedOnSearchOperator, flagsSearch, lastUpdatedBySearch });
         }
     }
 }

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// clientIDSearch, legacyQCFormattedEntrySearch, testNameSearch, qCAuthorisedUserSearch, standardCode name no column of LegacyQCSampleResult, so they filter nothing.
+        /// legacyQCFormattedEntrySearch, testNameSearch, qCAuthorisedUserSearch, standardCode name no column of LegacyQCSampleResult, so they filter nothing.
         /// </summary>
-        public List<LegacyQCSampleResult> GetLegacyQCSampleResultSearch(long? clientIDSearch, string legacyQCFormattedEntrySearch, int? testNameSearch, int? qCAuthorisedUserSearch, string standardCode)
+        public List<LegacyQCSampleResult> GetLegacyQCSampleResultSearch(long? clientID, string legacyQCFormattedEntrySearch, int? testNameSearch, int? qCAuthorisedUserSearch, string standardCode)
         {
-            return Search(new { clientIDSearch, legacyQCFormattedEntrySearch, testNameSearch, qCAuthorisedUserSearch, standardCode });
+            return Search(new { clientID, legacyQCFormattedEntrySearch, testNameSearch, qCAuthorisedUserSearch, standardCode });
         }
     
 

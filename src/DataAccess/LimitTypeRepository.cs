@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// limitTypeIDSearch, limitTextSearch, descriptionSearch, createdBySearch, lastUpdatedOnSearchOperator, seqnSearch, lastUpdatedBySearch name no column of LimitType, so they filter nothing.
+        /// limitTextSearch, descriptionSearch, createdBySearch, lastUpdatedOnSearchOperator, seqnSearch, lastUpdatedBySearch name no column of LimitType, so they filter nothing.
         /// </summary>
-        public List<LimitType> GetLimitTypeSearch(int? limitTypeIDSearch, string limitTextSearch, string descriptionSearch, string createdBySearch, int? lastUpdatedOnSearchOperator, int? seqnSearch, string lastUpdatedBySearch)
+        public List<LimitType> GetLimitTypeSearch(int? limitTypeID, string limitTextSearch, string descriptionSearch, string createdBySearch, int? lastUpdatedOnSearchOperator, int? seqnSearch, string lastUpdatedBySearch)
         {
-            return Search(new { limitTypeIDSearch, limitTextSearch, descriptionSearch, createdBySearch, lastUpdatedOnSearchOperator, seqnSearch, lastUpdatedBySearch });
+            return Search(new { limitTypeID, limitTextSearch, descriptionSearch, createdBySearch, lastUpdatedOnSearchOperator, seqnSearch, lastUpdatedBySearch });
         }
     }
 }

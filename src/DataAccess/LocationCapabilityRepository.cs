@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// locationCapabilityIDSearch, divisionIDSearch, locationIDSearch, digestCodeSearch, createdOnSearchOperator, flagsSearch, lastUpdatedOnSearchOperator, createdBySearch name no column of LocationCapability, so they filter nothing.
+        /// lastUpdatedOnSearchOperator name no column of LocationCapability, so they filter nothing.
         /// </summary>
-        public List<LocationCapability> GetLocationCapabilitySearch(int? locationCapabilityIDSearch, short? divisionIDSearch, int? locationIDSearch, string digestCodeSearch, int? createdOnSearchOperator, int? flagsSearch, int? lastUpdatedOnSearchOperator, string createdBySearch)
+        public List<LocationCapability> GetLocationCapabilitySearch(int? locationCapabilityID, short? divisionID, int? locationID, string digestCode, int? createdOnOp, int? flags, int? lastUpdatedOnSearchOperator, string createdBy)
         {
-            return Search(new { locationCapabilityIDSearch, divisionIDSearch, locationIDSearch, digestCodeSearch, createdOnSearchOperator, flagsSearch, lastUpdatedOnSearchOperator, createdBySearch });
+            return Search(new { locationCapabilityID, divisionID, locationID, digestCode, createdOnOp, flags, lastUpdatedOnSearchOperator, createdBy });
         }
 
         public List<LocationCapability> ProcessManyLocationCapabilityXML(string xml)

@@ -19,12 +19,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(manufacturerID);
         }
 
-        /// <summary>
-        /// manufacturerIDSearch, manufacturerNameSearch, manufacturerDescriptionSearch, manufacturerCodeSearch, manufacturerTypeSearch, activeSearch, locationIDSearch, divisionIDSearch, flagsSearch, createdOnSearchOperator, createdBySearch name no column of Manufacturer, so they filter nothing.
-        /// </summary>
-        public List<Manufacturer> GetManufacturerSearch(int? manufacturerIDSearch, string manufacturerNameSearch, string manufacturerDescriptionSearch, string manufacturerCodeSearch, string manufacturerTypeSearch, bool? activeSearch, int? locationIDSearch, short? divisionIDSearch, int? flagsSearch, int? createdOnSearchOperator, string createdBySearch)
+        public List<Manufacturer> GetManufacturerSearch(int? manufacturerID, string manufacturerName, string manufacturerDescription, string manufacturerCode, string manufacturerType, bool? active, int? locationID, short? divisionID, int? flags, int? createdOnOp, string createdBy)
         {
-            return Search(new { manufacturerIDSearch, manufacturerNameSearch, manufacturerDescriptionSearch, manufacturerCodeSearch, manufacturerTypeSearch, activeSearch, locationIDSearch, divisionIDSearch, flagsSearch, createdOnSearchOperator, createdBySearch });
+            return Search(new { manufacturerID, manufacturerName, manufacturerDescription, manufacturerCode, manufacturerType, active, locationID, divisionID, flags, createdOnOp, createdBy });
         }
 
         public List<Manufacturer> ProcessManyManufacturerXML(string xml)

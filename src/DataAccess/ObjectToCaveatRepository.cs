@@ -23,11 +23,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// created_to_ticks, lastUpdatedBy_op, activeOnlyOverride name no column of ObjectToCaveat, so they filter nothing.
+        /// created_to_ticks, activeOnlyOverride name no column of ObjectToCaveat, so they filter nothing.
         /// </summary>
-        public List<ObjectToCaveat> GetObjectToCaveatSearch(int? objectToCaveatId, short? divisionId, int? locationId, long? created_to_ticks, int? jobId, string belongsTo, string recordId, string caveatText, int? caveatId, short? flags, int? lastUpdatedBy, int? lastUpdatedBy_op, string actionRequired, bool? activeOnlyOverride)
+        public List<ObjectToCaveat> GetObjectToCaveatSearch(int? objectToCaveatId, short? divisionId, int? locationId, long? created_to_ticks, int? jobId, string belongsTo, string recordId, string caveatText, int? caveatId, short? flags, int? lastUpdatedBy, int? lastUpdatedByOp, string actionRequired, bool? activeOnlyOverride)
         {
-            return Search(new { objectToCaveatId, divisionId, locationId, created_to_ticks, jobId, belongsTo, recordId, caveatText, caveatId, flags, lastUpdatedBy, lastUpdatedBy_op, actionRequired, activeOnlyOverride });
+            return Search(new { objectToCaveatId, divisionId, locationId, created_to_ticks, jobId, belongsTo, recordId, caveatText, caveatId, flags, lastUpdatedBy, lastUpdatedByOp, actionRequired, activeOnlyOverride });
         }
 
         /// <summary>

@@ -19,12 +19,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(objectToCostItemID);
         }
 
-        /// <summary>
-        /// lastUpdatedBy_op name no column of ObjectToCostItem, so they filter nothing.
-        /// </summary>
-        public List<ObjectToCostItem> GetObjectToCostItemSearch(int? objectToCostItemId, string belongsTo, string recordId, int? costItemId, decimal? price, int? flags, int? lastUpdatedBy, int? lastUpdatedBy_op, string actionRequired)
+        public List<ObjectToCostItem> GetObjectToCostItemSearch(int? objectToCostItemId, string belongsTo, string recordId, int? costItemId, decimal? price, int? flags, int? lastUpdatedBy, int? lastUpdatedByOp, string actionRequired)
         {
-            return Search(new { objectToCostItemId, belongsTo, recordId, costItemId, price, flags, lastUpdatedBy, lastUpdatedBy_op, actionRequired });
+            return Search(new { objectToCostItemId, belongsTo, recordId, costItemId, price, flags, lastUpdatedBy, lastUpdatedByOp, actionRequired });
         }
 
         public List<ObjectToCostItem> ProcessManyObjectToCostItemXML(string xml)

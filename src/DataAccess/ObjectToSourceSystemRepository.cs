@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// objectToSourceSsytemId, created_to_ticks, sourceSsytemRecordId, sourceSystemId_op, lastUpdatedBy, createdBy, createdBy_op name no column of ObjectToSourceSystem, so they filter nothing.
+        /// objectToSourceSsytemId, created_to_ticks, sourceSsytemRecordId, lastUpdatedBy, createdBy, createdBy_op name no column of ObjectToSourceSystem, so they filter nothing.
         /// </summary>
-        public List<ObjectToSourceSystem> GetObjectToSourceSystemSearch(int? recordID, string belongTo, int? objectToSourceSsytemId, long? created_to_ticks, string sourceSsytemRecordId, int? sourceSystemId_op, int? lastUpdatedBy, string createdBy, string createdBy_op)
+        public List<ObjectToSourceSystem> GetObjectToSourceSystemSearch(int? recordID, string belongTo, int? objectToSourceSsytemId, long? created_to_ticks, string sourceSsytemRecordId, int? sourceSystemIDOp, int? lastUpdatedBy, string createdBy, string createdBy_op)
         {
-            return Search(new { recordID, belongTo, objectToSourceSsytemId, created_to_ticks, sourceSsytemRecordId, sourceSystemId_op, lastUpdatedBy, createdBy, createdBy_op });
+            return Search(new { recordID, belongTo, objectToSourceSsytemId, created_to_ticks, sourceSsytemRecordId, sourceSystemIDOp, lastUpdatedBy, createdBy, createdBy_op });
         }
 
         public List<ObjectToSourceSystem> ProcessManyObjectToSourceSystemXML(string xml)

@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// fromATimeStamp, reponseMessage, oblavanResponseMessage, toATimeStamp, recordIDOperator, reponseMessageOperator name no column of OblavanIxverention, so they filter nothing.
+        /// fromATimeStamp, reponseMessage, oblavanResponseMessage, toATimeStamp, reponseMessageOperator name no column of OblavanIxverention, so they filter nothing.
         /// </summary>
-        public List<OblavanIxverention> GetOblavanIxverentionSearch(long? oblavanIxverentionID, DateTime? fromATimeStamp, string action, string type, bool? isIxverented, string belongsTo, string recordID, string reponseMessage, int? actionOp, string oblavanResponseMessage, DateTime? toATimeStamp, int? recordIDOperator, int? reponseMessageOperator, string processedBy)
+        public List<OblavanIxverention> GetOblavanIxverentionSearch(long? oblavanIxverentionID, DateTime? fromATimeStamp, string action, string type, bool? isIxverented, string belongsTo, string recordID, string reponseMessage, int? actionOp, string oblavanResponseMessage, DateTime? toATimeStamp, int? recordIDOp, int? reponseMessageOperator, string processedBy)
         {
-            return Search(new { oblavanIxverentionID, fromATimeStamp, action, type, isIxverented, belongsTo, recordID, reponseMessage, actionOp, oblavanResponseMessage, toATimeStamp, recordIDOperator, reponseMessageOperator, processedBy });
+            return Search(new { oblavanIxverentionID, fromATimeStamp, action, type, isIxverented, belongsTo, recordID, reponseMessage, actionOp, oblavanResponseMessage, toATimeStamp, recordIDOp, reponseMessageOperator, processedBy });
         }
 
         public List<OblavanIxverention> ProcessManyOblavanIxverentionXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchPortID, searchName, searchDesc, searchLat, searchLong, searchType, searchPortName, searchActive, searchDescription, searchCreatedBy, searchUpdatedBy, searchParent name no column of Port, so they filter nothing.
+        /// searchName, searchDesc, searchLat, searchLong, searchType, searchPortName, searchDescription, searchCreatedBy, searchUpdatedBy, searchParent name no column of Port, so they filter nothing.
         /// </summary>
-        public List<Port> GetPortSearch(int? searchPortID, string searchName, string searchDesc, string searchLat, string searchLong, string searchType, int? searchPortName, bool? searchActive, int? searchDescription, int? searchCreatedBy, int? searchUpdatedBy, string searchParent)
+        public List<Port> GetPortSearch(int? portID, string searchName, string searchDesc, string searchLat, string searchLong, string searchType, int? searchPortName, bool? active, int? searchDescription, int? searchCreatedBy, int? searchUpdatedBy, string searchParent)
         {
-            return Search(new { searchPortID, searchName, searchDesc, searchLat, searchLong, searchType, searchPortName, searchActive, searchDescription, searchCreatedBy, searchUpdatedBy, searchParent });
+            return Search(new { portID, searchName, searchDesc, searchLat, searchLong, searchType, searchPortName, active, searchDescription, searchCreatedBy, searchUpdatedBy, searchParent });
         }
 
         public List<Port> ProcessManyPortXML(string xml)

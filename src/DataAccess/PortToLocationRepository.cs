@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchPortToLocationID, searchPortID, searchLocationID, searchFlags, searchCreatedBy, searchUpdatedBy, searchPort name no column of PortToLocation, so they filter nothing.
+        /// searchCreatedBy, searchUpdatedBy, searchPort name no column of PortToLocation, so they filter nothing.
         /// </summary>
-        public List<PortToLocation> GetPortToLocationSearch(int? searchPortToLocationID, int? searchPortID, int? searchLocationID, int? searchFlags, int? searchCreatedBy, int? searchUpdatedBy, string searchPort)
+        public List<PortToLocation> GetPortToLocationSearch(int? portToLocationID, int? portID, int? locationID, int? flags, int? searchCreatedBy, int? searchUpdatedBy, string searchPort)
         {
-            return Search(new { searchPortToLocationID, searchPortID, searchLocationID, searchFlags, searchCreatedBy, searchUpdatedBy, searchPort });
+            return Search(new { portToLocationID, portID, locationID, flags, searchCreatedBy, searchUpdatedBy, searchPort });
         }
 
         public List<PortToLocation> ProcessManyPortToLocationXML(string xml)

@@ -31,11 +31,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iFuelsuppliercontactid, iLabTechnicianid, sFuelsuppliercontact, iPortAgentid, sFuelsupplierCode, iPartOfVesselid, sFuelsupplierOffice, sLastUpdatedBy, iFuelSupprierid, sStandardRevNo, iPreformedHeaderDetailTypeid, iMMTGradeid, sSamplingDetailsFirstLine name no column of PreFormedHeaderDetail, so they filter nothing.
+        /// iFuelsuppliercontactid, iLabTechnicianid, sFuelsuppliercontact, iPortAgentid, sFuelsupplierCode, iPartOfVesselid, sFuelsupplierOffice, iFuelSupprierid, iMMTGradeid, sSamplingDetailsFirstLine name no column of PreFormedHeaderDetail, so they filter nothing.
         /// </summary>
-        public List<PreFormedHeaderDetail> GetPreFormedHeaderDetailSearch(int? iFuelsuppliercontactid, int? iLabTechnicianid, string sFuelsuppliercontact, int? iPortAgentid, string sFuelsupplierCode, int? iPartOfVesselid, DateTime? lastUpdatedOn, string sFuelsupplierOffice, string sLastUpdatedBy, int? iFuelSupprierid, string sStandardRevNo, int? iPreformedHeaderDetailTypeid, int? iMMTGradeid, string sSamplingDetailsFirstLine)
+        public List<PreFormedHeaderDetail> GetPreFormedHeaderDetailSearch(int? iFuelsuppliercontactid, int? iLabTechnicianid, string sFuelsuppliercontact, int? iPortAgentid, string sFuelsupplierCode, int? iPartOfVesselid, DateTime? lastUpdatedOn, string sFuelsupplierOffice, string lastUpdatedBy, int? iFuelSupprierid, string standardRevNo, int? preFormedHeaderDetailTypeID, int? iMMTGradeid, string sSamplingDetailsFirstLine)
         {
-            return Search(new { iFuelsuppliercontactid, iLabTechnicianid, sFuelsuppliercontact, iPortAgentid, sFuelsupplierCode, iPartOfVesselid, lastUpdatedOn, sFuelsupplierOffice, sLastUpdatedBy, iFuelSupprierid, sStandardRevNo, iPreformedHeaderDetailTypeid, iMMTGradeid, sSamplingDetailsFirstLine });
+            return Search(new { iFuelsuppliercontactid, iLabTechnicianid, sFuelsuppliercontact, iPortAgentid, sFuelsupplierCode, iPartOfVesselid, lastUpdatedOn, sFuelsupplierOffice, lastUpdatedBy, iFuelSupprierid, standardRevNo, preFormedHeaderDetailTypeID, iMMTGradeid, sSamplingDetailsFirstLine });
         }
 
         public List<PreFormedHeaderDetail> ProcessManyPreFormedHeaderDetailXML(string xml)

@@ -25,11 +25,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchObject, searchOption, searchOption1, searchOption2, searchPrecisionParameterID, searchName, searchCaption, searchOption3, searchOption4, searchActive, searchFieldValue, searchDataType, searchFlags, searchDivisionID, searchOption5 name no column of PrecisionParameter, so they filter nothing.
+        /// searchObject, searchOption, searchOption1, searchOption2, searchName, searchCaption, searchOption3, searchOption4, searchFieldValue, searchOption5 name no column of PrecisionParameter, so they filter nothing.
         /// </summary>
-        public List<PrecisionParameter> GetPrecisionParameterSearch(long? searchObject, string searchOption, string searchOption1, string searchOption2, int? searchPrecisionParameterID, int? searchName, int? searchCaption, string searchOption3, string searchOption4, bool? searchActive, short? searchFieldValue, int? searchDataType, int? searchFlags, int? searchDivisionID, string searchOption5)
+        public List<PrecisionParameter> GetPrecisionParameterSearch(long? searchObject, string searchOption, string searchOption1, string searchOption2, int? precisionParameterID, int? searchName, int? searchCaption, string searchOption3, string searchOption4, bool? active, short? searchFieldValue, int? dataType, int? flags, int? divisionID, string searchOption5)
         {
-            return Search(new { searchObject, searchOption, searchOption1, searchOption2, searchPrecisionParameterID, searchName, searchCaption, searchOption3, searchOption4, searchActive, searchFieldValue, searchDataType, searchFlags, searchDivisionID, searchOption5 });
+            return Search(new { searchObject, searchOption, searchOption1, searchOption2, precisionParameterID, searchName, searchCaption, searchOption3, searchOption4, active, searchFieldValue, dataType, flags, divisionID, searchOption5 });
         }
 
         public List<PrecisionParameter> ProcessManyPrecisionParameterXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iSQCGroupDetailIDStart, iSQCGroupDetailIDEnd, sCreatedBy, iFlagsType, sDescription, sLastUpdatedBy, sPrimaryBelongsTo, sPrimaryRecordID, sSecondaryBelongTo, xActive, iSecondaryRecordIDType, iSequenceType, iSQCFunctionType, sSecondaryRecordID name no column of SQCGroupDetail, so they filter nothing.
+        /// iSQCGroupDetailIDStart, iSQCGroupDetailIDEnd, iFlagsType, sPrimaryBelongsTo, sSecondaryBelongTo, xActive, iSecondaryRecordIDType, iSequenceType, iSQCFunctionType name no column of SQCGroupDetail, so they filter nothing.
         /// </summary>
-        public List<SQCGroupDetail> GetSQCGroupDetailSearch(long? iSQCGroupDetailIDStart, long? iSQCGroupDetailIDEnd, string sCreatedBy, int? iFlagsType, string sDescription, string sLastUpdatedBy, string sPrimaryBelongsTo, string sPrimaryRecordID, string sSecondaryBelongTo, bool? xActive, int? iSecondaryRecordIDType, int? iSequenceType, int? iSQCFunctionType, string sSecondaryRecordID)
+        public List<SQCGroupDetail> GetSQCGroupDetailSearch(long? iSQCGroupDetailIDStart, long? iSQCGroupDetailIDEnd, string createdBy, int? iFlagsType, string description, string lastUpdatedBy, string sPrimaryBelongsTo, string primaryRecordID, string sSecondaryBelongTo, bool? xActive, int? iSecondaryRecordIDType, int? iSequenceType, int? iSQCFunctionType, string secondaryRecordID)
         {
-            return Search(new { iSQCGroupDetailIDStart, iSQCGroupDetailIDEnd, sCreatedBy, iFlagsType, sDescription, sLastUpdatedBy, sPrimaryBelongsTo, sPrimaryRecordID, sSecondaryBelongTo, xActive, iSecondaryRecordIDType, iSequenceType, iSQCFunctionType, sSecondaryRecordID });
+            return Search(new { iSQCGroupDetailIDStart, iSQCGroupDetailIDEnd, createdBy, iFlagsType, description, lastUpdatedBy, sPrimaryBelongsTo, primaryRecordID, sSecondaryBelongTo, xActive, iSecondaryRecordIDType, iSequenceType, iSQCFunctionType, secondaryRecordID });
         }
 
         public List<SQCGroupDetail> ProcessManySQCGroupDetailXML(string xml)

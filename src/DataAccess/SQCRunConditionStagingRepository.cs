@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iSchemeIDStart, iSchemeIDEnd, sStatus, iDivisionID, iInstrumentID, sProcessedBy, iLocationID, sDigestCode, dtProcessedOn, iTestID, iFlagsType, iSQCRunConditionStagingID, sCreatedBy name no column of SQCRunConditionStaging, so they filter nothing.
+        /// iSchemeIDStart, iSchemeIDEnd, dtProcessedOn, iFlagsType name no column of SQCRunConditionStaging, so they filter nothing.
         /// </summary>
-        public List<SQCRunConditionStaging> GetSQCRunConditionStagingSearch(long? iSchemeIDStart, long? iSchemeIDEnd, string sStatus, short? iDivisionID, int? iInstrumentID, string sProcessedBy, int? iLocationID, string sDigestCode, DateTime? dtProcessedOn, int? iTestID, int? iFlagsType, int? iSQCRunConditionStagingID, string sCreatedBy)
+        public List<SQCRunConditionStaging> GetSQCRunConditionStagingSearch(long? iSchemeIDStart, long? iSchemeIDEnd, string status, short? divisionID, int? instrumentID, string processedBy, int? locationID, string digestCode, DateTime? dtProcessedOn, int? testID, int? iFlagsType, int? sQCRunConditionStagingID, string createdBy)
         {
-            return Search(new { iSchemeIDStart, iSchemeIDEnd, sStatus, iDivisionID, iInstrumentID, sProcessedBy, iLocationID, sDigestCode, dtProcessedOn, iTestID, iFlagsType, iSQCRunConditionStagingID, sCreatedBy });
+            return Search(new { iSchemeIDStart, iSchemeIDEnd, status, divisionID, instrumentID, processedBy, locationID, digestCode, dtProcessedOn, testID, iFlagsType, sQCRunConditionStagingID, createdBy });
         }
 
         public List<SQCRunConditionStaging> ProcessManySQCRunConditionStagingXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iSQCWorksheetScheduleID, sDescription, sName, xActive, iFlagsType, iDivisionID, iLocationID, iCreatedByType, sCreatedBy name no column of SQCWorksheetSchedule, so they filter nothing.
+        /// xActive, iFlagsType, iCreatedByType name no column of SQCWorksheetSchedule, so they filter nothing.
         /// </summary>
-        public List<SQCWorksheetSchedule> GetSQCWorksheetScheduleSearch(long? iSQCWorksheetScheduleID, string sDescription, string sName, bool? xActive, int? iFlagsType, short? iDivisionID, int? iLocationID, int? iCreatedByType, string sCreatedBy)
+        public List<SQCWorksheetSchedule> GetSQCWorksheetScheduleSearch(long? sQCWorksheetScheduleID, string description, string name, bool? xActive, int? iFlagsType, short? divisionID, int? locationID, int? iCreatedByType, string createdBy)
         {
-            return Search(new { iSQCWorksheetScheduleID, sDescription, sName, xActive, iFlagsType, iDivisionID, iLocationID, iCreatedByType, sCreatedBy });
+            return Search(new { sQCWorksheetScheduleID, description, name, xActive, iFlagsType, divisionID, locationID, iCreatedByType, createdBy });
         }
 
         public List<SQCWorksheetSchedule> ProcessManySQCWorksheetScheduleXML(string xml)

@@ -29,11 +29,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, sampleCategoryName, arg2, arg3, arg4, arg5, arg6, arg7, arg8 name no column of SampleCategory, so they filter nothing.
+        /// sampleCategoryCode, active, inspectFlag, departmentID, departmentIDOp name no column of SampleCategory, so they filter nothing.
         /// </summary>
-        public List<SampleCategory> GetSampleCategorySearch(object arg0, string sampleCategoryName, object arg2, object arg3, object arg4, object arg5, object arg6, object arg7, object arg8, DbTransaction dbTransaction = null)
+        public List<SampleCategory> GetSampleCategorySearch(object sampleCategoryID, string sampleCategoryName, object sampleCategoryCode, object active, object locationID, object locationIDOp, object inspectFlag, object departmentID, object departmentIDOp, DbTransaction dbTransaction = null)
         {
-            return Search(new { arg0, sampleCategoryName, arg2, arg3, arg4, arg5, arg6, arg7, arg8 }, dbTransaction);
+            return Search(new { sampleCategoryID, sampleCategoryName, sampleCategoryCode, active, locationID, locationIDOp, inspectFlag, departmentID, departmentIDOp }, dbTransaction);
         }
 
         public SampleCategory GetSampleCategoryByLocationID(int locationID)

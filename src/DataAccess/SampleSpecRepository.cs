@@ -25,11 +25,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// sampleSpecIDStart, sampleSpecIDEnd, specIDSearchOperator, specVersionNoSearchValue, specNameSearchValue, specRuleIDSearchOperator, createdOnSearchOperator, lastUpdatedOnSearchOperator, createdBySearchValue name no column of SampleSpec, so they filter nothing.
+        /// sampleSpecIDStart, sampleSpecIDEnd, specVersionNoSearchValue, specNameSearchValue, createdBySearchValue name no column of SampleSpec, so they filter nothing.
         /// </summary>
-        public List<SampleSpec> GetSampleSpecSearch(long? sampleSpecIDStart, long? sampleSpecIDEnd, int? specIDSearchOperator, string specVersionNoSearchValue, string specNameSearchValue, int? specRuleIDSearchOperator, int? createdOnSearchOperator, int? lastUpdatedOnSearchOperator, string createdBySearchValue)
+        public List<SampleSpec> GetSampleSpecSearch(long? sampleSpecIDStart, long? sampleSpecIDEnd, int? specIDOp, string specVersionNoSearchValue, string specNameSearchValue, int? specRuleIDOp, int? createdOnOp, int? lastUpdatedOnOp, string createdBySearchValue)
         {
-            return Search(new { sampleSpecIDStart, sampleSpecIDEnd, specIDSearchOperator, specVersionNoSearchValue, specNameSearchValue, specRuleIDSearchOperator, createdOnSearchOperator, lastUpdatedOnSearchOperator, createdBySearchValue });
+            return Search(new { sampleSpecIDStart, sampleSpecIDEnd, specIDOp, specVersionNoSearchValue, specNameSearchValue, specRuleIDOp, createdOnOp, lastUpdatedOnOp, createdBySearchValue });
         }
 
         public List<SampleSpec> ProcessManySampleSpecXML(string xml)

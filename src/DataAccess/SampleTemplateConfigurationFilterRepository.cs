@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// vSID, operator1EditText, operator2EditText, sampleTemplateConfigurationRuleID, isActive, booleanOperatorType, sortOrder, propertyName name no column of SampleTemplateConfigurationFilter, so they filter nothing.
+        /// vSID, operator1EditText, operator2EditText, sampleTemplateConfigurationRuleID, booleanOperatorType, sortOrder, propertyName name no column of SampleTemplateConfigurationFilter, so they filter nothing.
         /// </summary>
-        public List<SampleTemplateConfigurationFilter> GetSampleTemplateConfigurationFilterSearch(int? sampleTemplateConfigurationFilterID, long? vSID, string operator1EditText, string operator2EditText, int? sampleTemplateConfigurationRuleID, bool? isActive, int? booleanOperatorType, int? sortOrder, string propertyName)
+        public List<SampleTemplateConfigurationFilter> GetSampleTemplateConfigurationFilterSearch(int? sampleTemplateConfigurationFilterID, long? vSID, string operator1EditText, string operator2EditText, int? sampleTemplateConfigurationRuleID, bool? active, int? booleanOperatorType, int? sortOrder, string propertyName)
         {
-            return Search(new { sampleTemplateConfigurationFilterID, vSID, operator1EditText, operator2EditText, sampleTemplateConfigurationRuleID, isActive, booleanOperatorType, sortOrder, propertyName });
+            return Search(new { sampleTemplateConfigurationFilterID, vSID, operator1EditText, operator2EditText, sampleTemplateConfigurationRuleID, active, booleanOperatorType, sortOrder, propertyName });
         }
 
         public List<SampleTemplateConfigurationFilter> ProcessManySampleTemplateConfigurationFilterXML(string xml, DbTransaction dbTransaction = null)

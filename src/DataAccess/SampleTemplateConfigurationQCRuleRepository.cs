@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// vSID, testID, operator1EditText, operator2EditText, operatorType, isActive, booleanOperatorType, sortOrder, propertyName name no column of SampleTemplateConfigurationQCRule, so they filter nothing.
+        /// vSID, testID, operator1EditText, operator2EditText, operatorType, booleanOperatorType, sortOrder, propertyName name no column of SampleTemplateConfigurationQCRule, so they filter nothing.
         /// </summary>
-        public List<SampleTemplateConfigurationQCRule> GetSampleTemplateConfigurationQCRuleSearch(int? sampleTemplateConfigurationQCRuleID, long? vSID, int? testID, string operator1EditText, string operator2EditText, int? operatorType, bool? isActive, int? booleanOperatorType, int? sortOrder, string propertyName)
+        public List<SampleTemplateConfigurationQCRule> GetSampleTemplateConfigurationQCRuleSearch(int? sampleTemplateConfigurationQCRuleID, long? vSID, int? testID, string operator1EditText, string operator2EditText, int? operatorType, bool? active, int? booleanOperatorType, int? sortOrder, string propertyName)
         {
-            return Search(new { sampleTemplateConfigurationQCRuleID, vSID, testID, operator1EditText, operator2EditText, operatorType, isActive, booleanOperatorType, sortOrder, propertyName });
+            return Search(new { sampleTemplateConfigurationQCRuleID, vSID, testID, operator1EditText, operator2EditText, operatorType, active, booleanOperatorType, sortOrder, propertyName });
         }
 
         public List<SampleTemplateConfigurationQCRule> ProcessManySampleTemplateConfigurationQCRuleXML(string xml, DbTransaction dbTransaction = null)

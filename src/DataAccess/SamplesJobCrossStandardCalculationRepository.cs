@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// samplesJobCrossStandardCalculationIDStart, samplesJobCrossStandardCalculationIDEnd, jobIDStart, jobIDEnd, crossStandardCalculationTemplateIDSearchOperator, flagsSearchOperator, locationIDSearchOperator, createdBySearchOperator, createdBySearchValue name no column of SamplesJobCrossStandardCalculation, so they filter nothing.
+        /// samplesJobCrossStandardCalculationIDStart, samplesJobCrossStandardCalculationIDEnd, jobIDStart, jobIDEnd, createdBySearchValue name no column of SamplesJobCrossStandardCalculation, so they filter nothing.
         /// </summary>
-        public List<SamplesJobCrossStandardCalculation> GetSamplesJobCrossStandardCalculationSearch(long? samplesJobCrossStandardCalculationIDStart, long? samplesJobCrossStandardCalculationIDEnd, long? jobIDStart, long? jobIDEnd, int? crossStandardCalculationTemplateIDSearchOperator, int? flagsSearchOperator, int? locationIDSearchOperator, int? createdBySearchOperator, string createdBySearchValue)
+        public List<SamplesJobCrossStandardCalculation> GetSamplesJobCrossStandardCalculationSearch(long? samplesJobCrossStandardCalculationIDStart, long? samplesJobCrossStandardCalculationIDEnd, long? jobIDStart, long? jobIDEnd, int? crossStandardCalculationTemplateIDOp, int? flagsOp, int? locationIDOp, int? createdByOp, string createdBySearchValue)
         {
-            return Search(new { samplesJobCrossStandardCalculationIDStart, samplesJobCrossStandardCalculationIDEnd, jobIDStart, jobIDEnd, crossStandardCalculationTemplateIDSearchOperator, flagsSearchOperator, locationIDSearchOperator, createdBySearchOperator, createdBySearchValue });
+            return Search(new { samplesJobCrossStandardCalculationIDStart, samplesJobCrossStandardCalculationIDEnd, jobIDStart, jobIDEnd, crossStandardCalculationTemplateIDOp, flagsOp, locationIDOp, createdByOp, createdBySearchValue });
         }
 
         /// <summary>

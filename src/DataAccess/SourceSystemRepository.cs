@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// oblavanIxverentionID, methodTypeOperator, passwordOp, password name no column of SourceSystem, so they filter nothing.
+        /// oblavanIxverentionID, passwordOp, password name no column of SourceSystem, so they filter nothing.
         /// </summary>
-        public List<SourceSystem> GetSourceSystemSearch(long? oblavanIxverentionID, string sourceSystemName, string methodType, int? sourceSystemNameOp, bool? active, int? methodTypeOperator, int? passwordOp, string password)
+        public List<SourceSystem> GetSourceSystemSearch(long? oblavanIxverentionID, string sourceSystemName, string methodType, int? sourceSystemNameOp, bool? active, int? methodTypeOp, int? passwordOp, string password)
         {
-            return Search(new { oblavanIxverentionID, sourceSystemName, methodType, sourceSystemNameOp, active, methodTypeOperator, passwordOp, password });
+            return Search(new { oblavanIxverentionID, sourceSystemName, methodType, sourceSystemNameOp, active, methodTypeOp, passwordOp, password });
         }
 
         public List<SourceSystem> ProcessManySourceSystemXML(string xml)

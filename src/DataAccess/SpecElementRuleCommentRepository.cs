@@ -24,12 +24,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(specElementRuleCommentID);
         }
 
-        /// <summary>
-        /// displayOrderOperator, createdByOperator, lastUpdatedByOperator name no column of SpecElementRuleComment, so they filter nothing.
-        /// </summary>
-        public List<SpecElementRuleComment> GetSpecElementRuleCommentSearch(int? specSubGroupRuleID, int? specGroupRuleID, int? specID, int? specElementRuleID, int? displayOrderOperator, short? flags, string condition, string comment, string conditionColour, int? createdByOperator, int? lastUpdatedByOperator, string actionRequired)
+        public List<SpecElementRuleComment> GetSpecElementRuleCommentSearch(int? specSubGroupRuleID, int? specGroupRuleID, int? specID, int? specElementRuleID, int? displayOrderOp, short? flags, string condition, string comment, string conditionColour, int? createdByOp, int? lastUpdatedByOp, string actionRequired)
         {
-            return Search(new { specSubGroupRuleID, specGroupRuleID, specID, specElementRuleID, displayOrderOperator, flags, condition, comment, conditionColour, createdByOperator, lastUpdatedByOperator, actionRequired });
+            return Search(new { specSubGroupRuleID, specGroupRuleID, specID, specElementRuleID, displayOrderOp, flags, condition, comment, conditionColour, createdByOp, lastUpdatedByOp, actionRequired });
         }
 
         public List<SpecElementRuleComment> ProcessManySpecElementRuleCommentXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg3, arg4, arg8, arg9, arg11 name no column of StatisticalAnalysis, so they filter nothing.
+        /// searchActionString, searchActionInt, searchPageNumber, searchSortOrder, searchSortColumn name no column of StatisticalAnalysis, so they filter nothing.
         /// </summary>
-        public List<StatisticalAnalysis> GetStatisticalAnalysisSearch(long? statisticalAnalysisID, long? chartSetID, long? chartDataID, string arg3, int? arg4, int? divisionID, short? locationID, bool? active, int? arg8, int? arg9, int? statusID, string arg11)
+        public List<StatisticalAnalysis> GetStatisticalAnalysisSearch(long? statisticalAnalysisID, long? chartSetID, long? chartDataID, string searchActionString, int? searchActionInt, int? divisionID, short? locationID, bool? active, int? searchPageNumber, int? searchSortOrder, int? statusID, string searchSortColumn)
         {
-            return Search(new { statisticalAnalysisID, chartSetID, chartDataID, arg3, arg4, divisionID, locationID, active, arg8, arg9, statusID, arg11 });
+            return Search(new { statisticalAnalysisID, chartSetID, chartDataID, searchActionString, searchActionInt, divisionID, locationID, active, searchPageNumber, searchSortOrder, statusID, searchSortColumn });
         }
 
         public List<StatisticalAnalysis> ProcessManyStatisticalAnalysisXML(string xml)

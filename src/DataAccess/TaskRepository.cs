@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// gDivisionID, gActionRequired, gTaskID, gActive, gCategory, gCreatedOn, gFlags, gType, gLastUpdatedOn name no column of Task, so they filter nothing.
+        /// gActionRequired, gTaskID, gCategory, gCreatedOn, gType, gLastUpdatedOn name no column of Task, so they filter nothing.
         /// </summary>
-        public List<Task> GetTaskSearch(short? gDivisionID, object gActionRequired, object gTaskID, bool? gActive, int? gCategory, object gCreatedOn, int? gFlags, int? gType, string gLastUpdatedOn)
+        public List<Task> GetTaskSearch(short? divisionID, object gActionRequired, object gTaskID, bool? active, int? gCategory, object gCreatedOn, int? flags, int? gType, string gLastUpdatedOn)
         {
-            return Search(new { gDivisionID, gActionRequired, gTaskID, gActive, gCategory, gCreatedOn, gFlags, gType, gLastUpdatedOn });
+            return Search(new { divisionID, gActionRequired, gTaskID, active, gCategory, gCreatedOn, flags, gType, gLastUpdatedOn });
         }
 
         public List<Task> ProcessManyTaskXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// gTrackingProcessTemplateName, gTrackingProcessTemplateID, gCreatedOn, gDescription, gActive, gCreatedBy, gLastUpdatedBy, gLastUpdatedOn name no column of TrackingProcessTemplateMaster, so they filter nothing.
+        /// gTrackingProcessTemplateName, gTrackingProcessTemplateID, gCreatedOn, gDescription, gCreatedBy, gLastUpdatedBy, gLastUpdatedOn name no column of TrackingProcessTemplateMaster, so they filter nothing.
         /// </summary>
-        public List<TrackingProcessTemplateMaster> GetTrackingProcessTemplateMasterSearch(int? gTrackingProcessTemplateName, object gTrackingProcessTemplateID, object gCreatedOn, int? gDescription, bool? gActive, int? gCreatedBy, int? gLastUpdatedBy, string gLastUpdatedOn)
+        public List<TrackingProcessTemplateMaster> GetTrackingProcessTemplateMasterSearch(int? gTrackingProcessTemplateName, object gTrackingProcessTemplateID, object gCreatedOn, int? gDescription, bool? active, int? gCreatedBy, int? gLastUpdatedBy, string gLastUpdatedOn)
         {
-            return Search(new { gTrackingProcessTemplateName, gTrackingProcessTemplateID, gCreatedOn, gDescription, gActive, gCreatedBy, gLastUpdatedBy, gLastUpdatedOn });
+            return Search(new { gTrackingProcessTemplateName, gTrackingProcessTemplateID, gCreatedOn, gDescription, active, gCreatedBy, gLastUpdatedBy, gLastUpdatedOn });
         }
 
         public List<TrackingProcessTemplateMaster> ProcessManyTrackingProcessTemplateMasterXML(string xml)

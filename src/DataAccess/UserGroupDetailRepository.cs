@@ -20,12 +20,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(userGroupDetailID);
         }
 
-        /// <summary>
-        /// userName_Operand, flags_Operand, createdBy_Operand name no column of UserGroupDetail, so they filter nothing.
-        /// </summary>
-        public List<UserGroupDetail> GetUserGroupDetailSearch(int? userGroupDetailID, string userName_Operand, int? userGroupID, DateTime? createdOn, DateTime? lastUpdatedOn, int? flags_Operand, int? lastUpdatedBy, string createdBy_Operand)
+        public List<UserGroupDetail> GetUserGroupDetailSearch(int? userGroupDetailID, string userName, int? userGroupID, DateTime? createdOn, DateTime? lastUpdatedOn, int? flags, int? lastUpdatedBy, string createdBy)
         {
-            return Search(new { userGroupDetailID, userName_Operand, userGroupID, createdOn, lastUpdatedOn, flags_Operand, lastUpdatedBy, createdBy_Operand });
+            return Search(new { userGroupDetailID, userName, userGroupID, createdOn, lastUpdatedOn, flags, lastUpdatedBy, createdBy });
         }
 
         public List<UserGroupDetail> ProcessManyUserGroupDetailXML(string xml)

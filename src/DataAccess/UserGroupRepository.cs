@@ -20,12 +20,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(userGroupID);
         }
 
-        /// <summary>
-        /// groupName_Operand, groupDescription_Operand, flags_Operand, createdBy_Operand name no column of UserGroup, so they filter nothing.
-        /// </summary>
-        public List<UserGroup> GetUserGroupSearch(int? userGroupID, string groupName_Operand, string groupDescription_Operand, bool? active, int? locationID, DateTime? createdOn, DateTime? lastUpdatedOn, int? flags_Operand, int? lastUpdatedBy, string createdBy_Operand)
+        public List<UserGroup> GetUserGroupSearch(int? userGroupID, string groupName, string groupDescription, bool? active, int? locationID, DateTime? createdOn, DateTime? lastUpdatedOn, int? flags, int? lastUpdatedBy, string createdBy)
         {
-            return Search(new { userGroupID, groupName_Operand, groupDescription_Operand, active, locationID, createdOn, lastUpdatedOn, flags_Operand, lastUpdatedBy, createdBy_Operand });
+            return Search(new { userGroupID, groupName, groupDescription, active, locationID, createdOn, lastUpdatedOn, flags, lastUpdatedBy, createdBy });
         }
 
         public List<UserGroup> ProcessManyUserGroupXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// vendorPartNumber_Operand, vendorName, vendorName_Operand name no column of VendorItem, so they filter nothing.
+        /// vendorName, vendorName_Operand name no column of VendorItem, so they filter nothing.
         /// </summary>
-        public List<VendorItem> GetVendorItemSearch(int? vendorItemID, int? itemID, string vendorPartNumber_Operand, int? vendorID, int? vendorName, string vendorName_Operand)
+        public List<VendorItem> GetVendorItemSearch(int? vendorItemID, int? itemID, string vendorPartNumber, int? vendorID, int? vendorName, string vendorName_Operand)
         {
-            return Search(new { vendorItemID, itemID, vendorPartNumber_Operand, vendorID, vendorName, vendorName_Operand });
+            return Search(new { vendorItemID, itemID, vendorPartNumber, vendorID, vendorName, vendorName_Operand });
         }
 
         public List<VendorItem> ProcessManyVendorItemXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// flags_multi, trackingProcessID_multi, locationID_multi, routingStep_multi name no column of WorkCenterRouting, so they filter nothing.
+        /// flags_multi, locationID_multi, routingStep_multi name no column of WorkCenterRouting, so they filter nothing.
         /// </summary>
-        public List<WorkCenterRouting> GetWorkCenterRoutingSearch(int? workCenterRoutingID, int? workCenterID, int? workCenterTypeID, int? flags_multi, int? trackingProcessID_multi, string routingName, int? locationID, int? routingStep, string digestCode, string analysisCode, int? flags, int? locationID_multi, int? routingStep_multi, string actionRequired)
+        public List<WorkCenterRouting> GetWorkCenterRoutingSearch(int? workCenterRoutingID, int? workCenterID, int? workCenterTypeID, int? flags_multi, int? trackingProcessID, string routingName, int? locationID, int? routingStep, string digestCode, string analysisCode, int? flags, int? locationID_multi, int? routingStep_multi, string actionRequired)
         {
-            return Search(new { workCenterRoutingID, workCenterID, workCenterTypeID, flags_multi, trackingProcessID_multi, routingName, locationID, routingStep, digestCode, analysisCode, flags, locationID_multi, routingStep_multi, actionRequired });
+            return Search(new { workCenterRoutingID, workCenterID, workCenterTypeID, flags_multi, trackingProcessID, routingName, locationID, routingStep, digestCode, analysisCode, flags, locationID_multi, routingStep_multi, actionRequired });
         }
 
         public List<WorkCenterRouting> ProcessManyWorkCenterRoutingXML(string xml)
