@@ -23,9 +23,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// dateOpenedMin, dateOpenedMax name no column of InventoryUnitDetails, so they filter nothing.
         /// </summary>
-        public List<InventoryUnitDetails> GetInventoryUnitDetailsSearch(int? inventoryUnitDetailsID, DateTime? dateOpenedMin, DateTime? dateOpenedMax, string disposalMethod, bool? active, int? inventoryID, int? flags, int? lastUpdatedBy, string actionRequired)
+        public List<InventoryUnitDetails> GetInventoryUnitDetailsSearch(int? inventoryUnitDetailsID, DateTime? dateOpenedMin, DateTime? dateOpenedMax, string disposalMethod, bool? active, int? inventoryID, int? flags, int? lastUpdatedByOp, string actionRequired)
         {
-            return Search(new { inventoryUnitDetailsID, dateOpenedMin, dateOpenedMax, disposalMethod, active, inventoryID, flags, lastUpdatedBy, actionRequired });
+            return Search(new { inventoryUnitDetailsID, dateOpenedMin, dateOpenedMax, disposalMethod, active, inventoryID, flags, lastUpdatedByOp, actionRequired });
         }
 
         public List<InventoryUnitDetails> ProcessManyInventoryUnitDetailsXML(string xml)

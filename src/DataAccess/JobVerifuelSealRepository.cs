@@ -19,9 +19,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(jobVerifuelSealID);
         }
 
-        public List<JobVerifuelSeal> GetJobVerifuelSealSearch(long? jobVerifuelSealID, long? jobID, string sealNumber, string counterSealNumber, string sampleDescription, string witnessedBy, int? flags, int? createdOn, int? lastUpdatedOn, string actionRequired)
+        public List<JobVerifuelSeal> GetJobVerifuelSealSearch(long? jobVerifuelSealID, long? jobID, string sealNumber, string counterSealNumber, string sampleDescription, string witnessedBy, int? flags, int? createdOnOp, int? lastUpdatedOnOp, string actionRequired)
         {
-            return Search(new { jobVerifuelSealID, jobID, sealNumber, counterSealNumber, sampleDescription, witnessedBy, flags, createdOn, lastUpdatedOn, actionRequired });
+            return Search(new { jobVerifuelSealID, jobID, sealNumber, counterSealNumber, sampleDescription, witnessedBy, flags, createdOnOp, lastUpdatedOnOp, actionRequired });
         }
 
         public List<JobVerifuelSeal> ProcessManyJobVerifuelSealXML(string xml)

@@ -28,9 +28,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// belongsToString, recordIDString, fieldNameString, fieldValueString, createdFromString, createdByString, reasonString, actionRequiredString name no column of ObjectDataHistory, so they filter nothing.
         /// </summary>
-        public List<ObjectDataHistory> GetObjectDataHistorySearch(string belongsToString, string recordIDString, string fieldNameString, int? objectDataHistoryID, string fieldValueString, string createdFromString, int? fieldDataType, string createdByString, DateTime? createdOn, string reasonString, int? flags, int? actionRequired, string actionRequiredString)
+        public List<ObjectDataHistory> GetObjectDataHistorySearch(string belongsToString, string recordIDString, string fieldNameString, int? objectDataHistoryID, string fieldValueString, string createdFromString, int? fieldDataType, string createdByString, DateTime? createdOn, string reasonString, int? flags, int? actionRequiredOp, string actionRequiredString)
         {
-            return Search(new { belongsToString, recordIDString, fieldNameString, objectDataHistoryID, fieldValueString, createdFromString, fieldDataType, createdByString, createdOn, reasonString, flags, actionRequired, actionRequiredString });
+            return Search(new { belongsToString, recordIDString, fieldNameString, objectDataHistoryID, fieldValueString, createdFromString, fieldDataType, createdByString, createdOn, reasonString, flags, actionRequiredOp, actionRequiredString });
         }
 
         public List<ObjectDataHistory> ProcessManyObjectDataHistoryXML(string xml)

@@ -23,9 +23,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// createdOnFrom, arg5, owner, createdOnTo, lastUpdatedOnFrom, lastDivisionName, lastDivision, ownerDivision, ownerDivisionName name no column of ReleaseNote, so they filter nothing.
         /// </summary>
-        public List<ReleaseNote> GetReleaseNoteSearch(int? releaseNoteID, string releasedOn, string lastUpdatedOn, DateTime? createdOnFrom, string createdOn, byte[] arg5, string owner, int? lastUpdatedBy, DateTime? createdOnTo, string releaseNotesFileName, DateTime? lastUpdatedOnFrom, string lastDivisionName, int? lastDivision, int? ownerDivision, string ownerDivisionName)
+        public List<ReleaseNote> GetReleaseNoteSearch(int? releaseNoteID, string releasedOn, string lastUpdatedOn, DateTime? createdOnFrom, string createdOn, byte[] arg5, string owner, int? lastUpdatedByOp, DateTime? createdOnTo, string releaseNotesFileName, DateTime? lastUpdatedOnFrom, string lastDivisionName, int? lastDivision, int? ownerDivision, string ownerDivisionName)
         {
-            return Search(new { releaseNoteID, releasedOn, lastUpdatedOn, createdOnFrom, createdOn, arg5, owner, lastUpdatedBy, createdOnTo, releaseNotesFileName, lastUpdatedOnFrom, lastDivisionName, lastDivision, ownerDivision, ownerDivisionName });
+            return Search(new { releaseNoteID, releasedOn, lastUpdatedOn, createdOnFrom, createdOn, arg5, owner, lastUpdatedByOp, createdOnTo, releaseNotesFileName, lastUpdatedOnFrom, lastDivisionName, lastDivision, ownerDivision, ownerDivisionName });
         }
 
         public List<ReleaseNote> ProcessManyReleaseNoteXML(string xml)

@@ -22,9 +22,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// owner, ownerID name no column of ReportBatchEvent, so they filter nothing.
         /// </summary>
-        public List<ReportBatchEvent> GetReportBatchEventSearch(int? reportBatchEventID, string title, string description, int? divisionID, int? locationID, bool? active, int? reportingTemplateID, short? emailTemplateID, bool? showDetail, string owner, long? recordID, int? ownerID, int? createdBy, int? belongsTo, string lastUpdatedOn)
+        public List<ReportBatchEvent> GetReportBatchEventSearch(int? reportBatchEventID, string title, string description, int? divisionID, int? locationID, bool? active, int? reportingTemplateID, short? emailTemplateID, bool? showDetail, string owner, long? recordID, int? ownerID, int? createdByOp, int? belongsTo, string lastUpdatedOn)
         {
-            return Search(new { reportBatchEventID, title, description, divisionID, locationID, active, reportingTemplateID, emailTemplateID, showDetail, owner, recordID, ownerID, createdBy, belongsTo, lastUpdatedOn });
+            return Search(new { reportBatchEventID, title, description, divisionID, locationID, active, reportingTemplateID, emailTemplateID, showDetail, owner, recordID, ownerID, createdByOp, belongsTo, lastUpdatedOn });
         }
 
         public List<ReportBatchEvent> ProcessManyReportBatchEventXML(string xml)

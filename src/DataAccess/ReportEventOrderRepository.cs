@@ -27,9 +27,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// arg4 name no column of ReportEventOrder, so they filter nothing.
         /// </summary>
-        public List<ReportEventOrder> GetReportEventOrderSearch(int? reportEventOrderID, int? reportEventItemID, int? reportEventID, int? reportBatchEventID, short? arg4, string belongsTo, long? digestCode, int? flags, int? lastUpdatedBy, int? actionRequired, string schemeName)
+        public List<ReportEventOrder> GetReportEventOrderSearch(int? reportEventOrderID, int? reportEventItemID, int? reportEventID, int? reportBatchEventID, short? arg4, string belongsTo, long? digestCode, int? flags, int? lastUpdatedByOp, int? actionRequiredOp, string schemeName)
         {
-            return Search(new { reportEventOrderID, reportEventItemID, reportEventID, reportBatchEventID, arg4, belongsTo, digestCode, flags, lastUpdatedBy, actionRequired, schemeName });
+            return Search(new { reportEventOrderID, reportEventItemID, reportEventID, reportBatchEventID, arg4, belongsTo, digestCode, flags, lastUpdatedByOp, actionRequiredOp, schemeName });
         }
 
         public List<ReportEventOrder> ProcessManyReportEventOrderXML(string xml)

@@ -24,9 +24,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(reportingCommentID);
         }
 
-        public List<ReportingComment> GetReportingCommentSearch(long? recordID, string belongsTo, long? secondRecordID, string comment, int? flags, int? createdBy, int? lastUpdatedBy, int? actionRequired, string translatedComment)
+        public List<ReportingComment> GetReportingCommentSearch(long? recordID, string belongsTo, long? secondRecordID, string comment, int? flags, int? createdByOp, int? lastUpdatedByOp, int? actionRequiredOp, string translatedComment)
         {
-            return Search(new { recordID, belongsTo, secondRecordID, comment, flags, createdBy, lastUpdatedBy, actionRequired, translatedComment });
+            return Search(new { recordID, belongsTo, secondRecordID, comment, flags, createdByOp, lastUpdatedByOp, actionRequiredOp, translatedComment });
         }
 
         public List<ReportingComment> ProcessManyReportingCommentXML(string xml)

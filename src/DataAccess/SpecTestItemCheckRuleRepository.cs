@@ -27,9 +27,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// iD, arg2 name no column of SpecTestItemCheckRule, so they filter nothing.
         /// </summary>
-        public List<SpecTestItemCheckRule> GetSpecTestItemCheckRuleSearch(int? iD, int? specID, short? arg2, string createdOn, string lastUpdatedOn, int? flags, int? createdBy, int? lastUpdatedBy, string actionRequired)
+        public List<SpecTestItemCheckRule> GetSpecTestItemCheckRuleSearch(int? iD, int? specID, short? arg2, string createdOn, string lastUpdatedOn, int? flags, int? createdByOp, int? lastUpdatedByOp, string actionRequired)
         {
-            return Search(new { iD, specID, arg2, createdOn, lastUpdatedOn, flags, createdBy, lastUpdatedBy, actionRequired });
+            return Search(new { iD, specID, arg2, createdOn, lastUpdatedOn, flags, createdByOp, lastUpdatedByOp, actionRequired });
         }
 
         public List<SpecTestItemCheckRule> ProcessManySpecTestItemCheckRuleXML(string xml)

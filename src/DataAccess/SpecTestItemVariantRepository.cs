@@ -27,9 +27,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// iD name no column of SpecTestItemVariant, so they filter nothing.
         /// </summary>
-        public List<SpecTestItemVariant> GetSpecTestItemVariantSearch(int? iD, int? specTestItemCheckRuleID, int? specID, string target, int? flags, int? schemeID, int? createdBy, int? lastUpdatedBy, string actionRequired)
+        public List<SpecTestItemVariant> GetSpecTestItemVariantSearch(int? iD, int? specTestItemCheckRuleID, int? specID, string target, int? flags, int? schemeID, int? createdByOp, int? lastUpdatedByOp, string actionRequired)
         {
-            return Search(new { iD, specTestItemCheckRuleID, specID, target, flags, schemeID, createdBy, lastUpdatedBy, actionRequired });
+            return Search(new { iD, specTestItemCheckRuleID, specID, target, flags, schemeID, createdByOp, lastUpdatedByOp, actionRequired });
         }
 
         public List<SpecTestItemVariant> ProcessManySpecTestItemVariantXML(string xml)

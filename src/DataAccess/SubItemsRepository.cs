@@ -22,9 +22,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// searchText name no column of SubItems, so they filter nothing.
         /// </summary>
-        public List<SubItems> GetSubItemsSearch(int? inventoryID, int? itemID, decimal? quantity, int? unitID, bool? active, int? subItemsID, int? createdBy, int? lastUpdatedBy, string searchText)
+        public List<SubItems> GetSubItemsSearch(int? inventoryID, int? itemID, decimal? quantity, int? unitID, bool? active, int? subItemsID, int? createdByOp, int? lastUpdatedByOp, string searchText)
         {
-            return Search(new { inventoryID, itemID, quantity, unitID, active, subItemsID, createdBy, lastUpdatedBy, searchText });
+            return Search(new { inventoryID, itemID, quantity, unitID, active, subItemsID, createdByOp, lastUpdatedByOp, searchText });
         }
 
         public List<SubItems> ProcessManySubItemsXML(string xml)

@@ -20,9 +20,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(userGroupDetailID);
         }
 
-        public List<UserGroupDetail> GetUserGroupDetailSearch(int? userGroupDetailID, string userName, int? userGroupID, DateTime? createdOn, DateTime? lastUpdatedOn, int? flags, int? lastUpdatedBy, string createdBy)
+        public List<UserGroupDetail> GetUserGroupDetailSearch(int? userGroupDetailID, string userName, int? userGroupID, DateTime? createdOn, DateTime? lastUpdatedOn, int? flags, int? lastUpdatedByOp, string createdBy)
         {
-            return Search(new { userGroupDetailID, userName, userGroupID, createdOn, lastUpdatedOn, flags, lastUpdatedBy, createdBy });
+            return Search(new { userGroupDetailID, userName, userGroupID, createdOn, lastUpdatedOn, flags, lastUpdatedByOp, createdBy });
         }
 
         public List<UserGroupDetail> ProcessManyUserGroupDetailXML(string xml)

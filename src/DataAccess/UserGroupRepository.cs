@@ -20,9 +20,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(userGroupID);
         }
 
-        public List<UserGroup> GetUserGroupSearch(int? userGroupID, string groupName, string groupDescription, bool? active, int? locationID, DateTime? createdOn, DateTime? lastUpdatedOn, int? flags, int? lastUpdatedBy, string createdBy)
+        public List<UserGroup> GetUserGroupSearch(int? userGroupID, string groupName, string groupDescription, bool? active, int? locationID, DateTime? createdOn, DateTime? lastUpdatedOn, int? flags, int? lastUpdatedByOp, string createdBy)
         {
-            return Search(new { userGroupID, groupName, groupDescription, active, locationID, createdOn, lastUpdatedOn, flags, lastUpdatedBy, createdBy });
+            return Search(new { userGroupID, groupName, groupDescription, active, locationID, createdOn, lastUpdatedOn, flags, lastUpdatedByOp, createdBy });
         }
 
         public List<UserGroup> ProcessManyUserGroupXML(string xml)

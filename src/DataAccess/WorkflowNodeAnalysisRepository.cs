@@ -31,9 +31,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// workflowID, iD, workflowNodeAnalysisID_multi, flags_multi, comments name no column of WorkflowNodeAnalysis, so they filter nothing.
         /// </summary>
-        public List<WorkflowNodeAnalysis> GetWorkflowNodeAnalysisSearch(int? workflowNodeAnalysisID, int? workflowID, int? flags, int? createdBy, int? workflowNodeID, int? iD, int? workflowNodeAnalysisID_multi, int? flags_multi, string comments)
+        public List<WorkflowNodeAnalysis> GetWorkflowNodeAnalysisSearch(int? workflowNodeAnalysisID, int? workflowID, int? flags, int? createdByOp, int? workflowNodeID, int? iD, int? workflowNodeAnalysisID_multi, int? flags_multi, string comments)
         {
-            return Search(new { workflowNodeAnalysisID, workflowID, flags, createdBy, workflowNodeID, iD, workflowNodeAnalysisID_multi, flags_multi, comments });
+            return Search(new { workflowNodeAnalysisID, workflowID, flags, createdByOp, workflowNodeID, iD, workflowNodeAnalysisID_multi, flags_multi, comments });
         }
 
         /// <summary>
