@@ -36,7 +36,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<Caveat> GetCaveatsByReportingTemplateIDs(string reportingTemplateIDs)
         {
-            var ids = (reportingTemplateIDs ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray();
+            var ids = SplitList(reportingTemplateIDs);
             return Query<Caveat>("SELECT * FROM " + Table + " WHERE " + Quote("CaveatID") + " IN (SELECT " + Quote("CaveatID")
                 + " FROM " + Quote("ObjectToCaveat") + " WHERE " + Quote("BelongsTo") + " = @belongsTo AND " + Quote("RecordID") + " IN @ids)",
                 new { belongsTo = "ReportingTemplate", ids });

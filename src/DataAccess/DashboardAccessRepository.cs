@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<DashboardAccess> GetDashboardAccessByDashboardAccessIDs(List<int> dashboardAccessIDs)
         {
-            return GetManyIn("DashboardAccessID", dashboardAccessIDs).OrderBy(item => dashboardAccessIDs.IndexOf(item.DashboardAccessID)).ToList();
+            return GetManyInOrder("DashboardAccessID", dashboardAccessIDs);
         }
 
         /// <summary>

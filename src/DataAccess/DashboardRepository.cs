@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<Dashboard> GetDashboardByDashboardIDs(List<int> dashboardIDs)
         {
-            return GetManyIn("DashboardID", dashboardIDs).OrderBy(item => dashboardIDs.IndexOf(item.DashboardID)).ToList();
+            return GetManyInOrder("DashboardID", dashboardIDs);
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<DashboardWidget> GetDashboardWidgetByDashboardWidgetIDs(List<int> dashboardWidgetIDs)
         {
-            return GetManyIn("DashboardWidgetID", dashboardWidgetIDs).OrderBy(item => dashboardWidgetIDs.IndexOf(item.DashboardWidgetID)).ToList();
+            return GetManyInOrder("DashboardWidgetID", dashboardWidgetIDs);
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<DashboardWidgetUser> GetDashboardWidgetUserByDashboardWidgetUserIDs(List<long> dashboardWidgetUserIDs)
         {
-            return GetManyIn("DashboardWidgetUserID", dashboardWidgetUserIDs).OrderBy(item => dashboardWidgetUserIDs.IndexOf(item.DashboardWidgetUserID)).ToList();
+            return GetManyInOrder("DashboardWidgetUserID", dashboardWidgetUserIDs);
         }
 
         /// <summary>

@@ -58,12 +58,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             var item = new T();
             foreach (var field in fields)
-            {
-                PropertyInfo property = Column(field.Key);
-                object value = property == null ? null : ConvertText(field.Value, property.PropertyType);
-                if (property != null && (value != null || Nullable.GetUnderlyingType(property.PropertyType) != null || !property.PropertyType.IsValueType))
-                    property.SetValue(item, value);
-            }
+                SetField(item, field.Key, field.Value);
             return item;
         }
 
@@ -91,22 +86,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// The records whose column holds one of the comma-separated values, in the order of the
-        /// values.
-        /// </summary>
-        protected List<T> GetManyInOrder(string column, string ids, DbTransaction dbTransaction = null)
-        {
-            var order = (ids ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToList();
-            PropertyInfo property = Column(column);
-            return GetManyByIDString(column, ids, dbTransaction).OrderBy(item => order.IndexOf(Convert.ToString(property.GetValue(item)))).ToList();
-        }
-
-        /// <summary>
         /// Comma-separated ids as a list of numbers (empty parts left out).
         /// </summary>
         protected static List<long> Ids(string ids)
         {
-            return (ids ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).Select(long.Parse).ToList();
+            return SplitList(ids).Select(long.Parse).ToList();
         }
     }
 }

@@ -64,7 +64,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public void DeleteJobElementByJobElementIds(string jobElementIds)
         {
-            var ids = (jobElementIds ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray();
+            var ids = SplitList(jobElementIds);
             Execute("DELETE FROM " + Table + " WHERE JobElementID IN @ids", new { ids });
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.Json;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -35,8 +34,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<Job> GetManyJobByJsonJobIDs(string jobIDs)
         {
-            List<long> order = JsonSerializer.Deserialize<List<long>>(jobIDs);
-            return GetManyByJson("JobID", jobIDs).OrderBy(job => order.IndexOf(job.JobID)).ToList();
+            return GetManyInOrder("JobID", JsonValues(jobIDs));
         }
     }
 }

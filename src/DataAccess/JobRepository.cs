@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
-using System.Text.Json;
 using System.Xml.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -42,8 +41,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<Job> GetManyJobByJsonJobIDs(string jobIDs)
         {
-            List<long> order = JsonSerializer.Deserialize<List<long>>(jobIDs);
-            return GetManyByJson("JobID", jobIDs).OrderBy(job => order.IndexOf(job.JobID)).ToList();
+            return GetManyInOrder("JobID", JsonValues(jobIDs));
         }
 
         public Job GetJobByJobTypeIDAndByLocationIDAndByStatusID(int jobTypeID, int locationID, int statusID)
@@ -69,7 +67,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         {
             string sql = "SELECT * FROM " + Table + " WHERE StatusID = @statusID AND (@clientID IS NULL OR ClientID = @clientID)"
                 + " AND (@locationID IS NULL OR LocationID = @locationID)";
-            string[] priorities = Ids(priority);
+            string[] priorities = SplitList(priority);
             if (priorities.Length > 0)
                 sql += " AND PriorityID IN @priorities";
             return Query<Job>(sql + " ORDER BY JobID", new { statusID, clientID, locationID, priorities });
@@ -85,7 +83,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             string sql = "SELECT JobID FROM " + Table + " WHERE (@locationID IS NULL OR LocationID = @locationID) AND (@clientID IS NULL OR ClientID = @clientID)"
                 + " AND (@statusID IS NULL OR StatusID = @statusID) AND (@jobName IS NULL OR JobName = @jobName)"
                 + " AND (@dateFrom IS NULL OR DateReceived >= @dateFrom) AND (@dateTo IS NULL OR DateReceived <= @dateTo)";
-            string[] priorities = Ids(priority), ids = Ids(jobIDs);
+            string[] priorities = SplitList(priority), ids = SplitList(jobIDs);
             if (priorities.Length > 0)
                 sql += " AND PriorityID IN @priorities";
             if (ids.Length > 0)
@@ -193,11 +191,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<Job> GetTopJobsWithMostSamples(long? dashboardWidgetUserID)
         {
             return Query<Job>("SELECT j.* FROM " + Table + " j JOIN Sample s ON s.JobID = j.JobID GROUP BY j.JobID ORDER BY COUNT(*) DESC, j.JobID LIMIT 10");
-        }
-
-        private static string[] Ids(string ids)
-        {
-            return (ids ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray();
         }
     }
 }

@@ -36,7 +36,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<JobStandardHistory> GetJobStandardHistoryByStandardCRMIDs(string standardCRMIds, int? currentPage, int? pageSize, string sortBy)
         {
-            var ids = (standardCRMIds ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Select(int.Parse).ToArray();
+            var ids = SplitList(standardCRMIds).Select(int.Parse).ToArray();
             string order = string.IsNullOrWhiteSpace(sortBy) ? "CreatedOn DESC, JobStandardHistoryID DESC" : Quote(Column(sortBy.Trim()) == null ? sortBy.Trim() : Column(sortBy.Trim()).Name);
             string page = currentPage.HasValue && pageSize.HasValue ? " LIMIT @pageSize OFFSET @offset" : "";
             return Query<JobStandardHistory>("SELECT * FROM " + Table + " WHERE StandardCRMID IN @ids ORDER BY " + order + page,

@@ -39,8 +39,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public IEnumerable<Location> GetLocationsByLocationIDs(string locationIDs)
         {
-            List<string> order = locationIDs.Split(',').Select(id => id.Trim()).ToList();
-            return GetManyByIDString("LocationID", locationIDs).OrderBy(l => order.IndexOf(l.LocationID.ToString())).ToList();
+            return GetManyInOrder("LocationID", locationIDs.Split(',').Select(id => id.Trim()));
         }
 }
 }

@@ -121,6 +121,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
+        /// The values of a comma-separated list ("1, 2,3"), trimmed; empty values and a null list
+        /// give none.
+        /// </summary>
+        protected static string[] SplitList(string list)
+        {
+            return (list ?? "").Split(',').Select(value => value.Trim()).Where(value => value.Length > 0).ToArray();
+        }
+
+        /// <summary>
         /// A table or column name as a quoted identifier, so a name never runs as SQL.
         /// </summary>
         protected internal static string Quote(string name)

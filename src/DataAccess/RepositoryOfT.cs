@@ -124,12 +124,24 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
+        /// The records whose column holds one of the values, in the order of the values; the
+        /// records of one value stay in table order.
+        /// </summary>
+        protected List<T> GetManyInOrder(string column, IEnumerable values, DbTransaction dbTransaction = null)
+        {
+            var list = values.Cast<object>().ToList();
+            var order = list.Select(value => Convert.ToString(value, CultureInfo.InvariantCulture)).ToList();
+            PropertyInfo property = Column(column);
+            return GetManyIn(column, list, dbTransaction)
+                .OrderBy(item => order.IndexOf(Convert.ToString(property.GetValue(item), CultureInfo.InvariantCulture))).ToList();
+        }
+
+        /// <summary>
         /// Ids as one comma-separated string, "1,2,3".
         /// </summary>
         protected List<T> GetManyByIDString(string column, string ids, DbTransaction dbTransaction = null)
         {
-            var values = (ids ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0);
-            return GetManyIn(column, values, dbTransaction);
+            return GetManyIn(column, SplitList(ids), dbTransaction);
         }
 
         /// <summary>
@@ -137,9 +149,17 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         protected List<T> GetManyByJson(string column, string json, DbTransaction dbTransaction = null)
         {
-            var values = JsonSerializer.Deserialize<JsonElement[]>(json)
-                .Select(e => e.ValueKind != JsonValueKind.Number ? e.ToString() : e.TryGetInt64(out long whole) ? whole : (object)e.GetDecimal());
-            return GetManyIn(column, values, dbTransaction);
+            return GetManyIn(column, JsonValues(json), dbTransaction);
+        }
+
+        /// <summary>
+        /// The values of a JSON array: whole numbers as integers, other numbers as decimals, the
+        /// rest as text.
+        /// </summary>
+        protected static List<object> JsonValues(string json)
+        {
+            return JsonSerializer.Deserialize<JsonElement[]>(json)
+                .Select(e => e.ValueKind != JsonValueKind.Number ? e.ToString() : e.TryGetInt64(out long whole) ? whole : (object)e.GetDecimal()).ToList();
         }
 
         /// <summary>
@@ -210,16 +230,26 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 var item = new T();
                 foreach (XElement field in record.Elements())
                 {
-                    PropertyInfo property = Column(field.Name.LocalName);
-                    if (property == null || field.HasElements)
-                        continue;
-                    object value = ConvertText(field.Value, property.PropertyType);
-                    if (value != null || Nullable.GetUnderlyingType(property.PropertyType) != null || !property.PropertyType.IsValueType)
-                        property.SetValue(item, value);
+                    if (!field.HasElements)
+                        SetField(item, field.Name.LocalName, field.Value);
                 }
                 items.Add(item);
             }
             return items;
+        }
+
+        /// <summary>
+        /// Sets the column of that name from its XML text; empty text leaves a non-nullable value
+        /// as it is, and a name that is no column sets nothing.
+        /// </summary>
+        protected static void SetField(T item, string name, string text)
+        {
+            PropertyInfo property = Column(name);
+            if (property == null)
+                return;
+            object value = ConvertText(text, property.PropertyType);
+            if (value != null || Nullable.GetUnderlyingType(property.PropertyType) != null || !property.PropertyType.IsValueType)
+                property.SetValue(item, value);
         }
 
         /// <summary>

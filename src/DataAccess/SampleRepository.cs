@@ -153,7 +153,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         private List<Sample> SamplesWithNoFlags(long jobID, string digestCode, string elementSymbols, string resultFlags, string extra)
         {
-            var symbols = (elementSymbols ?? "").Split(',').Select(x => x.Trim()).Where(x => x.Length > 0).ToList();
+            var symbols = SplitList(elementSymbols).ToList();
             long mask = Ids(resultFlags).Aggregate(0L, (all, flag) => all | flag);
             return Query<Sample>("SELECT * FROM Sample s WHERE s.JobID = @jobID AND EXISTS (SELECT 1 FROM Result r WHERE r.SampleID = s.SampleID AND r.DigestCode = @digestCode"
                 + (symbols.Count > 0 ? " AND r.ElementSymbol IN @symbols" : "") + " AND (IFNULL(r.Flags, 0) & @mask) = 0)" + extra,

@@ -40,12 +40,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<StandardCRMDefault> StandardCRMDefaultByElementbyStandardID(string elements, string standardIDs)
         {
             return Query<StandardCRMDefault>("SELECT * FROM " + Table + " WHERE [Element] IN @elements AND [StandardID] IN @standardIDs",
-                new { elements = Values(elements), standardIDs = Values(standardIDs) });
-        }
-
-        private static string[] Values(string list)
-        {
-            return (list ?? "").Split(',').Select(v => v.Trim()).Where(v => v.Length > 0).ToArray();
+                new { elements = SplitList(elements), standardIDs = SplitList(standardIDs) });
         }
     }
 }

@@ -35,24 +35,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<StandardCRM> GetStandardCRMByElementbyDigestByStandardID(string elements, string digestcodes, string standardIDs, string locationIds)
         {
             return Query<StandardCRM>("SELECT * FROM " + Table + " WHERE [Element] IN @elements AND [DigestCode] IN @digestcodes AND [StandardID] IN @standardIDs AND [LocationID] IN @locationIds",
-                new { elements = Values(elements), digestcodes = Values(digestcodes), standardIDs = Values(standardIDs), locationIds = Values(locationIds) });
+                new { elements = SplitList(elements), digestcodes = SplitList(digestcodes), standardIDs = SplitList(standardIDs), locationIds = SplitList(locationIds) });
         }
 
         public List<StandardCRM> GetStandardCRMByDigestByStandardID(string digestcodes, string standardIDs, string locationIds)
         {
             return Query<StandardCRM>("SELECT * FROM " + Table + " WHERE [DigestCode] IN @digestcodes AND [StandardID] IN @standardIDs AND [LocationID] IN @locationIds",
-                new { digestcodes = Values(digestcodes), standardIDs = Values(standardIDs), locationIds = Values(locationIds) });
+                new { digestcodes = SplitList(digestcodes), standardIDs = SplitList(standardIDs), locationIds = SplitList(locationIds) });
         }
 
         public List<StandardCRM> GetStandardCRMByManyDigest(string digestcodes, string locationIds)
         {
             return Query<StandardCRM>("SELECT * FROM " + Table + " WHERE [DigestCode] IN @digestcodes AND [LocationID] IN @locationIds",
-                new { digestcodes = Values(digestcodes), locationIds = Values(locationIds) });
-        }
-
-        private static string[] Values(string list)
-        {
-            return (list ?? "").Split(',').Select(v => v.Trim()).Where(v => v.Length > 0).ToArray();
+                new { digestcodes = SplitList(digestcodes), locationIds = SplitList(locationIds) });
         }
     }
 }

@@ -48,12 +48,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         public List<StandardItem> GetAllFromStandardItemByElementbyDigestByStandardID(string elements, string digestcodes, string standardIDs)
         {
             return Query<StandardItem>("SELECT * FROM " + Table + " WHERE [Element] IN @elements AND [DigestCode] IN @digestcodes AND [StandardID] IN @standardIDs",
-                new { elements = Values(elements), digestcodes = Values(digestcodes), standardIDs = Values(standardIDs) });
-        }
-
-        private static string[] Values(string list)
-        {
-            return (list ?? "").Split(',').Select(v => v.Trim()).Where(v => v.Length > 0).ToArray();
+                new { elements = SplitList(elements), digestcodes = SplitList(digestcodes), standardIDs = SplitList(standardIDs) });
         }
     }
 }

@@ -58,7 +58,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             text("CustomerName", "customerName", customerName);
             if (quantityRemaining != null)
                 conditions.Add(quantityRemaining.Value ? "[QuantityRemaining] > 0" : "IFNULL([QuantityRemaining], 0) <= 0");
-            var materialTypes = (storageMaterialTypeIDs ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Select(int.Parse).ToArray();
+            var materialTypes = SplitList(storageMaterialTypeIDs).Select(int.Parse).ToArray();
             if (materialTypes.Length > 0)
             {
                 parameters.Add("materialTypes", materialTypes);

@@ -40,7 +40,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<SuiteInclusionExclusion> DeleteAndInsertSuite(string suiteInclusionExclusionIDs, string xml)
         {
-            var ids = (suiteInclusionExclusionIDs ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray();
+            var ids = SplitList(suiteInclusionExclusionIDs);
             return InTransaction(transaction =>
             {
                 Execute("DELETE FROM " + Table + " WHERE [SuiteInclusionExclusionID] IN @ids", new { ids }, transaction);

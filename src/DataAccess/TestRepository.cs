@@ -50,7 +50,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public List<Test> GetManyTestsByTestIDs(string testIDs)
         {
-            return GetManyInOrder("TestID", testIDs);
+            return GetManyInOrder("TestID", SplitList(testIDs));
         }
 
         public List<Test> GetTestByJobID(long jobID, DbTransaction dbTransaction = null)
