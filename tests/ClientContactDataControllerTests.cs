@@ -52,6 +52,20 @@ namespace BraveNor.LIMS.DAL.Tests
         }
 
         [Fact]
+        public void SearchMatchesAnyIdOfAList()
+        {
+            contacts.InsertMany(new[] { 1, 2, 3 }.Select(id => new ClientContact { ClientID = id }).ToList());
+            var search = Records.EmptySearch();
+            search.SearchObjects = new object[] { null };
+
+            search.SearchStrings[17] = "1, 3";
+            Assert.Equal(new int?[] { 1, 3 }, contacts.Search(search).Select(c => c.ClientID));
+
+            search.SearchStrings[17] = "";
+            Assert.Equal(3, contacts.Search(search).Count);
+        }
+
+        [Fact]
         public void DeleteOneRemovesTheContactWhateverItsPendingAction()
         {
             var saved = contacts.InsertMany(new List<ClientContact> { new ClientContact { FirstName = "Ann" }, new ClientContact { FirstName = "Bo" } });

@@ -66,6 +66,21 @@ namespace BraveNor.LIMS.DAL.Tests
         }
 
         [Fact]
+        public void SearchBoundsAColumnFromAndToInclusive()
+        {
+            var audits = new AuditDataController();
+            audits.InsertMany(Enumerable.Range(0, 4).Select(i => new Audit()).ToList());
+            var search = Records.EmptySearch();
+
+            search.SearchBigInts[0] = 2;
+            search.SearchBigInts[1] = 3;
+            Assert.Equal(new long[] { 2, 3 }, audits.Search(search).Select(a => a.AuditID));
+
+            search.SearchBigInts[1] = null;
+            Assert.Equal(new long[] { 2, 3, 4 }, audits.Search(search).Select(a => a.AuditID));
+        }
+
+        [Fact]
         public void GenericSearchSelectsFieldsOfTheGivenIds()
         {
             SaveCategories("Coal", "Iron", "Gold");

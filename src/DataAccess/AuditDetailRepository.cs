@@ -25,7 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// jobID, searchInt1, searchBigInt1, searchInt5, searchInt6, searchString3, belongsTo, searchString5, searchBigInt2 name no column of AuditDetail, so they filter nothing.
+        /// searchInt1, searchBigInt1, searchInt5, searchInt6, searchString3, searchString5, searchBigInt2 name no column of AuditDetail, so they filter nothing.
         /// </summary>
         public List<AuditDetail> GetAuditDetailSearch(int? auditTypeID, string description, long? jobID, int? searchInt1, string createdBy, long? searchBigInt1, string eventType, int? searchInt5, int? searchInt6, string searchString3, string belongsTo, string searchString5, long? searchBigInt2)
         {

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// auditTypeTo, createdOnDateFrom, auditIDTo, createdOnDateTo, auditIDFrom, auditTypeFrom, dueDateFrom, createdByUserTypeID, createdBy, dueDateTo, dueDate name no column of Audit, so they filter nothing.
+        /// auditTypeTo, createdOnDateFrom, createdOnDateTo, auditTypeFrom, dueDateFrom, createdByUserTypeID, createdBy, dueDateTo, dueDate name no column of Audit, so they filter nothing.
         /// </summary>
         public List<Audit> GetAuditSearch(int? auditTypeTo, string createdOnDateFrom, long? auditIDTo, string createdOnDateTo, long? auditIDFrom, int? auditTypeFrom, string dueDateFrom, int? createdByUserTypeID, int? createdBy, string dueDateTo, string dueDate)
         {

@@ -24,9 +24,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(batchObjectsID);
         }
 
-        /// <summary>
-        /// batchIDFrom, batchIDTo, objectTypeFrom, sampleIDTo, objectIDFrom, objectIDTo, batchObjectsIDTo, objectTypeTo name no column of BatchObjects, so they filter nothing.
-        /// </summary>
         public List<BatchObjects> GetBatchObjectsSearch(long? batchIDFrom, long? batchIDTo, long? batchID, string objectTypeFrom, long? sampleIDTo, int? objectIDFrom, int? objectIDTo, int? batchObjectsIDTo, int? batchObjectsID, string objectTypeTo)
         {
             return Search(new { batchIDFrom, batchIDTo, batchID, objectTypeFrom, sampleIDTo, objectIDFrom, objectIDTo, batchObjectsIDTo, batchObjectsID, objectTypeTo });

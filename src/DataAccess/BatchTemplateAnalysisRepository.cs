@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// batchIDFrom, batchIDTo, batchEmailIDFrom, batchEmailIDTo, batchEmailIDOp, sampleEmailRequiredFrom, sampleEmailRequiredTo, sampleEmailDraftIDFrom, batchReportRequiredFrom, sampleEmailDraftIDTo, sampleEmailDraftIDOp, userIDTo, userIDFromOp, userIDToOp name no column of BatchTemplateAnalysis, so they filter nothing.
+        /// batchEmailIDFrom, batchEmailIDTo, batchEmailIDOp, sampleEmailRequiredFrom, sampleEmailRequiredTo, sampleEmailDraftIDFrom, batchReportRequiredFrom, sampleEmailDraftIDTo, sampleEmailDraftIDOp, userIDTo, userIDFromOp, userIDToOp name no column of BatchTemplateAnalysis, so they filter nothing.
         /// </summary>
         public List<BatchTemplateAnalysis> GetBatchTemplateAnalysisSearch(long? batchIDFrom, long? batchIDTo, int? batchEmailIDFrom, int? batchEmailIDTo, int? batchEmailIDOp, bool? sampleEmailRequiredFrom, bool? sampleEmailRequiredTo, int? sampleEmailDraftIDFrom, bool? batchReportRequiredFrom, int? sampleEmailDraftIDTo, int? sampleEmailDraftIDOp, string userIDTo, string userIDFromOp, string userIDToOp)
         {

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// mooredFrom, shipIDFrom, berthNameFrom, berthNameTo, berthIDFrom, berthIDTo, berthNameOp name no column of Berth, so they filter nothing.
+        /// mooredFrom, shipIDFrom, berthNameFrom, berthNameTo, berthNameOp name no column of Berth, so they filter nothing.
         /// </summary>
         public List<Berth> GetBerthSearch(bool? mooredFrom, int? shipIDFrom, string berthNameFrom, string berthNameTo, int? berthIDFrom, int? berthIDTo, string berthNameOp)
         {

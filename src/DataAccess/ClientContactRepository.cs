@@ -21,11 +21,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchFlags, searchActive, searchLastUpdatedOn, searchCreatedOn, searchBelongsTo, searchClientContactTypeIDs, searchLocationIDs, searchClientIDs name no column of ClientContact, so they filter nothing.
+        /// The text slots filter the columns they name; searchActive, the active flag as text,
+        /// filters Active when the flag itself is not given.
         /// </summary>
         public List<ClientContact> GetClientContactSearch(bool? active, int? clientContactID, int? locationID, int? primaryAddressID, int? copies, int? clientContactTypeID, int? clientID, string firstName, string lastName, string title, string middleName, string attention, string searchFlags, string searchActive, string searchLastUpdatedOn, string lastUpdatedBy, string searchCreatedOn, string createdBy, string searchBelongsTo, string recordID, string gender, string actionRequired, int? clientContactTypeIDOp, int? locationIDOp, int? clientIDOp, string searchClientContactTypeIDs, int? primaryAddressIDOp, string searchLocationIDs, string searchClientIDs)
         {
-            return Search(new { active, clientContactID, locationID, primaryAddressID, copies, clientContactTypeID, clientID, firstName, lastName, title, middleName, attention, searchFlags, searchActive, searchLastUpdatedOn, lastUpdatedBy, searchCreatedOn, createdBy, searchBelongsTo, recordID, gender, actionRequired, clientContactTypeIDOp, locationIDOp, clientIDOp, searchClientContactTypeIDs, primaryAddressIDOp, searchLocationIDs, searchClientIDs });
+            return Search(new { Active = (object)active ?? searchActive, clientContactID, locationID, primaryAddressID, copies, clientContactTypeID, clientID, firstName, lastName, title, middleName, attention, Flags = searchFlags, LastUpdatedOn = searchLastUpdatedOn, lastUpdatedBy, CreatedOn = searchCreatedOn, createdBy, BelongsTo = searchBelongsTo, recordID, gender, actionRequired, clientContactTypeIDOp, locationIDOp, clientIDOp, ClientContactTypeIDs = searchClientContactTypeIDs, primaryAddressIDOp, LocationIDs = searchLocationIDs, ClientIDs = searchClientIDs });
         }
 
         public List<ClientContact> ProcessManyClientContactXML(string xml)

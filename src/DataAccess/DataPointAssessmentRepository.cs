@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// dataPointAssessmentIdTo, rootDataPointAssessmentId name no column of DataPointAssessment, so they filter nothing.
+        /// rootDataPointAssessmentId names no column of DataPointAssessment, so it filters nothing.
         /// </summary>
         public List<DataPointAssessment> GetDataPointAssessmentSearch(long? dataPointAssessmentId, long? dataPointAssessmentIdTo, long? rootDataPointAssessmentId, string ruleViolation, string condition, int? chartDataPointId, int? controlLimitSetId, int? zoneTypeId, int? flags, string createdBy)
         {

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// flagsOp, createdByOp, lastUpdateByOp name no column of Grade, so they filter nothing.
+        /// lastUpdateByOp names no column of Grade, so it filters nothing.
         /// </summary>
         public List<Grade> GetGradeSearch(int? gradeID, short? divisionID, string gradeName, string gradeDescription, bool? active, int? flagsOp, int? createdByOp, int? lastUpdateByOp, string barcode)
         {

@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg2, locationIDMax, divisionIDMin, divisionIDMax, flagsMin, lastUpdatedByMin, storageItemIDMin name no column of Inventory, so they filter nothing.
+        /// arg2 names no column of Inventory, so it filters nothing.
         /// </summary>
         public List<Inventory> GetInventorySearch(string description, int? inventoryID, short? arg2, int? locationIDMax, string storageLocation, int? divisionIDMin, int? divisionIDMax, decimal? averageCost, string status, decimal? quantity, string partNumber, string lotNumber, string serialNumber, DateTime? expirationDate, bool? active, int? flagsMin, int? lastUpdatedByMin, int? storageItemIDMin, string actionRequired)
         {

@@ -20,9 +20,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(inventoryUnitDetailsID);
         }
 
-        /// <summary>
-        /// dateOpenedMin, dateOpenedMax name no column of InventoryUnitDetails, so they filter nothing.
-        /// </summary>
         public List<InventoryUnitDetails> GetInventoryUnitDetailsSearch(int? inventoryUnitDetailsID, DateTime? dateOpenedMin, DateTime? dateOpenedMax, string disposalMethod, bool? active, int? inventoryID, int? flags, int? lastUpdatedByOp, string actionRequired)
         {
             return Search(new { inventoryUnitDetailsID, dateOpenedMin, dateOpenedMax, disposalMethod, active, inventoryID, flags, lastUpdatedByOp, actionRequired });

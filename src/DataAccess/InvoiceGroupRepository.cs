@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// contractCurrencyId, contractId, groupName, active, exclusive, financeperiodID, parentInvoiceGroupID, iGReference name no column of InvoiceGroup, so they filter nothing.
+        /// contractCurrencyId, groupName, active, exclusive, financeperiodID, parentInvoiceGroupID, iGReference name no column of InvoiceGroup, so they filter nothing.
         /// </summary>
         public List<InvoiceGroup> GetInvoiceGroupSearch(int? contractCurrencyId, int? contractId, int? invoiceGroupID, string groupName, bool? active, int? exclusive, int? financeperiodID, int? parentInvoiceGroupID, string iGReference)
         {

@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// jobID, jobNumber, jobYear, qCRuleSetID, qCRuleSetNameSearchOp, qCRuleSetName1, qCRuleSetName2, qCRuleEnabled, qCRuleBlankSpikeDuplicate, qCRuleSearchStringOp, qCRuleSearchString name no column of JobQCRule, so they filter nothing.
+        /// jobNumber, jobYear, qCRuleSetNameSearchOp, qCRuleSetName1, qCRuleSetName2, qCRuleEnabled, qCRuleBlankSpikeDuplicate, qCRuleSearchStringOp, qCRuleSearchString name no column of JobQCRule, so they filter nothing.
         /// </summary>
         public List<JobQCRule> GetJobQCRuleSearch(long? jobID, int? jobNumber, int? jobYear, int? qCRuleSetID, int? qCRuleSetNameSearchOp, string qCRuleSetName1, string qCRuleSetName2, string qCRuleEnabled, int? qCRuleBlankSpikeDuplicate, int? qCRuleSearchStringOp, string qCRuleSearchString)
         {

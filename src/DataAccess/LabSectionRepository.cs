@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// active, reportDisplayOrder, asJobLabSectionID, inspectFlag, departmentID, departmentLocationIDOp, description name no column of LabSection, so they filter nothing.
+        /// active, reportDisplayOrder, asJobLabSectionID, inspectFlag, departmentLocationIDOp, description name no column of LabSection, so they filter nothing.
         /// </summary>
         public List<LabSection> GetLabSectionSearch(bool? active, int? reportDisplayOrder, string asJobLabSectionID, string labSectionName, int? labSectionID, int? locationID, string inspectFlag, int? departmentID, int? departmentLocationIDOp, string description)
         {

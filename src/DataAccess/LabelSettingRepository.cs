@@ -23,7 +23,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// locationID, workTypeID, labelTypeID, reportTemplateID, lims_ContainerID2, preservativeTypeID, isActive, lims_ContainerTypeID, fromdate, samplingLocation, todate, sampleIDList, jobID, flags, labelTitle name no column of LabelSetting, so they filter nothing.
+        /// lims_ContainerID2, preservativeTypeID, lims_ContainerTypeID, fromdate, samplingLocation, todate, sampleIDList, jobID, labelTitle name no column of LabelSetting, so they filter nothing.
         /// </summary>
         public List<LabelSetting> GetLabelSettingSearch(int? labelSettingID, int? locationID, int? workTypeID, int? labelTypeID, int? reportTemplateID, string lims_ContainerID2, int? preservativeTypeID, bool? isActive, int? lims_ContainerTypeID, DateTime? fromdate, string samplingLocation, DateTime? todate, string sampleIDList, int? jobID, int? flags, string labelTitle)
         {

@@ -26,9 +26,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(objectXMLID);
         }
 
-        /// <summary>
-        /// lastUpdatedOnFrom, lastUpdatedOnTo, createdOnFrom, createdOnTo name no column of ObjectXML, so they filter nothing.
-        /// </summary>
         public List<ObjectXML> GetObjectXMLSearch(int? objectXMLID, int? objectXMLTypeID, int? locationID, int? flags, string belongsTo, string objectXMLData, string lastUpdatedBy, string createdBy, DateTime? lastUpdatedOnFrom, DateTime? lastUpdatedOnTo, DateTime? createdOnFrom, DateTime? createdOnTo)
         {
             return Search(new { objectXMLID, objectXMLTypeID, locationID, flags, belongsTo, objectXMLData, lastUpdatedBy, createdBy, lastUpdatedOnFrom, lastUpdatedOnTo, createdOnFrom, createdOnTo });

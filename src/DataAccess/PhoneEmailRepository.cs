@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// phoneEmailNameOP, lastUpdatedOnDays and its operator name no column of PhoneEmail, so they filter nothing.
+        /// lastUpdatedOnDays, lastUpdatedOnDaysOp name no column of PhoneEmail, so they filter nothing.
         /// </summary>
         public List<PhoneEmail> GetPhoneEmailSearch(bool? active, int? phoneEmailID, int? phoneEmailIDOp, string phoneEmailName, string phoneEmailNameOP, int? lastUpdatedOnDays, int? lastUpdatedOnDaysOp, string extension, int? locationID, int? locationIDOp)
         {

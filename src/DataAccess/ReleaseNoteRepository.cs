@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// createdOnFrom, arg5, owner, createdOnTo, lastUpdatedOnFrom, lastDivisionName, lastDivision, ownerDivision, ownerDivisionName name no column of ReleaseNote, so they filter nothing.
+        /// arg5, owner, lastDivisionName, lastDivision, ownerDivision, ownerDivisionName name no column of ReleaseNote, so they filter nothing.
         /// </summary>
         public List<ReleaseNote> GetReleaseNoteSearch(int? releaseNoteID, string releasedOn, string lastUpdatedOn, DateTime? createdOnFrom, string createdOn, byte[] arg5, string owner, int? lastUpdatedByOp, DateTime? createdOnTo, string releaseNotesFileName, DateTime? lastUpdatedOnFrom, string lastDivisionName, int? lastDivision, int? ownerDivision, string ownerDivisionName)
         {

@@ -288,8 +288,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// Records matching the named values (an anonymous object or a dictionary): each name that
         /// is a column filters it when its value is not null; text holding % is matched with LIKE,
         /// where "[%]" is a literal percent sign; an int named "column" + "Op" applies that
-        /// WCFSearchParameter.Opcodes to the column's value. Names that are no column, and an
-        /// operator whose value is null, filter nothing.
+        /// WCFSearchParameter.Opcodes to the column's value. A name that is a column with a suffix
+        /// is a bound or a list (see RangeOrList). Other names, and an operator whose value is
+        /// null, filter nothing.
         /// </summary>
         protected List<T> Search(object filters, DbTransaction dbTransaction = null)
         {
@@ -299,9 +300,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
             foreach (var pair in pairs)
             {
                 PropertyInfo column = Column(pair.Key);
-                if (column == null || pair.Value == null)
+                if (pair.Value == null)
                     continue;
                 string name = "p" + conditions.Count;
+                if (column == null)
+                {
+                    string condition = RangeOrList(pair.Key, pair.Value, name, parameters);
+                    if (condition != null)
+                        conditions.Add(condition);
+                    continue;
+                }
                 string quoted = Quote(column.Name);
                 string text = pair.Value as string;
                 if (text != null && text.Contains("%"))
@@ -316,6 +324,42 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             string where = conditions.Count == 0 ? "" : " WHERE " + string.Join(" AND ", conditions);
             return Query<T>("SELECT * FROM " + Table + where, parameters, dbTransaction);
+        }
+
+        /// <summary>
+        /// "Column" + "From" or "Min" bounds the column from below and "To" or "Max" from above,
+        /// both inclusive; a comma list ("1,3") named "Column" + "s", "List" or "_multi" matches any
+        /// of its values, and an empty one filters nothing. Null for a name of no such shape.
+        /// </summary>
+        private static string RangeOrList(string key, object value, string name, DynamicParameters parameters)
+        {
+            PropertyInfo column = ColumnBefore(key, "From", "Min");
+            string comparison = " >= @";
+            if (column == null)
+            {
+                column = ColumnBefore(key, "To", "Max");
+                comparison = " <= @";
+            }
+            if (column != null)
+            {
+                parameters.Add(name, value);
+                return Quote(column.Name) + comparison + name;
+            }
+            column = ColumnBefore(key, "s", "List", "_multi");
+            string[] values = SplitList(Convert.ToString(value, CultureInfo.InvariantCulture));
+            if (column == null || values.Length == 0)
+                return null;
+            parameters.Add(name, values);
+            return Quote(column.Name) + " IN @" + name;
+        }
+
+        /// <summary>
+        /// The column that the name holds before one of the suffixes, or null.
+        /// </summary>
+        private static PropertyInfo ColumnBefore(string name, params string[] suffixes)
+        {
+            return suffixes.Where(s => name.Length > s.Length && name.EndsWith(s, StringComparison.OrdinalIgnoreCase))
+                .Select(s => Column(name.Substring(0, name.Length - s.Length))).FirstOrDefault(c => c != null);
         }
 
         private static string Condition(string column, string parameter, int? opcode)

@@ -21,7 +21,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// sampleCategory, sampleCategoryCode, active, locationID, locationIDOp, inspectFlag, departmentID, departmentIDOp name no column of SampleCategory, so they filter nothing.
+        /// sampleCategoryCode, active, inspectFlag, departmentID, departmentIDOp name no column of SampleCategory, so they filter nothing.
         /// </summary>
         public List<SampleCategory> GetSampleCategorySearch(int? sampleCategoryID, string sampleCategoryName, string sampleCategoryCode, bool? active, int? locationID, int? locationIDOp, string inspectFlag, int? departmentID, int? departmentIDOp)
         {

@@ -26,7 +26,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// beginStorageItemID, endStorageItemID, containerTypeIDs, descriptions, containerTypeIDMatch, destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, disposalMethodIDs, sampleIDs, sampleIDMatch, descriptionMatch name no column of SampleContainer, so they filter nothing.
+        /// beginStorageItemID, endStorageItemID, containerTypeIDMatch, destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, sampleIDMatch, descriptionMatch name no column of SampleContainer, so they filter nothing.
         /// </summary>
         public List<SampleContainer> GetSampleContainerSearch(long? beginStorageItemID, long? endStorageItemID, int? containerTypeIDs, string descriptions, int? containerTypeIDMatch, int? destinationLocationIDs, int? destinationLocationIDMatch, bool? isNotDeleted, int? disposalMethodIDs, int? sampleIDs, int? sampleIDMatch, string descriptionMatch)
         {

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// departmentID, locationID, newDescription, description, descriptionType, newObjectDescription, wcfDisabled name no column of SamplePrepType, so they filter nothing.
+        /// departmentID, newDescription, description, descriptionType, newObjectDescription, wcfDisabled name no column of SamplePrepType, so they filter nothing.
         /// </summary>
         public List<SamplePrepType> GetSamplePrepTypeSearch(int? samplePrepTypeID, int? departmentID, int? locationID, string newDescription, int? description, int? descriptionType, string newObjectDescription, bool? wcfDisabled)
         {

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// dbActive, locationID, siteName, siteCategoryID, linkedWithEDD, attn2Op, siteAttn2, limsName name no column of Site, so they filter nothing.
+        /// dbActive, siteName, siteCategoryID, linkedWithEDD, attn2Op, siteAttn2, limsName name no column of Site, so they filter nothing.
         /// </summary>
         public List<Site> GetSiteSearch(bool? dbActive, int? siteID, int? locationID, string siteName, int? siteCategoryID, int? linkedWithEDD, int? attn2Op, string siteAttn2, string limsName)
         {

@@ -25,7 +25,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// specID, effectiveVersion, ratingTypeID, intLowerLimit, intUpperLimit, checkElementPublish, checkLowerLimit, checkUpperLimit, publishLowerLimit, publishUpperLimit, dataFormatID, precision, unit, checkElementCondition, elementID, startEffectiveDate name no column of SpecElementLimit, so they filter nothing.
+        /// effectiveVersion, ratingTypeID, intLowerLimit, intUpperLimit, checkElementPublish, checkLowerLimit, checkUpperLimit, publishLowerLimit, publishUpperLimit, dataFormatID, precision, unit, checkElementCondition, elementID, startEffectiveDate name no column of SpecElementLimit, so they filter nothing.
         /// </summary>
         public List<SpecElementLimit> GetSpecElementLimitSearch(int? specElementLimitID, int? specID, int? effectiveVersion, int? ratingTypeID, string intLowerLimit, string intUpperLimit, string checkElementPublish, string checkLowerLimit, string checkUpperLimit, string publishLowerLimit, string publishUpperLimit, int? dataFormatID, string precision, string unit, int? checkElementCondition, int? elementID, string startEffectiveDate)
         {

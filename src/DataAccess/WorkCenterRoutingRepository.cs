@@ -19,9 +19,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(workCenterRoutingID);
         }
 
-        /// <summary>
-        /// flags_multi, locationID_multi, routingStep_multi name no column of WorkCenterRouting, so they filter nothing.
-        /// </summary>
         public List<WorkCenterRouting> GetWorkCenterRoutingSearch(int? workCenterRoutingID, int? workCenterID, int? workCenterTypeID, int? flags_multi, int? trackingProcessID, string routingName, int? locationID, int? routingStep, string digestCode, string analysisCode, int? flags, int? locationID_multi, int? routingStep_multi, string actionRequired)
         {
             return Search(new { workCenterRoutingID, workCenterID, workCenterTypeID, flags_multi, trackingProcessID, routingName, locationID, routingStep, digestCode, analysisCode, flags, locationID_multi, routingStep_multi, actionRequired });

@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iD_multi, locationID_multi name no column of WorkCenterType, so they filter nothing.
+        /// iD_multi names no column of WorkCenterType, so it filters nothing.
         /// </summary>
         public List<WorkCenterType> GetWorkCenterTypeSearch(int? workCenterTypeID, string workCenterTypeName, int? locationID, int? iD_multi, int? locationID_multi, string actionRequired)
         {

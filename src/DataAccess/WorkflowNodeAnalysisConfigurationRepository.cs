@@ -28,7 +28,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// name, reportTypeID, iD, workflowNodeAnalysisConfigurationID_multi, reportTypeID_multi, iD_multi, actionRequired name no column of WorkflowNodeAnalysisConfiguration, so they filter nothing.
+        /// name, reportTypeID, iD, reportTypeID_multi, iD_multi, actionRequired name no column of WorkflowNodeAnalysisConfiguration, so they filter nothing.
         /// </summary>
         public List<WorkflowNodeAnalysisConfiguration> GetWorkflowNodeAnalysisConfigurationSearch(int? workflowNodeAnalysisConfigurationID, int? flags, string name, int? reportTypeID, int? iD, int? workflowNodeAnalysisConfigurationID_multi, int? reportTypeID_multi, int? iD_multi, string actionRequired)
         {

@@ -29,7 +29,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// workflowID, iD, workflowNodeAnalysisID_multi, flags_multi, comments name no column of WorkflowNodeAnalysis, so they filter nothing.
+        /// workflowID, iD, comments name no column of WorkflowNodeAnalysis, so they filter nothing.
         /// </summary>
         public List<WorkflowNodeAnalysis> GetWorkflowNodeAnalysisSearch(int? workflowNodeAnalysisID, int? workflowID, int? flags, int? createdByOp, int? workflowNodeID, int? iD, int? workflowNodeAnalysisID_multi, int? flags_multi, string comments)
         {
