@@ -20,11 +20,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// machineID, assetSubTypeNameValue, includeStandardBoolean, assetGroupLimitID, operatoerID, operatoerValue name no column of AssetSubType, so they filter nothing.
+        /// machineID, includeStandardBoolean, assetGroupLimitID, operatoerID, operatoerValue name no column of AssetSubType, so they filter nothing.
+        /// The name text filters AssetSubTypeName; the int slot of that name does only when no text is
+        /// given.
         /// </summary>
         public List<AssetSubType> GetAssetSubTypeSearch(int? machineID, string assetSubTypeNameValue, int? assetSubTypeName, bool? includeStandardBoolean, int? assetGroupLimitID, int? assetTypeID, int? operatoerID, string operatoerValue)
         {
-            return Search(new { machineID, assetSubTypeNameValue, assetSubTypeName, includeStandardBoolean, assetGroupLimitID, assetTypeID, operatoerID, operatoerValue });
+            return Search(new { machineID, AssetSubTypeName = assetSubTypeNameValue ?? (object)assetSubTypeName, includeStandardBoolean, assetGroupLimitID, assetTypeID, operatoerID, operatoerValue });
         }
 
         public List<AssetSubType> ProcessManyAssetSubTypeXML(string xml)

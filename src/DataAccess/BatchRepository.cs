@@ -20,11 +20,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// batchNameFrom, batchNameTo, batchDateTo, batchDate, batchName, batchNameFromOp, batchNameToOp, isCustomerTo, batchDateOp, receiptNoFromOp, batchDateFrom, receiptNoToOp, receiptNoOp, receiptNoFrom, receiptNoTo, batchStatusOp, receiptNo, isCustomerFrom, batchCategoryFrom, batchCategoryTo name no column of Batch, so they filter nothing.
+        /// batchDateTo, batchDate, batchNameFromOp, batchNameToOp, isCustomerTo, batchDateOp, receiptNoFromOp, batchDateFrom, receiptNoToOp, receiptNoOp, receiptNoFrom, receiptNoTo, batchStatusOp, receiptNo, isCustomerFrom, batchCategoryFrom, batchCategoryTo name no column of Batch, so they filter nothing.
+        /// schemeIDOp filters nothing: the controller passes no SchemeID value of its own.
         /// </summary>
         public List<Batch> GetBatchSearch(long? batchIDFrom, int? schemeIDFrom, string batchNameFrom, string batchNameTo, int? schemeIDTo, string batchDateTo, string batchDate, int? schemeIDOp, string batchName, int? batchNameFromOp, int? batchNameToOp, bool? isCustomerTo, long? batchIDTo, int? batchDateOp, int? receiptNoFromOp, string batchDateFrom, long? batchID, int? receiptNoToOp, int? receiptNoOp, string receiptNoFrom, string receiptNoTo, int? batchStatusOp, string receiptNo, bool? isCustomerFrom, string batchCategoryFrom, string batchCategoryTo)
         {
-            return Search(new { batchIDFrom, schemeIDFrom, batchNameFrom, batchNameTo, schemeIDTo, batchDateTo, batchDate, schemeIDOp, batchName, batchNameFromOp, batchNameToOp, isCustomerTo, batchIDTo, batchDateOp, receiptNoFromOp, batchDateFrom, batchID, receiptNoToOp, receiptNoOp, receiptNoFrom, receiptNoTo, batchStatusOp, receiptNo, isCustomerFrom, batchCategoryFrom, batchCategoryTo });
+            return Search(new { batchIDFrom, schemeIDFrom, NameFrom = batchNameFrom, NameTo = batchNameTo, schemeIDTo, batchDateTo, batchDate, schemeIDOp, Name = batchName, batchNameFromOp, batchNameToOp, isCustomerTo, batchIDTo, batchDateOp, receiptNoFromOp, batchDateFrom, batchID, receiptNoToOp, receiptNoOp, receiptNoFrom, receiptNoTo, batchStatusOp, receiptNo, isCustomerFrom, batchCategoryFrom, batchCategoryTo });
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -20,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// lockedOnTicks, instrumentOperatorID, assessmentStatusOperatorID name no column of ChartSet, so they filter nothing.
+        /// lockedOnTicks is LockedOn given as DateTime ticks.
         /// </summary>
         public List<ChartSet> GetChartSetSearch(long? chartSetID, string description, string lockedBy, string lastUpdatedBy, int? chartStatusID, int? chartConfigurationID, int? schemeID, int? instrumentID, int? standardID, short? assessmentStatusID, int? divisionID, bool? active, long? lockedOnTicks, int? locationID, int? instrumentOperatorID, int? assessmentStatusOperatorID, string chartSetName)
         {
-            return Search(new { chartSetID, description, lockedBy, lastUpdatedBy, chartStatusID, chartConfigurationID, schemeID, instrumentID, standardID, assessmentStatusID, divisionID, active, lockedOnTicks, locationID, instrumentOperatorID, assessmentStatusOperatorID, chartSetName });
+            return Search(new { chartSetID, description, lockedBy, lastUpdatedBy, chartStatusID, chartConfigurationID, schemeID, instrumentID, standardID, assessmentStatusID, divisionID, active, LockedOn = lockedOnTicks == null ? (DateTime?)null : new DateTime(lockedOnTicks.Value), locationID, InstrumentIDOp = instrumentOperatorID, AssessmentStatusIDOp = assessmentStatusOperatorID, chartSetName });
         }
 
         public List<ChartSet> ProcessManyChartSetXML(string xml)

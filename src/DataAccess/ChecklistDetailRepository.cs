@@ -19,12 +19,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(checklistDetailID);
         }
 
-        /// <summary>
-        /// checklistQuestionID, checklistDetailOperatorID name no column of ChecklistDetail, so they filter nothing.
-        /// </summary>
         public List<ChecklistDetail> GetChecklistDetailSearch(string belongsTo, string recordID, int? checklistQuestionID, string answer, bool? active, int? flags, int? checklistDetailOperatorID, int? checklistDetailID, string createdBy)
         {
-            return Search(new { belongsTo, recordID, checklistQuestionID, answer, active, flags, checklistDetailOperatorID, checklistDetailID, createdBy });
+            return Search(new { belongsTo, recordID, QuestionID = checklistQuestionID, answer, active, flags, ChecklistDetailIDOp = checklistDetailOperatorID, checklistDetailID, createdBy });
         }
 
         public List<ChecklistDetail> ProcessManyChecklistDetailXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// createdOnOperatorID, activeOperatorID name no column of ChecklistQuestion, so they filter nothing.
+        /// The CreatedOn operator filters nothing: the controller passes no created-on value.
         /// </summary>
         public List<ChecklistQuestion> GetChecklistQuestionSearch(string question, bool? active, int? checklistQuestionID, short? divisionID, int? createdOnOperatorID, int? activeOperatorID, string createdBy)
         {
-            return Search(new { question, active, checklistQuestionID, divisionID, createdOnOperatorID, activeOperatorID, createdBy });
+            return Search(new { question, active, checklistQuestionID, divisionID, CreatedOnOp = createdOnOperatorID, ActiveOp = activeOperatorID, createdBy });
         }
 
         public List<ChecklistQuestion> ProcessManyChecklistQuestionXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// nameVal, sampleTypeID, pageNo, recordsPerPage, sortList name no column of ChecklistTemplate, so they filter nothing.
+        /// sampleTypeID, pageNo, recordsPerPage, sortList name no column of ChecklistTemplate, so they filter nothing.
         /// </summary>
         public List<ChecklistTemplate> GetChecklistTemplateSearch(string nameVal, bool? active, int? divisionID, short? sampleTypeID, int? pageNo, int? recordsPerPage, string sortList)
         {
-            return Search(new { nameVal, active, divisionID, sampleTypeID, pageNo, recordsPerPage, sortList });
+            return Search(new { Name = nameVal, active, divisionID, sampleTypeID, pageNo, recordsPerPage, sortList });
         }
 
         public List<ChecklistTemplate> ProcessManyChecklistTemplateXML(string xml)

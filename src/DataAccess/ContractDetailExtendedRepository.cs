@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// where_ContractDetailExtendedID, where_ContractID, where_BelongsTo, where_RecordID, arg4, mode, where_SequenceNo, where_Flags, where_CreatedBy name no column of ContractDetailExtended, so they filter nothing.
+        /// mode names no column of ContractDetailExtended, so it filters nothing.
         /// </summary>
         public List<ContractDetailExtended> GetContractDetailExtendedSearch(int? where_ContractDetailExtendedID, int? where_ContractID, string where_BelongsTo, string where_RecordID, short? arg4, bool? mode, int? where_SequenceNo, int? where_Flags, string where_CreatedBy)
         {
-            return Search(new { where_ContractDetailExtendedID, where_ContractID, where_BelongsTo, where_RecordID, arg4, mode, where_SequenceNo, where_Flags, where_CreatedBy });
+            return Search(new { ContractDetailExtendedID = where_ContractDetailExtendedID, ContractID = where_ContractID, BelongsTo = where_BelongsTo, RecordID = where_RecordID, Active = arg4, mode, SequenceNo = where_SequenceNo, Flags = where_Flags, CreatedBy = where_CreatedBy });
         }
 
         public List<ContractDetailExtended> ProcessManyContractDetailExtendedXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// where_ContractInvoiceCalculationID, where_ContractID, where_WorkTypeID, where_CostItemCategoryID, where_InvoiceCalcConfigDetailID, where_AdhocID, where_SampleID, where_CreatedBy name no column of ContractInvoiceCalculation, so they filter nothing.
+        /// where_AdhocID, where_SampleID name no column of ContractInvoiceCalculation, so they filter nothing.
         /// </summary>
         public List<ContractInvoiceCalculation> GetContractInvoiceCalculationSearch(int? where_ContractInvoiceCalculationID, int? where_ContractID, int? where_WorkTypeID, int? where_CostItemCategoryID, int? where_InvoiceCalcConfigDetailID, int? where_AdhocID, int? where_SampleID, string where_CreatedBy)
         {
-            return Search(new { where_ContractInvoiceCalculationID, where_ContractID, where_WorkTypeID, where_CostItemCategoryID, where_InvoiceCalcConfigDetailID, where_AdhocID, where_SampleID, where_CreatedBy });
+            return Search(new { ContractInvoiceCalculationID = where_ContractInvoiceCalculationID, ContractID = where_ContractID, WorkTypeID = where_WorkTypeID, CostItemCategoryID = where_CostItemCategoryID, InvoiceCalcConfigDetailID = where_InvoiceCalcConfigDetailID, where_AdhocID, where_SampleID, CreatedBy = where_CreatedBy });
         }
 
         /// <summary>

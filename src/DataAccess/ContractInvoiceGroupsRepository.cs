@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// where_ContractInvoiceGroupsID, where_AdhocID, where_ContractID, where_GroupName, where_InvoiceCalcGroupID, where_Active, where_CreatedBy name no column of ContractInvoiceGroups, so they filter nothing.
+        /// where_AdhocID, where_GroupName, where_InvoiceCalcGroupID, where_Active, where_CreatedBy name no column of ContractInvoiceGroups, so they filter nothing.
         /// </summary>
         public List<ContractInvoiceGroups> GetContractInvoiceGroupsSearch(int? where_ContractInvoiceGroupsID, int? where_AdhocID, int? where_ContractID, string where_GroupName, int? where_InvoiceCalcGroupID, int? where_Active, string where_CreatedBy)
         {
-            return Search(new { where_ContractInvoiceGroupsID, where_AdhocID, where_ContractID, where_GroupName, where_InvoiceCalcGroupID, where_Active, where_CreatedBy });
+            return Search(new { ContractInvoiceGroupsID = where_ContractInvoiceGroupsID, where_AdhocID, ContractID = where_ContractID, where_GroupName, where_InvoiceCalcGroupID, where_Active, where_CreatedBy });
         }
 
         public List<ContractInvoiceGroups> GetContractInvoiceGroupsByContractID(int contractID)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// where_ContractSampleID, where_ContractID, where_ProductID, where_ProductGradeID, where_ClientSampleNo, where_Description, where_SamplingPointID, where_SampleTypeID, where_Source, where_SampleMethod, where_Accreditation, where_Flags, where_Active, where_Status, where_ActionRequired name no column of ContractSample, so they filter nothing.
+        /// where_Active, where_Status name no column of ContractSample, so they filter nothing.
         /// </summary>
         public List<ContractSample> GetContractSampleSearch(int? where_ContractSampleID, int? where_ContractID, int? where_ProductID, int? where_ProductGradeID, string where_ClientSampleNo, string where_Description, int? where_SamplingPointID, int? where_SampleTypeID, string where_Source, string where_SampleMethod, string where_Accreditation, int? where_Flags, int? where_Active, int? where_Status, string where_ActionRequired)
         {
-            return Search(new { where_ContractSampleID, where_ContractID, where_ProductID, where_ProductGradeID, where_ClientSampleNo, where_Description, where_SamplingPointID, where_SampleTypeID, where_Source, where_SampleMethod, where_Accreditation, where_Flags, where_Active, where_Status, where_ActionRequired });
+            return Search(new { ContractSampleID = where_ContractSampleID, ContractID = where_ContractID, ProductID = where_ProductID, ProductGradeID = where_ProductGradeID, ClientSampleNo = where_ClientSampleNo, Description = where_Description, SamplingPointID = where_SamplingPointID, SampleTypeID = where_SampleTypeID, Source = where_Source, SampleMethod = where_SampleMethod, Accreditation = where_Accreditation, Flags = where_Flags, where_Active, where_Status, ActionRequired = where_ActionRequired });
         }
 
         public List<ContractSample> ProcessManyContractSampleXML(string xml)

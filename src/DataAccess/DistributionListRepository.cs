@@ -20,11 +20,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iD, distributionGroupEmailStringOp, divisionIDStringOp, iGN, lastUpdatedByIDStringOp, locationIDStringOp, distributionGroupEmail name no column of DistributionList, so they filter nothing.
+        /// distributionGroupEmailStringOp, iGN, distributionGroupEmail name no column of DistributionList, so they filter nothing.
+        /// iD is the key. The LastUpdatedBy operator filters nothing: the controller passes no value of
+        /// its own.
         /// </summary>
         public List<DistributionList> GetDistributionListSearch(int? iD, string distributionGroupEmailStringOp, short? divisionID, int? divisionIDStringOp, bool? iGN, int? lastUpdatedByIDStringOp, int? locationIDStringOp, int? locationID, string distributionGroupEmail)
         {
-            return Search(new { iD, distributionGroupEmailStringOp, divisionID, divisionIDStringOp, iGN, lastUpdatedByIDStringOp, locationIDStringOp, locationID, distributionGroupEmail });
+            return Search(new { DistributionListID = iD, distributionGroupEmailStringOp, divisionID, DivisionIDOp = divisionIDStringOp, iGN, LastUpdatedByOp = lastUpdatedByIDStringOp, LocationIDOp = locationIDStringOp, locationID, distributionGroupEmail });
         }
 
         public List<DistributionList> ProcessManyDistributionListXML(string xml)

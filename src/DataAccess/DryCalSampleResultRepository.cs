@@ -21,11 +21,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// locationIDIntOp, locationIDStringOp, resultIDIntOp, rowID, createdOnDate, lastUpdatedOnDate, samCALIntOp, samCVintOP name no column of DryCalSampleResult, so they filter nothing.
+        /// rowID names no column of DryCalSampleResult, so it filters nothing.
+        /// The LocationID and ResultID operators filter nothing: the controller passes no value of
+        /// their own.
         /// </summary>
         public List<DryCalSampleResult> GetDryCalSampleResultSearch(long? dryCalSampleResultID, int? externalSystemID, string createdBy, string iGN, string instrumentID, int? flags, string lastUpdatedBy, int? locationIDIntOp, int? locationIDStringOp, int? resultIDIntOp, string rowID, DateTime? createdOnDate, string samBOMB, DateTime? lastUpdatedOnDate, int? samCALIntOp, int? samCVintOP, string samCAL, string samCV, string samSample)
         {
-            return Search(new { dryCalSampleResultID, externalSystemID, createdBy, iGN, instrumentID, flags, lastUpdatedBy, locationIDIntOp, locationIDStringOp, resultIDIntOp, rowID, createdOnDate, samBOMB, lastUpdatedOnDate, samCALIntOp, samCVintOP, samCAL, samCV, samSample });
+            return Search(new { dryCalSampleResultID, externalSystemID, createdBy, iGN, instrumentID, flags, lastUpdatedBy, LocationIDOp = locationIDIntOp ?? locationIDStringOp, ResultIDOp = resultIDIntOp, rowID, CreatedOn = createdOnDate, samBOMB, LastUpdatedOn = lastUpdatedOnDate, samCALOp = samCALIntOp, samCVOp = samCVintOP, samCAL, samCV, samSample });
         }
 
         public List<DryCalSampleResult> ProcessManyDryCalSampleResultsXMLString(string xml)

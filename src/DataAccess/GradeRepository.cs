@@ -20,11 +20,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// lastUpdateByOp names no column of Grade, so it filters nothing.
+        /// The Flags, CreatedBy and LastUpdatedBy operators filter nothing: the controller passes no
+        /// value of their own.
         /// </summary>
         public List<Grade> GetGradeSearch(int? gradeID, short? divisionID, string gradeName, string gradeDescription, bool? active, int? flagsOp, int? createdByOp, int? lastUpdateByOp, string barcode)
         {
-            return Search(new { gradeID, divisionID, gradeName, gradeDescription, active, flagsOp, createdByOp, lastUpdateByOp, barcode });
+            return Search(new { gradeID, divisionID, gradeName, gradeDescription, active, flagsOp, createdByOp, LastUpdatedByOp = lastUpdateByOp, barcode });
         }
 
         public List<Grade> ProcessManyGradeXML(string xml)

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// workFlowID, locationID, instrumentID, processStepNo, processStepModeID, processStepID, overrideType, isActive, instrumentWorkflowManagerID, isActiveAndIsOverridden, instrumentQcLimit name no column of InstrumentWorkflow, so they filter nothing.
+        /// locationID, instrumentID, processStepNo, processStepModeID, processStepID, overrideType, isActive, instrumentWorkflowManagerID, isActiveAndIsOverridden, instrumentQcLimit name no column of InstrumentWorkflow, so they filter nothing.
         /// </summary>
         public List<InstrumentWorkflow> GetInstrumentWorkflowSearch(int? workFlowID, int? locationID, int? instrumentID, int? processStepNo, int? processStepModeID, int? processStepID, string overrideType, bool? isActive, int? instrumentWorkflowManagerID, int? isActiveAndIsOverridden, string instrumentQcLimit)
         {
-            return Search(new { workFlowID, locationID, instrumentID, processStepNo, processStepModeID, processStepID, overrideType, isActive, instrumentWorkflowManagerID, isActiveAndIsOverridden, instrumentQcLimit });
+            return Search(new { InstrumentWorkFlowID = workFlowID, locationID, instrumentID, processStepNo, processStepModeID, processStepID, overrideType, isActive, instrumentWorkflowManagerID, isActiveAndIsOverridden, instrumentQcLimit });
         }
     }
 }
