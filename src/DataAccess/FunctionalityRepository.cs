@@ -21,6 +21,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7 name no column of Functionality, so they filter nothing.
+        /// FunctionalityDataController.Search passes its slots by position only, nothing in the
+        /// code says which column each slot holds, and a Functionality record holds only its key.
         /// </summary>
         public List<Functionality> GetFunctionalitySearch(bool? arg0, int? arg1, int? arg2, string arg3, string arg4, int? arg5, int? arg6, string arg7)
         {

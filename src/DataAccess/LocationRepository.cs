@@ -22,6 +22,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10 name no column of Location, so they filter nothing.
+        /// LocationDataController.Search passes its slots by position only, nothing in the code
+        /// says which column each slot holds, and a Location record holds only LocationID and
+        /// AddressID.
         /// </summary>
         public List<Location> GetLocationSearch(bool? arg0, int? arg1, int? arg2, int? arg3, int? arg4, string arg5, string arg6, short? arg7, int? arg8, int? arg9, string arg10)
         {

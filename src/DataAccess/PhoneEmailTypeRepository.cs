@@ -21,6 +21,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// arg0, arg1, arg2, arg3, arg4, arg5 name no column of PhoneEmailType, so they filter nothing.
+        /// PhoneEmailTypeDataController.Search passes its slots by position only, nothing in the
+        /// code says which column each slot holds, and a PhoneEmailType record holds only its key.
         /// </summary>
         public List<PhoneEmailType> GetPhoneEmailTypeSearch(int? arg0, int? arg1, string arg2, int? arg3, int? arg4, string arg5)
         {

@@ -20,11 +20,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchName, searchDesc, searchLat, searchLong, searchType, searchPortName, searchDescription, searchCreatedBy, searchUpdatedBy, searchParent name no column of Port, so they filter nothing.
+        /// The text slots filter PortName, Description, Latitude, Longitude, PortType and ParentID;
+        /// searchPortName, searchDescription, searchCreatedBy and searchUpdatedBy, ints given for text
+        /// and user columns, are the operators of PortName, Description, CreatedBy and LastUpdatedBy.
         /// </summary>
         public List<Port> GetPortSearch(int? portID, string searchName, string searchDesc, string searchLat, string searchLong, string searchType, int? searchPortName, bool? active, int? searchDescription, int? searchCreatedBy, int? searchUpdatedBy, string searchParent)
         {
-            return Search(new { portID, searchName, searchDesc, searchLat, searchLong, searchType, searchPortName, active, searchDescription, searchCreatedBy, searchUpdatedBy, searchParent });
+            return Search(new { portID, PortName = searchName, Description = searchDesc, Latitude = searchLat, Longitude = searchLong, PortType = searchType, PortNameOp = searchPortName, active, DescriptionOp = searchDescription, CreatedByOp = searchCreatedBy, LastUpdatedByOp = searchUpdatedBy, ParentID = searchParent });
         }
 
         public List<Port> ProcessManyPortXML(string xml)

@@ -20,11 +20,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchCreatedBy, searchUpdatedBy, searchPort name no column of PortToLocation, so they filter nothing.
+        /// searchPort, the port id as text, filters PortID when portID itself is not given;
+        /// searchCreatedBy and searchUpdatedBy, ints given for user columns, are their operators.
         /// </summary>
         public List<PortToLocation> GetPortToLocationSearch(int? portToLocationID, int? portID, int? locationID, int? flags, int? searchCreatedBy, int? searchUpdatedBy, string searchPort)
         {
-            return Search(new { portToLocationID, portID, locationID, flags, searchCreatedBy, searchUpdatedBy, searchPort });
+            return Search(new { portToLocationID, PortID = (object)portID ?? searchPort, locationID, flags, CreatedByOp = searchCreatedBy, LastUpdatedByOp = searchUpdatedBy });
         }
 
         public List<PortToLocation> ProcessManyPortToLocationXML(string xml)

@@ -21,6 +21,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9 name no column of QCRuleSet, so they filter nothing.
+        /// QCRuleSetDataController.Search passes its slots by position only, nothing in the code
+        /// says which column each slot holds, and a QCRuleSet record holds only its key.
         /// </summary>
         public List<QCRuleSet> GetQCRuleSetSearch(int? arg0, int? arg1, string arg2, string arg3, int? arg4, int? arg5, bool? arg6, int? arg7, int? arg8, string arg9)
         {

@@ -21,6 +21,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8 name no column of TrackingProcessTemplate, so they filter nothing.
+        /// TrackingProcessTemplateDataController.Search passes its slots by position only, and
+        /// nothing in the code says which column each slot holds.
         /// </summary>
         public List<TrackingProcessTemplate> GetTrackingProcessTemplateSearch(int? arg0, int? arg1, int? arg2, int? arg3, string arg4, int? arg5, int? arg6, int? arg7, string arg8)
         {

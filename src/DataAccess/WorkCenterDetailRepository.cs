@@ -19,12 +19,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(workCenterDetailID);
         }
 
-        /// <summary>
-        /// intFlags name no column of WorkCenterDetail, so they filter nothing.
-        /// </summary>
         public List<WorkCenterDetail> GetWorkCenterDetailSearch(long? workCenterDetailID, string workCenterDetailName, int? intFlags, string digestCode, string analysisCode, int? workCenterDetailIDOp, int? analysisCodeOp, int? capacityOp, string actionRequired)
         {
-            return Search(new { workCenterDetailID, workCenterDetailName, intFlags, digestCode, analysisCode, workCenterDetailIDOp, analysisCodeOp, capacityOp, actionRequired });
+            return Search(new { workCenterDetailID, workCenterDetailName, Flags = intFlags, digestCode, analysisCode, workCenterDetailIDOp, analysisCodeOp, capacityOp, actionRequired });
         }
 
         public List<WorkCenterDetail> ProcessManyWorkCenterDetailXML(string xml)

@@ -20,11 +20,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// intWorkCenterJobTrackingDetailID, intWorkCenterJobTrackingID, intStatusID name no column of WorkCenterJobTrackingDetail, so they filter nothing.
+        /// The int id slots filter WorkCenterJobTrackingDetailID and WorkCenterJobTrackingID when
+        /// the long ones are not given.
         /// </summary>
         public List<WorkCenterJobTrackingDetail> GetWorkCenterJobTrackingDetailSearch(long? workCenterJobTrackingDetailID, long? workCenterJobTrackingID, int? intWorkCenterJobTrackingDetailID, bool? isValid, int? intWorkCenterJobTrackingID, int? intStatusID, string actionRequired)
         {
-            return Search(new { workCenterJobTrackingDetailID, workCenterJobTrackingID, intWorkCenterJobTrackingDetailID, isValid, intWorkCenterJobTrackingID, intStatusID, actionRequired });
+            return Search(new { WorkCenterJobTrackingDetailID = workCenterJobTrackingDetailID ?? intWorkCenterJobTrackingDetailID, WorkCenterJobTrackingID = workCenterJobTrackingID ?? intWorkCenterJobTrackingID, isValid, StatusID = intStatusID, actionRequired });
         }
 
         public List<WorkCenterJobTrackingDetail> ProcessManyWorkCenterJobTrackingDetailXML(string xml)

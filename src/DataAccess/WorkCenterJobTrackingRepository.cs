@@ -19,12 +19,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(workCenterJobTrackingID);
         }
 
-        /// <summary>
-        /// intWorkCenterTypeID, intWorkCenterID, intWorkCenterRoutingID, intAnalysisLocationID name no column of WorkCenterJobTracking, so they filter nothing.
-        /// </summary>
         public List<WorkCenterJobTracking> GetWorkCenterJobTrackingSearch(long? workCenterJobTrackingID, int? intWorkCenterTypeID, int? intWorkCenterID, int? intWorkCenterRoutingID, int? intAnalysisLocationID, long? jobID, string connectingString, int? sequence, bool? isValid, int? workCenterJobTrackingIDOp, int? workCenterTypeIDOp, string actionRequired)
         {
-            return Search(new { workCenterJobTrackingID, intWorkCenterTypeID, intWorkCenterID, intWorkCenterRoutingID, intAnalysisLocationID, jobID, connectingString, sequence, isValid, workCenterJobTrackingIDOp, workCenterTypeIDOp, actionRequired });
+            return Search(new { workCenterJobTrackingID, WorkCenterTypeID = intWorkCenterTypeID, WorkCenterID = intWorkCenterID, WorkCenterRoutingID = intWorkCenterRoutingID, AnalysisLocationID = intAnalysisLocationID, jobID, connectingString, sequence, isValid, workCenterJobTrackingIDOp, workCenterTypeIDOp, actionRequired });
         }
 
         public List<WorkCenterJobTracking> ProcessManyWorkCenterJobTrackingXML(string xml)

@@ -19,12 +19,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(workCenterID);
         }
 
-        /// <summary>
-        /// intLocationID, strRouting, intNextWorkCenterID, intWorkCenterTypeID, intFlags name no column of WorkCenter, so they filter nothing.
-        /// </summary>
         public List<WorkCenter> GetWorkCenterSearch(int? workCenterID, string workCenterName, int? intLocationID, string strRouting, int? previousWorkCenterID, int? intNextWorkCenterID, int? intWorkCenterTypeID, bool? active, int? intFlags, int? previousWorkCenterIDOp, int? nextWorkCenterIDOp, string actionRequired)
         {
-            return Search(new { workCenterID, workCenterName, intLocationID, strRouting, previousWorkCenterID, intNextWorkCenterID, intWorkCenterTypeID, active, intFlags, previousWorkCenterIDOp, nextWorkCenterIDOp, actionRequired });
+            return Search(new { workCenterID, workCenterName, LocationID = intLocationID, Routing = strRouting, previousWorkCenterID, NextWorkCenterID = intNextWorkCenterID, WorkCenterTypeID = intWorkCenterTypeID, active, Flags = intFlags, previousWorkCenterIDOp, nextWorkCenterIDOp, actionRequired });
         }
 
         public List<WorkCenter> ProcessManyWorkCenterXML(string xml)
