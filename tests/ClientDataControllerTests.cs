@@ -52,6 +52,15 @@ namespace BraveNor.LIMS.DAL.Tests
         }
 
         [Fact]
+        public void SearchMatchesAnyClientIdOfTheList()
+        {
+            var search = Records.EmptySearch();
+            search.SearchStrings[13] = "1,3";
+
+            Assert.Equal(new[] { 1, 3 }, clients.Search(search).Select(c => c.ClientID));
+        }
+
+        [Fact]
         public void ClientMappingsAreFoundByBelongsToClientAndRecord()
         {
             Assert.Equal(new[] { 40, 41 }, mappings.GetClientMappingByBelongsToAndByClientID("Job", 2).Concat(mappings.GetClientMappingByBelongsToAndByClientID("Sample", 2)).Select(m => m.RecordID).OrderBy(r => r));

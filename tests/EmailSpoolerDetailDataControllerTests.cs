@@ -45,5 +45,15 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Equal(new long[] { 1 }, controller.GetManyByIDs(ids, EmailSpoolerDetailGetMany.EmailSpoolerDetailID).Select(d => d.EmailSpoolerDetailID));
             Assert.Throws<Exception>(() => controller.GetManyByIDs("", EmailSpoolerDetailGetMany.EmailSpoolerID));
         }
+
+        [Fact]
+        public void SearchFiltersTheSpooler()
+        {
+            SaveDetails();
+            var search = Records.EmptySearch();
+            search.SearchBigInts[1] = 1;
+
+            Assert.Equal(new long[] { 1, 3 }, controller.Search(search).Select(d => d.EmailSpoolerDetailID));
+        }
     }
 }

@@ -20,5 +20,17 @@ namespace BraveNor.LIMS.DAL.Tests
 
             Assert.Equal(new int?[] { 2 }, details.GetAll().Select(d => d.ReportingTemplateID));
         }
+
+        [Fact]
+        public void SearchFiltersTheTemplate()
+        {
+            Database.Fresh();
+            var details = new ReportingTemplateDetailDataController();
+            details.InsertMany(new List<ReportingTemplateDetail> { new ReportingTemplateDetail { ReportingTemplateID = 1 }, new ReportingTemplateDetail { ReportingTemplateID = 2 }, new ReportingTemplateDetail { ReportingTemplateID = 1 } });
+            var search = Records.EmptySearch();
+            search.SearchInts[1] = 1;
+
+            Assert.Equal(new[] { 1, 3 }, details.Search(search).Select(d => d.ReportingTemplateDetailID));
+        }
     }
 }

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// costItemCategoryID, currencyID, nominalCostPriceListID, costItemTypeID, name, createdBy, isDefault, flags, locationID, description name no column of CostItem, so they filter nothing.
+        /// currencyID, nominalCostPriceListID, costItemTypeID, name, createdBy, isDefault, flags, locationID, description name no column of CostItem, so they filter nothing.
         /// </summary>
         public List<CostItem> GetCostItemSearch(int? costItemID, int? costItemCategoryID, int? currencyID, int? nominalCostPriceListID, int? costItemTypeID, string name, string createdBy, bool? isDefault, int? flags, int? locationID, string description)
         {
-            return Search(new { costItemID, costItemCategoryID, currencyID, nominalCostPriceListID, costItemTypeID, name, createdBy, isDefault, flags, locationID, description });
+            return Search(new { costItemID, CostItemCategory = costItemCategoryID, currencyID, nominalCostPriceListID, costItemTypeID, name, createdBy, isDefault, flags, locationID, description });
         }
     }
 }

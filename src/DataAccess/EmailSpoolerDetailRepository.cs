@@ -21,11 +21,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// j, k, b, g, h, a, e, f, i name no column of EmailSpoolerDetail, so they filter nothing.
+        /// b, g, h, a, e, f, i name no column of EmailSpoolerDetail, so they filter nothing.
         /// </summary>
         public List<EmailSpoolerDetail> GetEmailSpoolerDetailSearch(long? j, long? k, int? b, string g, string h, bool? a, int? e, int? f, string i)
         {
-            return Search(new { j, k, b, g, h, a, e, f, i });
+            return Search(new { EmailSpoolerDetailID = j, EmailSpoolerID = k, b, g, h, a, e, f, i });
         }
 
         public List<EmailSpoolerDetail> GetManyEmailSpoolerDetailByIDs(string xmlFields, string searchField)

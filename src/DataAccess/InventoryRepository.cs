@@ -20,12 +20,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(inventoryID);
         }
 
-        /// <summary>
-        /// arg2 names no column of Inventory, so it filters nothing.
-        /// </summary>
         public List<Inventory> GetInventorySearch(string description, int? inventoryID, short? arg2, int? locationIDMax, string storageLocation, int? divisionIDMin, int? divisionIDMax, decimal? averageCost, string status, decimal? quantity, string partNumber, string lotNumber, string serialNumber, DateTime? expirationDate, bool? active, int? flagsMin, int? lastUpdatedByMin, int? storageItemIDMin, string actionRequired)
         {
-            return Search(new { description, inventoryID, arg2, locationIDMax, storageLocation, divisionIDMin, divisionIDMax, averageCost, status, quantity, partNumber, lotNumber, serialNumber, expirationDate, active, flagsMin, lastUpdatedByMin, storageItemIDMin, actionRequired });
+            return Search(new { description, inventoryID, LocationIDMin = arg2, locationIDMax, storageLocation, divisionIDMin, divisionIDMax, averageCost, status, quantity, partNumber, lotNumber, serialNumber, expirationDate, active, flagsMin, lastUpdatedByMin, storageItemIDMin, actionRequired });
         }
 
         public List<Inventory> ProcessManyInventoryXML(string xml)

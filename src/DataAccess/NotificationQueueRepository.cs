@@ -20,11 +20,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iD, active name no column of NotificationQueue, so they filter nothing.
+        /// iD and notificationQueueID both filter the key, notificationQueueID when iD is not given.
+        /// active names no column of NotificationQueue, so it filters nothing.
         /// </summary>
         public List<NotificationQueue> GetNotificationQueueSearch(long? iD, int? notificationQueueID, string belongsTo, string recordID, int? subscriptionID, bool? active, int? status, int? isPassed, int? flags, string evaluatedResult)
         {
-            return Search(new { iD, notificationQueueID, belongsTo, recordID, subscriptionID, active, status, isPassed, flags, evaluatedResult });
+            return Search(new { NotificationQueueID = (object)iD ?? notificationQueueID, belongsTo, recordID, subscriptionID, active, status, isPassed, flags, evaluatedResult });
         }
 
         public List<NotificationQueue> ProcessManyNotificationQueueXML(string xml)

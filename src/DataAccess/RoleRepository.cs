@@ -20,11 +20,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8 name no column of Role, so they filter nothing.
+        /// arg1 (SearchInts[0]) is the role's id, as UserToRoleDataController.Search names that slot
+        /// in the same layout.
+        /// arg0, arg2, arg3, arg4, arg5, arg6, arg7, arg8 name no column of Role, so they filter nothing.
         /// </summary>
         public List<Role> GetRoleSearch(bool? arg0, int? arg1, int? arg2, string arg3, string arg4, int? arg5, int? arg6, string arg7, short? arg8)
         {
-            return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8 });
+            return Search(new { arg0, RoleID = arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8 });
         }
     }
 }

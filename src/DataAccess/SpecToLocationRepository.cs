@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iD, specID, siteID, flags, createdOn, lastUpdatedOn name no column of SpecToLocation, so they filter nothing.
+        /// specID, siteID, flags, createdOn, lastUpdatedOn name no column of SpecToLocation, so they filter nothing.
         /// </summary>
         public List<SpecToLocation> GetSpecToLocationSearch(int? iD, int? specID, int? siteID, int? flags, int? createdOn, string lastUpdatedOn)
         {
-            return Search(new { iD, specID, siteID, flags, createdOn, lastUpdatedOn });
+            return Search(new { SpecToLocationID = iD, specID, siteID, flags, createdOn, lastUpdatedOn });
         }
     }
 }

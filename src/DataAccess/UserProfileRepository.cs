@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// arg0, arg1, arg2, arg3, arg4, arg5 name no column of UserProfile, so they filter nothing.
+        /// arg1, arg2, arg3, arg4, arg5 name no column of UserProfile, so they filter nothing.
         /// </summary>
         public List<UserProfile> GetUserProfileSearch(long? arg0, string arg1, string arg2, int? arg3, int? arg4, string arg5)
         {
-            return Search(new { arg0, arg1, arg2, arg3, arg4, arg5 });
+            return Search(new { UserProfileId = arg0, arg1, arg2, arg3, arg4, arg5 });
         }
     }
 }
