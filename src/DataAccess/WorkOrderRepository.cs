@@ -21,13 +21,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// p2, p10, p11, p3, p0, p12, p4, p1, p14, p15, p8, p9, p13 name no column of WorkOrder, so they filter nothing.
-        /// WorkOrderDataController.Search passes its slots by position only (p0..p15), and nothing
-        /// in the code says which column each slot holds.
+        /// p12, p4, p1, p14, p15, p8 name no column of WorkOrder, so they filter nothing.
+        /// WorkOrderDataController.Search passes its slots by position only; the others are named
+        /// by WorkOrderToNotificationDataController.Search, which reads the same layout (id, status,
+        /// belongs-to and record id with their operators, active flag, flags, created by).
         /// </summary>
         public List<WorkOrder> GetWorkOrderSearch(int? p2, string p10, string p11, int? p3, bool? p0, string p12, int? p4, bool? p1, DateTime? p14, DateTime? p15, int? p8, int? p9, string p13)
         {
-            return Search(new { p2, p10, p11, p3, p0, p12, p4, p1, p14, p15, p8, p9, p13 });
+            return Search(new { WorkOrderID = p2, BelongsTo = p10, RecordID = p11, StatusID = p3, Active = p0, p12, p4, p1, p14, p15, p8, Flags = p9, CreatedBy = p13 });
         }
 
         public List<WorkOrder> ProcessManyWorkOrderXML(string xml)
