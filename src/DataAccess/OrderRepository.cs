@@ -21,11 +21,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchDescriptionText, searchOrderedByText, searchCreatedOnGreaterLessDate, searchStatusText, searchInvoiceNumberText, searchPONumberText, searchCreatedByText, searchOrderIDType, searchActionRequiredType, searchActionRequiredText name no column of Order, so they filter nothing.
+        /// searchCreatedOnGreaterLessDate matches CreatedOn as given: no slot says whether greater
+        /// or less.
         /// </summary>
         public List<Order> GetOrderSearch(string searchDescriptionText, int? orderID, string searchOrderedByText, DateTime? searchCreatedOnGreaterLessDate, short? vendorID, string searchStatusText, string searchInvoiceNumberText, string searchPONumberText, string searchCreatedByText, bool? active, int? divisionID, int? searchOrderIDType, int? searchActionRequiredType, int? locationID, string searchActionRequiredText)
         {
-            return Search(new { searchDescriptionText, orderID, searchOrderedByText, searchCreatedOnGreaterLessDate, vendorID, searchStatusText, searchInvoiceNumberText, searchPONumberText, searchCreatedByText, active, divisionID, searchOrderIDType, searchActionRequiredType, locationID, searchActionRequiredText });
+            return Search(new { Description = searchDescriptionText, orderID, OrderedBy = searchOrderedByText, CreatedOn = searchCreatedOnGreaterLessDate, vendorID, Status = searchStatusText, InvoiceNumber = searchInvoiceNumberText, PONumber = searchPONumberText, CreatedBy = searchCreatedByText, active, divisionID, OrderIDOp = searchOrderIDType, ActionRequiredOp = searchActionRequiredType, locationID, ActionRequired = searchActionRequiredText });
         }
 
         public List<Order> ProcessManyOrderXML(string xml)

@@ -20,7 +20,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// lastUpdatedOnDays, lastUpdatedOnDaysOp name no column of PhoneEmail, so they filter nothing.
+        /// lastUpdatedOnDays, an int for the date LastUpdatedOn that no code turns into a date, and
+        /// its operator lastUpdatedOnDaysOp filter nothing; nor does phoneEmailNameOP, the name's
+        /// operator as text, which is no Opcodes value.
         /// </summary>
         public List<PhoneEmail> GetPhoneEmailSearch(bool? active, int? phoneEmailID, int? phoneEmailIDOp, string phoneEmailName, string phoneEmailNameOP, int? lastUpdatedOnDays, int? lastUpdatedOnDaysOp, string extension, int? locationID, int? locationIDOp)
         {

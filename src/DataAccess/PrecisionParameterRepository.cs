@@ -25,11 +25,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// searchObject, searchOption, searchOption1, searchOption2, searchName, searchCaption, searchOption3, searchOption4, searchFieldValue, searchOption5 name no column of PrecisionParameter, so they filter nothing.
+        /// searchObject is the id filter (the key is a long), PrecisionParameterID when given, else
+        /// precisionParameterID. searchOption to searchOption5 are texts whose columns no code names,
+        /// and searchName, searchCaption, searchFieldValue are ints that nothing pairs with a text
+        /// of Name, Caption or FieldValue, so they filter nothing.
         /// </summary>
         public List<PrecisionParameter> GetPrecisionParameterSearch(long? searchObject, string searchOption, string searchOption1, string searchOption2, int? precisionParameterID, int? searchName, int? searchCaption, string searchOption3, string searchOption4, bool? active, short? searchFieldValue, int? dataType, int? flags, int? divisionID, string searchOption5)
         {
-            return Search(new { searchObject, searchOption, searchOption1, searchOption2, precisionParameterID, searchName, searchCaption, searchOption3, searchOption4, active, searchFieldValue, dataType, flags, divisionID, searchOption5 });
+            return Search(new { PrecisionParameterID = searchObject ?? precisionParameterID, searchOption, searchOption1, searchOption2, searchName, searchCaption, searchOption3, searchOption4, active, searchFieldValue, dataType, flags, divisionID, searchOption5 });
         }
 
         public List<PrecisionParameter> ProcessManyPrecisionParameterXML(string xml)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -26,11 +27,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// jobId, sampleId, compTypeId, elemName, sampleTypeDesc, repId, packageId, versionNo name no column of ResultSpec, so they filter nothing.
+        /// compTypeId, elemName, sampleTypeDesc, repId, packageId name no column of ResultSpec, so they filter nothing; jobId and sampleId keep the specs of that job's or sample's results (Result.JobID, Result.SampleID).
         /// </summary>
         public List<ResultSpec> GetResultSpecSearch(long? jobId, long? sampleId, int? compTypeId, string elemName, string sampleTypeDesc, int? repId, int? packageId, int? specId, int? versionNo, string specName)
         {
-            return Search(new { jobId, sampleId, compTypeId, elemName, sampleTypeDesc, repId, packageId, specId, versionNo, specName });
+            List<ResultSpec> found = Search(new { compTypeId, elemName, sampleTypeDesc, repId, packageId, specId, SpecVersionNo = versionNo, specName });
+            if (jobId == null && sampleId == null)
+                return found;
+            List<long> ofResults = Query<long>("SELECT ResultID FROM Result WHERE (@jobId IS NULL OR JobID = @jobId) AND (@sampleId IS NULL OR SampleID = @sampleId)", new { jobId, sampleId });
+            return found.Where(r => r.ResultID != null && ofResults.Contains(r.ResultID.Value)).ToList();
         }
 
         public List<ResultSpec> ProcessManyResultSpecXML(string xml, DbTransaction dbTransaction = null)

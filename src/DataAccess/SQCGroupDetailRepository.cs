@@ -20,11 +20,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iSQCGroupDetailIDStart, iSQCGroupDetailIDEnd, iFlagsType, sPrimaryBelongsTo, sSecondaryBelongTo, xActive, iSecondaryRecordIDType, iSequenceType, iSQCFunctionType name no column of SQCGroupDetail, so they filter nothing.
+        /// iFlagsType, iSequenceType, iSQCFunctionType are the operators of Flags, Sequence and
+        /// SQCFunction, for which the search brings no value, so they filter nothing.
         /// </summary>
         public List<SQCGroupDetail> GetSQCGroupDetailSearch(long? iSQCGroupDetailIDStart, long? iSQCGroupDetailIDEnd, string createdBy, int? iFlagsType, string description, string lastUpdatedBy, string sPrimaryBelongsTo, string primaryRecordID, string sSecondaryBelongTo, bool? xActive, int? iSecondaryRecordIDType, int? iSequenceType, int? iSQCFunctionType, string secondaryRecordID)
         {
-            return Search(new { iSQCGroupDetailIDStart, iSQCGroupDetailIDEnd, createdBy, iFlagsType, description, lastUpdatedBy, sPrimaryBelongsTo, primaryRecordID, sSecondaryBelongTo, xActive, iSecondaryRecordIDType, iSequenceType, iSQCFunctionType, secondaryRecordID });
+            return Search(new { SQCGroupDetailIDFrom = iSQCGroupDetailIDStart, SQCGroupDetailIDTo = iSQCGroupDetailIDEnd, createdBy, FlagsOp = iFlagsType, description, lastUpdatedBy, PrimaryBelongsTo = sPrimaryBelongsTo, primaryRecordID, SecondaryBelongTo = sSecondaryBelongTo, Active = xActive, SecondaryRecordIDOp = iSecondaryRecordIDType, SequenceOp = iSequenceType, SQCFunctionOp = iSQCFunctionType, secondaryRecordID });
         }
 
         public List<SQCGroupDetail> ProcessManySQCGroupDetailXML(string xml)

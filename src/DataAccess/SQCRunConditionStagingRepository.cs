@@ -21,11 +21,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iSchemeIDStart, iSchemeIDEnd, dtProcessedOn, iFlagsType name no column of SQCRunConditionStaging, so they filter nothing.
+        /// iFlagsType is the operator of Flags, for which the search brings no value, so it filters
+        /// nothing.
         /// </summary>
         public List<SQCRunConditionStaging> GetSQCRunConditionStagingSearch(long? iSchemeIDStart, long? iSchemeIDEnd, string status, short? divisionID, int? instrumentID, string processedBy, int? locationID, string digestCode, DateTime? dtProcessedOn, int? testID, int? iFlagsType, int? sQCRunConditionStagingID, string createdBy)
         {
-            return Search(new { iSchemeIDStart, iSchemeIDEnd, status, divisionID, instrumentID, processedBy, locationID, digestCode, dtProcessedOn, testID, iFlagsType, sQCRunConditionStagingID, createdBy });
+            return Search(new { SchemeIDFrom = iSchemeIDStart, SchemeIDTo = iSchemeIDEnd, status, divisionID, instrumentID, processedBy, locationID, digestCode, ProcessedOn = dtProcessedOn, testID, FlagsOp = iFlagsType, sQCRunConditionStagingID, createdBy });
         }
 
         public List<SQCRunConditionStaging> ProcessManySQCRunConditionStagingXML(string xml)

@@ -20,11 +20,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// xActive, iFlagsType, iCreatedByType name no column of SQCWorksheetSchedule, so they filter nothing.
+        /// iFlagsType is the operator of Flags, for which the search brings no value, so it filters
+        /// nothing.
         /// </summary>
         public List<SQCWorksheetSchedule> GetSQCWorksheetScheduleSearch(long? sQCWorksheetScheduleID, string description, string name, bool? xActive, int? iFlagsType, short? divisionID, int? locationID, int? iCreatedByType, string createdBy)
         {
-            return Search(new { sQCWorksheetScheduleID, description, name, xActive, iFlagsType, divisionID, locationID, iCreatedByType, createdBy });
+            return Search(new { sQCWorksheetScheduleID, description, name, Active = xActive, FlagsOp = iFlagsType, divisionID, locationID, CreatedByOp = iCreatedByType, createdBy });
         }
 
         public List<SQCWorksheetSchedule> ProcessManySQCWorksheetScheduleXML(string xml)

@@ -26,11 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// beginStorageItemID, endStorageItemID, containerTypeIDMatch, destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, sampleIDMatch, descriptionMatch name no column of SampleContainer, so they filter nothing.
+        /// destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, descriptionMatch name no column of SampleContainer, so they filter nothing.
         /// </summary>
         public List<SampleContainer> GetSampleContainerSearch(long? beginStorageItemID, long? endStorageItemID, int? containerTypeIDs, string descriptions, int? containerTypeIDMatch, int? destinationLocationIDs, int? destinationLocationIDMatch, bool? isNotDeleted, int? disposalMethodIDs, int? sampleIDs, int? sampleIDMatch, string descriptionMatch)
         {
-            return Search(new { beginStorageItemID, endStorageItemID, containerTypeIDs, descriptions, containerTypeIDMatch, destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, disposalMethodIDs, sampleIDs, sampleIDMatch, descriptionMatch });
+            return Search(new { StorageItemIDFrom = beginStorageItemID, StorageItemIDTo = endStorageItemID, ContainerTypeID = containerTypeIDs, Description = descriptions, ContainerTypeIDOp = containerTypeIDMatch, destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, disposalMethodIDs, SampleID = sampleIDs, SampleIDOp = sampleIDMatch, descriptionMatch });
         }
 
         public List<SampleContainer> ProcessManySampleContainerXML(string xml, DbTransaction dbTransaction = null)

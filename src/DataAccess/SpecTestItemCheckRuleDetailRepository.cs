@@ -25,11 +25,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iD, arg3, operatorText, extraFilter1, extraFilter2 name no column of SpecTestItemCheckRuleDetail, so they filter nothing.
+        /// extraFilter1, extraFilter2 name no column of SpecTestItemCheckRuleDetail, so they filter nothing.
         /// </summary>
         public List<SpecTestItemCheckRuleDetail> GetSpecTestItemCheckRuleDetailSearch(int? iD, int? specTestItemCheckRuleID, int? specID, short? arg3, string operatorBitwise, string source, string fieldName, string operatorText, string operand, string condition, string equation, string comment, int? flags, int? extraFilter1, int? extraFilter2, string actionRequired)
         {
-            return Search(new { iD, specTestItemCheckRuleID, specID, arg3, operatorBitwise, source, fieldName, operatorText, operand, condition, equation, comment, flags, extraFilter1, extraFilter2, actionRequired });
+            return Search(new { SpecTestItemCheckRuleDetailID = iD, specTestItemCheckRuleID, specID, DisplayOrder = arg3, operatorBitwise, source, fieldName, Operator = operatorText, operand, condition, equation, comment, flags, extraFilter1, extraFilter2, actionRequired });
         }
 
         public List<SpecTestItemCheckRuleDetail> ProcessManySpecTestItemCheckRuleDetailXML(string xml)

@@ -22,11 +22,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// active, activeOp, allowOpenOp, certifiedValueOp, schemeIDOp, shortNameValue, standardCertifiedValueDate, standardNameValue, uncertainty name no column of Standard, so they filter nothing.
+        /// active, activeOp, allowOpenOp, certifiedValueOp, schemeIDOp, standardCertifiedValueDate, uncertainty name no column of Standard, so they filter nothing.
         /// </summary>
         public List<Standard> GetStandardSearch(bool? active, int? activeOp, string createdBy, int? allowOpenOp, int? certifiedValueOp, string lastUpdatedBy, int? createdByOp, int? createdOnOp, int? schemeIDOp, string shortName, int? lastUpdatedOnOp, int? locationIDOp, string standardName, string shortNameValue, string standardCertifiedValueDate, string standardID, string standardNameValue, string uncertainty)
         {
-            return Search(new { active, activeOp, createdBy, allowOpenOp, certifiedValueOp, lastUpdatedBy, createdByOp, createdOnOp, schemeIDOp, shortName, lastUpdatedOnOp, locationIDOp, standardName, shortNameValue, standardCertifiedValueDate, standardID, standardNameValue, uncertainty });
+            return Search(new { active, activeOp, createdBy, allowOpenOp, certifiedValueOp, lastUpdatedBy, createdByOp, createdOnOp, schemeIDOp, ShortName = shortNameValue ?? shortName, lastUpdatedOnOp, locationIDOp, StandardName = standardNameValue ?? standardName, standardCertifiedValueDate, standardID, uncertainty });
         }
 
         public void Remove(object standardID, object locationID)
