@@ -38,5 +38,15 @@ namespace BraveNor.LIMS.DAL.Tests
 
             Assert.Equal(new[] { "3:8", "4:7" }, links.GetAll().Select(l => l.AddressID + ":" + l.PhoneEmailID));
         }
+
+        [Fact]
+        public void MappingAStoredPairAgainKeepsItOnce()
+        {
+            addresses.MapPhoneEmailToAddress(3, 7);
+            addresses.MapPhoneEmailToAddress(3, 7);
+
+            Assert.Single(links.GetAll());
+            Assert.Throws<InvalidOperationException>(() => links.InsertOne(new AddressToPhoneEmail { AddressID = 3, PhoneEmailID = 7 }));
+        }
     }
 }

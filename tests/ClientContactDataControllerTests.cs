@@ -75,5 +75,17 @@ namespace BraveNor.LIMS.DAL.Tests
 
             Assert.Equal(new[] { "Bo" }, contacts.GetAll().Select(c => c.FirstName));
         }
+
+        [Fact]
+        public void MappingAStoredPairAgainKeepsItOnce()
+        {
+            contacts.MapClientContactToAddress(1, 5);
+            contacts.MapClientContactToAddress(1, 5);
+            contacts.MapClientContactToPhoneEmail(5, 1);
+            contacts.MapClientContactToPhoneEmail(5, 1);
+
+            Assert.Equal("[{\"AddressID\":1,\"ClientContactID\":5}]", AddressLinks());
+            Assert.Equal(new[] { "5:1" }, phoneLinks.GetAll().Select(l => l.ClientContactID + ":" + l.PhoneEmailID));
+        }
     }
 }

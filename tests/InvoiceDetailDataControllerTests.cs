@@ -90,5 +90,13 @@ namespace BraveNor.LIMS.DAL.Tests
 
             Assert.Equal(new[] { 1, 3 }, details.GetManyInvoiceDetailsByField(xml, "InvoiceID").Select(d => d.InvoiceID.Value));
         }
+
+        [Fact]
+        public void XmlBatchTakesUnitNumAsANumber()
+        {
+            var stored = details.ProcessManyInvoiceDetailXML(new List<InvoiceDetail> { new InvoiceDetail { InvoiceDetailID = -1, CostCode = "A" }, new InvoiceDetail { InvoiceDetailID = -1, UnitNum = 2.5m } });
+
+            Assert.Equal(new[] { 0m, 2.5m }, stored.Select(d => d.UnitNum));
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace BraveNor.LIMS.DAL.Tests
             reportings.UpdateResultReportingXML("<Rows><ResultReporting><ResultReportingID>1</ResultReportingID><JobID>5</JobID><ReportedUnitID>9</ReportedUnitID></ResultReporting></Rows>");
 
             Assert.Equal(new int?[] { 700 }, reportings.GetResultReportingsByJobID(7).Select(r => r.ResultID));
-            Assert.Equal(9, reportings.GetOne(1).ReportedUnitID);
+            Assert.Equal("9 500 50", reportings.GetOne(1).ReportedUnitID + " " + reportings.GetOne(1).ResultID + " " + reportings.GetOne(1).SampleID);
         }
 
         [Fact]

@@ -38,6 +38,6 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
         public decimal? SubTotal { get; set; }
         public string TaxRateCode { get; set; }
         public string TranslatedDesc { get; set; }
-        public string UnitNum { get; set; }
+        public decimal UnitNum { get; set; }
     }
 }

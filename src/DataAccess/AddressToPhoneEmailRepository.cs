@@ -8,6 +8,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public AddressToPhoneEmailRepository(string databaseName) : base(databaseName, "AddressToPhoneEmailID")
         {
+            uniqueColumns = new[] { "AddressID", "PhoneEmailID" };
         }
 
         public AddressToPhoneEmail GetAddressToPhoneEmailByAddressToPhoneEmailID(int addressToPhoneEmailID)

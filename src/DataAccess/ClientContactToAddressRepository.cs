@@ -8,6 +8,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public ClientContactToAddressRepository(string databaseName) : base(databaseName, "AddressID", "ClientContactID")
         {
+            uniqueColumns = new[] { "AddressID", "ClientContactID" };
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public ClientContactToPhoneEmailRepository(string databaseName) : base(databaseName, "ContactToPhoneEmailID")
         {
+            uniqueColumns = new[] { "ClientContactID", "PhoneEmailID" };
         }
 
         public List<ClientContactToPhoneEmail> GetAllFromClientContactToPhoneEmail()

@@ -7,6 +7,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public EquationSetDetailRepository(string databaseName) : base(databaseName, "EquationSetDetailID")
         {
+            uniqueColumns = new[] { "EquationSetDetailID", "EquationSetID" };
         }
 
         public List<EquationSetDetail> GetAllFromEquationSetDetail()

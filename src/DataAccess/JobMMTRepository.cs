@@ -22,7 +22,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         public List<JobMMT> GetManyJobMMTByJobID(string jobID)
         {
-            return GetManyWhere(new { jobID });
+            return GetManyByIDString("JobID", jobID);
         }
 
         public List<JobMMT> ProcessManyJobMMTXML(string xml)

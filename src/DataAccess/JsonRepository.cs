@@ -68,11 +68,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
             foreach (JsonProperty property in JsonDocument.Parse(queryData).RootElement.EnumerateObject())
             {
                 JsonElement value = property.Value;
-                object item = value.ValueKind == JsonValueKind.Number ? value.GetDecimal()
-                    : value.ValueKind == JsonValueKind.True ? true
+                object item = value.ValueKind == JsonValueKind.True ? true
                     : value.ValueKind == JsonValueKind.False ? false
                     : value.ValueKind == JsonValueKind.Null ? null
-                    : (object)value.ToString();
+                    : JsonValue(value);
                 parameters.Add(property.Name, item);
             }
             return parameters;

@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.Json;
 using Dapper;
 using Microsoft.Data.Sqlite;
 
@@ -127,6 +128,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         protected static string[] SplitList(string list)
         {
             return (list ?? "").Split(',').Select(value => value.Trim()).Where(value => value.Length > 0).ToArray();
+        }
+
+        /// <summary>
+        /// A JSON value: whole numbers as integers, other numbers as decimals, the rest as text.
+        /// </summary>
+        protected static object JsonValue(JsonElement e)
+        {
+            return e.ValueKind != JsonValueKind.Number ? e.ToString() : e.TryGetInt64(out long whole) ? whole : (object)e.GetDecimal();
         }
 
         /// <summary>

@@ -22,6 +22,12 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private static readonly PropertyInfo[] columns = Columns(typeof(T));
         private readonly string[] keyColumns;
 
+        /// <summary>
+        /// Columns whose values a record holds once only, as the pair of a link: Add fails when
+        /// they are stored already. None unless a repository names them.
+        /// </summary>
+        protected string[] uniqueColumns;
+
         /// <param name="keyColumns">the column(s) that a record is got and removed by</param>
         public Repository(string databaseName, params string[] keyColumns) : base(databaseName)
         {
@@ -37,11 +43,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// Inserts the record. A numeric key (the first key column) that is not set (null or &lt;= 0)
         /// gets the next value above the highest in the table, and is written back to the record.
+        /// Fails when the values of the unique columns are stored already.
         /// </summary>
         public void Add(T item, DbTransaction dbTransaction = null)
         {
             InTransaction(transaction =>
             {
+                if (uniqueColumns != null && GetManyWhere(uniqueColumns.ToDictionary(c => c, c => Column(c).GetValue(item)), transaction).Count > 0)
+                    throw new InvalidOperationException("The record already exists.");
                 PropertyInfo key = Column(keyColumns[0]);
                 if (key != null && IsNumeric(key.PropertyType) && !IsSet(key.GetValue(item)))
                 {
@@ -153,13 +162,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// The values of a JSON array: whole numbers as integers, other numbers as decimals, the
-        /// rest as text.
+        /// The values of a JSON array, each as JsonValue reads it.
         /// </summary>
         protected static List<object> JsonValues(string json)
         {
-            return JsonSerializer.Deserialize<JsonElement[]>(json)
-                .Select(e => e.ValueKind != JsonValueKind.Number ? e.ToString() : e.TryGetInt64(out long whole) ? whole : (object)e.GetDecimal()).ToList();
+            return JsonSerializer.Deserialize<JsonElement[]>(json).Select(JsonValue).ToList();
         }
 
         /// <summary>
@@ -190,18 +197,19 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// Reads a document of records (root, one element a record, one child element a column;
         /// an empty element is null) and, per record: ActionRequired "Insert", or an empty
-        /// ActionRequired with no key set, inserts; "Delete" deletes; anything else updates. All
-        /// in one transaction. Returns the inserted and updated records as stored, in document
-        /// order.
+        /// ActionRequired with no key set, inserts; "Delete" deletes; anything else updates the
+        /// columns whose elements the record holds and keeps the others. All in one transaction.
+        /// Returns the inserted and updated records as stored, in document order.
         /// </summary>
         protected List<T> ProcessXML(string xml, DbTransaction dbTransaction = null)
         {
-            List<T> items = ReadXML(xml);
+            List<Dictionary<string, string>> records = ReadFields(xml);
             return InTransaction(transaction =>
             {
                 var stored = new List<T>();
-                foreach (T item in items)
+                foreach (var fields in records)
                 {
+                    T item = Build(fields);
                     string action = Column("ActionRequired") == null ? null : (string)Column("ActionRequired").GetValue(item);
                     bool keySet = keyColumns.All(k => IsSet(Column(k).GetValue(item)));
                     if (string.Equals(action, "Delete", StringComparison.OrdinalIgnoreCase))
@@ -212,7 +220,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     if (string.Equals(action, "Insert", StringComparison.OrdinalIgnoreCase) || (string.IsNullOrEmpty(action) && !keySet))
                         Add(item, transaction);
                     else
-                        Save(item, transaction);
+                        UpdateFields(fields, null, transaction);
                     stored.AddRange(GetManyWhere(KeyValues(item), transaction));
                 }
                 return stored;
@@ -224,18 +232,66 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         protected static List<T> ReadXML(string xml)
         {
-            var items = new List<T>();
-            foreach (XElement record in XDocument.Parse(xml).Root.Elements())
+            return ReadFields(xml).Select(Build).ToList();
+        }
+
+        /// <summary>
+        /// The records of a document (the root's child elements named recordName, or all of them),
+        /// each as its fields' text by name, case-insensitive. A field that stands twice keeps its
+        /// first non-empty text.
+        /// </summary>
+        protected static List<Dictionary<string, string>> ReadFields(string xml, string recordName = null)
+        {
+            var records = new List<Dictionary<string, string>>();
+            foreach (XElement record in XDocument.Parse(xml).Root.Elements().Where(e => e.HasElements && (recordName == null || e.Name.LocalName == recordName)))
             {
-                var item = new T();
-                foreach (XElement field in record.Elements())
+                var fields = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                foreach (XElement field in record.Elements().Where(e => !e.HasElements))
                 {
-                    if (!field.HasElements)
-                        SetField(item, field.Name.LocalName, field.Value);
+                    string text;
+                    if (!fields.TryGetValue(field.Name.LocalName, out text) || string.IsNullOrEmpty(text))
+                        fields[field.Name.LocalName] = field.Value;
                 }
-                items.Add(item);
+                records.Add(fields);
             }
-            return items;
+            return records;
+        }
+
+        /// <summary>
+        /// A new record with the fields that are columns set (empty text is null).
+        /// </summary>
+        protected static T Build(Dictionary<string, string> fields)
+        {
+            var item = new T();
+            foreach (var field in fields)
+                SetField(item, field.Key, field.Value);
+            return item;
+        }
+
+        /// <summary>
+        /// Updates, in the record whose keyColumn (when null, whose key columns) holds the field of
+        /// that name, the columns that the fields name (empty text is null); other columns keep
+        /// their values.
+        /// </summary>
+        protected int UpdateFields(Dictionary<string, string> fields, string keyColumn, DbTransaction dbTransaction = null)
+        {
+            string[] keys = keyColumn == null ? keyColumns : new[] { keyColumn };
+            var parameters = new DynamicParameters();
+            var sets = new List<string>();
+            foreach (var field in fields)
+            {
+                PropertyInfo property = Column(field.Key);
+                if (property == null || keys.Contains(property.Name, StringComparer.OrdinalIgnoreCase))
+                    continue;
+                parameters.Add("p" + sets.Count, ConvertText(field.Value, property.PropertyType));
+                sets.Add(Quote(property.Name) + " = @p" + (sets.Count));
+            }
+            for (int i = 0; i < keys.Length; i++)
+                parameters.Add("key" + i, ConvertText(fields[keys[i]], Column(keys[i]).PropertyType));
+            if (sets.Count == 0)
+                return 0;
+            return Execute("UPDATE " + Table + " SET " + string.Join(", ", sets) + " WHERE "
+                + string.Join(" AND ", keys.Select((k, i) => Quote(Column(k).Name) + " = @key" + i)), parameters, dbTransaction);
         }
 
         /// <summary>

@@ -56,15 +56,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Updates every record of the document by its ResultReportingID.
+        /// Updates every record of the document by its ResultReportingID, in the columns that it holds.
         /// </summary>
         public void UpdateResultReportingXML(string xml)
         {
-            InTransaction(transaction =>
-            {
-                ReadXML(xml).ForEach(item => Save(item, transaction));
-                return 0;
-            });
+            InTransaction(transaction => ReadFields(xml).Sum(fields => UpdateFields(fields, null, transaction)));
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 {
     public class SampleToSpecRepository : Repository<SampleToSpec>
     {
-        public SampleToSpecRepository(string databaseName) : base(databaseName, "SpecID")
+        public SampleToSpecRepository(string databaseName) : base(databaseName, "SpecID", "SampleID")
         {
         }
 

@@ -7,6 +7,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public SiteToClientRepository(string databaseName) : base(databaseName, "SiteToClientID")
         {
+            uniqueColumns = new[] { "SiteID", "ClientID" };
         }
 
         public List<SiteToClient> GetAllFromSiteToClient()

@@ -7,6 +7,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public StandardSetDetailRepository(string databaseName) : base(databaseName, "StandardSetDetailID")
         {
+            uniqueColumns = new[] { "StandardID", "StandardSetID" };
         }
 
         public List<StandardSetDetail> GetAllFromStandardSetDetail()

@@ -7,6 +7,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     {
         public UserToPrinterRepository(string databaseName) : base(databaseName, "UserToPrinterID")
         {
+            uniqueColumns = new[] { "UserName", "PrinterID" };
         }
 
         public List<UserToPrinter> GetAllFromUserToPrinter()
