@@ -287,7 +287,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 sets.Add(Quote(property.Name) + " = @p" + (sets.Count));
             }
             for (int i = 0; i < keys.Length; i++)
-                parameters.Add("key" + i, ConvertText(fields[keys[i]], Column(keys[i]).PropertyType));
+                parameters.Add("key" + i, ConvertText(fields.GetValueOrDefault(keys[i]), Column(keys[i]).PropertyType));
             if (sets.Count == 0)
                 return 0;
             return Execute("UPDATE " + Table + " SET " + string.Join(", ", sets) + " WHERE "
