@@ -139,10 +139,10 @@ namespace BraveNor.LIMS.DAL.Tests
 
             Job job = jobs.GetOne(1L);
             Assert.Equal("ann " + on, job.LockedBy + " " + job.LockedOn);
-            var sql = new ILSqlDataController();
-            Assert.Equal(new[] { "1 Job locked 4" }, sql.ExecuteQuery("SELECT AuditID, Description, LocationID FROM Audit", new[] { "AuditID", "Description", "LocationID" }).Select(r => string.Join(" ", r.Results)));
-            Assert.Equal(new[] { "1 2 ann Locked for weighing 1 Job" }, sql.ExecuteQuery("SELECT AuditID, AuditTypeID, CreatedBy, Description, EventID, EventType FROM AuditDetail",
-                new[] { "AuditID", "AuditTypeID", "CreatedBy", "Description", "EventID", "EventType" }).Select(r => string.Join(" ", r.Results)));
+            AuditDetail detail = new AuditDetailDataController().GetAll().Single();
+            Assert.Equal("2 ann Locked for weighing 1 Job", string.Join(" ", detail.AuditTypeID, detail.CreatedBy, detail.Description, detail.EventID, detail.EventType));
+            Audit audit = new AuditDataController().GetOne(detail.AuditID.Value);
+            Assert.Equal("Job locked 4", audit.Description + " " + audit.LocationID);
         }
 
         [Fact]
@@ -154,7 +154,7 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Equal("ann", jobs.GetAndLockJobWithDetail(1, true, "ann", DateTime.Today, "a", "b", 1, 1).LockedBy);
             Assert.Equal("bob", jobs.GetAndLockJobWithDetail(2, true, "ann", DateTime.Today, "a", "b", 1, 1).LockedBy);
             Assert.Null(jobs.GetAndLockJobWithDetail(3, true, "ann", DateTime.Today, "a", "b", 1, 1));
-            Assert.Single(new ILSqlDataController().ExecuteQuery("SELECT AuditID FROM Audit", new[] { "AuditID" }));
+            Assert.Single(new AuditDataController().GetAll());
         }
 
         [Fact]

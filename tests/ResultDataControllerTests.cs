@@ -88,11 +88,15 @@ namespace BraveNor.LIMS.DAL.Tests
         }
 
         [Fact]
-        public void GetsResultsOfTheSamplesOfABatch()
+        public void BatchesSavedThroughTheirControllersNameTheSamplesAndGiveTheirTestsAndResults()
         {
             var seeded = Seed();
-            new BatchObjectsRepository("Oblavan").Add(new BatchObjects { BatchID = 9, SampleID = 102 });
-            Assert.Equal(new[] { seeded[2].ResultID }, Ids(results.GetResultsByBatchID(9)));
+            new BatchDataController().InsertMany(new List<Batch> { new Batch { Name = "B1" }, new Batch { Name = "B2" } });
+            new BatchObjectsDataController().InsertMany(new List<BatchObjects> { new BatchObjects { BatchID = 1, SampleID = 100 }, new BatchObjects { BatchID = 2, SampleID = 100 }, new BatchObjects { BatchID = 1, SampleID = 102 } });
+
+            Assert.Equal(new[] { "B1,B2", "", "B1" }, samples.GetManyByJobID(new List<long> { 1, 2 }).OrderBy(s => s.SampleID).Select(s => s.BatchName));
+            Assert.Equal(new int?[] { 1000, 1002 }, tests.GetTestsByBatchID(1).Select(t => t.TestID).OrderBy(id => id));
+            Assert.Equal(new[] { seeded[0].ResultID }, Ids(results.GetResultsByBatchID(2)));
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.BusinessLogic;
-using BraveNor.LIMS.DAL.DataAccess;
 using Xunit;
 
 namespace BraveNor.LIMS.DAL.Tests
@@ -122,21 +121,10 @@ namespace BraveNor.LIMS.DAL.Tests
         }
 
         [Fact]
-        public void GetManyByJobIDGathersTheJobsSamplesWithTheirBatchNames()
+        public void GetManyByJobIDGathersTheJobsSamples()
         {
             Seed();
-            var batches = new BatchRepository("Oblavan");
-            batches.Add(new Batch { BatchID = 1, Name = "B1" });
-            batches.Add(new Batch { BatchID = 2, Name = "B2" });
-            var objects = new BatchObjectsRepository("Oblavan");
-            objects.Add(new BatchObjects { BatchID = 1, SampleID = 1 });
-            objects.Add(new BatchObjects { BatchID = 2, SampleID = 1 });
-            objects.Add(new BatchObjects { BatchID = 2, SampleID = 4 });
-
-            var got = samples.GetManyByJobID(new List<long> { 1, 2 });
-
-            Assert.Equal(new long[] { 1, 2, 3, 4 }, Ids(got));
-            Assert.Equal(new[] { "B1,B2", "", "", "B2" }, got.OrderBy(s => s.SampleID).Select(s => s.BatchName));
+            Assert.Equal(new long[] { 1, 2, 3, 4 }, Ids(samples.GetManyByJobID(new List<long> { 1, 2 })));
             Assert.Throws<Exception>(() => samples.GetManyByJobID(null));
         }
 

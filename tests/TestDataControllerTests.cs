@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.BusinessLogic;
-using BraveNor.LIMS.DAL.DataAccess;
 using Xunit;
 
 namespace BraveNor.LIMS.DAL.Tests
@@ -98,14 +97,6 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Equal(new int?[] { 1, 2, 3, 4 }, Ids(tests.GetManyTestByJobIDs("{\"jobids\":\"1,2\"}")));
             Assert.Equal(new int?[] { 3 }, Ids(tests.GetManyTestByJobIDs("[2]")));
             Assert.Throws<Exception>(() => tests.GetManyTestByJobIDs(null));
-        }
-
-        [Fact]
-        public void GetsTestsOfTheSamplesOfABatch()
-        {
-            Seed();
-            new BatchObjectsRepository("Oblavan").Add(new BatchObjects { BatchID = 6, SampleID = 12 });
-            Assert.Equal(new int?[] { 3, 4 }, Ids(tests.GetTestsByBatchID(6)));
         }
 
         [Fact]

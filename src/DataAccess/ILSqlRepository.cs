@@ -19,14 +19,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private static readonly Regex ExecArgument = new Regex(@"@(\w+)\s*=\s*('(?:[^']|'')*'|[^,\s]+)");
 
         /// <summary>
-        /// The procedures that the controllers name, parameters in lower case.
+        /// The procedures that the controllers name, parameters in lower case. One that names the
+        /// tables of labuser (labuser.Batch, where the batch controllers keep them) runs with that
+        /// database attached.
         /// </summary>
         private static readonly Dictionary<string, string> procedures = new Dictionary<string, string>(System.StringComparer.OrdinalIgnoreCase)
         {
             { "DeleteJobConfigurationByJobID", "DELETE FROM JobSampleConfiguration WHERE JobID = @jobid" },
             { "DeleteJobPreparationByJobID", "DELETE FROM JobSamplePreparation WHERE JobID = @jobid" },
             { "GetManyJobTrialBatches",
-                "SELECT s.JobID, o.SampleID, o.BatchID, b.Name FROM BatchObjects o JOIN Batch b ON b.BatchID = o.BatchID JOIN Sample s ON s.SampleID = o.SampleID"
+                "SELECT s.JobID, o.SampleID, o.BatchID, b.Name FROM labuser.BatchObjects o JOIN labuser.Batch b ON b.BatchID = o.BatchID JOIN Sample s ON s.SampleID = o.SampleID"
                 + " WHERE s.JobID IN (SELECT value FROM json_each('[' || @jobids || ']')) ORDER BY s.JobID, o.SampleID, o.BatchID" },
             { "UpdateStorageMovementStatusIDByStorageItemID", "UPDATE StorageMovement SET StatusID = @statusid WHERE StorageItemID = @storageitemid" }
         };
@@ -52,7 +54,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     arguments.Add(argument.Groups[1].Value.ToLowerInvariant(), Value(argument.Groups[2].Value));
                 parameters = arguments;
             }
-            foreach (IDictionary<string, object> row in Query<dynamic>(sql, parameters, dbTransaction))
+            foreach (IDictionary<string, object> row in Query<dynamic>(sql, parameters, dbTransaction, exec.Success && sql.Contains("labuser.") ? "labuser" : null))
                 results.Add(new ILSql { Results = row.Values.ToArray() });
         }
 

@@ -9,12 +9,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
 {
     public class JobRepository : Repository<Job>
     {
-        private readonly AuditRepository audits;
         private readonly AuditDetailRepository auditDetails;
 
         public JobRepository(string databaseName) : base(databaseName, "JobID")
         {
-            audits = new AuditRepository(databaseName);
             auditDetails = new AuditDetailRepository(databaseName);
         }
 
@@ -108,8 +106,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// Locks the job for lockedBy (a null lockedBy unlocks it) and, when the job is stored,
-        /// records an Audit (description, location) with one AuditDetail (type, who, when, detail
-        /// description, the job as its event).
+        /// records an Audit (description, location) in labuser, where AuditDataController reads it,
+        /// with one AuditDetail (type, who, when, detail description, the job as its event).
         /// </summary>
         public void LockJobWithAudit(long jobID, string lockedBy, DateTime? lockedOn, string auditDescription, string auditDetailDescription, int currentLocationID, int auditTypeID, DbTransaction dbTransaction = null)
         {
@@ -117,9 +115,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             {
                 if (Execute("UPDATE " + Table + " SET LockedBy = @lockedBy, LockedOn = @lockedOn WHERE JobID = @jobID", new { jobID, lockedBy, lockedOn }, transaction) == 0)
                     return 0;
-                var audit = new Audit { Description = auditDescription, LocationID = currentLocationID };
-                audits.Add(audit, transaction);
-                auditDetails.Add(new AuditDetail { AuditID = audit.AuditID, AuditTypeID = auditTypeID, CreatedBy = lockedBy, CreatedOn = lockedOn, Description = auditDetailDescription, EventID = (int)jobID, EventType = "Job" }, transaction);
+                long auditID = Query<long>("INSERT INTO labuser.Audit (AuditID, Description, LocationID) SELECT IFNULL(MAX(AuditID), 0) + 1, @auditDescription, @currentLocationID"
+                    + " FROM labuser.Audit RETURNING AuditID", new { auditDescription, currentLocationID }, transaction, "labuser").Single();
+                auditDetails.Add(new AuditDetail { AuditID = auditID, AuditTypeID = auditTypeID, CreatedBy = lockedBy, CreatedOn = lockedOn, Description = auditDetailDescription, EventID = (int)jobID, EventType = "Job" }, transaction);
                 return 1;
             }, dbTransaction);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Reflection;
@@ -138,13 +139,35 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// Rows of a query, on the transaction's connection when one is given.
+        /// Opens the connection and attaches the database of that name to it under its name (a null
+        /// name attaches nothing), so SQL names its tables as name.Table (labuser.Batch); they take
+        /// part in the connection's transaction, also when attached within it. Its file is the Data
+        /// Source of its connection string, its tables made first. A connection that has it keeps it.
         /// </summary>
-        protected List<TRow> Query<TRow>(string sql, object param = null, DbTransaction dbTransaction = null)
+        private static DbConnection Attach(DbConnection connection, string databaseName)
+        {
+            if (databaseName == null)
+                return connection;
+            if (connection.State == ConnectionState.Closed)
+                connection.Open();
+            if (!connection.Query<string>("SELECT name FROM pragma_database_list").Contains(databaseName))
+            {
+                var database = new Repository(databaseName);
+                database.GetDBConnection().Dispose();
+                connection.Execute("ATTACH DATABASE @file AS " + Quote(databaseName), new { file = new SqliteConnectionStringBuilder(database.ConnectionString).DataSource });
+            }
+            return connection;
+        }
+
+        /// <summary>
+        /// Rows of a query, on the transaction's connection when one is given, with the database
+        /// named attach attached (see Attach).
+        /// </summary>
+        protected List<TRow> Query<TRow>(string sql, object param = null, DbTransaction dbTransaction = null, string attach = null)
         {
             if (dbTransaction != null)
-                return dbTransaction.Connection.Query<TRow>(sql, param, dbTransaction).ToList();
-            using (DbConnection connection = GetDBConnection())
+                return Attach(dbTransaction.Connection, attach).Query<TRow>(sql, param, dbTransaction).ToList();
+            using (DbConnection connection = Attach(GetDBConnection(), attach))
             {
                 return connection.Query<TRow>(sql, param).ToList();
             }

@@ -107,11 +107,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// The results of the samples that the batch holds (BatchObjects).
+        /// The results of the samples that the batch holds (BatchObjects, kept in labuser).
         /// </summary>
         public List<Result> GetResultsByBatchID(long batchID)
         {
-            return Query<Result>("SELECT r.* FROM Result r WHERE r.SampleID IN (SELECT SampleID FROM BatchObjects WHERE BatchID = @batchID)", new { batchID });
+            return Query<Result>("SELECT r.* FROM Result r WHERE r.SampleID IN (SELECT SampleID FROM labuser.BatchObjects WHERE BatchID = @batchID)", new { batchID }, null, "labuser");
         }
 
         public List<Result> GetResultsByJobIDAndSampleCategory(long jobID, int sampleCategoryID)

@@ -94,11 +94,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// The tests of the samples that the batch holds (BatchObjects).
+        /// The tests of the samples that the batch holds (BatchObjects, kept in labuser).
         /// </summary>
         public List<Test> GetTestsByBatchID(long batchID, DbTransaction dbTransaction = null)
         {
-            return Query<Test>("SELECT * FROM Test WHERE SampleID IN (SELECT SampleID FROM BatchObjects WHERE BatchID = @batchID)", new { batchID }, dbTransaction);
+            return Query<Test>("SELECT * FROM Test WHERE SampleID IN (SELECT SampleID FROM labuser.BatchObjects WHERE BatchID = @batchID)", new { batchID }, dbTransaction, "labuser");
         }
 
         /// <summary>
