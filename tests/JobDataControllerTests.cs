@@ -235,5 +235,18 @@ namespace BraveNor.LIMS.DAL.Tests
 
             Assert.Equal("100>11:2", Sections(1));
         }
+
+        [Fact]
+        public void SearchFiltersTheJobIdAndStatusSlots()
+        {
+            SaveJobs(new Job { StatusID = 3 }, new Job { StatusID = 4 }, new Job { StatusID = 3 });
+            var search = Records.EmptySearch();
+
+            search.SearchBigInts[0] = 2;
+            Assert.Equal("2", Ids(jobs.Search(search)));
+            search.SearchBigInts[0] = null;
+            search.SearchInts[14] = 3;
+            Assert.Equal("1,3", Ids(jobs.Search(search)));
+        }
     }
 }

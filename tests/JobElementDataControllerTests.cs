@@ -95,5 +95,21 @@ namespace BraveNor.LIMS.DAL.Tests
             elements.DeleteAndSelectJobElementXML(xml.Replace("<JobElementID>-1</JobElementID>", "<JobElementID>3</JobElementID>"));
             Assert.Equal("Fe2,Au,Ag", Symbols(elements.GetAll()));
         }
+
+        [Fact]
+        public void SearchFiltersTheElementIdsAndTheSignedOffFlag()
+        {
+            var saved = new List<JobElement> { Element(1, "Fe"), Element(1, "Cu"), Element(1, "Au") };
+            saved[1].ElementID = 2;
+            saved[2].ElementID = 3;
+            saved[2].IsSignedOff = true;
+            elements.InsertMany(saved);
+            var search = Records.EmptySearch();
+
+            search.SearchStrings[4] = "2,3";
+            Assert.Equal("Cu,Au", Symbols(elements.Search(search)));
+            search.SearchInts[6] = 1;
+            Assert.Equal("Au", Symbols(elements.Search(search)));
+        }
     }
 }

@@ -30,5 +30,16 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Equal(new[] { 1L }, jobs.SearchJobByLocationAndSourceSystemJobname(3, "S-1", 7, 1).Select(j => j.JobID));
             Assert.Empty(jobs.SearchJobByLocationAndSourceSystemJobname(3, "S-1", 7, 2));
         }
+
+        [Fact]
+        public void SearchFiltersTheSourceSystemJobNameOfStringSlot7()
+        {
+            var jobs = new JobOPDataController();
+            jobs.InsertMany(new List<JobOP> { new JobOP { JobID = 1, SourceSystemJobName = "S-1" }, new JobOP { JobID = 2, SourceSystemJobName = "S-2" } });
+            var search = Records.EmptySearch();
+
+            search.SearchStrings[7] = "S-2";
+            Assert.Equal(new[] { 2L }, jobs.Search(search).Select(j => j.JobID));
+        }
     }
 }

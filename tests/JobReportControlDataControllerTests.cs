@@ -26,5 +26,16 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Empty(controls.GetJobReportControlJobID(1));
             Assert.Single(controls.GetAll());
         }
+
+        [Fact]
+        public void SearchFiltersTheFlagsSlot()
+        {
+            var controls = new JobReportControlDataController();
+            controls.InsertMany(new List<JobReportControl> { new JobReportControl { JobID = 1, Flags = 2 }, new JobReportControl { JobID = 2, Flags = 4 } });
+            var search = Records.EmptySearch();
+
+            search.SearchInts[1] = 4;
+            Assert.Equal(new long?[] { 2 }, controls.Search(search).Select(c => c.JobID));
+        }
     }
 }

@@ -23,5 +23,17 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Equal(2, jobTypes.GetOneByLocationID(4).JobTypeID);
             Assert.Null(jobTypes.GetOneByLocationID(5));
         }
+
+        [Fact]
+        public void SearchKeepsTheJobTypeIdsBetweenMinAndMax()
+        {
+            var jobTypes = new JobTypeDataController();
+            jobTypes.InsertMany(new List<JobType> { new JobType(), new JobType(), new JobType(), new JobType() });
+            var search = Records.EmptySearch();
+
+            search.SearchInts[0] = 2;
+            search.SearchInts[1] = 3;
+            Assert.Equal(new[] { 2, 3 }, jobTypes.Search(search).Select(t => t.JobTypeID));
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.BusinessLogic;
+using BraveNor.LIMS.ServiceObjects;
 using Xunit;
 
 namespace BraveNor.LIMS.DAL.Tests
@@ -48,6 +49,19 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Equal(new[] { "S1", "S3" }, found.JobVerifuelSeals.Select(s => s.SealNumber));
             Assert.Null(verifuels.GetOneWithDetail(6).JobVerifuelPickup);
             Assert.Null(verifuels.GetOneWithDetail(7));
+        }
+
+        [Fact]
+        public void SearchAppliesTheBunkerDateOperator()
+        {
+            verifuels.InsertOne(new JobVerifuel { JobID = 1, BunkerDate = new DateTime(2024, 6, 1) });
+            verifuels.InsertOne(new JobVerifuel { JobID = 2, BunkerDate = new DateTime(2024, 6, 10) });
+            verifuels.InsertOne(new JobVerifuel { JobID = 3, BunkerDate = new DateTime(2024, 7, 1) });
+            var search = Records.EmptySearch();
+
+            search.SearchDates[0] = new DateTime(2024, 6, 10);
+            search.SearchInts[1] = (int)WCFSearchParameter.Opcodes.GreaterThanInclusive;
+            Assert.Equal(new[] { 2L, 3L }, verifuels.Search(search).Select(v => v.JobID));
         }
     }
 }

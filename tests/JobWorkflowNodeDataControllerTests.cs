@@ -79,5 +79,15 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Equal(2, new JobWorkflowNodeLabelDataController().GetAll().Single().JobWorkflowNodeID);
             Assert.Equal("12.5", new JobWorkflowNodeCostItemDataController().GetAll().Single(c => c.JobWorkflowNodeID == 2).CostAmount);
         }
+
+        [Fact]
+        public void SearchFiltersTheIdSlot()
+        {
+            nodes.InsertMany(new List<JobWorkflowNode> { new JobWorkflowNode { JobID = 5 }, new JobWorkflowNode { JobID = 5 } });
+            var search = Records.EmptySearch();
+
+            search.SearchInts[(int)WorkflowNodeSearchInts.ID] = 2;
+            Assert.Equal(new[] { 2 }, nodes.Search(search).Select(n => n.JobWorkflowNodeID));
+        }
     }
 }

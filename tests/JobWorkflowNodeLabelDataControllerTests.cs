@@ -30,5 +30,17 @@ namespace BraveNor.LIMS.DAL.Tests
             string samples = Global.XMLStringBuilder("IDs", "ID", new List<string> { "70" });
             Assert.Equal(new[] { 2, 3 }, labels.GetManyJobWorkflowNodeLabelByCustomIDs(samples, JobWorkflowNodeLabelGetMany.SampleID).Select(l => l.JobWorkflowNodeLabelID));
         }
+
+        [Fact]
+        public void SearchByJobKeepsTheLabelsOfTheJobsNodes()
+        {
+            new JobWorkflowNodeDataController().InsertMany(new List<JobWorkflowNode> { new JobWorkflowNode { JobID = 5 }, new JobWorkflowNode { JobID = 6 } });
+            var labels = new JobWorkflowNodeLabelDataController();
+            labels.InsertMany(new List<JobWorkflowNodeLabel> { new JobWorkflowNodeLabel { JobWorkflowNodeID = 1 }, new JobWorkflowNodeLabel { JobWorkflowNodeID = 2 }, new JobWorkflowNodeLabel { JobWorkflowNodeID = 1 } });
+            var search = Records.EmptySearch();
+
+            search.SearchInts[(int)WorkflowNodeLabelInts.JobID] = 5;
+            Assert.Equal(new[] { 1, 3 }, labels.Search(search).Select(l => l.JobWorkflowNodeLabelID));
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.BusinessLogic;
 using BraveNor.LIMS.DAL.DataAccess;
+using BraveNor.LIMS.ServiceObjects;
 using Xunit;
 
 namespace BraveNor.LIMS.DAL.Tests
@@ -347,6 +348,28 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Equal(1.5m, fe.Entry);
             Assert.Equal(0, created.Single(r => r.ElementSymbol == "Cu").Flags);
             Assert.Equal(2, results.GetResultByTestIDSampleID(12, 400).Count);
+        }
+
+        [Fact]
+        public void SearchFiltersTheListsTheBatchTheJobNameAndTheWhereIds()
+        {
+            Seed();
+            new JobDataController().InsertMany(new List<Job> { new Job { JobID = 1, JobName = "Coal" }, new Job { JobID = 2, JobName = "Iron" } });
+            new BatchObjectsDataController().InsertOne(new BatchObjects { BatchID = 9, SampleID = 101 });
+            var search = Records.EmptySearch();
+
+            search.SearchStrings[2] = "100,102";
+            Assert.Equal(new[] { 1, 3 }, results.Search(search).Select(r => r.ResultID));
+            search.SearchStrings[2] = null;
+            search.SearchStrings[0] = "9";
+            Assert.Equal(new[] { 2 }, results.Search(search).Select(r => r.ResultID));
+            search.SearchStrings[0] = null;
+            search.SearchStrings[3] = "Iron";
+            Assert.Equal(new[] { 3 }, results.Search(search).Select(r => r.ResultID));
+            search.SearchStrings[3] = null;
+            search.SearchBigInts[0] = 2;
+            search.SearchInts[3] = (int)WCFSearchParameter.Opcodes.GreaterThanInclusive;
+            Assert.Equal(new[] { 2, 3 }, results.Search(search).Select(r => r.ResultID));
         }
     }
 }

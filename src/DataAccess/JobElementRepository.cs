@@ -27,14 +27,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// orderBy names the column the elements are ordered by; text that names no column (the
-        /// search's element ids) orders nothing. arg2, arg5, arg8 and arg9 name no column of
-        /// JobElement, so they filter nothing.
+        /// orderBy names the column the elements are ordered by; text that names no column is the
+        /// search's element ids (SearchStrings[4]), a list "1,3" that filters ElementID. arg2 is the
+        /// digest code (DigestCode) and arg9 the signed-off flag (IsSignedOff).
+        /// arg5, arg8 name no column of JobElement, so they filter nothing.
         /// </summary>
         public List<JobElement> GetJobElementSearch(long? jobID, int? locationID, int? arg2, string elementSymbol, string elementName, string arg5, string reportedName, int? flags, int? arg8, int? arg9, string orderBy)
         {
-            List<JobElement> found = Search(new { jobID, locationID, arg2, elementSymbol, elementName, arg5, reportedName, flags, arg8, arg9 });
             PropertyInfo order = orderBy == null ? null : Column(orderBy);
+            List<JobElement> found = Search(new { jobID, locationID, DigestCode = arg2, elementSymbol, elementName, arg5, reportedName, flags, arg8, IsSignedOff = arg9, ElementIDs = order == null ? orderBy : null });
             return order == null ? found : found.OrderBy(e => order.GetValue(e)).ToList();
         }
 

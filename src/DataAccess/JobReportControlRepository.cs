@@ -26,11 +26,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// pReportTemplateID, pFlags, pSearchResultsList name no column of JobReportControl, so they filter nothing.
+        /// pReportTemplateID, pSearchResultsList name no column of JobReportControl, so they filter nothing.
         /// </summary>
         public List<JobReportControl> GetJobReportControlSearch(int? pReportTemplateID, int? pFlags, string pSearchResultsList)
         {
-            return Search(new { pReportTemplateID, pFlags, pSearchResultsList });
+            return Search(new { pReportTemplateID, Flags = pFlags, pSearchResultsList });
         }
 
         public List<JobReportControl> ProcessManyJobReportControlXML(string xml)

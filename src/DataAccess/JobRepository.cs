@@ -29,11 +29,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// locationID and jobName filter; arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg11, arg12, arg13, arg14, arg15, arg16, arg17, arg18, arg19, arg20, arg21, arg22, arg23, arg24, arg25, arg26, arg27, arg28, arg29, arg30, arg31, arg32, arg33, arg34, arg35, arg36, arg37, arg38, arg39, arg40, arg41, arg42, arg43, arg44, arg45, arg46, arg47, arg48, arg49, arg50, arg51, arg53, arg54, arg55, arg56, arg57, arg58 name no column of Job, so they filter nothing.
+        /// The slots are named as JobMineralsDataController and JobCoalDataController read the same
+        /// positions: arg2 (SearchBigInts[0]) is the job id, arg4 (SearchInts[0]) the job type,
+        /// arg6 (SearchInts[2]) the job priority and arg19 (SearchInts[14]) the job status, so they
+        /// filter JobID, JobTypeID, PriorityID and StatusID; locationID and jobName filter their columns.
+        /// arg0, arg1, arg3, arg5, arg7, arg8, arg9, arg11, arg12, arg13, arg14, arg15, arg16, arg17, arg18, arg20, arg21, arg22, arg23, arg24, arg25, arg26, arg27, arg28, arg29, arg30, arg31, arg32, arg33, arg34, arg35, arg36, arg37, arg38, arg39, arg40, arg41, arg42, arg43, arg44, arg45, arg46, arg47, arg48, arg49, arg50, arg51, arg53, arg54, arg55, arg56, arg57, arg58 name no column of Job, so they filter nothing.
         /// </summary>
         public List<Job> GetJobSearch(bool? arg0, bool? arg1, long? arg2, long? arg3, int? arg4, int? arg5, int? arg6, int? arg7, int? arg8, int? arg9, int? locationID, int? arg11, int? arg12, int? arg13, string arg14, int? arg15, int? arg16, int? arg17, int? arg18, int? arg19, int? arg20, int? arg21, int? arg22, int? arg23, int? arg24, int? arg25, int? arg26, int? arg27, int? arg28, int? arg29, int? arg30, int? arg31, string arg32, string arg33, string arg34, string arg35, string arg36, string arg37, string arg38, string arg39, string arg40, string arg41, string arg42, string arg43, string arg44, DateTime? arg45, DateTime? arg46, DateTime? arg47, DateTime? arg48, DateTime? arg49, DateTime? arg50, string arg51, string jobName, string arg53, int? arg54, int? arg55, int? arg56, string arg57, short? arg58)
         {
-            return Search(new { arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, locationID, arg11, arg12, arg13, arg14, arg15, arg16, arg17, arg18, arg19, arg20, arg21, arg22, arg23, arg24, arg25, arg26, arg27, arg28, arg29, arg30, arg31, arg32, arg33, arg34, arg35, arg36, arg37, arg38, arg39, arg40, arg41, arg42, arg43, arg44, arg45, arg46, arg47, arg48, arg49, arg50, arg51, jobName, arg53, arg54, arg55, arg56, arg57, arg58 });
+            return Search(new { arg0, arg1, JobID = arg2, arg3, JobTypeID = arg4, arg5, PriorityID = arg6, arg7, arg8, arg9, locationID, arg11, arg12, arg13, arg14, arg15, arg16, arg17, arg18, StatusID = arg19, arg20, arg21, arg22, arg23, arg24, arg25, arg26, arg27, arg28, arg29, arg30, arg31, arg32, arg33, arg34, arg35, arg36, arg37, arg38, arg39, arg40, arg41, arg42, arg43, arg44, arg45, arg46, arg47, arg48, arg49, arg50, arg51, jobName, arg53, arg54, arg55, arg56, arg57, arg58 });
         }
 
         /// <summary>

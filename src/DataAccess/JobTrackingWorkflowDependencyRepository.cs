@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// top, fields, fieldsOpts, searchText, sort, sortOrder, searchBelongsTo name no column of JobTrackingWorkflowDependency, so they filter nothing.
+        /// top, fields, fieldsOpts, searchText, sort, sortOrder name no column of JobTrackingWorkflowDependency, so they filter nothing.
         /// </summary>
         public List<JobTrackingWorkflowDependency> GetJobTrackingWorkflowDependencySearch(long? jobTrackingWorkflowID, long? recordID, int? top, string fields, string fieldsOpts, string searchText, int? sort, int? sortOrder, string searchBelongsTo)
         {
-            return Search(new { jobTrackingWorkflowID, recordID, top, fields, fieldsOpts, searchText, sort, sortOrder, searchBelongsTo });
+            return Search(new { jobTrackingWorkflowID, recordID, top, fields, fieldsOpts, searchText, sort, sortOrder, BelongsTo = searchBelongsTo });
         }
 
         public List<JobTrackingWorkflowDependency> GetManyJobTrackingWorkflowDependenciesByField(string xmlFields, string searchField, string extraParameter)

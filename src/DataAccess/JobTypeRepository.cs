@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// idMax, operatorName, name, idMin, name2, statusCode, managedByOpCode, clientDateOpCode, managedBy name no column of JobType, so they filter nothing.
+        /// operatorName, name, name2, statusCode, managedByOpCode, clientDateOpCode, managedBy name no column of JobType, so they filter nothing.
         /// </summary>
         public List<JobType> GetJobTypeSearch(int? idMax, int? operatorName, string name, int? idMin, string name2, string statusCode, int? managedByOpCode, int? clientDateOpCode, string managedBy)
         {
-            return Search(new { idMax, operatorName, name, idMin, name2, statusCode, managedByOpCode, clientDateOpCode, managedBy });
+            return Search(new { JobTypeIDMax = idMax, operatorName, name, JobTypeIDMin = idMin, name2, statusCode, managedByOpCode, clientDateOpCode, managedBy });
         }
     
 

@@ -23,11 +23,13 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// fleetSearchID, updateDate, bunkerDateSearchID, updateDateSearchID, productSearchID, flagSearchID, companyName, fullName, assignedToSuperintendent, gradeLowSulphurSearchID, productGradeLowSulphurSearchID, vesselTypeEngineName name no column of JobVerifuel, so they filter nothing.
+        /// fleetSearchID, bunkerDateSearchID, updateDateSearchID, productSearchID and flagSearchID are
+        /// the operators of fleetID, bunkerDate, updateDate (LastUpdatedOn), productID and flags.
+        /// companyName, fullName, assignedToSuperintendent, gradeLowSulphurSearchID, productGradeLowSulphurSearchID, vesselTypeEngineName name no column of JobVerifuel, so they filter nothing.
         /// </summary>
         public List<JobVerifuel> GetJobVerifuelSearch(string vesselName, int? fleetID, int? fleetSearchID, DateTime? bunkerDate, DateTime? updateDate, int? bunkerDateSearchID, int? updateDateSearchID, string supplier, string gradeOrdered, int? productID, int? productSearchID, string productGradeSulphurContent, string weatherCondition, string gradeSulphurContent, string createdBy, int? flags, int? flagSearchID, string vesselLocation, string lastUpdatedBy, string companyName, string fullName, string assignedToSuperintendent, int? gradeLowSulphurSearchID, int? productGradeLowSulphurSearchID, string vesselTypeEngineName)
         {
-            return Search(new { vesselName, fleetID, fleetSearchID, bunkerDate, updateDate, bunkerDateSearchID, updateDateSearchID, supplier, gradeOrdered, productID, productSearchID, productGradeSulphurContent, weatherCondition, gradeSulphurContent, createdBy, flags, flagSearchID, vesselLocation, lastUpdatedBy, companyName, fullName, assignedToSuperintendent, gradeLowSulphurSearchID, productGradeLowSulphurSearchID, vesselTypeEngineName });
+            return Search(new { vesselName, fleetID, FleetIDOp = fleetSearchID, bunkerDate, LastUpdatedOn = updateDate, BunkerDateOp = bunkerDateSearchID, LastUpdatedOnOp = updateDateSearchID, supplier, gradeOrdered, productID, ProductIDOp = productSearchID, productGradeSulphurContent, weatherCondition, gradeSulphurContent, createdBy, flags, FlagsOp = flagSearchID, vesselLocation, lastUpdatedBy, companyName, fullName, assignedToSuperintendent, gradeLowSulphurSearchID, productGradeLowSulphurSearchID, vesselTypeEngineName });
         }
 
         public List<JobVerifuel> GetManyJobVerifuelByJobIDs(string jobIDs)

@@ -22,11 +22,16 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// schemeID, jobID, labelType name no column of JobWorkflowNodeLabel, so they filter nothing.
+        /// jobID keeps the labels of that job's nodes (JobWorkflowNode.JobID).
+        /// schemeID names no column of JobWorkflowNodeLabel, so it filters nothing.
         /// </summary>
         public List<JobWorkflowNodeLabel> GetJobWorkflowNodeLabelSearch(int? jobWorkflowNodelabelID, int? schemeID, int? jobWorkflowNodeID, int? jobID, int? labelType, int? locationID, string line1Text)
         {
-            return Search(new { jobWorkflowNodelabelID, schemeID, jobWorkflowNodeID, jobID, labelType, locationID, line1Text });
+            List<JobWorkflowNodeLabel> found = Search(new { jobWorkflowNodelabelID, schemeID, jobWorkflowNodeID, LabelTypeID = labelType, locationID, line1Text });
+            if (jobID == null)
+                return found;
+            List<int> ofJob = Query<int>("SELECT JobWorkflowNodeID FROM JobWorkflowNode WHERE JobID = @jobID", new { jobID });
+            return found.Where(l => l.JobWorkflowNodeID != null && ofJob.Contains(l.JobWorkflowNodeID.Value)).ToList();
         }
     
 

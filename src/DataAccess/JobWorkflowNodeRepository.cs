@@ -32,11 +32,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// screenedMass, iD name no column of JobWorkflowNode, so they filter nothing.
+        /// screenedMass names no column of JobWorkflowNode, so it filters nothing.
         /// </summary>
         public List<JobWorkflowNode> GetJobWorkflowNodeSearch(long? screenedMass, int? iD, int? jobID, int? workflowNodeID, int? parentWorkflowNodeID, int? workflowID, int? sampleType, string workflowNodeName)
         {
-            return Search(new { screenedMass, iD, jobID, workflowNodeID, parentWorkflowNodeID, workflowID, sampleType, workflowNodeName });
+            return Search(new { screenedMass, JobWorkflowNodeID = iD, jobID, workflowNodeID, parentWorkflowNodeID, workflowID, sampleType, workflowNodeName });
         }
     
 

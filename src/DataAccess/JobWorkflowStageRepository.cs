@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// iD, workflowID, workflowStageID, jobID, priority, locationID, flags, stageName name no column of JobWorkflowStage, so they filter nothing.
+        /// workflowID, workflowStageID, jobID, priority, locationID, flags, stageName name no column of JobWorkflowStage, so they filter nothing.
         /// </summary>
         public List<JobWorkflowStage> GetJobWorkflowStageSearch(int? iD, int? workflowID, int? workflowStageID, int? jobID, int? priority, int? locationID, int? flags, string stageName)
         {
-            return Search(new { iD, workflowID, workflowStageID, jobID, priority, locationID, flags, stageName });
+            return Search(new { JobWorkflowStageID = iD, workflowID, workflowStageID, jobID, priority, locationID, flags, stageName });
         }
     }
 }

@@ -59,11 +59,41 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// intwhereID1, intwhereID2, intwhereID3, intResultParam1Op, intResultParam2Op, intResultParam3OP, strstrBatchList, strstrJobList, strstrSampleList, strstrJobName, intReportedResultSearchOp, intintRepeatNumber, strstrSuitID name no column of Result, so they filter nothing.
+        /// intwhereID1, intwhereID2 and intwhereID3 (the "where" ids) each bound the result's own
+        /// id, ResultID, under its operator intResultParam1Op, intResultParam2Op, intResultParam3OP.
+        /// strstrJobList and strstrSampleList are lists ("1,3") of JobID and SampleID. The others
+        /// are matched through their records: strstrBatchList keeps the results of the samples of
+        /// those batches (BatchObjects.SampleID, in the "labuser" database where
+        /// BatchObjectsDataController keeps them), strstrJobName those of the jobs of that name
+        /// (Job.JobName, LIKE text as StringOp builds it) and strstrSuitID those of the tests of
+        /// those suites (a list of Test.SuiteID).
+        /// intReportedResultSearchOp, intintRepeatNumber name no column of Result, so they filter nothing.
         /// </summary>
         public List<Result> GetResultSearch(long? intwhereID1, long? intwhereID2, long? intwhereID3, int? intResultParam1Op, int? intResultParam2Op, int? intResultParam3OP, int? sampleID, int? locationID, int? resultID, string strstrBatchList, string strstrJobList, string strstrSampleList, string strstrJobName, long? jobID, int? intReportedResultSearchOp, int? intintRepeatNumber, string strstrSuitID)
         {
-            return Search(new { intwhereID1, intwhereID2, intwhereID3, intResultParam1Op, intResultParam2Op, intResultParam3OP, sampleID, locationID, resultID, strstrBatchList, strstrJobList, strstrSampleList, strstrJobName, jobID, intReportedResultSearchOp, intintRepeatNumber, strstrSuitID });
+            List<Result> found = Search(new { sampleID, locationID, resultID, JobIDList = strstrJobList, SampleIDList = strstrSampleList, jobID, intReportedResultSearchOp, intintRepeatNumber });
+            var whereIDs = new[] { new { id = intwhereID1, op = intResultParam1Op }, new { id = intwhereID2, op = intResultParam2Op }, new { id = intwhereID3, op = intResultParam3OP } };
+            foreach (var bound in whereIDs.Where(w => w.id != null))
+            {
+                var ids = new HashSet<int>(Search(new { ResultID = bound.id, ResultIDOp = bound.op }).Select(r => r.ResultID));
+                found = found.Where(r => ids.Contains(r.ResultID)).ToList();
+            }
+            if (SplitList(strstrBatchList).Length > 0)
+            {
+                var ofBatches = new Rows<BatchObjects>("labuser", "BatchObjectsID").Find(new { BatchIDList = strstrBatchList }).Select(b => b.SampleID).ToList();
+                found = found.Where(r => ofBatches.Contains(r.SampleID)).ToList();
+            }
+            if (!string.IsNullOrEmpty(strstrJobName))
+            {
+                var ofName = new Rows<Job>(databaseName, "JobID").Find(new { JobName = strstrJobName }).Select(j => j.JobID).ToList();
+                found = found.Where(r => ofName.Contains(r.JobID)).ToList();
+            }
+            if (SplitList(strstrSuitID).Length > 0)
+            {
+                var ofSuites = new Rows<Test>(databaseName, "TestID").Find(new { SuiteIDList = strstrSuitID }).Select(t => t.TestID).ToList();
+                found = found.Where(r => r.TestID != null && ofSuites.Contains(r.TestID)).ToList();
+            }
+            return found;
         }
 
         public List<Result> GetResultsByJobID(long jobID)
@@ -346,6 +376,21 @@ namespace BraveNor.LIMS.DAL.DataAccess
             var arguments = new Dapper.DynamicParameters(parameters);
             arguments.Add("createdBy", createdBy);
             return Execute(string.Format(CreateResultsSql, condition), arguments, dbTransaction);
+        }
+
+        /// <summary>
+        /// Another record's rows, found by the same search filter.
+        /// </summary>
+        private sealed class Rows<TRow> : Repository<TRow> where TRow : class, new()
+        {
+            public Rows(string databaseName, string keyColumn) : base(databaseName, keyColumn)
+            {
+            }
+
+            public List<TRow> Find(object filters)
+            {
+                return Search(filters);
+            }
         }
     }
 }
