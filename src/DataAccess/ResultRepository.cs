@@ -80,7 +80,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             }
             if (SplitList(strstrBatchList).Length > 0)
             {
-                var ofBatches = new Rows<BatchObjects>("labuser", "BatchObjectsID").Find(new { BatchIDList = strstrBatchList }).Select(b => b.SampleID).ToList();
+                var ofBatches = Query<long?>("SELECT SampleID FROM labuser.BatchObjects WHERE BatchID IN @batchIDs", new { batchIDs = SplitList(strstrBatchList) }, null, "labuser");
                 found = found.Where(r => ofBatches.Contains(r.SampleID)).ToList();
             }
             if (!string.IsNullOrEmpty(strstrJobName))
