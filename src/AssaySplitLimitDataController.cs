@@ -2,6 +2,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.ServiceObjects;
 
@@ -165,12 +166,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 builder.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 // "hh" with "tt" is a 12-hour clock with an AM/PM designator. For example, 14:05
                 // on 3 March 2021 becomes "2021-03-03 02:05:00 PM". The designator text comes from
-                // the current culture.
+                // the invariant culture.
                 if (item.CreatedOn == null) { builder.AppendLine("<CreatedOn></CreatedOn>"); }
-                else { builder.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+                else { builder.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
                 builder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.LastUpdatedOn == null) { builder.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); }
-                else { builder.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
+                else { builder.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
                 // Null and empty ActionRequired both produce an empty element. Other text fields
                 // such as CreatedBy are always passed through escaping instead.
                 if (string.IsNullOrEmpty(item.ActionRequired)) { builder.AppendLine("<ActionRequired></ActionRequired>"); }
