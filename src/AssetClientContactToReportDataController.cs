@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -165,13 +166,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // CreatedBy and LastUpdatedBy are always passed to escaping, even when null or
                 // empty.
                 builder.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(assetClientContactToReport.CreatedBy) + "</CreatedBy>");
-                // The dates use a 12-hour clock plus AM/PM, so 14:05 becomes "02:05:00 PM" in
-                // cultures that use those designators.
+                // The dates use a 12-hour clock plus AM/PM, so 14:05 becomes "02:05:00 PM",
+                // whatever the current culture.
                 if (assetClientContactToReport.CreatedOn == null) { builder.AppendLine("<CreatedOn></CreatedOn>"); }
-                else { builder.AppendLine("<CreatedOn>" + assetClientContactToReport.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+                else { builder.AppendLine("<CreatedOn>" + assetClientContactToReport.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
                 builder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(assetClientContactToReport.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (assetClientContactToReport.LastUpdatedOn == null) { builder.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); }
-                else { builder.AppendLine("<LastUpdatedOn>" + assetClientContactToReport.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
+                else { builder.AppendLine("<LastUpdatedOn>" + assetClientContactToReport.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
                 if (string.IsNullOrEmpty(assetClientContactToReport.ActionRequired)) { builder.AppendLine("<ActionRequired></ActionRequired>"); }
                 else { builder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(assetClientContactToReport.ActionRequired) + "</ActionRequired>"); }
                 builder.AppendLine("</AssetClientContactToReport>");
