@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -116,17 +117,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sbXML.AppendLine("<Flags>" + item.Flags.ToString() + "</Flags>");
                 // hh is a 12-hour clock with tt as the designator, so 14:05:09 is written as
-                // 02:05:09 PM. The designator text comes from the current culture, because no
-                // culture is given.
+                // 02:05:09 PM. The designator text comes from the invariant culture, so it is
+                // always AM or PM.
                 if (item.CreatedOn == null)
                     sbXML.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    sbXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 sbXML.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
                     sbXML.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sbXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 sbXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.AssetTypeID == null)
                 sbXML.AppendLine("<AssetTypeID></AssetTypeID>");
