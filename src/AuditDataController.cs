@@ -52,9 +52,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             foreach (long I in ID)
             {
-                // The explicit cast truncates IDs above int.MaxValue without an error, so such an
-                // ID is looked up under a different number.
-                int i = (int)I;
+                // The ID keeps its full long range, so every ID is looked up under its own number.
+                long i = I;
                 Audit auditObject = repository.GetAuditByAuditID(i);
                 // Whatever the lookup returns is added as is, so the result keeps the input order
                 // and count, duplicates included.

@@ -80,5 +80,14 @@ namespace BraveNor.LIMS.DAL.Tests
             Assert.Equal(3, details.GetManyAuditDetailsByField(ids, "AuditID").Count);
             Assert.Equal(new long[] { 1, 2 }, details.GetManyAuditDetailsByField(ids, "AuditID", "EventType='Edit'").Select(d => d.AuditDetailID));
         }
+
+        [Fact]
+        public void GetManyFindsAnIdAboveTheIntRange()
+        {
+            var audits = new AuditDataController();
+            audits.InsertMany(new List<Audit> { new Audit { AuditID = 1 }, new Audit { AuditID = 4294967297 } });
+
+            Assert.Equal(new long[] { 4294967297 }, audits.GetMany(new List<long> { 4294967297 }).Select(a => a.AuditID));
+        }
     }
 }
