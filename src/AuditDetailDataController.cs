@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.Common;
 using System.Text;
 
@@ -41,9 +42,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 List<AuditDetail> orders = new List<AuditDetail>();
                 foreach (long id in iD)
                 {
-                    // The cast keeps only the low 32 bits, so an id above int.MaxValue turns into
-                    // another value; 4294967297, for example, becomes 1.
-                    int ID = (int)id;
+                    // The id is passed on at its full 64-bit width.
+                    long ID = id;
                     orders.Add(repository.GetAuditDetailByAuditDetailID(ID));
                 }
                 return orders;
@@ -146,10 +146,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     if (details.CreatedOn.ToString() != "")
                     {
                         // The "hh ... tt" pattern is a 12-hour clock with an AM/PM marker in the
-                        // current culture, so whoever reads the XML must parse that form; 14:05 is
+                        // invariant culture, so whoever reads the XML must parse that form; 14:05 is
                         // written as "02:05:00 PM".
                         if (!string.IsNullOrWhiteSpace(details.CreatedOn.ToString()))
-                            strXML.AppendLine("<CreatedOn>" + details.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                            strXML.AppendLine("<CreatedOn>" + details.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                         else
                             strXML.AppendLine("<CreatedOn></CreatedOn>");
                     }
