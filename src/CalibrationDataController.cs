@@ -118,12 +118,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string classMethod = domainObject.SearchStrings[0];
             string classMethodDescription = null;
             string classMethodResult = null;
-            // With exactly 2 strings, reading index 2 throws, so a caller must send either 1
-            // string or 3 or more.
+            // With exactly 2 strings, the result filter stays null.
             if (domainObject.SearchStrings.Length > 1)
             {
                 classMethodDescription = domainObject.SearchStrings[1];
-                classMethodResult = domainObject.SearchStrings[2];
+                classMethodResult = domainObject.SearchStrings.Length > 2 ? domainObject.SearchStrings[2] : null;
             }
             return repository.GetCalibrationSearch(
                      searchInt0
