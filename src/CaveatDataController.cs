@@ -5,6 +5,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
     using BraveNor.LIMS.ServiceObjects;
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.Text;
 
@@ -226,9 +227,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // The "hh ... tt" pattern gives a 12-hour clock with an AM/PM marker, e.g.
                     // 2021-03-04 14:05:09 becomes "2021-03-04 02:05:09 PM". The text uses the
-                    // current culture's AM/PM designators, so the receiving side has to parse that
+                    // invariant culture's AM/PM designators, so the receiving side has to parse that
                     // same form.
-                    xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
@@ -239,7 +240,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
