@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using System.Text;
 
 using BraveNor.LIMS.ServiceObjects;
@@ -253,9 +254,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // "hh" with "tt" is a 12-hour clock plus an AM/PM marker taken from the
-                    // current culture. For example, 14:05:09 on 3 March 2021 becomes "2021-03-03
+                    // invariant culture. For example, 14:05:09 on 3 March 2021 becomes "2021-03-03
                     // 02:05:09 PM".
-                    sb.AppendLine("<CreatedOn>" + chartconfigurationtestitem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + chartconfigurationtestitem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(chartconfigurationtestitem.LastUpdatedBy) + "</LastUpdatedBy>");
 
@@ -265,7 +266,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + chartconfigurationtestitem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + chartconfigurationtestitem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 // Null and empty both produce an empty element.
@@ -275,9 +276,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is appended without Global.ReplaceSepciaCharacterXML, unlike
+                    // ActionRequired goes through Global.ReplaceSepciaCharacterXML, like
                     // the other string fields.
-                    sb.AppendLine("<ActionRequired>" + chartconfigurationtestitem.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(chartconfigurationtestitem.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</ChartConfigurationTestItem>");
 
