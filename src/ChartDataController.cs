@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using System.Text;
 
 using BraveNor.LIMS.ServiceObjects;
@@ -240,9 +241,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // The 12-hour "hh" plus culture-dependent "tt" means 14:05:09 on 3 March 2021
+                    // The 12-hour "hh" plus invariant-culture "tt" means 14:05:09 on 3 March 2021
                     // becomes "2021-03-03 02:05:09 PM".
-                    sb.AppendLine("<CreatedOn>" + chart.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + chart.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(chart.CreatedBy) + "</CreatedBy>");
 
@@ -252,7 +253,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + chart.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + chart.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(chart.LastUpdatedBy) + "</LastUpdatedBy>");
 
@@ -271,9 +272,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is appended without Global.ReplaceSepciaCharacterXML, unlike
+                    // ActionRequired is appended through Global.ReplaceSepciaCharacterXML, like
                     // Name, CreatedBy and LastUpdatedBy.
-                    sb.AppendLine("<ActionRequired>" + chart.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(chart.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</Chart>");
 
