@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -211,9 +212,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // The hh pattern is a 12-hour clock with an AM/PM designator from the current
+                    // The hh pattern is a 12-hour clock with an AM/PM designator from the invariant
                     // culture. For example, 14:05:09 is written as 02:05:09 PM.
-                    sbXmlMulti.AppendLine("<CreatedOn>" + x.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbXmlMulti.AppendLine("<CreatedOn>" + x.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sbXmlMulti.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(x.CreatedBy) + "</CreatedBy>");
                 if (!x.LastUpdatedOn.HasValue)
@@ -222,18 +223,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<LastUpdatedOn>" + x.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbXmlMulti.AppendLine("<LastUpdatedOn>" + x.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sbXmlMulti.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(x.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Null and empty ActionRequired are treated the same way and both give an empty
-                // element. This value is not passed through the escaping helper.
+                // element. A non-empty value is passed through the escaping helper.
                 if (string.IsNullOrEmpty(x.ActionRequired))
                 {
                     sbXmlMulti.AppendLine("<ActionRequired>" + "</ActionRequired>");
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<ActionRequired>" + x.ActionRequired + "</ActionRequired>");
+                    sbXmlMulti.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(x.ActionRequired) + "</ActionRequired>");
                 }
                 sbXmlMulti.AppendLine("</ChartData>");
             }
