@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -64,9 +65,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // cope with both a missing tag and an empty tag.
                 if (x.Value.HasValue)
                 {
-                    // Numbers are written with the parameterless ToString, so the decimal
-                    // separator follows the current culture.
-                    sbXmlMulti.AppendLine("<Value>" + x.Value.Value.ToString() + "</Value>");
+                    // Value is written with the invariant culture, so the decimal separator is
+                    // always a dot.
+                    sbXmlMulti.AppendLine("<Value>" + x.Value.Value.ToString(CultureInfo.InvariantCulture) + "</Value>");
                 }
                 // Formatted text fields pass through Global.ReplaceSepciaCharacterXML before they
                 // are placed between tags.
@@ -132,7 +133,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // Uses the same 12-hour pattern as the other dates. For example, 09:30:00 in
                     // the evening is written as 09:30:00 PM.
-                    sbXmlMulti.AppendLine("<TestedDateTime>" + x.TestedDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</TestedDateTime>");
+                    sbXmlMulti.AppendLine("<TestedDateTime>" + x.TestedDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</TestedDateTime>");
                 }
                 sbXmlMulti.AppendLine("<TestedBy>" + Global.ReplaceSepciaCharacterXML(x.TestedBy) + "</TestedBy>");
                 if (!x.ParentRecordID.HasValue)
@@ -227,14 +228,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbXmlMulti.AppendLine("<ViolationFlags>" + x.ViolationFlags.Value.ToString() + "</ViolationFlags>");
                 }
                 // Null and empty ActionRequired both give an empty element. A non-empty value is
-                // inserted without the escaping helper.
+                // inserted through the escaping helper.
                 if (string.IsNullOrEmpty(x.ActionRequired))
                 {
                     sbXmlMulti.AppendLine("<ActionRequired>" + "</ActionRequired>");
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<ActionRequired>" + x.ActionRequired + "</ActionRequired>");
+                    sbXmlMulti.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(x.ActionRequired) + "</ActionRequired>");
                 }
                 sbXmlMulti.AppendLine("</ChartDataPoint>");
             }
