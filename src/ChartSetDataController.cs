@@ -206,12 +206,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 					xml.AppendLine("<LockedOn>" + item.LockedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</LockedOn>");
 				xml.AppendLine("<LockedBy>" + Global.ReplaceSepciaCharacterXML(item.LockedBy) + "</LockedBy>");
 
-				// ActionRequired is appended without the character replacement the other text
+				// ActionRequired goes through the same character replacement the other text
 				// fields get.
 				if (string.IsNullOrEmpty(item.ActionRequired))
 					xml.AppendLine("<ActionRequired></ActionRequired>");
 				else
-					xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+					xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
 				xml.AppendLine("</ChartSet>");
 			}
