@@ -157,11 +157,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
 				xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
 
-				// ActionRequired is the one text field written without escaping.
+				// ActionRequired is escaped like the other text fields.
 				if (string.IsNullOrEmpty(item.ActionRequired))
 					xml.AppendLine("<ActionRequired></ActionRequired>");
 				else
-					xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+					xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
 				xml.AppendLine("</ChecklistDetail>");
 			}
