@@ -153,11 +153,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				// search narrows it to short.
 				xml.AppendLine("<DivisionID>" + item.DivisionID.ToString() + "</DivisionID>");
 
-				// ActionRequired goes into the XML unescaped, unlike the other strings.
+				// ActionRequired is escaped like the other strings.
 				if (string.IsNullOrEmpty(item.ActionRequired))
 					xml.AppendLine("<ActionRequired></ActionRequired>");
 				else
-					xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+					xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
 				xml.AppendLine("</ChecklistQuestion>");
 			}
