@@ -369,9 +369,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is appended without ReplaceSepciaCharacterXML, unlike the
-                    // other text fields.
-                    str.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    // ActionRequired goes through ReplaceSepciaCharacterXML, like the other text
+                    // fields.
+                    str.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 str.AppendLine("</ClientContact>");
             }
