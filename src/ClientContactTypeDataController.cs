@@ -110,10 +110,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // The explicit cast to short throws OverflowException under checked arithmetic, and
             // truncates otherwise, when the value lies outside −32768..32767.
             short? searchGroupFlags = (short?)domainObject.SearchInts[1];
-            // The description operator is read from slot 3 and the synonym operator from slot 2,
+            // The description operator is read from slot 2 and the synonym operator from slot 3,
             // so callers must fill the slots in that order.
-            int? searchClientContactTypeDescriptionOperator = domainObject.SearchInts[3];
-            int? searchClientContactTypeSynonymOperator = domainObject.SearchInts[2];
+            int? searchClientContactTypeDescriptionOperator = domainObject.SearchInts[2];
+            int? searchClientContactTypeSynonymOperator = domainObject.SearchInts[3];
             int? searchEmailOperator = domainObject.SearchInts[4];
             int? searchAlertMessageOperator = domainObject.SearchInts[5];
 
