@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 
@@ -177,9 +178,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // "hh" with "tt" is a 12-hour clock with an AM/PM marker. For example, 14:05
-                    // becomes "2024-01-01 02:05:00 PM". The marker is culture-dependent and may be
-                    // empty under some cultures.
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");//ok
+                    // becomes "2024-01-01 02:05:00 PM". The invariant culture keeps the marker
+                    // present under every thread culture.
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");//ok
                 }
                 //string
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");//ok
@@ -192,7 +193,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");//ok
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");//ok
                 }
                 //int?
                 if (!item.DivisionID.HasValue)
