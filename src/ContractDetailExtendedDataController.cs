@@ -118,10 +118,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             	xmlString.AppendLine("<ContractDetailExtended>");
                 	xmlString.AppendLine("<ContractDetailExtendedID>" + o.ContractDetailExtendedID.ToString() + "</ContractDetailExtendedID>");
                 	xmlString.AppendLine("<ContractID>" + o.ContractID.ToString() + "</ContractID>");
-                	// BelongsTo, RecordID and ActionRequired go in unescaped, unlike CreatedBy and
-                	// LastUpdatedBy, which pass through Global.ReplaceSepciaCharacterXML.
-                	xmlString.AppendLine("<BelongsTo>" + o.BelongsTo + "</BelongsTo>");
-                	xmlString.AppendLine("<RecordID>" + o.RecordID + "</RecordID>");
+                	// BelongsTo, RecordID and ActionRequired pass through Global.ReplaceSepciaCharacterXML,
+                	// like CreatedBy and LastUpdatedBy.
+                	xmlString.AppendLine("<BelongsTo>" + Global.ReplaceSepciaCharacterXML(o.BelongsTo) + "</BelongsTo>");
+                	xmlString.AppendLine("<RecordID>" + Global.ReplaceSepciaCharacterXML(o.RecordID) + "</RecordID>");
                     // A null nullable value is written as an empty element, never left out, so
                     // every record carries the same set of tags.
                     if (!o.SequenceNo.HasValue)
@@ -175,7 +175,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        xmlString.AppendLine("<ActionRequired>" + o.ActionRequired + "</ActionRequired>");
+                        xmlString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(o.ActionRequired) + "</ActionRequired>");
                     }
             	xmlString.AppendLine("</ContractDetailExtended>");
             } 
