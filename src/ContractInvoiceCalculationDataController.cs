@@ -152,6 +152,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 	xmlString.AppendLine("<WorkTypeID>" + o.WorkTypeID.ToString() + "</WorkTypeID>");
                 	xmlString.AppendLine("<CostItemCategoryID>" + o.CostItemCategoryID.ToString() + "</CostItemCategoryID>");
                 	xmlString.AppendLine("<InvoiceCalcConfigDetailID>" + o.InvoiceCalcConfigDetailID.ToString() + "</InvoiceCalcConfigDetailID>");
+                	xmlString.AppendLine("<AdhocID>" + o.AdhocID.ToString() + "</AdhocID>");
+                	xmlString.AppendLine("<SampleID>" + o.SampleID.ToString() + "</SampleID>");
                 	// CreatedBy is not passed through Global.ReplaceSepciaCharacterXML here,
                 	// unlike in the other controllers.
                 	xmlString.AppendLine("<CreatedBy>" + o.CreatedBy + "</CreatedBy>");

@@ -19,12 +19,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(contractInvoiceCalculationID);
         }
 
-        /// <summary>
-        /// where_AdhocID, where_SampleID name no column of ContractInvoiceCalculation, so they filter nothing.
-        /// </summary>
         public List<ContractInvoiceCalculation> GetContractInvoiceCalculationSearch(int? where_ContractInvoiceCalculationID, int? where_ContractID, int? where_WorkTypeID, int? where_CostItemCategoryID, int? where_InvoiceCalcConfigDetailID, int? where_AdhocID, int? where_SampleID, string where_CreatedBy)
         {
-            return Search(new { ContractInvoiceCalculationID = where_ContractInvoiceCalculationID, ContractID = where_ContractID, WorkTypeID = where_WorkTypeID, CostItemCategoryID = where_CostItemCategoryID, InvoiceCalcConfigDetailID = where_InvoiceCalcConfigDetailID, where_AdhocID, where_SampleID, CreatedBy = where_CreatedBy });
+            return Search(new { ContractInvoiceCalculationID = where_ContractInvoiceCalculationID, ContractID = where_ContractID, WorkTypeID = where_WorkTypeID, CostItemCategoryID = where_CostItemCategoryID, InvoiceCalcConfigDetailID = where_InvoiceCalcConfigDetailID, AdhocID = where_AdhocID, SampleID = where_SampleID, CreatedBy = where_CreatedBy });
         }
 
         /// <summary>
