@@ -135,7 +135,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         xmlString.AppendLine("<ProductGradeID>" + o.ProductGradeID.Value.ToString() + "</ProductGradeID>");
                     }
                 	// The free-text fields pass through Global.ReplaceSepciaCharacterXML;
-                	// ActionRequired is written raw.
+                	// ActionRequired does too.
                 	xmlString.AppendLine("<ClientSampleNo>" + Global.ReplaceSepciaCharacterXML(o.ClientSampleNo) + "</ClientSampleNo>");
                 	xmlString.AppendLine("<Description>" + Global.ReplaceSepciaCharacterXML(o.Description) + "</Description>");
                     if (!o.SamplingPointID.HasValue)
@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        xmlString.AppendLine("<ActionRequired>" + o.ActionRequired + "</ActionRequired>");
+                        xmlString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(o.ActionRequired) + "</ActionRequired>");
                     }
             	xmlString.AppendLine("</ContractSample>");
             } 
