@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -50,9 +51,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // element.
                 if (item.Value.HasValue)
                 {
-                    // Decimal ToString follows the current culture, so the decimal separator
-                    // depends on the thread's culture settings.
-                    xmlBuilder.AppendLine(@"<Value>" + item.Value.Value.ToString() + "</Value>");
+                    // Decimal ToString uses the invariant culture, so the decimal separator
+                    // does not depend on the thread's culture settings.
+                    xmlBuilder.AppendLine(@"<Value>" + item.Value.Value.ToString(CultureInfo.InvariantCulture) + "</Value>");
                 }
                 if (!item.Active.HasValue)
                     xmlBuilder.AppendLine(@"<Active></Active>");
@@ -74,12 +75,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     xmlBuilder.AppendLine(@"<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
                 xmlBuilder.AppendLine(@"<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
-                // ActionRequired goes in as is, without passing through
+                // ActionRequired passes through
                 // Global.ReplaceSepciaCharacterXML like the other text fields.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     xmlBuilder.AppendLine(@"<ActionRequired></ActionRequired>");
                 else
-                    xmlBuilder.AppendLine(@"<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlBuilder.AppendLine(@"<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xmlBuilder.AppendLine(@"</ControlLimit>");
             }
             xmlBuilder.AppendLine(@"</ControlLimits>");
