@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -158,19 +159,19 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!item.CreatedOn.HasValue)
                     xmlBuilder.AppendLine(@"<CreatedOn></CreatedOn>");
                 else
-                    xmlBuilder.AppendLine(@"<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlBuilder.AppendLine(@"<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xmlBuilder.AppendLine(@"<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
                     xmlBuilder.AppendLine(@"<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xmlBuilder.AppendLine(@"<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlBuilder.AppendLine(@"<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlBuilder.AppendLine(@"<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
-                // ActionRequired goes in as is, without passing through
+                // ActionRequired passes through
                 // Global.ReplaceSepciaCharacterXML like the other text fields.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     xmlBuilder.AppendLine(@"<ActionRequired></ActionRequired>");
                 else
-                    xmlBuilder.AppendLine(@"<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlBuilder.AppendLine(@"<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xmlBuilder.AppendLine(@"</ControlLimitRule>");
             }
             xmlBuilder.AppendLine(@"</ControlLimitRules>");
