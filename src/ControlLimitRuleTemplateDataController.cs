@@ -164,12 +164,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     xmlBuilder.AppendLine(@"<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
                 xmlBuilder.AppendLine(@"<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
-                // ActionRequired goes in as is, without passing through
-                // Global.ReplaceSepciaCharacterXML like the other text fields.
+                // ActionRequired passes through Global.ReplaceSepciaCharacterXML like the other
+                // text fields.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     xmlBuilder.AppendLine(@"<ActionRequired></ActionRequired>");
                 else
-                    xmlBuilder.AppendLine(@"<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlBuilder.AppendLine(@"<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xmlBuilder.AppendLine(@"</ControlLimitRuleTemplate>");
             }
             xmlBuilder.AppendLine(@"</ControlLimitRuleTemplates>");
