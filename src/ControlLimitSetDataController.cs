@@ -238,9 +238,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is written without passing through ReplaceSepciaCharacterXML,
-                    // unlike the other text fields.
-                    sb.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    // ActionRequired passes through ReplaceSepciaCharacterXML, like the other text
+                    // fields.
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</ControlLimitSet>");
             }
