@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -119,9 +120,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				else
 				{
 					// Uses a 12-hour clock with a designator. A time of 14:05:09 is written as
-					// "02:05:09 PM" when the current culture uses AM/PM designators. The
-					// designator text depends on the current culture.
-					XML.AppendLine("<CreatedOn>" + CrossStandardCalculationTemplateDetail.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					// "02:05:09 PM". The designator text comes from the invariant culture.
+					XML.AppendLine("<CreatedOn>" + CrossStandardCalculationTemplateDetail.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 				if(string.IsNullOrEmpty(CrossStandardCalculationTemplateDetail.LastUpdatedBy) == true)
 				{
@@ -137,7 +137,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XML.AppendLine("<LastUpdatedOn>" + CrossStandardCalculationTemplateDetail.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					XML.AppendLine("<LastUpdatedOn>" + CrossStandardCalculationTemplateDetail.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				}
 				XML.AppendLine("</CrossStandardCalculationTemplateDetail>");
 			}
@@ -200,7 +200,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XML.AppendLine("<CreatedOn>" + CrossStandardCalculationTemplateDetail.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					XML.AppendLine("<CreatedOn>" + CrossStandardCalculationTemplateDetail.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 				if(string.IsNullOrEmpty(CrossStandardCalculationTemplateDetail.LastUpdatedBy) == true)
 				{
@@ -216,7 +216,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XML.AppendLine("<LastUpdatedOn>" + CrossStandardCalculationTemplateDetail.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					XML.AppendLine("<LastUpdatedOn>" + CrossStandardCalculationTemplateDetail.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				}
 				XML.AppendLine("</CrossStandardCalculationTemplateDetail>");
 			}
