@@ -192,7 +192,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // The repository matches arguments by position, not by name, and this order differs
             // from the reading order above. Reordering the call silently changes the filters.
-            return repository.GetDashboardWidgetSearch(dashboardWidgetId, dashboardId, dashboardWidgetTypeId, customWidgetTypeId, reloadOnFilterChange, orderById, widgetWidthId, name, title, subTitle, roleId, canRemoveWidget, createdBy, lastUpdatedBy, createdOn, widgetCode, lastUpdatedOn, orderBy6, enums, customWidgetDescription);
+            return repository.GetDashboardWidgetSearch(dashboardWidgetId, dashboardId, dashboardWidgetTypeId, customWidgetTypeId, reloadOnFilterChange, orderById, widgetWidthId, name, title, subTitle, roleId, canRemoveWidget, createdBy, lastUpdatedBy, createdOn, widgetCode, lastUpdatedOn, flags, enums, customWidgetDescription);
         }
 		#endregion
     }

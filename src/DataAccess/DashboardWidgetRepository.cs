@@ -30,11 +30,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// dashboardId, dashboardWidgetTypeId, customWidgetTypeId, reloadOnFilterChange, orderById, widgetWidthId, name, title, subTitle, roleId, canRemoveWidget, createdBy, lastUpdatedBy, createdOn, widgetCode, lastUpdatedOn, orderBy6, enums, customWidgetDescription name no column of DashboardWidget, so they filter nothing.
+        /// dashboardId, dashboardWidgetTypeId, customWidgetTypeId, reloadOnFilterChange, orderById, widgetWidthId, name, title, subTitle, roleId, canRemoveWidget, createdBy, lastUpdatedBy, createdOn, widgetCode, lastUpdatedOn, flags, enums, customWidgetDescription name no column of DashboardWidget, so they filter nothing.
         /// </summary>
-        public List<DashboardWidget> GetDashboardWidgetSearch(int? dashboardWidgetId, int? dashboardId, int? dashboardWidgetTypeId, int? customWidgetTypeId, bool? reloadOnFilterChange, int? orderById, int? widgetWidthId, string name, string title, string subTitle, int? roleId, bool? canRemoveWidget, string createdBy, string lastUpdatedBy, DateTime? createdOn, string widgetCode, DateTime? lastUpdatedOn, int? orderBy6, int? enums, string customWidgetDescription)
+        public List<DashboardWidget> GetDashboardWidgetSearch(int? dashboardWidgetId, int? dashboardId, int? dashboardWidgetTypeId, int? customWidgetTypeId, bool? reloadOnFilterChange, int? orderById, int? widgetWidthId, string name, string title, string subTitle, int? roleId, bool? canRemoveWidget, string createdBy, string lastUpdatedBy, DateTime? createdOn, string widgetCode, DateTime? lastUpdatedOn, int? flags, int? enums, string customWidgetDescription)
         {
-            return Search(new { dashboardWidgetId, dashboardId, dashboardWidgetTypeId, customWidgetTypeId, reloadOnFilterChange, orderById, widgetWidthId, name, title, subTitle, roleId, canRemoveWidget, createdBy, lastUpdatedBy, createdOn, widgetCode, lastUpdatedOn, orderBy6, enums, customWidgetDescription });
+            return Search(new { dashboardWidgetId, dashboardId, dashboardWidgetTypeId, customWidgetTypeId, reloadOnFilterChange, orderById, widgetWidthId, name, title, subTitle, roleId, canRemoveWidget, createdBy, lastUpdatedBy, createdOn, widgetCode, lastUpdatedOn, flags, enums, customWidgetDescription });
         }
     }
 }
