@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -224,9 +225,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // The "hh ... tt" pattern gives a 12-hour clock with an AM/PM designator. Both
-                    // the designator text and the separators come from the current culture, so the
+                    // the designator text and the separators come from the invariant culture, so the
                     // database side must parse the same form.
-                    strXML.AppendLine("<CreatedOn>" + itm.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    strXML.AppendLine("<CreatedOn>" + itm.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 strXML.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(itm.CreatedBy) + "</CreatedBy>");
@@ -237,7 +238,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    strXML.AppendLine("<LastUpdatedOn>" + itm.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    strXML.AppendLine("<LastUpdatedOn>" + itm.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 strXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(itm.LastUpdatedBy) + "</LastUpdatedBy>");
