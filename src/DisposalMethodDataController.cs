@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -214,7 +215,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // The 12-hour "hh" pattern is paired with the AM/PM designator "tt", so the
                     // time can only be read back correctly if the designator is parsed too.
-                    strXML.AppendLine("<CreatedOn>" + itm.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    strXML.AppendLine("<CreatedOn>" + itm.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 strXML.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(itm.CreatedBy) + "</CreatedBy>");
@@ -225,7 +226,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    strXML.AppendLine("<LastUpdatedOn>" + itm.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    strXML.AppendLine("<LastUpdatedOn>" + itm.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 strXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(itm.LastUpdatedBy) + "</LastUpdatedBy>");
