@@ -178,7 +178,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     sb.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sb.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 sb.AppendLine("</DistributionList>");
             }
             sb.AppendLine("</DistributionLists>");
