@@ -150,12 +150,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 sb.AppendLine("<DryCalSampleResultID>" + dryCalSampleResult.DryCalSampleResultID.ToString() + "</DryCalSampleResultID>");
                 sb.AppendLine("<ExternalSystemID>" + dryCalSampleResult.ExternalSystemID.ToString() + "</ExternalSystemID>");
-                // Unlike the distribution list XML, string fields here are concatenated without
-                // character replacement, so their contents are written into the document as they
-                // are.
-                sb.AppendLine("<SamSample>" + dryCalSampleResult.SamSample + "</SamSample>");
-                sb.AppendLine("<samDate>" + dryCalSampleResult.samDate + "</samDate>");
-                sb.AppendLine("<samTIME>" + dryCalSampleResult.samTIME + "</samTIME>");
+                // Like the distribution list XML, string fields here go through character
+                // replacement, so markup characters in their contents are written as character data.
+                sb.AppendLine("<SamSample>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.SamSample) + "</SamSample>");
+                sb.AppendLine("<samDate>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.samDate) + "</samDate>");
+                sb.AppendLine("<samTIME>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.samTIME) + "</samTIME>");
 
                 // Nullable measurement fields are written as empty elements when null, so every
                 // result element carries the same child tags.
@@ -176,8 +175,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<samSPIKECV>" + dryCalSampleResult.samSPIKECV.ToString() + "</samSPIKECV>");
 
-                sb.AppendLine("<samStatus>" + dryCalSampleResult.samStatus + "</samStatus>");
-                sb.AppendLine("<samType>" + dryCalSampleResult.samType + "</samType>");
+                sb.AppendLine("<samStatus>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.samStatus) + "</samStatus>");
+                sb.AppendLine("<samType>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.samType) + "</samType>");
 
                 if (dryCalSampleResult.samCAL == null)
                     sb.AppendLine("<samCAL></samCAL>");
@@ -207,7 +206,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<UsedCal>0</UsedCal>");
                 else
                     sb.AppendLine("<UsedCal>1</UsedCal>");
-                sb.AppendLine("<ServerName>" + dryCalSampleResult.ServerName + "</ServerName>");
+                sb.AppendLine("<ServerName>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.ServerName) + "</ServerName>");
                 if (dryCalSampleResult.InstrumentID == null)
                     sb.AppendLine("<InstrumentID></InstrumentID>");
                 else
@@ -216,7 +215,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // A null Status is written as 0 rather than as an empty element, so null and zero
                 // cannot be distinguished after saving.
                 sb.AppendLine("<Status>" + dryCalSampleResult.Status.GetValueOrDefault(0).ToString() + "</Status>");
-                sb.AppendLine("<ErrorMessage>" + dryCalSampleResult.ErrorMessage + "</ErrorMessage>");
+                sb.AppendLine("<ErrorMessage>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.ErrorMessage) + "</ErrorMessage>");
 
                 if (dryCalSampleResult.ResultID == null)
                     sb.AppendLine("<ResultID></ResultID>");
@@ -230,12 +229,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<LocationID></LocationID>");
                 else
                     sb.AppendLine("<LocationID>" + dryCalSampleResult.LocationID.ToString() + "</LocationID>");
-                sb.AppendLine("<CreatedBy>" + dryCalSampleResult.CreatedBy + "</CreatedBy>");
+                sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.CreatedBy) + "</CreatedBy>");
                 if (dryCalSampleResult.CreatedOn == null)
                     sb.AppendLine("<CreatedOn></CreatedOn>");
                 else
                     sb.AppendLine("<CreatedOn>" + dryCalSampleResult.CreatedOn.Value.ToString("yyyy-MM-dd HH:mm:ss") + "</CreatedOn>");
-                sb.AppendLine("<LastUpdatedBy>" + dryCalSampleResult.LastUpdatedBy + "</LastUpdatedBy>");
+                sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (dryCalSampleResult.LastUpdatedOn == null)
                     sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
