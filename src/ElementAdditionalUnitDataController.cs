@@ -4,6 +4,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -151,12 +152,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                     xmlElementAdditionalUnits.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xmlElementAdditionalUnits.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlElementAdditionalUnits.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xmlElementAdditionalUnits.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
                     xmlElementAdditionalUnits.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xmlElementAdditionalUnits.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlElementAdditionalUnits.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlElementAdditionalUnits.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 xmlElementAdditionalUnits.AppendLine("<Name>" + Global.ReplaceSepciaCharacterXML(item.Name) + "</Name>");
 
