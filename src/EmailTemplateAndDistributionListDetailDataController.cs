@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Linq;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -210,9 +211,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				else
 				{
 					// The format is a 12-hour clock with an AM/PM designator, for example
-					// 2024-03-05 02:07:09 PM. The designator follows the current culture, so the
+					// 2024-03-05 02:07:09 PM. The designator uses the invariant culture, so the
 					// parser on the other side must accept the same text.
-					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>" );
+					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>" );
 				}
 				xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>" );
 				if (!item.LastUpdatedOn.HasValue)
@@ -221,7 +222,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>" );
+					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>" );
 				}
 				xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>" );
 				if (string.IsNullOrEmpty(item.ActionRequired))
@@ -230,9 +231,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					// ActionRequired is written without the special-character replacement used for
-					// the other strings, so its value must already be valid XML text.
-					xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+					// ActionRequired is written with the same special-character replacement used for
+					// the other strings.
+					xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 				}
 				xml.AppendLine("</EmailTemplateAndDistributionListDetail>");
             }
