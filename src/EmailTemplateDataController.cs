@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Linq;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -250,9 +251,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					// A 12-hour format with a culture-dependent AM/PM designator, for example
+					// A 12-hour format with the invariant AM/PM designator, for example
 					// 2024-03-05 02:07:09 PM.
-					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>" );
+					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>" );
 				}
 				xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>" );
 				if (!item.LastUpdatedOn.HasValue)
@@ -261,7 +262,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>" );
+					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>" );
 				}
 				xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>" );
 				if (string.IsNullOrEmpty(item.ActionRequired))
@@ -270,9 +271,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					// Unlike the other strings, ActionRequired is not passed through the
+					// Like the other strings, ActionRequired is passed through the
 					// special-character replacement.
-					xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+					xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 				}
 				xml.AppendLine("</EmailTemplate>");
             }
