@@ -221,9 +221,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is written without escaping, so it must already be valid XML
-                    // text.
-                    xml.AppendLine("<ActionRequired>" + fleetAsset.ActionRequired + "</ActionRequired>");
+                    // ActionRequired is escaped before it is written.
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(fleetAsset.ActionRequired) + "</ActionRequired>");
                 }
                 xml.AppendLine("</FleetAsset>");
             }
