@@ -5,6 +5,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
 using System.Security.Cryptography;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -142,23 +143,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     myXml.AppendLine("<Flags>" + myItem.Flags.Value.ToString() + "</Flags>");
                 // "hh ... tt" is a 12-hour clock with an AM/PM designator. For example, 14:05:09
-                // is written as 02:05:09 PM. The designator text comes from the current culture.
+                // is written as 02:05:09 PM. The designator text comes from the invariant culture.
                 if (!myItem.CreatedOn.HasValue)
                     myXml.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    myXml.AppendLine("<CreatedOn>" + myItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    myXml.AppendLine("<CreatedOn>" + myItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 myXml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(myItem.CreatedBy) + "</CreatedBy>");
                 if (!myItem.LastUpdatedOn.HasValue)
                     myXml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    myXml.AppendLine("<LastUpdatedOn>" + myItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    myXml.AppendLine("<LastUpdatedOn>" + myItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 myXml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(myItem.LastUpdatedBy) + "</LastUpdatedBy>");
-                // Null and empty both give an empty element. This value is appended as is, without
+                // Null and empty both give an empty element. This value is appended through
                 // Global.ReplaceSepciaCharacterXML.
                 if (string.IsNullOrEmpty(myItem.ActionRequired))
                     myXml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    myXml.AppendLine("<ActionRequired>" + myItem.ActionRequired + "</ActionRequired>");
+                    myXml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(myItem.ActionRequired) + "</ActionRequired>");
                 myXml.AppendLine("</HistoricalDataStatistic>");
             }
             myXml.AppendLine("</HistoricalDataStatistics>");
