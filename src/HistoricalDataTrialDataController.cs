@@ -180,12 +180,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     myXml.AppendLine("<CreatedOn></CreatedOn>");
                 else
                     myXml.AppendLine("<CreatedOn>" + myItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
-                // Null and empty both give an empty element. This value is appended as is, without
+                // Null and empty both give an empty element. This value is passed through
                 // Global.ReplaceSepciaCharacterXML.
                 if (string.IsNullOrEmpty(myItem.ActionRequired))
                     myXml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    myXml.AppendLine("<ActionRequired>" + myItem.ActionRequired + "</ActionRequired>");
+                    myXml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(myItem.ActionRequired) + "</ActionRequired>");
                 myXml.AppendLine("</HistoricalDataTrial>");
             }
             myXml.AppendLine("</HistoricalDataTrials>");
