@@ -118,8 +118,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else {
                     // The format is a 12-hour clock with an AM/PM designator. For example,
                     // 14:05:09 on 3 March 2021 becomes "2021-03-03 02:05:09 PM". The designator
-                    // text follows the current culture, because no culture is passed.
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // text comes from the invariant culture, so it is always AM or PM.
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
