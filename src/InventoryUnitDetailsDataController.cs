@@ -97,7 +97,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<CreatedOn></CreatedOn>");
                 }
                 else {
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
@@ -106,23 +106,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 }
                 else {
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 if (!item.DateDisposed.HasValue)
                 {
                     sb.AppendLine("<DateDisposed></DateDisposed>");
                 }
                 else {
-                    // Dates use a 12-hour clock plus AM/PM in the current culture. For example,
+                    // Dates use a 12-hour clock plus AM/PM in the invariant culture. For example,
                     // 23:15 becomes "11:15:00 PM".
-                    sb.AppendLine("<DateDisposed>" + item.DateDisposed.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DateDisposed>");
+                    sb.AppendLine("<DateDisposed>" + item.DateDisposed.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</DateDisposed>");
                 }
                 if (!item.DateOpened.HasValue)
                 {
                     sb.AppendLine("<DateOpened></DateOpened>");
                 }
                 else {
-                    sb.AppendLine("<DateOpened>" + item.DateOpened.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DateOpened>");
+                    sb.AppendLine("<DateOpened>" + item.DateOpened.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</DateOpened>");
                 }
                 sb.AppendLine("<DisposalMethod>" + Global.ReplaceSepciaCharacterXML(item.DisposalMethod) + "</DisposalMethod>");
                 sb.AppendLine("<Active>" + item.Active.ToString() + "</Active>");
