@@ -239,12 +239,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     processString.AppendLine("<DefaultStorageItemID></DefaultStorageItemID>");
                 else
                     processString.AppendLine("<DefaultStorageItemID>" + item.DefaultStorageItemID.Value.ToString() + "</DefaultStorageItemID>");
-                // Both null and empty produce an empty element. Unlike the other text fields, a
-                // non-empty value is written without passing through ReplaceSepciaCharacterXML.
+                // Both null and empty produce an empty element. Like the other text fields, a
+                // non-empty value is passed through ReplaceSepciaCharacterXML.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     processString.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    processString.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    processString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 processString.AppendLine("</Item>");
             }
             processString.AppendLine("</Items>");
