@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -134,9 +135,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Numbers use ToString with the current culture, so the decimal separator
-                    // depends on the thread culture.
-                    str.AppendLine("<Qty>" + item.Qty.Value.ToString() + "</Qty>");
+                    // Numbers use ToString with the invariant culture, so the decimal separator
+                    // does not depend on the thread culture.
+                    str.AppendLine("<Qty>" + item.Qty.Value.ToString(CultureInfo.InvariantCulture) + "</Qty>");
                 }
 
                 if (!item.Price.HasValue)
@@ -145,7 +146,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    str.AppendLine("<Price>" + item.Price.Value.ToString() + "</Price>");
+                    str.AppendLine("<Price>" + item.Price.Value.ToString(CultureInfo.InvariantCulture) + "</Price>");
                 }
 
                 if (!item.LocationId.HasValue)
@@ -163,7 +164,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    str.AppendLine("<Total>" + item.Total.Value.ToString() + "</Total>");
+                    str.AppendLine("<Total>" + item.Total.Value.ToString(CultureInfo.InvariantCulture) + "</Total>");
                 }
 
                 if (!item.LastUpdatedOn.HasValue)
@@ -174,7 +175,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // Dates use a 12-hour clock with an AM/PM marker; for example 14:05:09 on a
                     // day becomes "02:05:09 PM" after the date.
-                    str.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    str.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 str.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
 
@@ -184,7 +185,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    str.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    str.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 str.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
 
@@ -210,15 +211,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 str.AppendLine("<RecordID>" + Global.ReplaceSepciaCharacterXML(item.RecordID) + "</RecordID>");
 
-                // ActionRequired is the only text field checked for empty and written without the
-                // special character replacement.
+                // ActionRequired is the only text field checked for empty.
                 if (String.IsNullOrEmpty(item.ActionRequired))
                 {
                     str.AppendLine("<ActionRequired></ActionRequired>");
                 }
                 else
                 {
-                    str.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    str.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
 
                 str.AppendLine("</JobCharge>");
