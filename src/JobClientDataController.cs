@@ -223,12 +223,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     processString.AppendLine("<AddressID></AddressID>");
                 else
                     processString.AppendLine("<AddressID>" + item.AddressID.Value.ToString() + "</AddressID>");
-                // A non-empty ActionRequired value is written raw, without
+                // A non-empty ActionRequired value is written through
                 // ReplaceSepciaCharacterXML.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     processString.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    processString.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    processString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 processString.AppendLine("</JobClient>");
             }
             processString.AppendLine("</JobClients>");
