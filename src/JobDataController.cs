@@ -313,10 +313,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 var distinctVariantsAdded = tests.Select(obj => obj.SuiteID).Distinct();
                 var schemes = new SchemeDataController().GetManySchemesBySchemeIDs(String.Join(",", distinctVariantsAdded), dbTransaction);
                 // For division 5, only schemes that have at least one element with flag bit 32 set
-                // are kept. An element with a null Flags value throws here.
+                // are kept. An element with a null Flags value counts as not flagged.
                 if (job.DivisionID == 5)
                 {
-                    var reportedSchemeElements = new SchemeElementDataController().GetManySchemeElementsBySchemeIDs(String.Join(",", distinctVariantsAdded), dbTransaction).Where(obj => (obj.Flags.Value & 32) == 32).ToList();
+                    var reportedSchemeElements = new SchemeElementDataController().GetManySchemeElementsBySchemeIDs(String.Join(",", distinctVariantsAdded), dbTransaction).Where(obj => (obj.Flags.GetValueOrDefault() & 32) == 32).ToList();
                     distinctVariantsAdded = reportedSchemeElements.Select(obj => obj.SchemeID).Distinct();
                     schemes = schemes.Where(obj => distinctVariantsAdded.Contains(obj.SchemeID)).ToList();
 

@@ -229,6 +229,7 @@ namespace BraveNor.LIMS.DAL.Tests
                 new Test { JobID = 1, SampleID = samples[0].SampleID, SuiteID = 6, LocationID = 3 },
                 new Test { JobID = 1, SampleID = samples[1].SampleID, SuiteID = 7, LocationID = 3 }
             });
+            new SchemeElementDataController().InsertOne(new SchemeElement { SchemeID = 6, Reported = false, Flags = null });
 
             jobs.ResetLabSectionsAsPerTests(1);
             jobs.ResetLabSectionsAsPerTests(0);
