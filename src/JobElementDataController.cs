@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -293,8 +294,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // Only some free-text fields go through ReplaceSepciaCharacterXML.
-                    // ReportedName, DetectionLimit, ResultIncrement, MinDL, MaxDL and the
-                    // element's symbol and codes are concatenated as they are.
+                    // The element's symbol and codes are concatenated as they are.
                     xmls.AppendLine("<ElementName>" + Global.ReplaceSepciaCharacterXML(obj.ElementName.ToString()) + "</ElementName>");
                 }
                 if (string.IsNullOrWhiteSpace(obj.ReportedName))
@@ -303,18 +303,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmls.AppendLine("<ReportedName>" + obj.ReportedName.ToString() + "</ReportedName>");
+                    xmls.AppendLine("<ReportedName>" + Global.ReplaceSepciaCharacterXML(obj.ReportedName.ToString()) + "</ReportedName>");
                 }
                 xmls.AppendLine("<Reported>" + obj.Reported.ToString() + "</Reported>");
                 // DetectionLimit, ResultIncrement, SignificantFigure, MinDL and MaxDL are left out
                 // entirely when blank, rather than written as empty tags like the other fields.
                 if (!string.IsNullOrWhiteSpace(obj.DetectionLimit))
                 {
-                    xmls.AppendLine("<DetectionLimit>" + obj.DetectionLimit.ToString() + "</DetectionLimit>");
+                    xmls.AppendLine("<DetectionLimit>" + Global.ReplaceSepciaCharacterXML(obj.DetectionLimit.ToString()) + "</DetectionLimit>");
                 }
                 if (!string.IsNullOrWhiteSpace(obj.ResultIncrement))
                 {
-                    xmls.AppendLine("<ResultIncrement>" + obj.ResultIncrement.ToString() + "</ResultIncrement>");
+                    xmls.AppendLine("<ResultIncrement>" + Global.ReplaceSepciaCharacterXML(obj.ResultIncrement.ToString()) + "</ResultIncrement>");
                 }
                 if (obj.SignificantFigure != null)
                 {
@@ -371,7 +371,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // The "hh ... tt" format gives a 12-hour clock with an AM/PM marker. For
                     // example, 14:05:09 is written as "02:05:09 PM", so the reader must parse it
                     // with the same pattern.
-                    xmls.AppendLine("<LastUpdatedOn>" + obj.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmls.AppendLine("<LastUpdatedOn>" + obj.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 else
                 {
@@ -389,7 +389,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (obj.CreatedOn != null)
                 {
-                    xmls.AppendLine("<CreatedOn>" + obj.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmls.AppendLine("<CreatedOn>" + obj.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 else
                 {
@@ -421,7 +421,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (obj.SignedOn != null)
                 {
-                    xmls.AppendLine("<SignedOn>" + obj.SignedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</SignedOn>");
+                    xmls.AppendLine("<SignedOn>" + obj.SignedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SignedOn>");
                 }
                 else
                 {
@@ -471,11 +471,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (!string.IsNullOrWhiteSpace(obj.MinDL))
                 {
-                    xmls.AppendLine("<MinDL>" + obj.MinDL.ToString() + "</MinDL>");
+                    xmls.AppendLine("<MinDL>" + Global.ReplaceSepciaCharacterXML(obj.MinDL.ToString()) + "</MinDL>");
                 }
                 if (!string.IsNullOrWhiteSpace(obj.MaxDL))
                 {
-                    xmls.AppendLine("<MaxDL>" + obj.MaxDL.ToString() + "</MaxDL>");
+                    xmls.AppendLine("<MaxDL>" + Global.ReplaceSepciaCharacterXML(obj.MaxDL.ToString()) + "</MaxDL>");
                 }
               
                 if (obj.SchemeID != null)
