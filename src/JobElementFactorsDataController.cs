@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -228,17 +229,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				// AppliedFactor is always written as 0 here, whatever the factor object holds.
 				factorXmlString.AppendLine( @"<AppliedFactor>" + 0.ToString() + "</AppliedFactor>" );
 				// Convert.ToString gives an empty string for a null value, so a missing factor
-				// becomes an empty element; decimals use the current culture's separator.
-				factorXmlString.AppendLine( @"<FactorA>" + Convert.ToString( factor.FactorA ) + "</FactorA>" );
-				factorXmlString.AppendLine( @"<FactorB>" + Convert.ToString( factor.FactorB ) + "</FactorB>" );
-				factorXmlString.AppendLine( @"<FactorC>" + Convert.ToString( factor.FactorC ) + "</FactorC>" );
+				// becomes an empty element; decimals use the invariant culture's separator.
+				factorXmlString.AppendLine( @"<FactorA>" + Convert.ToString( factor.FactorA, CultureInfo.InvariantCulture ) + "</FactorA>" );
+				factorXmlString.AppendLine( @"<FactorB>" + Convert.ToString( factor.FactorB, CultureInfo.InvariantCulture ) + "</FactorB>" );
+				factorXmlString.AppendLine( @"<FactorC>" + Convert.ToString( factor.FactorC, CultureInfo.InvariantCulture ) + "</FactorC>" );
 				factorXmlString.AppendLine( @"<Type>" + factor.Type + "</Type>" );
 				// Null Flags and ApplyCorrection are sent as their default, 0 or false, not
 				// omitted.
 				factorXmlString.AppendLine( @"<Flags>" + factor.Flags.GetValueOrDefault().ToString() + "</Flags>" );
 				// A null CreatedOn becomes DateTime.MinValue; the 12-hour pattern with an AM/PM
-				// marker depends on the current culture, e.g. 2:30 PM is written as 02:30:00 PM.
-				factorXmlString.AppendLine( @"<CreatedOn>" + factor.CreatedOn.GetValueOrDefault().ToString( "yyyy-MM-dd hh:mm:ss tt" ) + "</CreatedOn>" );
+				// marker uses the invariant culture, e.g. 2:30 PM is written as 02:30:00 PM.
+				factorXmlString.AppendLine( @"<CreatedOn>" + factor.CreatedOn.GetValueOrDefault().ToString( "yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture ) + "</CreatedOn>" );
 				factorXmlString.AppendLine( @"<CreatedBy>" + factor.CreatedBy + "</CreatedBy>" );
 				factorXmlString.AppendLine( @"<ApplyCorrection>" + factor.ApplyCorrection.GetValueOrDefault().ToString() + "</ApplyCorrection>" );
 				factorXmlString.AppendLine( @"<InterElementSource>" + factor.InterElementSource + "</InterElementSource>" );
