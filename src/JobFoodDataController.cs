@@ -174,7 +174,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     sbJobFoodXML.AppendLine(@"<ActionRequired></ActionRequired>");
                 else
-                    sbJobFoodXML.AppendLine(@"<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sbJobFoodXML.AppendLine(@"<ActionRequired>" + item.ActionRequired.ReplaceSepciaCharacterXML() + "</ActionRequired>");
 
                 sbJobFoodXML.AppendLine(@"</JobFood>");
             }
