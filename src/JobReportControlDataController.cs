@@ -199,7 +199,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 
                 // These three contact fields are always emitted, and always through
-                // ReplaceSepciaCharacterXML. ActionRequired, by contrast, is written as it is.
+                // ReplaceSepciaCharacterXML. ActionRequired, when present, goes through it as well.
                 xmls.AppendLine("<ClientContactName>" + Global.ReplaceSepciaCharacterXML(obj.ClientContactName) + "</ClientContactName>");
                 xmls.AppendLine("<ClientContactPhone>" + Global.ReplaceSepciaCharacterXML(obj.ClientContactPhone) + "</ClientContactPhone>");
                 xmls.AppendLine("<ClientContactEmail>" + Global.ReplaceSepciaCharacterXML(obj.ClientContactEmail) + "</ClientContactEmail>");
@@ -210,7 +210,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmls.AppendLine("<ActionRequired>" + obj.ActionRequired + "</ActionRequired>");
+                    xmls.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(obj.ActionRequired) + "</ActionRequired>");
                 }
                 xmls.AppendLine("</JobReportControl>");
             }
