@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -167,9 +168,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 XMLString.AppendLine("<ReportedResultEntry>" + jshObject.ReportedResultEntry.GetValueOrDefault().ToString() + "</ReportedResultEntry>");
                 XMLString.AppendLine("<ReportedResultUnitId>" + jshObject.ReportedResultUnitID.GetValueOrDefault().ToString() + "</ReportedResultUnitId>");
                 XMLString.AppendLine("<ReportedFormattedEntry>" + Global.ReplaceSepciaCharacterXML(jshObject.ReportedFormattedEntry) + "</ReportedFormattedEntry>");
-                // The number is formatted with the current culture. On a machine whose decimal
-                // separator is a comma, 1.5 is written as "1,5".
-                XMLString.AppendLine("<ConvertedResultValue>" + jshObject.ConvertedResultValue + "</ConvertedResultValue>");
+                // The number is formatted with the invariant culture, so 1.5 is always written as
+                // "1.5" whatever the machine's decimal separator.
+                XMLString.AppendLine("<ConvertedResultValue>" + Convert.ToString(jshObject.ConvertedResultValue, CultureInfo.InvariantCulture) + "</ConvertedResultValue>");
                 // The month name comes from the current culture; for example 5 March 2021 becomes
                 // "05-Mar-2021" under English settings. A null date becomes "01-Jan-0001".
                 XMLString.AppendLine("<CreatedOn>" + jshObject.CreatedOn.GetValueOrDefault().ToString("dd-MMM-yyyy") + "</CreatedOn>");
