@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using System.Data.Common;
@@ -249,10 +250,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Dates here use the culture's default DateTime.ToString, not the fixed
-                    // "yyyy-MM-dd hh:mm:ss tt" used elsewhere. The text the data layer receives
-                    // therefore depends on the server culture.
-                    xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.ToString() + "</LastUpdatedOn>");
+                    // Dates here use the fixed "yyyy-MM-dd hh:mm:ss tt" format with the invariant
+                    // culture, so the text the data layer receives does not depend on the server culture.
+                    xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 if (string.IsNullOrEmpty(item.LastUpdatedBy))
                 {
@@ -268,7 +268,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlString.AppendLine("<CreatedOn>" + item.CreatedOn.ToString() + "</CreatedOn>");
+                    xmlString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 if (string.IsNullOrEmpty(item.CreatedBy))
                 {
@@ -292,7 +292,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlString.AppendLine("<IntoStoreOn>" + item.IntoStoreOn.ToString() + "</IntoStoreOn>");
+                    xmlString.AppendLine("<IntoStoreOn>" + item.IntoStoreOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</IntoStoreOn>");
                 }
                 if (string.IsNullOrEmpty(item.OutOfStoreBy))
                 {
@@ -308,7 +308,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlString.AppendLine("<OutOfStoreOn>" + item.OutOfStoreOn.ToString() + "</OutOfStoreOn>");
+                    xmlString.AppendLine("<OutOfStoreOn>" + item.OutOfStoreOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</OutOfStoreOn>");
                 }
                 // SampleID is always written. The BelongsTo, RecordID and ActionRequired fields
                 // are not part of the insert payload.
