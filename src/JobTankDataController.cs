@@ -12,6 +12,8 @@ using System.Data.SqlClient;
 
 using System.Text;
 
+using System.Globalization;
+
 #endregion
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -274,8 +276,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				{
 					// The format uses a 12-hour clock plus an AM/PM designator; for example
 					// 14:05:09 is written as "02:05:09 PM". The designator text follows the
-					// current culture.
-					XMLbuilder.AppendLine("<FuelInUseFrom>" + businessEntity.FuelInUseFrom.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</FuelInUseFrom>");
+					// invariant culture.
+					XMLbuilder.AppendLine("<FuelInUseFrom>" + businessEntity.FuelInUseFrom.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</FuelInUseFrom>");
 				}
 				if (businessEntity.QuantityLeftInTank == null)
 				{
@@ -388,15 +390,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				XMLbuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(businessEntity.LastUpdatedBy) + "</LastUpdatedBy>");
 
-				// Null and empty both produce an empty element. Otherwise the value is written as
-				// it stands, without the replacement applied to the other string fields.
+				// Null and empty both produce an empty element. Otherwise the value goes through
+				// the same replacement applied to the other string fields.
 				if (string.IsNullOrEmpty(businessEntity.ActionRequired))
 				{
 					XMLbuilder.AppendLine("<ActionRequired></ActionRequired>");
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<ActionRequired>" + businessEntity.ActionRequired + "</ActionRequired>");
+					XMLbuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(businessEntity.ActionRequired) + "</ActionRequired>");
 				}
 
 				XMLbuilder.AppendLine("</JobTank>");
