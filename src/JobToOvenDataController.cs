@@ -103,7 +103,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // Dates use a 12-hour clock with an AM/PM designator. For example, 14:05 on 3
                     // March 2021 becomes "2021-03-03 02:05:00 PM". Whoever reads the XML has to
                     // parse this exact format.
-                    strXml.AppendLine("<StartDate>" + ((DateTime)item.StartDate).ToString("yyyy-MM-dd hh:mm:ss tt") + "</StartDate>");
+                    strXml.AppendLine("<StartDate>" + ((DateTime)item.StartDate).ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</StartDate>");
                 }
                 if (item.FinishDate == null)
                 {
@@ -111,7 +111,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    strXml.AppendLine("<FinishDate>" + ((DateTime)item.FinishDate).ToString("yyyy-MM-dd hh:mm:ss tt") + "</FinishDate>");
+                    strXml.AppendLine("<FinishDate>" + ((DateTime)item.FinishDate).ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</FinishDate>");
                 }
                 if (item.Temperature == null)
                 {
