@@ -12,6 +12,8 @@ using System.Data.SqlClient;
 
 using System.Text;
 
+using System.Globalization;
+
 #endregion
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -192,18 +194,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				{
 					// Uses a 12-hour clock plus an AM/PM designator, for example 14:05:09 becomes
 					// "02:05:09 PM".
-					XMLbuilder.AppendLine("<CreatedOn>" + businessEntity.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					XMLbuilder.AppendLine("<CreatedOn>" + businessEntity.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 
-				// Null and empty both become an empty element. Any other value is written without
-				// the replacement applied to the other string fields.
+				// Null and empty both become an empty element. Any other value is written with
+				// the same replacement applied to the other string fields.
 				if (string.IsNullOrEmpty(businessEntity.ActionRequired))
 				{
 					XMLbuilder.AppendLine("<ActionRequired></ActionRequired>");
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<ActionRequired>" + businessEntity.ActionRequired + "</ActionRequired>");
+					XMLbuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(businessEntity.ActionRequired) + "</ActionRequired>");
 				}
 
 				XMLbuilder.AppendLine("</JobTrackingWorkflowDependency>");
