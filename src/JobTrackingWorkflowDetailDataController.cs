@@ -268,10 +268,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             #region BOXING
 
-            // The first element of SearchObjects is converted with Convert.ToBoolean, so a null
-            // element becomes false, never null. It then filters on IsValid = false instead of
-            // leaving validity open.
-            bool? isValid = Convert.ToBoolean(((object[])domainObject.SearchObjects)[0]);
+            // The first element of SearchObjects is converted with Convert.ToBoolean. A null
+            // element stays null, which leaves validity open.
+            bool? isValid = ((object[])domainObject.SearchObjects)[0] == null ? (bool?)null : Convert.ToBoolean(((object[])domainObject.SearchObjects)[0]);
             // The index positions are fixed by the client that fills WCFSearchParameter. The
             // arrays must be at least this long, or an IndexOutOfRangeException is thrown.
             int? jobTrackingWorkflowID = domainObject.SearchInts[0];

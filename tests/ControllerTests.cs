@@ -36,7 +36,7 @@ namespace BraveNor.LIMS.DAL.Tests
         /// Controllers that read an empty IsValid search slot as false (Convert.ToBoolean), so their
         /// empty search finds only the record that is not valid.
         /// </summary>
-        private static readonly HashSet<string> SearchFindsInvalidOnly = new HashSet<string> { "JobTrackingWorkflowDataController", "JobTrackingWorkflowDetailDataController" };
+        private static readonly HashSet<string> SearchFindsInvalidOnly = new HashSet<string> { "JobTrackingWorkflowDataController" };
 
         /// <summary>
         /// Controllers that do not get records by int id (LimitCode; SQCChartTemplate has Int16 ids):
