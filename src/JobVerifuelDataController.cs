@@ -165,10 +165,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.FleetID == null) { xmlBuild.AppendLine("<FleetID></FleetID>"); } else { xmlBuild.AppendLine("<FleetID>" + item.FleetID.Value.ToString() + "</FleetID>"); }
                 xmlBuild.AppendLine("<VesselName>" + Global.ReplaceSepciaCharacterXML(item.VesselName) + "</VesselName>");
                 xmlBuild.AppendLine("<ClientOrderNo>" + Global.ReplaceSepciaCharacterXML(item.ClientOrderNo) + "</ClientOrderNo>");
-                // Dates use a 12-hour clock with an AM/PM marker. The "tt" designator and numbers
-                // passed through ToString() follow the current culture, so the reader must parse
-                // with the same culture assumptions.
-                if (item.BunkerDate == null) { xmlBuild.AppendLine("<BunkerDate></BunkerDate>"); } else { xmlBuild.AppendLine("<BunkerDate>" + item.BunkerDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</BunkerDate>"); }
+                // Dates use a 12-hour clock with an AM/PM marker. BunkerDate is written with the
+                // invariant culture; other "tt" designators and numbers passed through ToString()
+                // follow the current culture, so the reader must parse with the same culture assumptions.
+                if (item.BunkerDate == null) { xmlBuild.AppendLine("<BunkerDate></BunkerDate>"); } else { xmlBuild.AppendLine("<BunkerDate>" + item.BunkerDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</BunkerDate>"); }
                 // GradeOrdered is turned into a string with ToString() and is never checked for
                 // null here, so a null value throws.
                 xmlBuild.AppendLine("<GradeOrdered>" + Global.ReplaceSepciaCharacterXML(item.GradeOrdered.ToString()) + "</GradeOrdered>");
