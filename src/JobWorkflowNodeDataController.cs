@@ -220,9 +220,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // FlowName skips the special-character replacement that the name and
-                    // instruction fields get. Its text is inserted into the XML exactly as stored.
-                    sb.AppendLine("<FlowName>" + jobworkflowNode.FlowName + "</FlowName>");
+                    // FlowName goes through the same special-character replacement that the name
+                    // and instruction fields get.
+                    sb.AppendLine("<FlowName>" + Global.ReplaceSepciaCharacterXML(jobworkflowNode.FlowName) + "</FlowName>");
                 }
 
 
@@ -256,10 +256,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("<CreatedOn>");
                 if (jobworkflowNode.CreatedOn != null)
                 {
-                    // Uses a 12-hour clock with an AM/PM marker, formatted with the current
+                    // Uses a 12-hour clock with an AM/PM marker, formatted with the invariant
                     // culture. For example, 14:05:09 on 3 March 2021 gives "2021-03-03 02:05:09
                     // PM". The reader of this XML must parse the same format.
-                    sb.Append(((DateTime)jobworkflowNode.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                    sb.Append(((DateTime)jobworkflowNode.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 sb.Append("</CreatedOn>");
@@ -332,9 +332,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sb.AppendLine("<JobID>" + jobWorkflowNodeAnalysis.JobID.ToString() + "</JobID>");
                         sb.AppendLine("<JobWorkflowNodeID>" + jobWorkflowNodeAnalysis.JobWorkflowNodeID.ToString() + "</JobWorkflowNodeID>");
                         sb.AppendLine("<SchemeID>" + jobWorkflowNodeAnalysis.SchemeID.ToString() + "</SchemeID>");
-                        // The analysis Instruction is written without the special-character
-                        // replacement, unlike the node's Instruction.
-                        sb.AppendLine("<Instruction>" + jobWorkflowNodeAnalysis.Instruction + "</Instruction>");
+                        // The analysis Instruction goes through the special-character
+                        // replacement, like the node's Instruction.
+                        sb.AppendLine("<Instruction>" + (String.IsNullOrEmpty(jobWorkflowNodeAnalysis.Instruction) ? String.Empty : Global.ReplaceSepciaCharacterXML(jobWorkflowNodeAnalysis.Instruction)) + "</Instruction>");
                         sb.AppendLine("<Flags>" + jobWorkflowNodeAnalysis.Flags.ToString() + "</Flags>");
                         sb.AppendLine("<LocationID>" + jobWorkflowNodeAnalysis.LocationID.ToString() + "</LocationID>");
                         sb.AppendLine("<CreatedBy>" + jobWorkflowNodeAnalysis.CreatedBy + "</CreatedBy>");
