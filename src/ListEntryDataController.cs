@@ -5,6 +5,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
     using BraveNor.LIMS.ServiceObjects;
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.Text;
     using System.Web;
@@ -199,8 +200,8 @@ public class ListEntryDataController : IDALDataController<ListEntry>
                 {
                     // The format uses a 12-hour clock with an AM/PM marker, for example 2:05 PM
                     // becomes 02:05:00 PM, so a reader must parse the tt part. The marker text
-                    // comes from the current culture.
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    // comes from the invariant culture.
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.CreatedOn.HasValue)
@@ -209,7 +210,7 @@ public class ListEntryDataController : IDALDataController<ListEntry>
                 }
                 else
                 {
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (!item.Flags.HasValue)
