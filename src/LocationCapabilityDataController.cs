@@ -148,7 +148,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbXml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sbXml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
 
                 sbXml.AppendLine("</LocationCapability>");
