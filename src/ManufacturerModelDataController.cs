@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -207,12 +208,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (md.CreatedOn == null)
                     xml.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xml.AppendLine("<CreatedOn>" + md.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + md.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(md.CreatedBy) + "</CreatedBy>");
                 if (md.LastUpdatedOn == null)
                     xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xml.AppendLine("<LastUpdatedOn>" + md.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + md.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(md.LastUpdatedBy) + "</LastUpdatedBy>");
                 // ActionRequired is written without going through ReplaceSepciaCharacterXML,
                 // unlike the other text fields.
