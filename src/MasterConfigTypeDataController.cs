@@ -130,10 +130,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbxml.AppendLine(string.Concat("<LastUpdatedBy>", Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy), "</LastUpdatedBy>"));
                 if (!item.LastUpdatedOn.HasValue) { sbxml.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); }
                 else sbxml.AppendLine(string.Concat("<LastUpdatedOn>", item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt"), "</LastUpdatedOn>"));
-                // Unlike the other text fields, this value is not passed through
+                // Like the other text fields, this value is passed through
                 // ReplaceSepciaCharacterXML before it is written.
                 if (string.IsNullOrEmpty(item.ActionRequired)) sbxml.AppendLine("<ActionRequired></ActionRequired>");
-                else sbxml.AppendLine(string.Concat("<ActionRequired>", item.ActionRequired, "</ActionRequired>"));
+                else sbxml.AppendLine(string.Concat("<ActionRequired>", Global.ReplaceSepciaCharacterXML(item.ActionRequired), "</ActionRequired>"));
                 sbxml.AppendLine("</MasterConfigType>");
             }
             sbxml.AppendLine("</MasterConfigTypes>");
