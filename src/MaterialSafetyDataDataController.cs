@@ -138,10 +138,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbxml.AppendLine(string.Concat("<LastUpdatedBy>", Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy), "</LastUpdatedBy>"));
                 if (!item.Active.HasValue) { sbxml.AppendLine("<Active></Active>"); }
                 else sbxml.AppendLine(string.Concat("<Active>", item.Active.Value.ToString(), "</Active>"));
-                // This value is written as it is, without the character replacement used for the
+                // This value gets the same character replacement used for the
                 // other text fields.
                 if (string.IsNullOrEmpty(item.ActionRequired)) sbxml.AppendLine("<ActionRequired></ActionRequired>");
-                else sbxml.AppendLine(string.Concat("<ActionRequired>", item.ActionRequired, "</ActionRequired>"));
+                else sbxml.AppendLine(string.Concat("<ActionRequired>", Global.ReplaceSepciaCharacterXML(item.ActionRequired), "</ActionRequired>"));
                 sbxml.AppendLine("</MaterialSafetyData>");
             }
             sbxml.AppendLine("</MaterialSafetyDatas>");
