@@ -300,9 +300,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					// ActionRequired is added as is, without the special-character replacement
-					// used for the other text fields.
-					stringBuilder.AppendLine("<ActionRequired>" + thisItem.ActionRequired + "</ActionRequired>");
+					// ActionRequired uses the same special-character replacement as the other
+					// text fields.
+					stringBuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(thisItem.ActionRequired) + "</ActionRequired>");
 				}
 
 				stringBuilder.AppendLine("</Note>");
