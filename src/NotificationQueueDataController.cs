@@ -131,13 +131,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbxml.AppendLine(string.Concat("<LastUpdatedBy>", Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy), "</LastUpdatedBy>"));
                 if (!item.LastUpdatedOn.HasValue) { sbxml.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); }
                 else sbxml.AppendLine(string.Concat("<LastUpdatedOn>", item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt"), "</LastUpdatedOn>"));
-                // This value and EvaluatedResult are written without ReplaceSepciaCharacterXML,
-                // unlike the other text fields.
+                // This value and EvaluatedResult are written through ReplaceSepciaCharacterXML,
+                // like the other text fields.
                 if (string.IsNullOrEmpty(item.ActionRequired)) sbxml.AppendLine("<ActionRequired></ActionRequired>");
-                else sbxml.AppendLine(string.Concat("<ActionRequired>", item.ActionRequired, "</ActionRequired>"));
+                else sbxml.AppendLine(string.Concat("<ActionRequired>", Global.ReplaceSepciaCharacterXML(item.ActionRequired), "</ActionRequired>"));
                 // There is no empty-check here, so a null value produces an empty element through
                 // string.Concat.
-                sbxml.AppendLine(string.Concat("<EvaluatedResult>", item.EvaluatedResult, "</EvaluatedResult>"));
+                sbxml.AppendLine(string.Concat("<EvaluatedResult>", Global.ReplaceSepciaCharacterXML(item.EvaluatedResult), "</EvaluatedResult>"));
                 sbxml.AppendLine("</NotificationQueue>");
             }
             sbxml.AppendLine("</NotificationQueues>");

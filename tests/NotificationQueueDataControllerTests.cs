@@ -25,5 +25,13 @@ namespace BraveNor.LIMS.DAL.Tests
 
             Assert.Equal(new long[] { 2 }, controller.Search(search).Select(q => q.NotificationQueueID));
         }
+
+        [Fact]
+        public void BatchKeepsAComparisonInTheEvaluatedResult()
+        {
+            var stored = controller.ProcessManyNotificationQueueXML(new List<NotificationQueue> { new NotificationQueue { NotificationQueueID = -1, EvaluatedResult = "Fe < 0.5 & Cu > 1" } });
+
+            Assert.Equal("Fe < 0.5 & Cu > 1", controller.GetOne(stored.Single().NotificationQueueID).EvaluatedResult);
+        }
     }
 }
