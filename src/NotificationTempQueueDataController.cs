@@ -124,10 +124,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else sbxml.AppendLine(string.Concat("<IsProcessing>", item.IsProcessing.Value.ToString(), "</IsProcessing>"));
                 if (!item.Flags.HasValue) { sbxml.AppendLine("<Flags></Flags>"); }
                 else sbxml.AppendLine(string.Concat("<Flags>", item.Flags.Value.ToString(), "</Flags>"));
-                // Written without character replacement, unlike the name, BelongsTo and RecordID
+                // Written with character replacement, like the name, BelongsTo and RecordID
                 // fields.
                 if (string.IsNullOrEmpty(item.ActionRequired)) sbxml.AppendLine("<ActionRequired></ActionRequired>");
-                else sbxml.AppendLine(string.Concat("<ActionRequired>", item.ActionRequired, "</ActionRequired>"));
+                else sbxml.AppendLine(string.Concat("<ActionRequired>", Global.ReplaceSepciaCharacterXML(item.ActionRequired), "</ActionRequired>"));
                 sbxml.AppendLine("</NotificationTempQueue>");
             }
             sbxml.AppendLine("</NotificationTempQueues>");
