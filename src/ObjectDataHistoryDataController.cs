@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Web;
 
@@ -179,23 +180,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                     xParam += "<CreatedFrom>" + Global.ReplaceSepciaCharacterXML(o.CreatedFrom) + "</CreatedFrom>\r\n";
 
-                    // The 12-hour clock with an AM/PM marker follows the current culture. For
+                    // The 12-hour clock with an AM/PM marker uses the invariant culture. For
                     // example, 14:05:09 on 3 Feb 2021 gives "2021-02-03 02:05:09 PM", so the
                     // reader of this text must parse it the same way.
                     if (o.CreatedOn == null)
                         xParam += "<CreatedOn></CreatedOn>\r\n";
                     else
-                        xParam += "<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>\r\n";
+                        xParam += "<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>\r\n";
 
                     xParam += "<CreatedBy>" + Global.ReplaceSepciaCharacterXML(o.CreatedBy) + "</CreatedBy>\r\n";
                     
 
-                    // ActionRequired is written without the escaping helper, unlike the other
+                    // ActionRequired goes through the escaping helper, like the other
                     // string fields.
                     if (String.IsNullOrEmpty(o.ActionRequired))
                         xParam += "<ActionRequired></ActionRequired>\r\n";
                     else
-                        xParam += "<ActionRequired>" + o.ActionRequired + "</ActionRequired>\r\n";
+                        xParam += "<ActionRequired>" + Global.ReplaceSepciaCharacterXML(o.ActionRequired) + "</ActionRequired>\r\n";
                 xParam += "</ObjectDataHistory>\r\n";
             }
             xParam += "</ObjectDataHistorys>\r\n";
