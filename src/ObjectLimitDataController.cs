@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Web;
 
@@ -173,23 +174,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xParam += "<CreatedBy>" + Global.ReplaceSepciaCharacterXML(o.CreatedBy) + "</CreatedBy>\r\n";
 
                     // Both timestamps use the 12-hour pattern with an AM/PM marker, e.g.
-                    // "2021-02-03 02:05:09 PM", which depends on the current culture.
+                    // "2021-02-03 02:05:09 PM", formatted with the invariant culture.
                     if (o.CreatedOn == null)
                         xParam += "<CreatedOn></CreatedOn>\r\n";
                     else
-                        xParam += "<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>\r\n";
+                        xParam += "<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>\r\n";
                     xParam += "<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(o.LastUpdatedBy) + "</LastUpdatedBy>\r\n";
 
                     if (o.LastUpdatedOn == null)
                         xParam += "<LastUpdatedOn></LastUpdatedOn>\r\n";
                     else
-                        xParam += "<LastUpdatedOn>" + o.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>\r\n";
+                        xParam += "<LastUpdatedOn>" + o.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>\r\n";
 
-                    // Written without the escaping helper, unlike the other string fields.
+                    // Written with the escaping helper, like the other string fields.
                     if (String.IsNullOrEmpty(o.ActionRequired))
                         xParam += "<ActionRequired></ActionRequired>\r\n";
                     else
-                        xParam += "<ActionRequired>" + o.ActionRequired + "</ActionRequired>\r\n";
+                        xParam += "<ActionRequired>" + Global.ReplaceSepciaCharacterXML(o.ActionRequired) + "</ActionRequired>\r\n";
                 xParam += "</ObjectLimit>\r\n";
             }
             xParam += "</ObjectLimits>\r\n";
