@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Web;
 
@@ -166,14 +167,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xParam += "<IsLocked>" + o.IsLocked.ToString() + "</IsLocked>\r\n";
                     xParam += "<LockedBy>" + Global.ReplaceSepciaCharacterXML(o.LockedBy) + "</LockedBy>\r\n";
                     // LockedOn is not nullable here, so it is always formatted, using the
-                    // culture-dependent 12-hour pattern with an AM/PM marker.
-                    xParam += "<LockedOn>" + o.LockedOn.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LockedOn>\r\n";
+                    // invariant-culture 12-hour pattern with an AM/PM marker.
+                    xParam += "<LockedOn>" + o.LockedOn.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LockedOn>\r\n";
 
-                    // Written without the escaping helper, unlike the other string fields.
+                    // Written with the escaping helper, like the other string fields.
                     if (String.IsNullOrEmpty(o.ActionRequired))
                         xParam += "<ActionRequired></ActionRequired>\r\n";
                     else
-                        xParam += "<ActionRequired>" + o.ActionRequired + "</ActionRequired>\r\n";
+                        xParam += "<ActionRequired>" + Global.ReplaceSepciaCharacterXML(o.ActionRequired) + "</ActionRequired>\r\n";
                 xParam += "</ObjectLocking>\r\n";
             }
             xParam += "</ObjectLockings>\r\n";
