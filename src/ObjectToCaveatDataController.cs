@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using System.Data.Common;
@@ -132,18 +133,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			   // Dates use a 12-hour clock with an AM/PM marker; 14:05 on 3 March 2021 becomes
 			   // "2021-03-03 02:05:00 PM". Without "tt" the two halves of the day could not be
 			   // told apart.
-			   sbItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+			   sbItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
 			   sbItems.AppendLine("<CreatedBy>" + (Global.ReplaceSepciaCharacterXML(item.CreatedBy)) + "</CreatedBy>");
 			   if (item.LastUpdatedOn == null) { sbItems.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); } else {
-			   sbItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
+			   sbItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
 			   sbItems.AppendLine("<LastUpdatedBy>" + (Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy)) + "</LastUpdatedBy>");
 			   sbItems.AppendLine("<Active>" + item.Active.ToString() + "</Active>");
-			   // ActionRequired and JSONData are appended as they stand, without the
-			   // special-character replacement used for the other text fields.
+			   // ActionRequired and JSONData get the same special-character replacement
+			   // used for the other text fields.
 			   if (string.IsNullOrEmpty(item.ActionRequired)){ sbItems.AppendLine("<ActionRequired></ActionRequired>"); } else {
-			   sbItems.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>"); }
+			   sbItems.AppendLine("<ActionRequired>" + (Global.ReplaceSepciaCharacterXML(item.ActionRequired)) + "</ActionRequired>"); }
 			   if (string.IsNullOrEmpty(item.JSONData)){ sbItems.AppendLine("<JSONData></JSONData>"); } else {
-			   sbItems.AppendLine("<JSONData>" + item.JSONData + "</JSONData>"); }
+			   sbItems.AppendLine("<JSONData>" + (Global.ReplaceSepciaCharacterXML(item.JSONData)) + "</JSONData>"); }
 			   sbItems.AppendLine("</ObjectToCaveat>");
 			}
             sbItems.AppendLine("</ObjectToCaveats>");
