@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Data.Common;
@@ -188,7 +189,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // The format uses a 12-hour clock with an AM/PM marker; for example, 14:05:09
                     // on 2 March 2021 is written as "2021-03-02 02:05:09 PM".
-                    xml.AppendLine("<LastUpdatedOn>" + objectXMLItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + objectXMLItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(objectXMLItem.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (objectXMLItem.CreatedOn == null)
@@ -197,7 +198,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<CreatedOn>" + objectXMLItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + objectXMLItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(objectXMLItem.CreatedBy) + "</CreatedBy>");
                 if (String.IsNullOrEmpty(objectXMLItem.ActionRequired))
@@ -206,9 +207,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is the one text field written without going through
-                    // ReplaceSepciaCharacterXML.
-                    xml.AppendLine("<ActionRequired>" + objectXMLItem.ActionRequired + "</ActionRequired>");
+                    // ActionRequired is also written through ReplaceSepciaCharacterXML.
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(objectXMLItem.ActionRequired) + "</ActionRequired>");
                 }
                 xml.AppendLine("</ObjectXML>");
             }
