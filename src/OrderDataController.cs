@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -118,16 +119,16 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                  // A null date is written as an empty element rather than being left out. Dates
                  // use a 12-hour clock with an AM/PM marker, so 14:05 becomes "2024-01-31 02:05:00
-                 // PM". The marker follows the current culture.
+                 // PM". The marker follows the invariant culture.
                  if (item.CreatedOn == null)
                      sb.AppendLine("<CreatedOn></CreatedOn>");
                  else
-                     sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                     sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                  sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                  if (item.LastUpdatedOn == null)
                      sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                  else
-                     sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                     sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                  if (item.VendorID == null)
                      sb.AppendLine("<VendorID></VendorID>");
                  else
@@ -136,7 +137,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  if (item.ApprovedOn == null)
                      sb.AppendLine("<ApprovedOn></ApprovedOn>");
                  else
-                     sb.AppendLine("<ApprovedOn>" + item.ApprovedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ApprovedOn>");
+                     sb.AppendLine("<ApprovedOn>" + item.ApprovedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ApprovedOn>");
                  if (item.DivisionID == null)
                      sb.AppendLine("<DivisionID></DivisionID>");
                  else
