@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -111,32 +112,31 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  sb.AppendLine("<OrderItemID>" + item.OrderItemID.ToString() + "</OrderItemID>");
                  sb.AppendLine("<ItemID>" + item.ItemID.ToString() + "</ItemID>");
                  // Null dates become empty elements. Set dates use 12-hour time with an AM/PM
-                 // marker from the current culture, so 14:05 becomes "02:05:00 PM".
+                 // marker from the invariant culture, so 14:05 becomes "02:05:00 PM".
                  if (item.CreatedOn == null)
                      sb.AppendLine("<CreatedOn></CreatedOn>");
                  else
-                     sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                     sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                  sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                  if (item.LastUpdatedOn == null)
                      sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                  else
-                     sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                     sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                  sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                  sb.AppendLine("<InvoiceNumber>" + Global.ReplaceSepciaCharacterXML(item.InvoiceNumber) + "</InvoiceNumber>");
-                 // Numeric values use the current culture's ToString. Under a culture with a comma
-                 // decimal separator, 12.5 is written as "12,5".
+                 // Cost values use the invariant culture, so 12.5 is always written as "12.5".
                  if (item.SalesTax == null)
                      sb.AppendLine("<SalesTax></SalesTax>");
                  else
-                     sb.AppendLine("<SalesTax>" + item.SalesTax.Value.ToString() + "</SalesTax>");
+                     sb.AppendLine("<SalesTax>" + item.SalesTax.Value.ToString(CultureInfo.InvariantCulture) + "</SalesTax>");
                  if (item.ItemCost == null)
                      sb.AppendLine("<ItemCost></ItemCost>");
                  else
-                     sb.AppendLine("<ItemCost>" + item.ItemCost.Value.ToString() + "</ItemCost>");
+                     sb.AppendLine("<ItemCost>" + item.ItemCost.Value.ToString(CultureInfo.InvariantCulture) + "</ItemCost>");
                  if (item.ActualCost == null)
                      sb.AppendLine("<ActualCost></ActualCost>");
                  else
-                     sb.AppendLine("<ActualCost>" + item.ActualCost.Value.ToString() + "</ActualCost>");
+                     sb.AppendLine("<ActualCost>" + item.ActualCost.Value.ToString(CultureInfo.InvariantCulture) + "</ActualCost>");
                  if (item.ReceivedQty == null)
                      sb.AppendLine("<ReceivedQty></ReceivedQty>");
                  else
@@ -144,7 +144,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  if (item.ReceivedOn == null)
                      sb.AppendLine("<ReceivedOn></ReceivedOn>");
                  else
-                     sb.AppendLine("<ReceivedOn>" + item.ReceivedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ReceivedOn>");
+                     sb.AppendLine("<ReceivedOn>" + item.ReceivedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ReceivedOn>");
                  // Text fields are escaped by the helper so that markup characters do not break
                  // the document.
                  sb.AppendLine("<ReceivedBy>" + Global.ReplaceSepciaCharacterXML(item.ReceivedBy) + "</ReceivedBy>");
@@ -159,7 +159,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  if (item.ExpirationDate == null)
                      sb.AppendLine("<ExpirationDate></ExpirationDate>");
                  else
-                     sb.AppendLine("<ExpirationDate>" + item.ExpirationDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ExpirationDate>");
+                     sb.AppendLine("<ExpirationDate>" + item.ExpirationDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ExpirationDate>");
                  if (item.InventoryID == null)
                      sb.AppendLine("<InventoryID></InventoryID>");
                  else
