@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -142,9 +143,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     itemsXML.AppendLine("<PreFormedHeaderDetailTypeID>" + item.PreFormedHeaderDetailTypeID.Value.ToString() + "</PreFormedHeaderDetailTypeID>");
                 }
-                // The date uses the 12-hour "hh" with an AM/PM designator "tt". Both depend on the
-                // current culture, so the reader on the storage side must parse the same form.
-                itemsXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                // The date uses the 12-hour "hh" with an AM/PM designator "tt". Both use the
+                // invariant culture, so the reader on the storage side must parse the same form.
+                itemsXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 itemsXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.CatchWeight == null)
                 {
