@@ -153,14 +153,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 	
 				strXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
-				// ActionRequired is written as given, without escaping.
+				// ActionRequired is escaped like the other text fields.
 				if(string.IsNullOrEmpty(item.ActionRequired))
 				{
 					strXML.AppendLine("<ActionRequired></ActionRequired>");
 				}
 				else
 				{
-					strXML.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+					strXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 				}
 	
 				strXML.AppendLine("</Product>");
