@@ -164,15 +164,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
-                // Unlike the other text fields, ActionRequired is written without
-                // ReplaceSepciaCharacterXML, so its value goes into the XML unchanged.
+                // Like the other text fields, ActionRequired is written through
+                // ReplaceSepciaCharacterXML before it goes into the XML.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {
                     sb.AppendLine("<ActionRequired></ActionRequired>");
                 }
                 else
                 {
-                    sb.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</ProductGrade>");
             }
