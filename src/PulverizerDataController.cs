@@ -169,7 +169,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // Argument positions must line up with the repository's GetPulverizerSearch
             // parameters.
-            return repository.GetPulverizerSearch(isActive, iFS1Op, SearchHelper.StringOp(iFS1Type, strFS1), SearchHelper.StringOp(iFS2Op, strFS2), iFS2Type, iFS3Op, strFS3);
+            return repository.GetPulverizerSearch(isActive, iFS1Op, SearchHelper.StringOp(iFS1Type, strFS1), iFS2Op, SearchHelper.StringOp(iFS2Type, strFS2), iFS3Op, strFS3);
         }
 
         #endregion

@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// isActive, iFS1Op, strFS1, strFS2, iFS2Type, iFS3Op, strFS3 name no column of Pulverizer, so they filter nothing.
+        /// isActive, iFS1Op, strFS1, iFS2Op, strFS2, iFS3Op, strFS3 name no column of Pulverizer, so they filter nothing.
         /// </summary>
-        public List<Pulverizer> GetPulverizerSearch(bool? isActive, int? iFS1Op, string strFS1, string strFS2, int? iFS2Type, int? iFS3Op, string strFS3)
+        public List<Pulverizer> GetPulverizerSearch(bool? isActive, int? iFS1Op, string strFS1, int? iFS2Op, string strFS2, int? iFS3Op, string strFS3)
         {
-            return Search(new { isActive, iFS1Op, strFS1, strFS2, iFS2Type, iFS3Op, strFS3 });
+            return Search(new { isActive, iFS1Op, strFS1, iFS2Op, strFS2, iFS3Op, strFS3 });
         }
     }
 }
