@@ -148,7 +148,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
-                // ActionRequired is appended without ReplaceSepciaCharacterXML, unlike the other
+                // ActionRequired is passed through ReplaceSepciaCharacterXML, like the other
                 // string fields.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {
@@ -156,7 +156,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</ReleaseNote>");
             }
