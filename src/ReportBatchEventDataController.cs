@@ -189,7 +189,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
                 }
-                // ActionRequired is not passed through ReplaceSepciaCharacterXML, unlike the other
+                // ActionRequired is passed through ReplaceSepciaCharacterXML, like the other
                 // strings.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {
@@ -197,7 +197,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</ReportBatchEvent>");
             }
