@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -125,22 +126,22 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<ReportSetting>" + Global.ReplaceSepciaCharacterXML(x.ReportSetting) + "</ReportSetting>");
                 xml.AppendLine("<FrequencySetting>" + Global.ReplaceSepciaCharacterXML(x.FrequencySetting) + "</FrequencySetting>");
                 xml.AppendLine("<ExecutedBy>" + Global.ReplaceSepciaCharacterXML(x.ExecutedBy) + "</ExecutedBy>");
-                // "hh" is a 12-hour clock, and "tt" is the AM/PM marker of the current culture.
+                // "hh" is a 12-hour clock, and "tt" is the AM/PM marker of the invariant culture.
                 // For example, 14:05 on 3 Jan 2020 is written "2020-01-03 02:05:00 PM".
                 if (!x.ExecutedOn.HasValue) { xml.AppendLine("<ExecutedOn></ExecutedOn>"); }
-                else { xml.AppendLine("<ExecutedOn>" + x.ExecutedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ExecutedOn>"); }
+                else { xml.AppendLine("<ExecutedOn>" + x.ExecutedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ExecutedOn>"); }
                 if (!x.StartDateTime.HasValue) { xml.AppendLine("<StartDateTime></StartDateTime>"); }
-                else { xml.AppendLine("<StartDateTime>" + x.StartDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</StartDateTime>"); }
+                else { xml.AppendLine("<StartDateTime>" + x.StartDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</StartDateTime>"); }
                 if (!x.EndDateTime.HasValue) { xml.AppendLine("<EndDateTime></EndDateTime>"); }
-                else { xml.AppendLine("<EndDateTime>" + x.EndDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</EndDateTime>"); }
+                else { xml.AppendLine("<EndDateTime>" + x.EndDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</EndDateTime>"); }
                 if (!x.Flags.HasValue) { xml.AppendLine("<Flags></Flags>"); }
                 else { xml.AppendLine("<Flags>" + x.Flags.Value.ToString() + "</Flags>"); }
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(x.CreatedBy) + "</CreatedBy>");
                 if (!x.CreatedOn.HasValue) { xml.AppendLine("<CreatedOn></CreatedOn>"); }
-                else { xml.AppendLine("<CreatedOn>" + x.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+                else { xml.AppendLine("<CreatedOn>" + x.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(x.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!x.LastUpdatedOn.HasValue) { xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); }
-                else { xml.AppendLine("<LastUpdatedOn>" + x.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
+                else { xml.AppendLine("<LastUpdatedOn>" + x.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
                 // ActionRequired is written without ReplaceSepciaCharacterXML, unlike the other
                 // string fields. Null and empty both produce an empty element.
                 if (string.IsNullOrEmpty(x.ActionRequired)) { xml.AppendLine("<ActionRequired></ActionRequired>"); }
