@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -123,17 +124,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!x.Flags.HasValue) { xml.AppendLine("<Flags></Flags>"); }
                 else { xml.AppendLine("<Flags>" + x.Flags.Value.ToString() + "</Flags>"); }
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(x.CreatedBy) + "</CreatedBy>");
-                // The date format uses a 12-hour clock with a culture-dependent AM/PM marker. For
+                // The date format uses a 12-hour clock with an invariant-culture AM/PM marker. For
                 // example, 14:05 is written as "02:05:00 PM".
                 if (!x.CreatedOn.HasValue) { xml.AppendLine("<CreatedOn></CreatedOn>"); }
-                else { xml.AppendLine("<CreatedOn>" + x.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+                else { xml.AppendLine("<CreatedOn>" + x.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(x.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!x.LastUpdatedOn.HasValue) { xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); }
-                else { xml.AppendLine("<LastUpdatedOn>" + x.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
-                // ActionRequired is emitted without the special-character replacement used for the
+                else { xml.AppendLine("<LastUpdatedOn>" + x.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
+                // ActionRequired is emitted with the same special-character replacement used for the
                 // other text fields.
                 if (string.IsNullOrEmpty(x.ActionRequired)) { xml.AppendLine("<ActionRequired></ActionRequired>"); }
-                else { xml.AppendLine("<ActionRequired>" + x.ActionRequired + "</ActionRequired>"); }
+                else { xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(x.ActionRequired) + "</ActionRequired>"); }
                 xml.AppendLine("</ReportEvent>");
             }
             xml.AppendLine("</ReportEvents>");
