@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -228,10 +229,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // This uses a 12-hour clock with an AM/PM marker and the current culture, e.g.
+                    // This uses a 12-hour clock with an AM/PM marker and the invariant culture, e.g.
                     // 14:05:09 on 2 March 2020 is written as "2020-03-02 02:05:09 PM". Whatever
                     // reads this must parse the same pattern.
-                    xmlbuilder.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlbuilder.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xmlbuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
@@ -240,16 +241,16 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlbuilder.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlbuilder.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
-                // ActionRequired is the only text field written without ReplaceSepciaCharacterXML.
+                // ActionRequired also goes through ReplaceSepciaCharacterXML when it has text.
                 if (String.IsNullOrEmpty(item.ActionRequired))
                 {
                     xmlbuilder.AppendLine("<ActionRequired></ActionRequired>");
                 }
                 else
                 {
-                    xmlbuilder.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlbuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 xmlbuilder.AppendLine("</ReportEventOrder>");
             }
