@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -176,7 +177,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xmlbuilder.AppendLine("<SecondRecordID>" + item.SecondRecordID.Value.ToString() + "</SecondRecordID>");
                 }
                 // Text fields are passed through ReplaceSepciaCharacterXML before they are
-                // embedded; ActionRequired below is written without it.
+                // embedded.
                 xmlbuilder.AppendLine("<Efficiency>" + Global.ReplaceSepciaCharacterXML(item.Efficiency) + "</Efficiency>");
                 xmlbuilder.AppendLine("<Evaluation>" + Global.ReplaceSepciaCharacterXML(item.Evaluation) + "</Evaluation>");
                 xmlbuilder.AppendLine("<Comment>" + Global.ReplaceSepciaCharacterXML(item.Comment) + "</Comment>");
@@ -205,9 +206,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Uses a 12-hour clock plus an AM/PM marker from the current culture, e.g.
+                    // Uses a 12-hour clock plus an AM/PM marker from the invariant culture, e.g.
                     // 14:05:09 on 2 March 2020 is written as "2020-03-02 02:05:09 PM".
-                    xmlbuilder.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlbuilder.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xmlbuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
@@ -216,7 +217,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlbuilder.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlbuilder.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xmlbuilder.AppendLine("<Condition>" + Global.ReplaceSepciaCharacterXML(item.Condition) + "</Condition>");
                 xmlbuilder.AppendLine("<ConditionColour>" + Global.ReplaceSepciaCharacterXML(item.ConditionColour) + "</ConditionColour>");
@@ -227,7 +228,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlbuilder.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlbuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 xmlbuilder.AppendLine("</ReportingComment>");
             }
