@@ -266,7 +266,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<ActionRequired>" + reportingTemplate.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(reportingTemplate.ActionRequired) + "</ActionRequired>");
                 }
                 xml.AppendLine("</ReportingTemplate>");
             }
