@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Text;
 using System;
+using System.Globalization;
 #endregion
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -166,7 +167,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // 12-hour format with an AM/PM designator. For example, 00:30:00 becomes
                     // "12:30:00 AM" in an English culture.
-                    xml.AppendLine("<CreatedOn>" + reportingTemplateDetail.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + reportingTemplateDetail.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(reportingTemplateDetail.CreatedBy) + "</CreatedBy>");
                 if (reportingTemplateDetail.LastUpdatedOn == null)
@@ -175,7 +176,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<LastUpdatedOn>" + reportingTemplateDetail.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + reportingTemplateDetail.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(reportingTemplateDetail.LastUpdatedBy) + "</LastUpdatedBy>");
                 // A null and an empty string both produce an empty element.
