@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Text;
 using System;
+using System.Globalization;
 #endregion
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -179,7 +180,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // 12-hour format with an AM/PM designator. For example, 18:00:00 becomes
                     // "06:00:00 PM" in an English culture.
-                    xml.AppendLine("<CreatedOn>" + resultAdditionalUnit.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + resultAdditionalUnit.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.CreatedBy) + "</CreatedBy>");
                 if (resultAdditionalUnit.LastUpdatedOn == null)
