@@ -430,11 +430,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             if (domainObject != null && domainObject.Count > 0)
             {
                 StringBuilder sbResult = new StringBuilder("<JOB>");
-                // belongsTo and fileName are inserted into the XML without passing through
-                // ReplaceSepciaCharacterXML, unlike the per-result text fields.
-                sbResult.AppendLine("<BelongsTo>" + belongsTo + "</BelongsTo>");
+                // belongsTo and fileName pass through ReplaceSepciaCharacterXML, like the
+                // per-result text fields.
+                sbResult.AppendLine("<BelongsTo>" + Global.ReplaceSepciaCharacterXML(belongsTo) + "</BelongsTo>");
                 sbResult.AppendLine("<ObjectID>" + Convert.ToString(objectID) + "</ObjectID>");
-                sbResult.AppendLine("<FileName>" + fileName + "</FileName>");
+                sbResult.AppendLine("<FileName>" + Global.ReplaceSepciaCharacterXML(fileName) + "</FileName>");
                 sbResult.AppendLine("<AuditID>" + Convert.ToString(auditID) + "</AuditID>");
 
                 foreach (Result result in domainObject)
@@ -456,7 +456,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     else
                         sbResult.AppendLine("<FormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.FormatedEntry.ToString()) + "</FormatedEntry>");
 
-                    if (result.RepUnitID != null)
+                    if (result.OriginalUnitID != null)
                         sbResult.AppendLine("<OriginalUnitID>" + result.OriginalUnitID.ToString() + "</OriginalUnitID>");
                     else
                         sbResult.AppendLine("<OriginalUnitID></OriginalUnitID>");
@@ -887,8 +887,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             if (SchemeElements != null && SchemeElements.Any())
             {
                 // Collects the original and reported unit IDs so units are fetched in one call.
-                // ReportedUnitID.Value throws if any scheme element has no reported unit.
-                List<int> unitIds = SchemeElements.Select(x => x.UnitID).Union(SchemeElements.Where(x => x != null).Select(x => x.ReportedUnitID.Value)).Distinct().ToList();
+                // Scheme elements with no reported unit contribute only their original unit.
+                List<int> unitIds = SchemeElements.Select(x => x.UnitID).Union(SchemeElements.Where(x => x != null && x.ReportedUnitID.HasValue).Select(x => x.ReportedUnitID.Value)).Distinct().ToList();
                 // Units are loaded only when there are scheme elements. Otherwise the list stays
                 // empty, and the unit lookups below return null, so the "TBD" flags are not set.
                 if (unitIds.Count > 0)
@@ -1150,12 +1150,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sbResult.AppendLine("<WorksheetOrder>" + result.WorksheetOrder.Value.ToString() + "</WorksheetOrder>");
 
-                // ActionRequired is inserted as it stands, without passing through
-                // ReplaceSepciaCharacterXML.
+                // ActionRequired passes through ReplaceSepciaCharacterXML like the other text
+                // fields.
                 if (string.IsNullOrEmpty(result.ActionRequired))
                     sbResult.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sbResult.AppendLine("<ActionRequired>" + result.ActionRequired + "</ActionRequired>");
+                    sbResult.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(result.ActionRequired) + "</ActionRequired>");
 
                 sbResult.AppendLine("</Result>");
 

@@ -169,6 +169,8 @@ namespace BraveNor.LIMS.DAL.Tests
             seeded[0].Entry = 4m;
             seeded[0].FormatedEntry = "4";
             seeded[0].DigestCode = "ignored";
+            seeded[0].OriginalUnitID = 3;
+            seeded[0].RepUnitID = null;
 
             string sent = results.UpdateManyXML(new List<Result> { seeded[0] }, "Job", 1, "f.csv", 77);
 
@@ -176,6 +178,7 @@ namespace BraveNor.LIMS.DAL.Tests
             Result stored = results.GetOne(seeded[0].ResultID);
             Assert.Equal(4m, stored.Entry);
             Assert.Equal("D1", stored.DigestCode);
+            Assert.Equal(3, stored.OriginalUnitID);
             Assert.Equal(77, new ResultHistoryDataController().GetResultHistoryByResultID(seeded[0].ResultID).Single().AuditID);
             Assert.Equal("", results.UpdateManyXML(new List<Result>()));
         }
@@ -374,6 +377,16 @@ namespace BraveNor.LIMS.DAL.Tests
             search.SearchBigInts[0] = 2;
             search.SearchInts[3] = (int)WCFSearchParameter.Opcodes.GreaterThanInclusive;
             Assert.Equal(new[] { 2, 3 }, results.Search(search).Select(r => r.ResultID));
+        }
+
+        [Fact]
+        public void CreateResultsForTestsTakesAnElementWithoutAReportedUnit()
+        {
+            new SchemeElementDataController().InsertOne(new SchemeElement { SchemeID = 7, ElementID = 5, ElementSymbol = "Fe", DigestCode = "D1", UnitID = 1 });
+
+            var created = results.CreateResultsForTests(new List<Test> { new Test { TestID = 12, JobID = 4, SampleID = 400, SuiteID = 7, LocationID = 2 } });
+
+            Assert.Equal("Fe", created.Single().ElementSymbol);
         }
     }
 }
