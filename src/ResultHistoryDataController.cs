@@ -256,7 +256,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             foreach (Result result in resultList)
             {
                 resultXml.AppendLine("<Result>");
-                // FormatedEntry is escaped for angle brackets only. Ampersands and quotes pass
+                // FormatedEntry is escaped for ampersands and angle brackets. Quotes pass
                 // through unchanged.
                 resultXml.AppendLine("<FormatedEntry>" + GetFormatedEntry(result.FormatedEntry) + "</FormatedEntry>");
                 resultXml.AppendLine(string.Format("<ResultID>{0}</ResultID>", result.ResultID)); // ResultID
@@ -264,7 +264,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // A missing LastUpdatedOn is stamped with the local time at serialization. The
                 // 12-hour "hh" plus "tt" format means 14:05 is written as "02:05:00 PM", so the
                 // database must parse the AM/PM marker.
-                resultXml.AppendLine("<LastUpdatedOn>" + (result.LastUpdatedOn ?? DateTime.Now).ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                resultXml.AppendLine("<LastUpdatedOn>" + (result.LastUpdatedOn ?? DateTime.Now).ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 // Entry is omitted entirely when null, rather than written as an empty element.
                 // The database side must therefore treat an absent Entry as no value.
                 if (result.Entry.HasValue) { resultXml.AppendLine("<Entry>" + GetFormatedEntry(Convert.ToString(result.Entry.Value)) + "</Entry>"); }
@@ -280,7 +280,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // A null or empty input yields an empty string, so the element is always emitted, even
             // with no text.
-            return !string.IsNullOrEmpty(objFormatedEntry) ? objFormatedEntry.Replace("<", "&lt;").Replace(">", "&gt;") : string.Empty;
+            return !string.IsNullOrEmpty(objFormatedEntry) ? objFormatedEntry.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;") : string.Empty;
         }
 
     }
