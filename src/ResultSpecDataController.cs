@@ -6,6 +6,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -177,12 +178,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!item.CreatedOn.HasValue)
                     xml.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
                     xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xml.AppendLine("<ReportFormat>" + Global.ReplaceSepciaCharacterXML(item.ReportFormat) + "</ReportFormat>");
                 xml.AppendLine("<Operator1>" + Global.ReplaceSepciaCharacterXML(item.Operator1) + "</Operator1>");
                 xml.AppendLine("<Operand1>" + Global.ReplaceSepciaCharacterXML(item.Operand1) + "</Operand1>");
@@ -196,7 +197,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     xml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xml.AppendLine("</ResultSpec>");
             }
 
