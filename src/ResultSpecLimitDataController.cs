@@ -238,7 +238,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     xml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xml.AppendLine("</ResultSpecLimit>");
             }
 
