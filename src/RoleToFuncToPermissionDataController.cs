@@ -95,13 +95,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         }
         public void DeleteOne(RoleToFuncToPermission domainObject)
         {
-            repository.Remove(domainObject.FunctionalityToPermissionID);
+            repository.Remove(domainObject.RoleToFuncToPermissionID);
         }
         public void DeleteMany(List<RoleToFuncToPermission> domainObject)
         {
             foreach (var item in domainObject)
             {
-                repository.Remove(item.FunctionalityToPermissionID);
+                repository.Remove(item.RoleToFuncToPermissionID);
             }
         }
         #endregion

@@ -5,7 +5,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
 {
     public class RoleToFuncToPermissionRepository : Repository<RoleToFuncToPermission>
     {
-        public RoleToFuncToPermissionRepository(string databaseName) : base(databaseName, "FunctionalityToPermissionID")
+        public RoleToFuncToPermissionRepository(string databaseName) : base(databaseName, "RoleToFuncToPermissionID")
         {
         }
 
@@ -15,9 +15,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
     
 
-        /// <summary>
-        /// The record's id is its FunctionalityToPermissionID.
-        /// </summary>
         public RoleToFuncToPermission GetRoleToFuncToPermissionByRoleToFuncToPermissionID(int id)
         {
             return GetOne(id);
