@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -183,9 +184,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        // The hh and tt parts give 12-hour time with a culture-dependent marker.
-                        // For example, 14:05:09 renders as 02:05:09 PM under an English culture.
-                        xmlString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        // The hh and tt parts give 12-hour time with the invariant culture's marker.
+                        // For example, 14:05:09 renders as 02:05:09 PM.
+                        xmlString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                     }
                     xmlString.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                     if (item.LastUpdatedOn == null)
@@ -194,7 +195,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     }
                     xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                     // A null ActionRequired and an empty ActionRequired both produce the same
