@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -178,7 +179,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     {
                         // Timestamps use 12-hour hh with an AM/PM marker. For example, 21:30:00 is
                         // written as 09:30:00 PM, so the marker is needed to keep the hour.
-                        xmlString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        xmlString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                     }
                     xmlString.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                     if (item.LastUpdatedOn == null)
@@ -187,7 +188,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     }
                     xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                     // IsNullOrEmpty treats null and empty text alike, and both give an empty
