@@ -177,8 +177,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // This format uses a 12-hour clock with an AM/PM designator: 14:05 becomes
-                    // "02:05:00 PM". The designator text comes from the current culture.
-                    xml.AppendLine("<" + "CreatedOn" + ">" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</" + "CreatedOn" + ">");
+                    // "02:05:00 PM". The designator text comes from the invariant culture.
+                    xml.AppendLine("<" + "CreatedOn" + ">" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</" + "CreatedOn" + ">");
                 }
                 xml.AppendLine("<" + "CreatedBy" + ">" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</" + "CreatedBy" + ">");
                 // A null and an empty ActionRequired both produce an empty element.
