@@ -273,7 +273,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
               // The id and Direction are narrowed to short, and a null stays null. In an unchecked
               // context, values outside the short range wrap: 40000 becomes -25536. The argument
               // order must match the repository method.
-              return repository.GetSQCChartTemplateSearch( ((SQCChartTemplateID.HasValue)?((short)SQCChartTemplateID):(short?)null), SearchHelper.StringOp(SQCDataSourceID, Name), Sequence, SearchOp, SearchField, SortBy, ((Direction.HasValue)?((short)Direction):(short?)null), Active,SQCChartTypeID,DivisionID,LocationID,UserName);
+              return repository.GetSQCChartTemplateSearch( ((SQCChartTemplateID.HasValue)?((short)SQCChartTemplateID):(short?)null), SearchHelper.StringOp(SearchField, Name), Sequence, SearchOp, SearchField, SortBy, ((Direction.HasValue)?((short)Direction):(short?)null), Active,SQCChartTypeID,DivisionID,LocationID,UserName);
         }
     }
 }
