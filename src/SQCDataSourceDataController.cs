@@ -145,12 +145,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
                 xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
-                // ActionRequired is written as it stands, and a null or empty value becomes an
+                // ActionRequired goes through Global.ReplaceSepciaCharacterXML, and a null or empty value becomes an
                 // empty element.
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     xmlString.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlString.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xmlString.AppendLine("</SQCDataSource>");
             }
             xmlString.AppendLine("</SQCDataSources>");
