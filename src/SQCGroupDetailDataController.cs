@@ -192,12 +192,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xmlString.AppendLine("<LastUpdatedOn>" + currSQCGroupDetail.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
                 }
                 xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(currSQCGroupDetail.LastUpdatedBy) + "</LastUpdatedBy>");
-                // ActionRequired is the only string here that is not passed through the
-                // special-character replacement.
+                // ActionRequired is passed through the special-character replacement like the
+                // other strings.
                 if (string.IsNullOrEmpty(currSQCGroupDetail.ActionRequired)){
                     xmlString.AppendLine("<ActionRequired></ActionRequired>");
                 } else {
-                    xmlString.AppendLine("<ActionRequired>" + currSQCGroupDetail.ActionRequired + "</ActionRequired>");
+                    xmlString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(currSQCGroupDetail.ActionRequired) + "</ActionRequired>");
                 }
 
                 xmlString.AppendLine("</SQCGroupDetail>");
