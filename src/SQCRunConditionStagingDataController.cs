@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 using System.Collections.Generic;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -177,8 +178,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xmlString.AppendLine("<ProcessedOn></ProcessedOn>");
                 } else {
                     // 12-hour "hh" with "tt": 14:05:09 is written as "02:05:09 PM" (AM/PM text
-                    // follows the current culture).
-                    xmlString.AppendLine("<ProcessedOn>" + currSQCRunConditionStaging.ProcessedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ProcessedOn>");
+                    // comes from the invariant culture).
+                    xmlString.AppendLine("<ProcessedOn>" + currSQCRunConditionStaging.ProcessedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ProcessedOn>");
                 }
                 if (!currSQCRunConditionStaging.Flags.HasValue) {
                     xmlString.AppendLine("<Flags></Flags>");
@@ -188,13 +189,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!currSQCRunConditionStaging.CreatedOn.HasValue) {
                     xmlString.AppendLine("<CreatedOn></CreatedOn>");
                 } else {
-                    xmlString.AppendLine("<CreatedOn>" + currSQCRunConditionStaging.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlString.AppendLine("<CreatedOn>" + currSQCRunConditionStaging.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xmlString.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(currSQCRunConditionStaging.CreatedBy) + "</CreatedBy>");
                 if (!currSQCRunConditionStaging.LastUpdatedOn.HasValue) {
                     xmlString.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 } else {
-                    xmlString.AppendLine("<LastUpdatedOn>" + currSQCRunConditionStaging.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlString.AppendLine("<LastUpdatedOn>" + currSQCRunConditionStaging.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(currSQCRunConditionStaging.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Unlike the other nullable fields, SchemeID is left out entirely when it is null
@@ -202,12 +203,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (currSQCRunConditionStaging.SchemeID.HasValue) {
                     xmlString.AppendLine("<SchemeID>" + currSQCRunConditionStaging.SchemeID.Value.ToString() + "</SchemeID>");
                 }
-                // ActionRequired is embedded as is, without the special-character replacement used
+                // ActionRequired is embedded with the same special-character replacement used
                 // for the other strings.
                 if (string.IsNullOrEmpty(currSQCRunConditionStaging.ActionRequired)){
                     xmlString.AppendLine("<ActionRequired></ActionRequired>");
                 } else {
-                    xmlString.AppendLine("<ActionRequired>" + currSQCRunConditionStaging.ActionRequired + "</ActionRequired>");
+                    xmlString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(currSQCRunConditionStaging.ActionRequired) + "</ActionRequired>");
                 }
 
                 xmlString.AppendLine("</SQCRunConditionStaging>");
