@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 using System.Collections.Generic;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -174,21 +175,21 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xmlString.AppendLine("<CreatedOn></CreatedOn>");
                 } else {
                     // 12-hour "hh" with "tt": 14:05:09 becomes "02:05:09 PM", with the AM/PM text
-                    // taken from the current culture.
-                    xmlString.AppendLine("<CreatedOn>" + currSQCWorksheetSchedule.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // taken from the invariant culture.
+                    xmlString.AppendLine("<CreatedOn>" + currSQCWorksheetSchedule.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(currSQCWorksheetSchedule.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!currSQCWorksheetSchedule.LastUpdatedOn.HasValue) {
                     xmlString.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 } else {
-                    xmlString.AppendLine("<LastUpdatedOn>" + currSQCWorksheetSchedule.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlString.AppendLine("<LastUpdatedOn>" + currSQCWorksheetSchedule.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
-                // ActionRequired skips the special-character replacement applied to Name,
+                // ActionRequired gets the special-character replacement applied to Name,
                 // Description and the user fields.
                 if (string.IsNullOrEmpty(currSQCWorksheetSchedule.ActionRequired)){
                     xmlString.AppendLine("<ActionRequired></ActionRequired>");
                 } else {
-                    xmlString.AppendLine("<ActionRequired>" + currSQCWorksheetSchedule.ActionRequired + "</ActionRequired>");
+                    xmlString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(currSQCWorksheetSchedule.ActionRequired) + "</ActionRequired>");
                 }
 
                 xmlString.AppendLine("</SQCWorksheetSchedule>");
