@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -105,8 +106,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <summary>
         /// Builds one XML document of all items and hands it to the repository in a single call.
         /// The root opens without a line break, so the first child follows it on the same line.
-        /// Free-text fields go through Global.ReplaceSepciaCharacterXML, but ActionRequired is
-        /// appended as it stands.
+        /// Free-text fields, ActionRequired included, go through Global.ReplaceSepciaCharacterXML.
         /// </summary>
         public List<SQCWorksheetStaging> ProcessManySQCWorksheetStagingXML(List<SQCWorksheetStaging> items)
         {
@@ -131,12 +131,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sbXMLDef.AppendLine("<IsProcessed>" + item.IsProcessed.ToString() + "</IsProcessed>");
                 // Dates use a 12-hour clock with an AM/PM marker. For example, 14:05:09 on 3 March
-                // 2021 becomes "2021-03-03 02:05:09 PM". The "tt" designator follows the current
+                // 2021 becomes "2021-03-03 02:05:09 PM". The "tt" designator uses the invariant
                 // culture.
                 if (item.ProcessedOn == null)
                     sbXMLDef.AppendLine("<ProcessedOn></ProcessedOn>");
                 else
-                    sbXMLDef.AppendLine("<ProcessedOn>" + ((DateTime)item.ProcessedOn).ToString("yyyy-MM-dd hh:mm:ss tt") + "</ProcessedOn>");
+                    sbXMLDef.AppendLine("<ProcessedOn>" + ((DateTime)item.ProcessedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ProcessedOn>");
                 sbXMLDef.AppendLine("<ProcessedBy>" + Global.ReplaceSepciaCharacterXML(item.ProcessedBy) + "</ProcessedBy>");
                 sbXMLDef.AppendLine("<ExtraSetting>" + Global.ReplaceSepciaCharacterXML(item.ExtraSetting) + "</ExtraSetting>");
                 if (item.Flags == null)
@@ -146,17 +146,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                     sbXMLDef.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    sbXMLDef.AppendLine("<CreatedOn>" + ((DateTime)item.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbXMLDef.AppendLine("<CreatedOn>" + ((DateTime)item.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 sbXMLDef.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
                     sbXMLDef.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sbXMLDef.AppendLine("<LastUpdatedOn>" + ((DateTime)item.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbXMLDef.AppendLine("<LastUpdatedOn>" + ((DateTime)item.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 sbXMLDef.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     sbXMLDef.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sbXMLDef.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sbXMLDef.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
                 sbXMLDef.AppendLine("</SQCWorksheetStaging>");
             }
