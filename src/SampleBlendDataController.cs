@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -126,10 +127,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // Null optional values still emit an empty element, so every blend carries the
                 // same element set in the same order.
                 if (item.UnitID == null) xmlItems.AppendLine("<UnitID></UnitID>"); else xmlItems.AppendLine("<UnitID>" + item.UnitID.Value.ToString() + "</UnitID>");
-                // Dates use "dd/MMMM/yyyy hh:mm:ss tt" with the current culture, e.g. 5 March 2021
+                // Dates use "dd/MMMM/yyyy hh:mm:ss tt" with the invariant culture, e.g. 5 March 2021
                 // 14:07:09 becomes "05/March/2021 02:07:09 PM"; the reader of this XML has to
                 // accept that shape.
-                if (item.DateSampled == null) xmlItems.AppendLine("<DateSampled></DateSampled>"); else xmlItems.AppendLine("<DateSampled>" + item.DateSampled.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</DateSampled>");
+                if (item.DateSampled == null) xmlItems.AppendLine("<DateSampled></DateSampled>"); else xmlItems.AppendLine("<DateSampled>" + item.DateSampled.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DateSampled>");
                 xmlItems.AppendLine("<ExtraInfo>" + Global.ReplaceSepciaCharacterXML(item.ExtraInfo) + "</ExtraInfo>");
                 if (item.Flags == null) xmlItems.AppendLine("<Flags></Flags>"); else xmlItems.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>");
                 if (item.Composition == null) xmlItems.AppendLine("<Composition></Composition>"); else xmlItems.AppendLine("<Composition>" + item.Composition.Value.ToString() + "</Composition>");
@@ -143,9 +144,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // Sequence is written with ToString() directly rather than through .Value.
                 if (item.Sequence == null) xmlItems.AppendLine("<Sequence></Sequence>"); else xmlItems.AppendLine("<Sequence>" + item.Sequence.ToString() + "</Sequence>");
                 xmlItems.AppendLine("<Description>" + Global.ReplaceSepciaCharacterXML(item.Description) + "</Description>");
-                if (item.CreatedOn == null) xmlItems.AppendLine("<CreatedOn></CreatedOn>"); else xmlItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</CreatedOn>");
+                if (item.CreatedOn == null) xmlItems.AppendLine("<CreatedOn></CreatedOn>"); else xmlItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xmlItems.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
-                if (item.LastUpdatedOn == null) xmlItems.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); else xmlItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</LastUpdatedOn>");
+                if (item.LastUpdatedOn == null) xmlItems.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); else xmlItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlItems.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // An empty ActionRequired is written as an empty element without calling the
                 // escaping helper.
