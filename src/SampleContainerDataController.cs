@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -142,9 +143,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xmlItems.AppendLine("<IsAllowEarlyDisposal>" + item.IsAllowEarlyDisposal.ToString() + "</IsAllowEarlyDisposal>");
                 // Container dates use "yyyy-MM-dd hh:mm:ss tt", e.g. 2021-03-05 02:07:09 PM, which
                 // differs from the blend date format.
-                if (item.CreatedOn.HasValue) xmlItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                if (item.CreatedOn.HasValue) xmlItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xmlItems.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
-                if (item.LastUpdatedOn.HasValue) xmlItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                if (item.LastUpdatedOn.HasValue) xmlItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlItems.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.Flags.HasValue) xmlItems.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>");
                 if (item.Qty.HasValue) xmlItems.AppendLine("<Qty>" + item.Qty.Value.ToString() + "</Qty>");
