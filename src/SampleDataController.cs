@@ -1178,7 +1178,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
 
                 // ActionRequired is written as an empty element when null or empty. Otherwise the
-                // text is written directly, without the escape helper used for the other text
+                // text goes through the same escape helper used for the other text
                 // fields.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {
@@ -1186,7 +1186,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlData.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
 
                 xmlData.AppendLine("</Sample>");
