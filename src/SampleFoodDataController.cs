@@ -330,7 +330,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<ActionRequired>" + sampleFood.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(sampleFood.ActionRequired) + "</ActionRequired>");
                 }
 
                 sb.AppendLine("</SampleFood>");
