@@ -279,7 +279,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<ActionRequired>" + sampleMMT.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(sampleMMT.ActionRequired) + "</ActionRequired>");
                 }
 
                 if (string.IsNullOrEmpty(sampleMMT.ActionRequired))
@@ -288,7 +288,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<ActionRequired>" + sampleMMT.SampleComment + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(sampleMMT.SampleComment) + "</ActionRequired>");
                 }
 
                 // Whitespace-only comments are written as empty elements, so a value of "   " is
