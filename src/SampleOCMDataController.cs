@@ -284,7 +284,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 					// The date format uses a 12-hour clock with an AM/PM marker. For example,
 					// 14:05 on 3 March 2021 becomes "2021-03-03 02:05:00 PM", and midnight becomes
 					// "12:00:00 AM".
-					ret.AppendLine("<LandedDate>" + b.LandedDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LandedDate>");
+					ret.AppendLine("<LandedDate>" + b.LandedDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</LandedDate>");
 				}
 				ret.AppendLine("<WorkOrderNumber>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.WorkOrderNumber) + "</WorkOrderNumber>");
 				ret.AppendLine("<InspectionRef>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.InspectionRef) + "</InspectionRef>");
