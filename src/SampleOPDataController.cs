@@ -135,12 +135,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
 					// Uses a 12-hour clock with AM/PM. For example, 14:05 is written as "02:05:00
 					// PM".
-					ret.AppendLine("<CollectionDate>" + b.CollectionDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CollectionDate>");
+					ret.AppendLine("<CollectionDate>" + b.CollectionDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</CollectionDate>");
 				}
 				ret.AppendLine("<CollectedBy>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.CollectedBy) + "</CollectedBy>");
 				if (b.DeliveredDate != null)
                 {
-					ret.AppendLine("<DeliveredDate>" + b.DeliveredDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DeliveredDate>");
+					ret.AppendLine("<DeliveredDate>" + b.DeliveredDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</DeliveredDate>");
 				}
 				ret.AppendLine("<DeliveredBy>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.DeliveredBy) + "</DeliveredBy>");
 				ret.AppendLine("<DeliverTo>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.DeliverTo) + "</DeliverTo>");
@@ -150,12 +150,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				if (b.CreatedOn != null)
                 {
-					ret.AppendLine("<CreatedOn>" + b.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					ret.AppendLine("<CreatedOn>" + b.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 				ret.AppendLine("<CreatedBy>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.CreatedBy) + "</CreatedBy>");
 				if (b.LastUpdatedOn != null)
                 {
-					ret.AppendLine("<LastUpdatedOn>" + b.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					ret.AppendLine("<LastUpdatedOn>" + b.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				}
 				ret.AppendLine("<LastUpdatedBy>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.LastUpdatedBy) + "</LastUpdatedBy>");
 				ret.AppendLine("<OperationType>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.OperationType) + "</OperationType>");
