@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -165,7 +166,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // All set dates use this one format, with a 12-hour clock plus AM/PM and an
             // abbreviated month name. An example is 05-Mar-2020 02:07:09 PM. The month name and
-            // the AM/PM marker come from the current culture, because no culture is passed.
+            // the AM/PM marker come from the invariant culture.
             string defaultFormatDate = "dd-MMM-yyyy hh:mm:ss tt";
             // The root tag goes in without a line break, so the first child follows it on the same
             // line.
@@ -191,7 +192,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfiguration.LastUpdatedOn.Value.ToString(defaultFormatDate) + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfiguration.LastUpdatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(sampleTemplateConfiguration.CreatedBy) + "</CreatedBy>");
                 if (!sampleTemplateConfiguration.CreatedOn.HasValue)
@@ -200,7 +201,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<CreatedOn>" + sampleTemplateConfiguration.CreatedOn.Value.ToString(defaultFormatDate) + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + sampleTemplateConfiguration.CreatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 sb.AppendLine("<SampleTemplateConfigurationDisplays>");
@@ -230,7 +231,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfigurationDisplay.LastUpdatedOn.Value.ToString(defaultFormatDate) + "</LastUpdatedOn>");
+                        sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfigurationDisplay.LastUpdatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     }
                     sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(sampleTemplateConfigurationDisplay.CreatedBy) + "</CreatedBy>");
                     if (!sampleTemplateConfigurationDisplay.CreatedOn.HasValue)
@@ -239,7 +240,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        sb.AppendLine("<CreatedOn>" + sampleTemplateConfigurationDisplay.CreatedOn.Value.ToString(defaultFormatDate) + "</CreatedOn>");
+                        sb.AppendLine("<CreatedOn>" + sampleTemplateConfigurationDisplay.CreatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</CreatedOn>");
                     }
 
                     sb.AppendLine("<SampleTemplateConfigurationDisplayElementSymbols>");
@@ -261,7 +262,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         }
                         else
                         {
-                            sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfigurationDisplayElementSymbol.LastUpdatedOn.Value.ToString(defaultFormatDate) + "</LastUpdatedOn>");
+                            sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfigurationDisplayElementSymbol.LastUpdatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                         }
                         sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(sampleTemplateConfigurationDisplayElementSymbol.CreatedBy) + "</CreatedBy>");
                         if (!sampleTemplateConfigurationDisplayElementSymbol.CreatedOn.HasValue)
@@ -270,7 +271,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         }
                         else
                         {
-                            sb.AppendLine("<CreatedOn>" + sampleTemplateConfigurationDisplayElementSymbol.CreatedOn.Value.ToString(defaultFormatDate) + "</CreatedOn>");
+                            sb.AppendLine("<CreatedOn>" + sampleTemplateConfigurationDisplayElementSymbol.CreatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</CreatedOn>");
                         }
                         sb.AppendLine("</SampleTemplateConfigurationDisplayElementSymbol>");
 
@@ -303,7 +304,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfigurationFilter.LastUpdatedOn.Value.ToString(defaultFormatDate) + "</LastUpdatedOn>");
+                        sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfigurationFilter.LastUpdatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     }
                     sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(sampleTemplateConfigurationFilter.CreatedBy) + "</CreatedBy>");
                     if (!sampleTemplateConfigurationFilter.CreatedOn.HasValue)
@@ -312,7 +313,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        sb.AppendLine("<CreatedOn>" + sampleTemplateConfigurationFilter.CreatedOn.Value.ToString(defaultFormatDate) + "</CreatedOn>");
+                        sb.AppendLine("<CreatedOn>" + sampleTemplateConfigurationFilter.CreatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</CreatedOn>");
                     }
                     sb.AppendLine("</SampleTemplateConfigurationFilter>");
                 }
@@ -343,7 +344,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfigurationQCRule.LastUpdatedOn.Value.ToString(defaultFormatDate) + "</LastUpdatedOn>");
+                        sb.AppendLine("<LastUpdatedOn>" + sampleTemplateConfigurationQCRule.LastUpdatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     }
                     sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(sampleTemplateConfigurationQCRule.CreatedBy) + "</CreatedBy>");
                     if (!sampleTemplateConfigurationQCRule.CreatedOn.HasValue)
@@ -352,7 +353,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        sb.AppendLine("<CreatedOn>" + sampleTemplateConfigurationQCRule.CreatedOn.Value.ToString(defaultFormatDate) + "</CreatedOn>");
+                        sb.AppendLine("<CreatedOn>" + sampleTemplateConfigurationQCRule.CreatedOn.Value.ToString(defaultFormatDate, CultureInfo.InvariantCulture) + "</CreatedOn>");
                     }
                     sb.AppendLine("</SampleTemplateConfigurationQCRule>");
                 }
