@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System.Collections.Generic;
 using System.Text;
 using System.Data.Common;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -171,7 +172,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // Dates use a 12-hour clock with an AM/PM marker. For example, 14:05:09 on 3
                     // March is written as 2024-03-03 02:05:09 PM. The reader must parse the same
                     // format.
-                    xmlSampleToSpecs.AppendLine("<CreatedOn>" + sampleToSpec.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlSampleToSpecs.AppendLine("<CreatedOn>" + sampleToSpec.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 // Free-text fields go through Global.ReplaceSepciaCharacterXML before being placed
                 // between tags. The numeric IDs are written directly.
@@ -182,7 +183,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlSampleToSpecs.AppendLine("<LastUpdatedOn>" + sampleToSpec.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlSampleToSpecs.AppendLine("<LastUpdatedOn>" + sampleToSpec.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xmlSampleToSpecs.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(sampleToSpec.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Both null and empty strings are written as an empty element.
