@@ -185,8 +185,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // This field is not escaped, unlike the other text fields.
-                    stringBuilder.AppendLine("<ActionRequired>" + thisItem.ActionRequired + "</ActionRequired>");
+                    // This field is escaped like the other text fields.
+                    stringBuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(thisItem.ActionRequired) + "</ActionRequired>");
                 }
 
                 stringBuilder.AppendLine("</SampleType>");
