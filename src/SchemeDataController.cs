@@ -196,7 +196,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     schemeXML.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    schemeXML.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    schemeXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 schemeXML.AppendLine("<ExternalSystemID>" + Global.ReplaceSepciaCharacterXML(item.ReportedName) + "</ExternalSystemID>");
 
                 schemeXML.AppendLine("</Scheme>");
