@@ -439,21 +439,21 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<MinDLDisplay>" + Global.ReplaceSepciaCharacterXML(item.MinDLDisplay) + "</MinDLDisplay>");
                 xml.AppendLine("<MaxDLDisplay>" + Global.ReplaceSepciaCharacterXML(item.MaxDLDisplay) + "</MaxDLDisplay>");
                 xml.AppendLine("<ListTypeName>" + Global.ReplaceSepciaCharacterXML(item.ListTypeName) + "</ListTypeName>");
-                // ActionRequired is written without ReplaceSepciaCharacterXML, so it goes into the
-                // XML as given; null and empty both become an empty element.
+                // ActionRequired goes through ReplaceSepciaCharacterXML like the other string
+                // fields; null and empty both become an empty element.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {
                     xml.AppendLine("<ActionRequired></ActionRequired>");
                 }
                 else
                 {
-                    xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 // Unlike the other fields, DefaultValue is left out entirely when null instead of
-                // being written as an empty element, and it is not escaped.
+                // being written as an empty element.
                 if (item.DefaultValue != null)
                 {
-                    xml.AppendLine("<DefaultValue>" + item.DefaultValue + "</DefaultValue>");
+                    xml.AppendLine("<DefaultValue>" + Global.ReplaceSepciaCharacterXML(item.DefaultValue.ToString()) + "</DefaultValue>");
                 }
                 xml.AppendLine("</SchemeElement>");
             }
