@@ -6,6 +6,7 @@ using System.Configuration; // Must Add Manually!
 using System.Data.SqlClient; // REQUIRED
 
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -144,9 +145,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Uses a 12-hour format with AM/PM. The AM/PM marker comes from the current
+                    // Uses a 12-hour format with AM/PM. The AM/PM marker comes from the invariant
                     // culture.
-                    sbItem.AppendLine("<LastUpdated>" + item.LastUpdated.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdated>");
+                    sbItem.AppendLine("<LastUpdated>" + item.LastUpdated.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdated>");
                 }
                 sbItem.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.CreatedOn.HasValue)
@@ -155,7 +156,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbItem.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbItem.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sbItem.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (string.IsNullOrEmpty(item.ActionRequired))
@@ -164,9 +165,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Appended without the special-character replacement used for the other text
+                    // Appended with the special-character replacement used for the other text
                     // fields.
-                    sbItem.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sbItem.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 sbItem.AppendLine("</SourceSystem>");
             }
