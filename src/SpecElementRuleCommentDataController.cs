@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
@@ -158,8 +159,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // "hh" is the 12-hour clock with "tt" as the AM/PM marker, e.g. 14:05:09 on 3
                     // March 2021 is written as 2021-03-03 02:05:09 PM. The marker and separators
-                    // follow the current culture, since no culture is given.
-                    strXML.AppendLine("<CreatedOn>" + objItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // follow the invariant culture, so they are the same on every server.
+                    strXML.AppendLine("<CreatedOn>" + objItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 strXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(objItem.LastUpdatedBy) + "</LastUpdatedBy>");
@@ -170,7 +171,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    strXML.AppendLine("<LastUpdatedOn>" + objItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    strXML.AppendLine("<LastUpdatedOn>" + objItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 // ActionRequired is the only text field tested first, so both null and empty give
