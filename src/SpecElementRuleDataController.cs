@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -259,8 +260,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // "hh" with "tt" gives a 12-hour clock plus an AM/PM designator taken from the
-                    // current culture, for example 2:05 pm becomes "2024-03-01 02:05:00 PM".
-                    XMLDocument.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // invariant culture, for example 2:05 pm becomes "2024-03-01 02:05:00 PM".
+                    XMLDocument.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 XMLDocument.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
@@ -269,7 +270,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    XMLDocument.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    XMLDocument.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 // Null and "" are both written as an empty ActionRequired element.
                 if (String.IsNullOrEmpty(item.ActionRequired))
@@ -278,7 +279,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    XMLDocument.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    XMLDocument.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 XMLDocument.AppendLine("</SpecElementRule>");
             }
