@@ -2,6 +2,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.ServiceObjects;
 
@@ -163,8 +164,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // A 12-hour clock with a designator, so 09:30:00 in the evening is written as
-                    // "09:30:00 PM". The designator follows the current culture.
-                    strItemXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // "09:30:00 PM". The designator follows the invariant culture.
+                    strItemXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 // In this entity LastUpdatedOn is written before LastUpdatedBy, which is the
                 // reverse of the other controllers.
@@ -174,7 +175,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    strItemXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    strItemXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 strItemXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Null and empty ActionRequired give an identical empty element.
