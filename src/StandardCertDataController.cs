@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -118,8 +119,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <summary>
         /// Sends all certificates to the repository as one XML batch. StandardID and StandardCertID
         /// are written directly because they are non-nullable. Nullable fields become empty
-        /// elements when unset, and free text is passed through Global.ReplaceSepciaCharacterXML,
-        /// except ActionRequired.
+        /// elements when unset, and free text is passed through Global.ReplaceSepciaCharacterXML.
         /// </summary>
         public List<StandardCert> ProcessManyStandardCertXML(List<StandardCert> items)
         {
@@ -140,15 +140,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.ReceivedDate == null)
                     sbXMLDef.AppendLine("<ReceivedDate></ReceivedDate>");
                 else
-                    sbXMLDef.AppendLine("<ReceivedDate>" + ((DateTime)item.ReceivedDate).ToString("yyyy-MM-dd hh:mm:ss tt") + "</ReceivedDate>");
+                    sbXMLDef.AppendLine("<ReceivedDate>" + ((DateTime)item.ReceivedDate).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ReceivedDate>");
                 if (item.InServiceDate == null)
                     sbXMLDef.AppendLine("<InServiceDate></InServiceDate>");
                 else
-                    sbXMLDef.AppendLine("<InServiceDate>" + ((DateTime)item.InServiceDate).ToString("yyyy-MM-dd hh:mm:ss tt") + "</InServiceDate>");
+                    sbXMLDef.AppendLine("<InServiceDate>" + ((DateTime)item.InServiceDate).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</InServiceDate>");
                 if (item.DisposalDate == null)
                     sbXMLDef.AppendLine("<DisposalDate></DisposalDate>");
                 else
-                    sbXMLDef.AppendLine("<DisposalDate>" + ((DateTime)item.DisposalDate).ToString("yyyy-MM-dd hh:mm:ss tt") + "</DisposalDate>");
+                    sbXMLDef.AppendLine("<DisposalDate>" + ((DateTime)item.DisposalDate).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DisposalDate>");
                 if (item.LinkedStandardCertID == null)
                     sbXMLDef.AppendLine("<LinkedStandardCertID></LinkedStandardCertID>");
                 else
@@ -161,12 +161,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                     sbXMLDef.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    sbXMLDef.AppendLine("<CreatedOn>" + ((DateTime)item.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbXMLDef.AppendLine("<CreatedOn>" + ((DateTime)item.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 sbXMLDef.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.LastUpdatedOn == null)
                     sbXMLDef.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sbXMLDef.AppendLine("<LastUpdatedOn>" + ((DateTime)item.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbXMLDef.AppendLine("<LastUpdatedOn>" + ((DateTime)item.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 sbXMLDef.AppendLine("<StandardSupplier>" + Global.ReplaceSepciaCharacterXML(item.StandardSupplier) + "</StandardSupplier>");
                 sbXMLDef.AppendLine("<PreparedBy>" + Global.ReplaceSepciaCharacterXML(item.PreparedBy) + "</PreparedBy>");
                 if (item.StandardCount == null)
@@ -182,7 +182,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     sbXMLDef.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sbXMLDef.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sbXMLDef.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
                 sbXMLDef.AppendLine("</StandardCert>");
             }
