@@ -376,14 +376,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
                 }
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
-                // ActionRequired is written unescaped; null and empty both give an empty element.
+                // ActionRequired is escaped like the other text fields; null and empty both give an empty element.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {
                     xml.AppendLine("<ActionRequired></ActionRequired>");
                 }
                 else
                 {
-                    xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 xml.AppendLine("</StandardSetting>");
             }
