@@ -107,7 +107,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <summary>
         /// Packs every link into one XML batch for a single repository call. The three ID columns
         /// are non-nullable and are always written. Optional values become empty elements, and only
-        /// CreatedBy and LastUpdatedBy are escaped.
+        /// CreatedBy, LastUpdatedBy and ActionRequired are escaped.
         /// </summary>
         public List<StandardRevisionToAccreditationBody> ProcessManyStandardRevisionToAccreditationBodyXML(List<StandardRevisionToAccreditationBody> items)
         {
@@ -149,7 +149,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     sbXMLDef.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sbXMLDef.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sbXMLDef.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
                 sbXMLDef.AppendLine("</StandardRevisionToAccreditationBody>");
             }
