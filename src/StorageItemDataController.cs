@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 
@@ -279,9 +280,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // This is a 12-hour clock with an AM/PM designator, for example 2024-03-05
-                    // 02:07:09 PM. The designator follows the current culture, and all dates in
+                    // 02:07:09 PM. The designator uses the invariant culture, and all dates in
                     // this document use the same format.
-                    itemsXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    itemsXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 itemsXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
@@ -292,7 +293,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    itemsXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
 
@@ -365,7 +366,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<OpenDate>" + item.OpenDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</OpenDate>");
+                    itemsXML.AppendLine("<OpenDate>" + item.OpenDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</OpenDate>");
                 }
 
                 if (!item.CloseDate.HasValue)
@@ -374,7 +375,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<CloseDate>" + item.CloseDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CloseDate>");
+                    itemsXML.AppendLine("<CloseDate>" + item.CloseDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CloseDate>");
                 }
 
                 if (!item.DivisionID.HasValue)
@@ -490,7 +491,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 string.Empty,
                 null,
                 null,
-                "StorageItemID"
+                null
                 );
         }
         #endregion
