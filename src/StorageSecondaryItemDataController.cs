@@ -342,7 +342,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 }
 
-                // ActionRequired is appended without the escaping used for the name, and null or
+                // ActionRequired is appended with the same escaping used for the name, and null or
                 // empty both become an empty element.
                 if (string.IsNullOrEmpty(item.ActionRequired))
 
@@ -356,7 +356,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 {
 
-                    sbXML.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sbXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
                 }
 
