@@ -8,6 +8,8 @@ using System;
 
 using System.Collections.Generic;
 
+using System.Globalization;
+
 
 using System.Data.SqlClient;
 
@@ -337,9 +339,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
 
                     // Dates use a 12-hour clock with an AM/PM marker, e.g. 14:05:09 on 3 March
-                    // 2021 becomes "2021-03-03 02:05:09 PM". The format is culture-sensitive, so
-                    // the marker text depends on the thread culture.
-                    sbXML.AppendLine("<SubContractDate>" + item.SubContractDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SubContractDate>");
+                    // 2021 becomes "2021-03-03 02:05:09 PM". The invariant culture is used, so
+                    // the marker text does not depend on the thread culture.
+                    sbXML.AppendLine("<SubContractDate>" + item.SubContractDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SubContractDate>");
 
                 }
 
@@ -483,8 +485,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 {
 
-                    // ActionRequired is appended without escaping, unlike the other text fields.
-                    sbXML.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    // ActionRequired is escaped like the other text fields.
+                    sbXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
                 }
 
