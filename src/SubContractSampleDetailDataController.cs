@@ -410,9 +410,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 {
 
-                    // ActionRequired is appended without the escaping applied to CreatedBy and
-                    // LastUpdatedBy.
-                    sbXML.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    // ActionRequired is escaped in the same way as CreatedBy and LastUpdatedBy.
+                    sbXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
                 }
 
