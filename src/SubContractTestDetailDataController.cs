@@ -151,9 +151,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is appended as it stands, unlike CreatedBy and CostAmount,
-                    // which go through the escaping helper.
-                    sb.AppendLine("<ActionRequired>" + obj.ActionRequired + "</ActionRequired>");
+                    // ActionRequired goes through the escaping helper, like CreatedBy and
+                    // CostAmount.
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(obj.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</SubContractTestDetail>");
             }
