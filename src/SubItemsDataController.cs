@@ -188,9 +188,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is written without the escaping helper used for CreatedBy and
+                    // ActionRequired is written with the escaping helper used for CreatedBy and
                     // LastUpdatedBy.
-                    sb.AppendLine("<ActionRequired>" + obj.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(obj.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</SubItems>");
             }
