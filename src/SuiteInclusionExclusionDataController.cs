@@ -172,7 +172,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (String.IsNullOrEmpty(sie.ActionRequired))
                     sbSuiteInclusionXML.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sbSuiteInclusionXML.AppendLine("<ActionRequired>" + sie.ActionRequired + "</ActionRequired>");
+                    sbSuiteInclusionXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(sie.ActionRequired) + "</ActionRequired>");
                 sbSuiteInclusionXML.AppendLine("</SuiteInclusionExclusion>");
             }
             sbSuiteInclusionXML.AppendLine("</SuiteInclusionExclusions>");
@@ -256,7 +256,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbSuiteInclusionXML.AppendLine("<IsInclusion>" + (sie.IsInclusion == null ? "" : sie.IsInclusion.ToString()) + "</IsInclusion>");
                 sbSuiteInclusionXML.AppendLine("<JobID>" + sie.JobID.ToString() + "</JobID>");
                 sbSuiteInclusionXML.AppendLine("<InvoiceGroupID>" + (sie.InvoiceGroupID == null ? "" : sie.InvoiceGroupID.ToString()) + "</InvoiceGroupID>");
-                sbSuiteInclusionXML.AppendLine("<InvoiceBasis>" + (sie.InvoiceBasis == null ? "" : sie.InvoiceBasis.ToString()) + "</InvoiceBasis>");
+                sbSuiteInclusionXML.AppendLine("<InvoiceBasis>" + (sie.InvoiceBasis == null ? "" : Global.ReplaceSepciaCharacterXML(sie.InvoiceBasis.ToString())) + "</InvoiceBasis>");
                 sbSuiteInclusionXML.AppendLine("<ReportingUnitID>" + (sie.ReportingUnitID == null ? "" : sie.ReportingUnitID.ToString()) + "</ReportingUnitID>");
                 sbSuiteInclusionXML.AppendLine("<Trials>" + (sie.Trials == null ? "" : sie.Trials.ToString()) + "</Trials>");
                 sbSuiteInclusionXML.AppendLine("<ElementName>" + Global.ReplaceSepciaCharacterXML(sie.ElementName) + "</ElementName>");
