@@ -138,7 +138,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     xmlStr.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlStr.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlStr.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xmlStr.AppendLine("</Task>");
             }
             xmlStr.AppendLine("</Tasks>");
