@@ -260,10 +260,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             #region BOXING
 
             // SearchObjects is cast to an object array, and its first element is converted to a
-            // boolean. Convert.ToBoolean returns false for a null element, so this filter is never
-            // null when it reaches the repository. A missing element is sent as "only rows where
-            // IsValid is false", not as "any".
-            bool? isValid = System.Convert.ToBoolean(((object[])domainObject.SearchObjects)[0]);
+            // boolean. A null element stays null, which leaves validity open.
+            bool? isValid = ((object[])domainObject.SearchObjects)[0] == null ? (bool?)null : System.Convert.ToBoolean(((object[])domainObject.SearchObjects)[0]);
             // The positions in SearchInts, SearchBigInts and SearchStrings are the contract with
             // the client that builds the WCFSearchParameter. Reordering these reads changes which
             // column each value filters. Each array must hold at least as many entries as the

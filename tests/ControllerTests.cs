@@ -33,12 +33,6 @@ namespace BraveNor.LIMS.DAL.Tests
         private static readonly HashSet<string> SearchFindsNothing = new HashSet<string> { "JobStandardDataController", "JobStatusHistoryDataController", "NameValueSetMappingDataController", "QCRuleMethodDataController", "QCRuleMethodDetailDataController", "StatusDataController" };
 
         /// <summary>
-        /// Controllers that read an empty IsValid search slot as false (Convert.ToBoolean), so their
-        /// empty search finds only the record that is not valid.
-        /// </summary>
-        private static readonly HashSet<string> SearchFindsInvalidOnly = new HashSet<string> { "JobTrackingWorkflowDataController" };
-
-        /// <summary>
         /// Controllers that do not get records by int id (LimitCode; SQCChartTemplate has Int16 ids):
         /// GetOne throws NotSupportedException.
         /// </summary>
@@ -108,7 +102,7 @@ namespace BraveNor.LIMS.DAL.Tests
 
             MethodInfo search = type.GetMethod("Search", new[] { typeof(WCFSearchParameter) });
             if (search != null && !SearchFindsNothing.Contains(controllerName))
-                Assert.Equal(SearchFindsInvalidOnly.Contains(controllerName) ? 1 : 2, ((IList)search.Invoke(controller, new object[] { Records.EmptySearch() })).Count);
+                Assert.Equal(2, ((IList)search.Invoke(controller, new object[] { Records.EmptySearch() })).Count);
 
             MethodInfo batch = type.GetMethods().FirstOrDefault(m => m.Name.StartsWith("ProcessMany") && m.Name.EndsWith("XML")
                 && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == listType && m.ReturnType == listType);
