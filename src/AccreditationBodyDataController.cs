@@ -178,7 +178,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     xml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xml.AppendLine("</AccreditationBody>");
 
             }

@@ -119,7 +119,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     sbXml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sbXml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sbXml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 sbXml.AppendLine("</CategoryItem>");
             }
             sbXml.AppendLine("</CategoryItems>");

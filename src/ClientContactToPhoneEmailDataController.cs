@@ -124,7 +124,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    str.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    str.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 str.AppendLine("</ClientContactToPhoneEmail>");
             }

@@ -236,8 +236,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is written raw, not escaped like the other strings.
-                    sb.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    // ActionRequired is escaped like the other strings.
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</CostItemExtended>");
             }

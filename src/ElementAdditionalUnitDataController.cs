@@ -168,7 +168,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.ActionRequired == null)
                     xmlElementAdditionalUnits.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlElementAdditionalUnits.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlElementAdditionalUnits.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
 
 

@@ -138,7 +138,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.ActionRequired == null)
                     xmlEmailSignatureTemplates.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlEmailSignatureTemplates.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlEmailSignatureTemplates.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
 
 

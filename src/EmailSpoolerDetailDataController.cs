@@ -90,7 +90,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.ActionRequired == null)
                     xmlEmailSpoolerDetails.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlEmailSpoolerDetails.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlEmailSpoolerDetails.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
 
 

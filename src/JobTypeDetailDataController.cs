@@ -203,7 +203,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<ActionRequired>" + businessEntity.ActionRequired + "</ActionRequired>");
+					XMLbuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(businessEntity.ActionRequired) + "</ActionRequired>");
 				}
 
 				XMLbuilder.AppendLine("</JobTypeDetail>");

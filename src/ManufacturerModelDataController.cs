@@ -215,12 +215,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     xml.AppendLine("<LastUpdatedOn>" + md.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(md.LastUpdatedBy) + "</LastUpdatedBy>");
-                // ActionRequired is written without going through ReplaceSepciaCharacterXML,
-                // unlike the other text fields.
+                // ActionRequired goes through ReplaceSepciaCharacterXML, like the other text
+                // fields.
                 if (string.IsNullOrEmpty(md.ActionRequired))
                     xml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xml.AppendLine("<ActionRequired>" + md.ActionRequired + "</ActionRequired>");                    
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(md.ActionRequired) + "</ActionRequired>");                    
 
                 xml.AppendLine("</ManufacturerModel>");
             }

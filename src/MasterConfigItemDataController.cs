@@ -199,12 +199,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xml.AppendLine("<LastUpdatedOn>" + mci.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
                 xml.AppendLine("<LocationID>" + mci.LocationID.ToString() + "</LocationID>");
                 xml.AppendLine("<DivisionID>" + mci.DivisionID.ToString() + "</DivisionID>");
-                // ActionRequired is written without going through ReplaceSepciaCharacterXML,
-                // unlike the other text fields.
+                // ActionRequired goes through ReplaceSepciaCharacterXML, like the other text
+                // fields.
                 if (string.IsNullOrEmpty(mci.ActionRequired))
                     xml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xml.AppendLine("<ActionRequired>" + mci.ActionRequired + "</ActionRequired>");                    
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(mci.ActionRequired) + "</ActionRequired>");                    
 
                 xml.AppendLine("</MasterConfigItem>");
             }

@@ -209,12 +209,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
                     xml.AppendLine("<LastUpdatedOn>" + mcm.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
-                // ActionRequired is written without going through ReplaceSepciaCharacterXML,
-                // unlike the other text fields.
+                // ActionRequired goes through ReplaceSepciaCharacterXML, like the other text
+                // fields.
                 if (string.IsNullOrEmpty(mcm.ActionRequired))
                     xml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xml.AppendLine("<ActionRequired>" + mcm.ActionRequired + "</ActionRequired>");                    
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(mcm.ActionRequired) + "</ActionRequired>");                    
 
                 xml.AppendLine("</MasterConfigMapping>");
             }

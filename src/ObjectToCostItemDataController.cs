@@ -113,9 +113,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			   if (item.LastUpdatedOn == null) { sbItems.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); } else {
 			   sbItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
 			   sbItems.AppendLine("<LastUpdatedBy>" + (Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy)) + "</LastUpdatedBy>");
-			   // ActionRequired is written without special-character replacement.
+			   // ActionRequired is written with special-character replacement.
 			   if (string.IsNullOrEmpty(item.ActionRequired)){ sbItems.AppendLine("<ActionRequired></ActionRequired>"); } else {
-			   sbItems.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>"); }
+			   sbItems.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>"); }
 			   sbItems.AppendLine("</ObjectToCostItem>");
 			}
             sbItems.AppendLine("</ObjectToCostItems>");

@@ -102,9 +102,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			   if (item.SourceSystemID == null) { sbItems.AppendLine("<SourceSystemID></SourceSystemID>"); } else {
 			   sbItems.AppendLine("<SourceSystemID>" + item.SourceSystemID.Value.ToString() + "</SourceSystemID>"); }
 			   sbItems.AppendLine("<SourceSystemRecordID>" + (Global.ReplaceSepciaCharacterXML(item.SourceSystemRecordID)) + "</SourceSystemRecordID>");
-			   // ActionRequired is written as it stands, without special-character replacement.
+			   // ActionRequired is written with special-character replacement.
 			   if (string.IsNullOrEmpty(item.ActionRequired)){ sbItems.AppendLine("<ActionRequired></ActionRequired>"); } else {
-			   sbItems.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>"); }
+			   sbItems.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>"); }
 			   sbItems.AppendLine("</ObjectToSourceSystem>");
 			}
             sbItems.AppendLine("</ObjectToSourceSystems>");

@@ -187,10 +187,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Unlike the free-text fields above, this value is appended without the
-                    // special-character replacement, so markup characters in it reach the XML
-                    // as-is.
-                    sbItem.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    // Like the free-text fields above, this value goes through the
+                    // special-character replacement.
+                    sbItem.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 if (string.IsNullOrEmpty(item.SourceSystemResponse))
                 {

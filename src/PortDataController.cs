@@ -205,7 +205,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (string.IsNullOrEmpty(entry.ActionRequired))
                     itemList.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    itemList.AppendLine("<ActionRequired>" + entry.ActionRequired + "</ActionRequired>");
+                    itemList.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(entry.ActionRequired) + "</ActionRequired>");
                 itemList.AppendLine("</Port>");
             }
             itemList.AppendLine("</Ports>");

@@ -226,15 +226,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 						strXML.AppendLine("<ParentPrecisionParameterSettingID>" +item.ParentPrecisionParameterSettingID.Value.ToString() + "</ParentPrecisionParameterSettingID>");
 				}
 	
-				// ActionRequired is written as given, without going through
-				// ReplaceSepciaCharacterXML.
+				// ActionRequired goes through ReplaceSepciaCharacterXML.
 				if(string.IsNullOrEmpty(item.ActionRequired))
 				{
 					strXML.AppendLine("<ActionRequired></ActionRequired>");
 				}
 				else
 				{
-					strXML.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+					strXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 				}
 	
 				strXML.AppendLine("</PrecisionParameterSetting>");

@@ -142,10 +142,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(x.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!x.LastUpdatedOn.HasValue) { xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); }
                 else { xml.AppendLine("<LastUpdatedOn>" + x.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
-                // ActionRequired is written without ReplaceSepciaCharacterXML, unlike the other
+                // ActionRequired goes through ReplaceSepciaCharacterXML, like the other
                 // string fields. Null and empty both produce an empty element.
                 if (string.IsNullOrEmpty(x.ActionRequired)) { xml.AppendLine("<ActionRequired></ActionRequired>"); }
-                else { xml.AppendLine("<ActionRequired>" + x.ActionRequired + "</ActionRequired>"); }
+                else { xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(x.ActionRequired) + "</ActionRequired>"); }
                 xml.AppendLine("</ReportEmailGenerator>");
             }
             xml.AppendLine("</ReportEmailGenerators>");

@@ -186,7 +186,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<ActionRequired>" + reportingTemplateDetail.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(reportingTemplateDetail.ActionRequired) + "</ActionRequired>");
                 }
                 xml.AppendLine("</ReportingTemplateDetail>");
             }

@@ -208,7 +208,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<ActionRequired>" + resultAdditionalUnit.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.ActionRequired) + "</ActionRequired>");
                 }
                 xml.AppendLine("</ResultAdditionalUnit>");
             }

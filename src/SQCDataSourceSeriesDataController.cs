@@ -137,12 +137,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
                 xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
-                // ActionRequired goes into the XML without the special-character replacement
-                // applied to Name and ColumnName.
+                // ActionRequired goes through the special-character replacement applied to Name
+                // and ColumnName.
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     xmlString.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlString.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xmlString.AppendLine("</SQCDataSourceSeries>");
             }
             xmlString.AppendLine("</SQCDataSourceSeriess>");

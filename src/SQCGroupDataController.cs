@@ -154,7 +154,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     xmlString.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlString.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xmlString.AppendLine("</SQCGroup>");
             }
             xmlString.AppendLine("</SQCGroups>");

@@ -269,7 +269,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    XMLDocument.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    XMLDocument.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 XMLDocument.AppendLine("</SpecElementRuleExpression>");
             }

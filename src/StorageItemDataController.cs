@@ -409,7 +409,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
 
                 // Written directly; the same bool text form as the other flags.
-                itemsXML.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                itemsXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
                 itemsXML.AppendLine("</StorageItem>");
             }

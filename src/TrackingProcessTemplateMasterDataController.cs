@@ -144,7 +144,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     xmlStr.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlStr.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlStr.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xmlStr.AppendLine("</TrackingProcessTemplateMaster>");
             }
             xmlStr.AppendLine("</TrackingProcessTemplateMasters>");

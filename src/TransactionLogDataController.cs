@@ -184,12 +184,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xmlBuilder.AppendLine("<SourceSystemID></SourceSystemID>");
                 else
                     xmlBuilder.AppendLine("<SourceSystemID>" + trans.SourceSystemID.Value.ToString() + "</SourceSystemID>");
-                // Unlike the other text fields, ActionRequired is not passed through
+                // Like the other text fields, ActionRequired is passed through
                 // ReplaceSepciaCharacterXML.
                 if (trans.ActionRequired == null || trans.ActionRequired == "")
                     xmlBuilder.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlBuilder.AppendLine("<ActionRequired>" + trans.ActionRequired + "</ActionRequired>");
+                    xmlBuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(trans.ActionRequired) + "</ActionRequired>");
                 // Whitespace-only values are sent as empty elements, the same as null.
                 if (string.IsNullOrWhiteSpace(trans.SourceSystemName))
                     xmlBuilder.AppendLine("<SourceSystemName></SourceSystemName>");

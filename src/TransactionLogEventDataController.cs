@@ -135,11 +135,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     xmlBuilder.AppendLine("<LastUpdatedOn>" + trans.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
                 xmlBuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(trans.LastUpdatedBy) + "</LastUpdatedBy>");
-                // ActionRequired is appended without ReplaceSepciaCharacterXML escaping.
+                // ActionRequired is appended with ReplaceSepciaCharacterXML escaping.
                 if (trans.ActionRequired == null || trans.ActionRequired == "")
                     xmlBuilder.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    xmlBuilder.AppendLine("<ActionRequired>" + trans.ActionRequired + "</ActionRequired>");
+                    xmlBuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(trans.ActionRequired) + "</ActionRequired>");
                 xmlBuilder.AppendLine("</TransactionLogEvent>");
             }
             xmlBuilder.AppendLine("</TransactionLogEvents>");

@@ -162,8 +162,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("<ItemID>" + item.ItemID.ToString() + "</ItemID>");
                 sb.AppendLine("<VendorID>" + item.VendorID.ToString() + "</VendorID>");
                 sb.AppendLine("<VendorPartNumber>" + Global.ReplaceSepciaCharacterXML(item.VendorPartNumber) + "</VendorPartNumber>");
-                // ActionRequired is written without escaping, unlike VendorPartNumber above it.
-                if (string.IsNullOrEmpty(item.ActionRequired)) { sb.AppendLine("<ActionRequired></ActionRequired>"); } else { sb.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>"); }
+                // ActionRequired is escaped, like VendorPartNumber above it.
+                if (string.IsNullOrEmpty(item.ActionRequired)) { sb.AppendLine("<ActionRequired></ActionRequired>"); } else { sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>"); }
                 sb.AppendLine("</VendorItem>");
             }
             sb.AppendLine("</VendorItems>");

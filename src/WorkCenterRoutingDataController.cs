@@ -168,9 +168,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is written without the escaping helper, unlike the other text
+                    // ActionRequired is written with the escaping helper, like the other text
                     // fields.
-                    sb.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                                 sb.AppendLine("</WorkCenterRouting>");
             }
