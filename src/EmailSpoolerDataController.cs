@@ -53,9 +53,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             List<EmailSpooler> myList = new List<EmailSpooler>();
             foreach (long myID in iD)
             {
-                // This is an unchecked cast to int. An id above int.MaxValue wraps around, so
-                // 2147483648 becomes -2147483648, and the lookup then uses that value.
-                int myInt = (int)myID;
+                // The id keeps its full long range, so every id is looked up under its own number.
+                long myInt = myID;
                 myList.Add(repository.GetEmailSpoolerByEmailSpoolerID(myInt));
             }
             return myList;

@@ -70,9 +70,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             List<JobElement> themJob = new List<JobElement>();
             foreach (long val in iD)
             {
-                // This is an unchecked narrowing cast from long to int. A job id above
-                // int.MaxValue wraps to a different value instead of failing.
-                int jobID = (int)val;
+                // The job id keeps its full long range.
+                long jobID = val;
               // The positional arguments pass only the job id, so the other filters are ignored.
               // Rows are ordered by "JobElementID" within each job.
               List<JobElement> objJob = repository.GetJobElementSearch(jobID,null,null,null,null,null,null,null,null,null,"JobElementID");

@@ -44,10 +44,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             List<OblavanIxverention> foundIemOblavanIxverentions = new List<OblavanIxverention>();
             foreach (var id in iD)
             {
-                // The explicit cast to int runs unchecked by default, so an ID above int.MaxValue
-                // wraps silently. For example, 2147483648 becomes -2147483648, and the lookup
-                // receives that widened negative value.
-                int iDInt = (int)id;
+                // The ID keeps its full long range, so every ID is looked up under its own number.
+                long iDInt = id;
                 foundIemOblavanIxverentions.Add(repository.GetOblavanIxverentionByOblavanIxverentionID(iDInt));
             }
             return foundIemOblavanIxverentions;
