@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -152,12 +153,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                     xml.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + " </CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + " </CreatedOn>");
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
                     xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Null and empty strings both produce an empty element.
                 if (String.IsNullOrEmpty(item.ActionRequired))

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -113,12 +114,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!item.CreatedOn.HasValue)
                     sbXml.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    sbXml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbXml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 sbXml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
                     sbXml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sbXml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbXml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 sbXml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // A null or empty ActionRequired is sent as an empty element, so the receiver sees
                 // the tag in every record.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 
@@ -188,22 +189,22 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				else
 					xml.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>");
 				// The dates use a 12-hour clock with an AM/PM marker and the full month name, so
-				// the procedure must parse that exact layout. Month names and the marker follow
-				// the current culture.
+				// the procedure must parse that exact layout. Month names and the marker follow the
+				// invariant culture.
 				if (item.CreatedOn == null)
 					xml.AppendLine("<CreatedOn></CreatedOn>");
 				else
-					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</CreatedOn>");
+					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
 				if (item.LastUpdatedOn == null)
 					xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
 				else
-					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</LastUpdatedOn>");
+					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
 				if (item.LockedOn == null)
 					xml.AppendLine("<LockedOn></LockedOn>");
 				else
-					xml.AppendLine("<LockedOn>" + item.LockedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</LockedOn>");
+					xml.AppendLine("<LockedOn>" + item.LockedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LockedOn>");
 				xml.AppendLine("<LockedBy>" + Global.ReplaceSepciaCharacterXML(item.LockedBy) + "</LockedBy>");
 
 				// ActionRequired goes through the same character replacement the other text

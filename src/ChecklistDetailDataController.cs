@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 
@@ -149,12 +150,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				if (item.CreatedOn == null)
 					xml.AppendLine("<CreatedOn></CreatedOn>");
 				else
-					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
 				if (item.LastUpdatedOn == null)
 					xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
 				else
-					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
 
 				// ActionRequired is escaped like the other text fields.

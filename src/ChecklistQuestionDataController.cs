@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 
@@ -140,7 +141,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				if (item.CreatedOn == null)
 					xml.AppendLine("<CreatedOn></CreatedOn>");
 				else
-					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
 				// LastUpdatedBy is written before LastUpdatedOn here, the reverse of the other
 				// entities. Element order only matters if the procedure reads by position.
@@ -148,7 +149,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				if (item.LastUpdatedOn == null)
 					xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
 				else
-					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				// DivisionID is non-nullable here and always written with its value, although the
 				// search narrows it to short.
 				xml.AppendLine("<DivisionID>" + item.DivisionID.ToString() + "</DivisionID>");

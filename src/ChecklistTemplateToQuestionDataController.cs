@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -130,14 +131,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                 { xmlString.AppendLine(string.Concat("<", "CreatedOn", ">") + string.Concat("</", "CreatedOn", ">")); }
                 else
-                { xmlString.AppendLine(string.Concat("<", "CreatedOn", ">") + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + string.Concat("</", "CreatedOn", ">")); }
+                { xmlString.AppendLine(string.Concat("<", "CreatedOn", ">") + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + string.Concat("</", "CreatedOn", ">")); }
                 // Free-text values are passed through Global.ReplaceSepciaCharacterXML so that
                 // they cannot break the surrounding markup.
                 xmlString.AppendLine(string.Concat("<", "CreatedBy", ">") + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + string.Concat("</", "CreatedBy", ">"));
                 if (item.LastUpdatedOn == null)
                 { xmlString.AppendLine(string.Concat("<", "LastUpdatedOn", ">") + string.Concat("</", "LastUpdatedOn", ">")); }
                 else
-                { xmlString.AppendLine(string.Concat("<", "LastUpdatedOn", ">") + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + string.Concat("</", "LastUpdatedOn", ">")); }
+                { xmlString.AppendLine(string.Concat("<", "LastUpdatedOn", ">") + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + string.Concat("</", "LastUpdatedOn", ">")); }
                 xmlString.AppendLine(string.Concat("<", "LastUpdatedBy", ">") + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + string.Concat("</", "LastUpdatedBy", ">"));
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 { xmlString.AppendLine(string.Concat("<", "ActionRequired", ">") + string.Concat("</", "ActionRequired", ">")); }

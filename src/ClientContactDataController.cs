@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -333,10 +334,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Dates use the current culture's month names and a 12-hour clock with AM/PM,
+                    // Dates use the invariant culture's month names and a 12-hour clock with AM/PM,
                     // for example "05/March/2021 02:07:09 PM". The reader on the other side must
                     // parse the same pattern.
-                    str.AppendLine("<LastUpdatedOn>" + ((DateTime)item.LastUpdatedOn).ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</LastUpdatedOn>");
+                    str.AppendLine("<LastUpdatedOn>" + ((DateTime)item.LastUpdatedOn).ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 str.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.CreatedOn == null)
@@ -345,7 +346,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    str.AppendLine("<CreatedOn>" + ((DateTime)item.CreatedOn).ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</CreatedOn>");
+                    str.AppendLine("<CreatedOn>" + ((DateTime)item.CreatedOn).ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 str.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 str.AppendLine("<FirstName>" + Global.ReplaceSepciaCharacterXML(item.FirstName) + "</FirstName>");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -157,8 +158,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     {
                         // The "hh ... tt" pattern gives a 12-hour clock with an AM/PM marker, e.g.
                         // 14:05:09 on 3 March 2021 becomes "2021-03-03 02:05:09 PM"; the marker
-                        // text follows the current culture.
-                        xmlString.AppendLine("<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        // text follows the invariant culture.
+                        xmlString.AppendLine("<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                     }
                 	xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(o.LastUpdatedBy) + "</LastUpdatedBy>");
                     if (!o.LastUpdatedOn.HasValue)
@@ -167,7 +168,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        xmlString.AppendLine("<LastUpdatedOn>" + o.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        xmlString.AppendLine("<LastUpdatedOn>" + o.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     }
                     if (string.IsNullOrEmpty(o.ActionRequired))
                     {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -165,7 +166,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 					{
 						// 12-hour time with an AM/PM marker, e.g. 14:05 is written as "02:05:00
 						// PM".
-						xmlString.AppendLine("<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+						xmlString.AppendLine("<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 					}
             	xmlString.AppendLine("</ContractInvoiceCalculation>");
             } 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -172,8 +173,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     else
                     {
                         // 12-hour time with an AM/PM marker, e.g. 14:05:09 becomes "02:05:09 PM";
-                        // the marker follows the current culture.
-                        xmlString.AppendLine("<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        // the marker follows the invariant culture.
+                        xmlString.AppendLine("<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                     }
                 	xmlString.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(o.CreatedBy) + "</CreatedBy>");
                     if (!o.LastUpdatedOn.HasValue)
@@ -182,7 +183,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
                     else
                     {
-                        xmlString.AppendLine("<LastUpdatedOn>" + o.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        xmlString.AppendLine("<LastUpdatedOn>" + o.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     }
                 	xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(o.LastUpdatedBy) + "</LastUpdatedBy>");
                     // Both null and "" give an empty element.

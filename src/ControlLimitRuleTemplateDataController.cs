@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -157,12 +158,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!item.CreatedOn.HasValue)
                     xmlBuilder.AppendLine(@"<CreatedOn></CreatedOn>");
                 else
-                    xmlBuilder.AppendLine(@"<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlBuilder.AppendLine(@"<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xmlBuilder.AppendLine(@"<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
                     xmlBuilder.AppendLine(@"<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xmlBuilder.AppendLine(@"<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlBuilder.AppendLine(@"<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlBuilder.AppendLine(@"<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // ActionRequired passes through Global.ReplaceSepciaCharacterXML like the other
                 // text fields.

@@ -4,6 +4,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -219,8 +220,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // The 12-hour "hh" with "tt" form, e.g. 2:05 PM on 3 July 2021 becomes
-                    // "2021-07-03 02:05:00 PM"; the AM/PM designator follows the current culture.
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // "2021-07-03 02:05:00 PM"; the AM/PM designator follows the invariant culture.
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
@@ -229,7 +230,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (String.IsNullOrEmpty(item.ActionRequired))

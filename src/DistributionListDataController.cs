@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -168,12 +169,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                     sb.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.LastUpdatedOn == null)
                     sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 // Null and empty ActionRequired both produce an empty element.
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     sb.AppendLine("<ActionRequired></ActionRequired>");

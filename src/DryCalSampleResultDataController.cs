@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -233,12 +234,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (dryCalSampleResult.CreatedOn == null)
                     sb.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    sb.AppendLine("<CreatedOn>" + dryCalSampleResult.CreatedOn.Value.ToString("yyyy-MM-dd HH:mm:ss") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + dryCalSampleResult.CreatedOn.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(dryCalSampleResult.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (dryCalSampleResult.LastUpdatedOn == null)
                     sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sb.AppendLine("<LastUpdatedOn>" + dryCalSampleResult.LastUpdatedOn.Value.ToString("yyyy-MM-dd HH:mm:ss") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + dryCalSampleResult.LastUpdatedOn.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 
                 sb.AppendLine("<samID>" + dryCalSampleResult.samID.ToString() + "</samID>");
 

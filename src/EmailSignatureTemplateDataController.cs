@@ -4,6 +4,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -127,12 +128,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                     xmlEmailSignatureTemplates.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xmlEmailSignatureTemplates.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlEmailSignatureTemplates.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xmlEmailSignatureTemplates.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
                     xmlEmailSignatureTemplates.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xmlEmailSignatureTemplates.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlEmailSignatureTemplates.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlEmailSignatureTemplates.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
 
                 if (item.ActionRequired == null)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Linq;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -202,9 +203,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // A 12-hour clock with an AM/PM designator that depends on the current
+                    // A 12-hour clock with an AM/PM designator that comes from the invariant
                     // culture, for example 2024-03-05 02:07:09 PM.
-                    xml.AppendLine("<CreatedOn>" + fleetAsset.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + fleetAsset.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(fleetAsset.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!fleetAsset.LastUpdatedOn.HasValue)
@@ -213,7 +214,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<LastUpdatedOn>" + fleetAsset.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + fleetAsset.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 if (string.IsNullOrEmpty(fleetAsset.ActionRequired))
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -25,7 +26,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public static string ConvertDateTimeToXMLString(DateTime? dateTime)
         {
             if (dateTime != null)
-                return dateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt");
+                return dateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture);
             return string.Empty;
         }
 

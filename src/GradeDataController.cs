@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
@@ -160,9 +161,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // "hh" with "tt" writes a 12-hour clock with AM/PM, e.g. 14:05:09 on 3 March
-                    // 2024 becomes "2024-03-03 02:05:09 PM"; the AM/PM text follows the current
+                    // 2024 becomes "2024-03-03 02:05:09 PM"; the AM/PM text follows the invariant
                     // culture.
-                    xmlItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xmlItems.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
@@ -171,7 +172,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xmlItems.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 xmlItems.AppendLine("<Barcode>" + Global.ReplaceSepciaCharacterXML(item.Barcode) + "</Barcode>");

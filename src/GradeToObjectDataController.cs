@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
@@ -163,9 +164,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // Dates here use "dd/MMMM/yyyy hh:mm:ss tt", which differs from the other
                     // controllers, e.g. "03/March/2024 02:05:09 PM". The month name and AM/PM text
-                    // follow the current culture, so the repository side must parse that exact
-                    // form.
-                    xmlItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</CreatedOn>");
+                    // follow the invariant culture.
+                    xmlItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xmlItems.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
@@ -174,7 +174,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xmlItems.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Null and empty ActionRequired both give an empty element.

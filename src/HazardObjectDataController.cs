@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -218,14 +219,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				if (hazardObject.CreatedOn == null)
 					xmlHazardObjects.AppendLine("<CreatedOn></CreatedOn>");
 				else
-					xmlHazardObjects.AppendLine("<CreatedOn>" + hazardObject.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +
+					xmlHazardObjects.AppendLine("<CreatedOn>" + hazardObject.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +
 							 "</CreatedOn>");
 				xmlHazardObjects.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(hazardObject.CreatedBy) +
 						 "</CreatedBy>");
 				if (hazardObject.LastUpdatedOn == null)
 					xmlHazardObjects.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
 				else
-					xmlHazardObjects.AppendLine("<LastUpdatedOn>" + hazardObject.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +
+					xmlHazardObjects.AppendLine("<LastUpdatedOn>" + hazardObject.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +
 							 "</LastUpdatedOn>");
 				xmlHazardObjects.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(hazardObject.LastUpdatedBy) +
 						 "</LastUpdatedBy>");

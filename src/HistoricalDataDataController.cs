@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -176,7 +177,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				if (historicalData.LastPilotDate == null)
 					xmlHistoricalDatas.AppendLine("<LastPilotDate></LastPilotDate>");
 				else
-					xmlHistoricalDatas.AppendLine("<LastPilotDate>" + historicalData.LastPilotDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +
+					xmlHistoricalDatas.AppendLine("<LastPilotDate>" + historicalData.LastPilotDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +
 							 "</LastPilotDate>");
 				// bool.ToString writes "True" or "False".
 				xmlHistoricalDatas.AppendLine("<IsPilotFirstSample>" + historicalData.IsPilotFirstSample.ToString() +
@@ -213,14 +214,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				if (historicalData.CreatedOn == null)
 					xmlHistoricalDatas.AppendLine("<CreatedOn></CreatedOn>");
 				else
-					xmlHistoricalDatas.AppendLine("<CreatedOn>" + historicalData.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +
+					xmlHistoricalDatas.AppendLine("<CreatedOn>" + historicalData.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +
 							 "</CreatedOn>");
 				xmlHistoricalDatas.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(historicalData.CreatedBy) +
 						 "</CreatedBy>");
 				if (historicalData.LastUpdatedOn == null)
 					xmlHistoricalDatas.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
 				else
-					xmlHistoricalDatas.AppendLine("<LastUpdatedOn>" + historicalData.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +
+					xmlHistoricalDatas.AppendLine("<LastUpdatedOn>" + historicalData.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +
 							 "</LastUpdatedOn>");
 				xmlHistoricalDatas.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(historicalData.LastUpdatedBy) +
 						 "</LastUpdatedBy>");

@@ -5,6 +5,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
 using System.Security.Cryptography;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -132,11 +133,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!myItem.FirstResultDate.HasValue)
                     myXml.AppendLine("<FirstResultDate></FirstResultDate>");
                 else
-                    myXml.AppendLine("<FirstResultDate>" + myItem.FirstResultDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</FirstResultDate>");
+                    myXml.AppendLine("<FirstResultDate>" + myItem.FirstResultDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</FirstResultDate>");
                 if (!myItem.LastResultDate.HasValue)
                     myXml.AppendLine("<LastResultDate></LastResultDate>");
                 else
-                    myXml.AppendLine("<LastResultDate>" + myItem.LastResultDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastResultDate>");
+                    myXml.AppendLine("<LastResultDate>" + myItem.LastResultDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastResultDate>");
                 if (!myItem.TotalResult.HasValue)
                     myXml.AppendLine("<TotalResult></TotalResult>");
                 else
@@ -179,7 +180,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!myItem.CreatedOn.HasValue)
                     myXml.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    myXml.AppendLine("<CreatedOn>" + myItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    myXml.AppendLine("<CreatedOn>" + myItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 // Null and empty both give an empty element. This value is passed through
                 // Global.ReplaceSepciaCharacterXML.
                 if (string.IsNullOrEmpty(myItem.ActionRequired))

@@ -4,6 +4,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -152,7 +153,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<InstrumentWorkflowManagerStep> ProcessManyInstrumentWorkflowManagerStepXML(List<InstrumentWorkflowManagerStep> instrumentWorkflowManagerSteps)
         {
             // hh with tt gives a 12-hour clock, so 14:05:09 on 3 March 2021 becomes "03-Mar-2021
-            // 02:05:09 PM"; month names follow the current culture.
+            // 02:05:09 PM"; month names follow the invariant culture.
             string dateFormat = "dd-MMM-yyyy hh:mm:ss tt";
             // The root opening tag is not followed by a newline, so the first step tag follows on
             // the same line.
@@ -181,12 +182,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!instrumentWorkflowManagerStep.LastUpdatedOn.HasValue)
                     Xml.AppendLine("<LastUpdatedOn>" + instrumentWorkflowManagerStep.LastUpdatedOn.ToString() + "</LastUpdatedOn>");
                 else
-                    Xml.AppendLine("<LastUpdatedOn>" + instrumentWorkflowManagerStep.LastUpdatedOn.Value.ToString(dateFormat) + "</LastUpdatedOn>");
+                    Xml.AppendLine("<LastUpdatedOn>" + instrumentWorkflowManagerStep.LastUpdatedOn.Value.ToString(dateFormat, CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 Xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(instrumentWorkflowManagerStep.CreatedBy) + "</CreatedBy>");
                 if (!instrumentWorkflowManagerStep.CreatedOn.HasValue)
                     Xml.AppendLine("<CreatedOn>" + instrumentWorkflowManagerStep.CreatedOn.ToString() + "</CreatedOn>");
                 else
-                    Xml.AppendLine("<CreatedOn>" + instrumentWorkflowManagerStep.CreatedOn.Value.ToString(dateFormat) + "</CreatedOn>");
+                    Xml.AppendLine("<CreatedOn>" + instrumentWorkflowManagerStep.CreatedOn.Value.ToString(dateFormat, CultureInfo.InvariantCulture) + "</CreatedOn>");
                 Xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(instrumentWorkflowManagerStep.ActionRequired) + "</ActionRequired>");
                 Xml.AppendLine("</InstrumentWorkflowManagerStep>");
             }

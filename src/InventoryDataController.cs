@@ -1,4 +1,5 @@
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -127,7 +128,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 }
                 else {
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.LocationID.HasValue)
@@ -191,7 +192,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<ExpirationDate></ExpirationDate>");
                 }
                 else {
-                    sb.AppendLine("<ExpirationDate>" + item.ExpirationDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ExpirationDate>");
+                    sb.AppendLine("<ExpirationDate>" + item.ExpirationDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ExpirationDate>");
                 }
                 // bool.ToString() writes "True" or "False".
                 sb.AppendLine("<Active>" + item.Active.ToString() + "</Active>");

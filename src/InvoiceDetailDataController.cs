@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
@@ -370,10 +371,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // The "hh" and "tt" specifiers give a 12-hour clock plus a culture-dependent
-                    // AM/PM designator. For example, 14:05:09 is written as "02:05:09 PM" under
-                    // en-US, and the designator text changes with the current culture.
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // The "hh" and "tt" specifiers give a 12-hour clock plus an invariant-culture
+                    // AM/PM designator. For example, 14:05:09 is written as "02:05:09 PM" whatever
+                    // the current culture, as the invariant culture is used.
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
@@ -384,7 +385,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // This uses the same 12-hour "hh ... tt" format as CreatedOn, so both
                     // timestamps are written the same way.
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.NoOfUnits == null)

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Web;
 using System.Text;
 using System.Data.Common;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -209,7 +210,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                     processString.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    processString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    processString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 processString.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 processString.AppendLine("<ClientRefNo>" + Global.ReplaceSepciaCharacterXML(item.ClientRefNo) + "</ClientRefNo>");
                 processString.AppendLine("<ReportedTitle>" + Global.ReplaceSepciaCharacterXML(item.ReportedTitle) + "</ReportedTitle>");

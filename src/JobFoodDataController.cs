@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -158,17 +159,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbJobFoodXML.AppendLine(@"<Flags></Flags>");
                 else
                     sbJobFoodXML.AppendLine(@"<Flags>" + item.Flags.Value.ToString() + "</Flags>");
-                // "hh" with "tt" gives 12-hour time, e.g. 14:05:09 becomes "02:05:09 PM". The
-                // AM/PM text follows the current culture.
+                // "hh" with "tt" gives 12-hour time, e.g. 14:05:09 becomes "02:05:09 PM". The AM/PM
+                // text follows the invariant culture.
                 if (!item.CreatedOn.HasValue)
                     sbJobFoodXML.AppendLine(@"<CreatedOn></CreatedOn>");
                 else
-                    sbJobFoodXML.AppendLine(@"<CreatedOn>" + item.CreatedOn.Value.ToString(@"yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbJobFoodXML.AppendLine(@"<CreatedOn>" + item.CreatedOn.Value.ToString(@"yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 sbJobFoodXML.AppendLine(@"<CreatedBy>" + item.CreatedBy.ReplaceSepciaCharacterXML() + "</CreatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
                     sbJobFoodXML.AppendLine(@"<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sbJobFoodXML.AppendLine(@"<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString(@"yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbJobFoodXML.AppendLine(@"<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString(@"yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 sbJobFoodXML.AppendLine(@"<LastUpdatedBy>" + item.LastUpdatedBy.ReplaceSepciaCharacterXML() + "</LastUpdatedBy>");
                 // Null and empty both become an empty element.
                 if (string.IsNullOrEmpty(item.ActionRequired))

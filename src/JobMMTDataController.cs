@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Text;
+using System.Globalization;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -163,7 +164,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!item.IsActivatedOn.HasValue)
                     xmlsb.AppendLine("<IsActivatedOn></IsActivatedOn>");
                 else
-                    xmlsb.AppendLine("<IsActivatedOn>" + item.IsActivatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +
+                    xmlsb.AppendLine("<IsActivatedOn>" + item.IsActivatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +
                                      "</IsActivatedOn>");
 
                 xmlsb.AppendLine("<IsAvtivatedBy>" + Global.ReplaceSepciaCharacterXML(item.IsAvtivatedBy) + "</IsAvtivatedBy>");
@@ -176,7 +177,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!item.CreatedOn.HasValue)
                     xmlsb.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xmlsb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +
+                    xmlsb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +
                                      "</CreatedOn>");
 
                 xmlsb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
@@ -184,7 +185,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!item.LastUpdatedOn.HasValue)
                     xmlsb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xmlsb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +
+                    xmlsb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +
                                      "</LastUpdatedOn>");
 
                 xmlsb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");

@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -265,7 +266,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // example, 14:05 becomes "2024-03-01 02:05:00 PM". Null writes an empty element
                 // rather than omitting it.
                 if (item.PrepFinishedDate.HasValue)
-                    strXML.AppendLine("<PrepFinishedDate>" + item.PrepFinishedDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</PrepFinishedDate>");
+                    strXML.AppendLine("<PrepFinishedDate>" + item.PrepFinishedDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</PrepFinishedDate>");
                 else
                     strXML.AppendLine("<PrepFinishedDate></PrepFinishedDate>");
 
@@ -282,7 +283,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     strXML.AppendLine("<SetupBy></SetupBy>");
 
                 if (item.SetupOn.HasValue)
-                    strXML.AppendLine("<SetupOn>" + item.SetupOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SetupOn>");
+                    strXML.AppendLine("<SetupOn>" + item.SetupOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SetupOn>");
                 else
                     strXML.AppendLine("<SetupOn></SetupOn>");
 
@@ -294,7 +295,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
 
                 if (item.PreppedOn.HasValue)
-                    strXML.AppendLine("<PreppedOn>" + item.PreppedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</PreppedOn>");
+                    strXML.AppendLine("<PreppedOn>" + item.PreppedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</PreppedOn>");
                 else
                     strXML.AppendLine("<PreppedOn></PreppedOn>");
 
@@ -304,12 +305,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     strXML.AppendLine("<CheckedBy></CheckedBy>");
 
                 if (item.CheckedOn.HasValue)
-                    strXML.AppendLine("<CheckedOn>" + item.CheckedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CheckedOn>");
+                    strXML.AppendLine("<CheckedOn>" + item.CheckedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CheckedOn>");
                 else
                     strXML.AppendLine("<CheckedOn></CheckedOn>");
 
                 if (item.LastUpdatedOn.HasValue)
-                    strXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    strXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 else
                     strXML.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
 

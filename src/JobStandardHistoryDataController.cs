@@ -171,9 +171,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // The number is formatted with the invariant culture, so 1.5 is always written as
                 // "1.5" whatever the machine's decimal separator.
                 XMLString.AppendLine("<ConvertedResultValue>" + Convert.ToString(jshObject.ConvertedResultValue, CultureInfo.InvariantCulture) + "</ConvertedResultValue>");
-                // The month name comes from the current culture; for example 5 March 2021 becomes
-                // "05-Mar-2021" under English settings. A null date becomes "01-Jan-0001".
-                XMLString.AppendLine("<CreatedOn>" + jshObject.CreatedOn.GetValueOrDefault().ToString("dd-MMM-yyyy") + "</CreatedOn>");
+                // The month name comes from the invariant culture; for example 5 March 2021 becomes
+                // "05-Mar-2021" whatever the current culture. A null date becomes "01-Jan-0001".
+                XMLString.AppendLine("<CreatedOn>" + jshObject.CreatedOn.GetValueOrDefault().ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 XMLString.AppendLine("<ResultID>" + jshObject.ResultID.GetValueOrDefault().ToString() + "</ResultID>");
 
                 XMLString.AppendLine("</Record>");

@@ -77,23 +77,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                             {
                                // The 12-hour format with AM/PM applies here too. For example,
                                // 00:30 becomes "12:30:00 AM".
-                               xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                               xmlString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                             }
                             xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                             if (item.CreatedOn.HasValue)
                             {
-                               xmlString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                               xmlString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                             }
                             xmlString.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                             xmlString.AppendLine("<IntoStoreBy>" + Global.ReplaceSepciaCharacterXML(item.IntoStoreBy) + "</IntoStoreBy>");
                             if (item.IntoStoreOn.HasValue)
                             {
-                               xmlString.AppendLine("<IntoStoreOn>" + item.IntoStoreOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</IntoStoreOn>");
+                               xmlString.AppendLine("<IntoStoreOn>" + item.IntoStoreOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</IntoStoreOn>");
                             }
                             xmlString.AppendLine("<OutOfStoreBy>" + Global.ReplaceSepciaCharacterXML(item.OutOfStoreBy) + "</OutOfStoreBy>");
                             if (item.OutOfStoreOn.HasValue)
                             {
-                               xmlString.AppendLine("<OutOfStoreOn>" + item.OutOfStoreOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</OutOfStoreOn>");
+                               xmlString.AppendLine("<OutOfStoreOn>" + item.OutOfStoreOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</OutOfStoreOn>");
                             }
                             xmlString.AppendLine("<SampleID>" + item.SampleID.ToString() + "</SampleID>");
                             xmlString.AppendLine("<BelongsTo>" + Global.ReplaceSepciaCharacterXML(item.BelongsTo) + "</BelongsTo>");

@@ -377,7 +377,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<CreatedOn>" + businessEntity.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					XMLbuilder.AppendLine("<CreatedOn>" + businessEntity.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 				XMLbuilder.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(businessEntity.CreatedBy) + "</CreatedBy>");
 				if (businessEntity.LastUpdatedOn == null)
@@ -386,7 +386,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<LastUpdatedOn>" + businessEntity.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					XMLbuilder.AppendLine("<LastUpdatedOn>" + businessEntity.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				}
 				XMLbuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(businessEntity.LastUpdatedBy) + "</LastUpdatedBy>");
 

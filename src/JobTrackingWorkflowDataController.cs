@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -454,9 +455,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<UpdatedBy>" + item.UpdatedBy.ToString() + "</UpdatedBy>");
                 // The custom format pairs a 12-hour "hh" with the "tt" designator. For example,
                 // 14:05:09 on 3 March 2020 becomes "2020-03-03 02:05:09 PM". Dropping "tt" would
-                // make afternoon and morning times identical. "tt" follows the current culture, so
-                // it may be empty or differ from "AM"/"PM".
-                xml.AppendLine("<UpdatedOn>" + item.UpdatedOn.ToString("yyyy-MM-dd hh:mm:ss tt") + "</UpdatedOn>");
+                // make afternoon and morning times identical. "tt" uses the invariant culture, so
+                // it is always "AM" or "PM".
+                xml.AppendLine("<UpdatedOn>" + item.UpdatedOn.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</UpdatedOn>");
                 // IsValid is written as 1 or 0, not as "True"/"False" as in the workflow XML.
                 xml.AppendLine("<IsValid>" + Convert.ToString(item.IsValid ? 1 : 0) + "</IsValid>");
                 xml.AppendLine("</JobTrackingWorkflowDetail>");

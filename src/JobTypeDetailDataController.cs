@@ -11,6 +11,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System.Data.SqlClient;
 
 using System.Text;
+using System.Globalization;
 
 #endregion
 
@@ -182,7 +183,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				{
 					// Uses a 12-hour clock plus an AM/PM designator, for example 14:05:09 becomes
 					// "02:05:09 PM".
-					XMLbuilder.AppendLine("<LastUpdatedOn>" + businessEntity.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					XMLbuilder.AppendLine("<LastUpdatedOn>" + businessEntity.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				}
 				XMLbuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(businessEntity.LastUpdatedBy) + "</LastUpdatedBy>");
 				if (businessEntity.CreatedOn == null)
@@ -191,7 +192,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<CreatedOn>" + businessEntity.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					XMLbuilder.AppendLine("<CreatedOn>" + businessEntity.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 				XMLbuilder.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(businessEntity.CreatedBy) + "</CreatedBy>");
 

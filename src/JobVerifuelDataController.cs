@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -193,13 +194,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.StartPumping == null)
                 { xmlBuild.AppendLine("<StartPumping></StartPumping>"); }
                 else
-                { xmlBuild.AppendLine("<StartPumping>" + item.StartPumping.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</StartPumping>"); }
+                { xmlBuild.AppendLine("<StartPumping>" + item.StartPumping.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</StartPumping>"); }
                 if (item.Sulphur == null) { xmlBuild.AppendLine("<Sulphur></Sulphur>"); } else { xmlBuild.AppendLine("<Sulphur>" + item.Sulphur + "</Sulphur>"); }
                 if (item.SulphurUnitID == null) { xmlBuild.AppendLine("<SulphurUnitID></SulphurUnitID>"); } else { xmlBuild.AppendLine("<SulphurUnitID>" + item.SulphurUnitID.Value.ToString() + "</SulphurUnitID>"); }
                 if (item.EndPumping == null)
                 { xmlBuild.AppendLine("<EndPumping></EndPumping>"); }
                 else
-                { xmlBuild.AppendLine("<EndPumping>" + item.EndPumping.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</EndPumping>"); }
+                { xmlBuild.AppendLine("<EndPumping>" + item.EndPumping.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</EndPumping>"); }
                 if (item.Flashpoint == null) { xmlBuild.AppendLine("<Flashpoint></Flashpoint>"); } else { xmlBuild.AppendLine("<Flashpoint>" + item.Flashpoint + "</Flashpoint>"); }
                 if (item.FlashpointUnitID == null) { xmlBuild.AppendLine("<FlashpointUnitID></FlashpointUnitID>"); } else { xmlBuild.AppendLine("<FlashpointUnitID>" + item.FlashpointUnitID.Value.ToString() + "</FlashpointUnitID>"); }
                 if (item.DeliveredVolume == null) { xmlBuild.AppendLine("<DeliveredVolume></DeliveredVolume>"); } else { xmlBuild.AppendLine("<DeliveredVolume>" + item.DeliveredVolume.Value.ToString() + "</DeliveredVolume>"); }
@@ -224,9 +225,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.SepInletFlowRateUnitID == null) { xmlBuild.AppendLine("<SepInletFlowRateUnitID></SepInletFlowRateUnitID>"); } else { xmlBuild.AppendLine("<SepInletFlowRateUnitID>" + item.SepInletFlowRateUnitID.Value.ToString() + "</SepInletFlowRateUnitID>"); }
                 xmlBuild.AppendLine("<VesselLocation>" + Global.ReplaceSepciaCharacterXML(item.VesselLocation) + "</VesselLocation>");
                 if (item.Flags == null) { xmlBuild.AppendLine("<Flags></Flags>"); } else { xmlBuild.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>"); }
-                if (item.CreatedOn == null) { xmlBuild.AppendLine("<CreatedOn></CreatedOn>"); } else { xmlBuild.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+                if (item.CreatedOn == null) { xmlBuild.AppendLine("<CreatedOn></CreatedOn>"); } else { xmlBuild.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
                 xmlBuild.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
-                if (item.LastUpdatedOn == null) { xmlBuild.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); } else { xmlBuild.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
+                if (item.LastUpdatedOn == null) { xmlBuild.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); } else { xmlBuild.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
                 xmlBuild.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // An empty ActionRequired is written as an empty element without calling the
                 // escaping helper; any other value is escaped like the other text fields.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -123,10 +124,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xmlBuild.AppendLine("<PhoneNumber>" + Global.ReplaceSepciaCharacterXML(item.PhoneNumber) + "</PhoneNumber>");
                 xmlBuild.AppendLine("<PickupAddress>" + Global.ReplaceSepciaCharacterXML(item.PickupAddress) + "</PickupAddress>");
                 if (item.Flags == null) { xmlBuild.AppendLine("<Flags></Flags>"); } else { xmlBuild.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>"); }
-                // Same culture-dependent 12-hour date format as the job XML.
-                if (item.CreatedOn == null) { xmlBuild.AppendLine("<CreatedOn></CreatedOn>"); } else { xmlBuild.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+                // Same invariant-culture 12-hour date format as the job XML.
+                if (item.CreatedOn == null) { xmlBuild.AppendLine("<CreatedOn></CreatedOn>"); } else { xmlBuild.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
                 xmlBuild.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
-                if (item.LastUpdatedOn == null) { xmlBuild.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); } else { xmlBuild.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
+                if (item.LastUpdatedOn == null) { xmlBuild.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); } else { xmlBuild.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
                 xmlBuild.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 { xmlBuild.AppendLine("<ActionRequired></ActionRequired>"); }

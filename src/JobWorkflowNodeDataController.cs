@@ -5,6 +5,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
     using System.Text;
     using System.Web;
     using System.Transactions;
+    using System.Globalization;
     using BraveNor.LIMS.ServiceObjects;
     
     using BraveNor.LIMS.DAL.BusinessEntities;
@@ -269,7 +270,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("<LastUpdatedOn>");
                 if (jobworkflowNode.LastUpdatedOn != null)
                 {
-                   sb.Append(((DateTime)jobworkflowNode.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                   sb.Append(((DateTime)jobworkflowNode.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                 }
 
                 sb.Append("</LastUpdatedOn>");
@@ -343,7 +344,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sb.AppendLine("<CreatedOn>");
                         if (jobWorkflowNodeAnalysis.CreatedOn != null)
                         {
-                            sb.Append(((DateTime)jobWorkflowNodeAnalysis.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                            sb.Append(((DateTime)jobWorkflowNodeAnalysis.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                         }
                         sb.Append("</CreatedOn>");
                        
@@ -354,7 +355,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sb.AppendLine("<LastUpdatedOn>");
                         if (jobWorkflowNodeAnalysis.LastUpdatedOn != null)
                         {
-                            sb.Append(((DateTime)jobWorkflowNodeAnalysis.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                            sb.Append(((DateTime)jobWorkflowNodeAnalysis.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                         }
                         sb.Append("</LastUpdatedOn>");
 
@@ -392,7 +393,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                                 sb.AppendLine("<CreatedOn>");
                                 if (jobAnalysisConfigurationList.CreatedOn != null)
                                 {
-                                    sb.Append(((DateTime)jobAnalysisConfigurationList.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                                    sb.Append(((DateTime)jobAnalysisConfigurationList.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                                 }
                                 sb.Append("</CreatedOn>");
                                
@@ -403,7 +404,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                                 sb.AppendLine("<LastUpdatedOn>");
                                 if (jobAnalysisConfigurationList.LastUpdatedOn != null)
                                 {
-                                    sb.Append(((DateTime)jobAnalysisConfigurationList.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                                    sb.Append(((DateTime)jobAnalysisConfigurationList.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                                 }
                                 sb.Append("</LastUpdatedOn>");
 
@@ -459,7 +460,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                             // Unlike the other dates, the label's CreatedOn value and closing tag
                             // use AppendLine, so line breaks surround the date text inside the
                             // element.
-                            sb.AppendLine(((DateTime)jobWorkflowNodelabel.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                            sb.AppendLine(((DateTime)jobWorkflowNodelabel.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                         }
                         sb.AppendLine("</CreatedOn>");
                         
@@ -468,7 +469,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sb.AppendLine("<LastUpdatedOn>");
                         if (jobWorkflowNodelabel.LastUpdatedOn != null)
                         {
-                            sb.Append(((DateTime)jobWorkflowNodelabel.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                            sb.Append(((DateTime)jobWorkflowNodelabel.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                         }
 
                         sb.Append("</LastUpdatedOn>");
@@ -545,9 +546,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         // Cost item dates use GetValueOrDefault, so a null date is written as
                         // DateTime.MinValue ("0001-01-01 12:00:00 AM") instead of an empty
                         // element.
-                        sb.AppendLine("<CreatedOn>" + jobWorkflowNodeCostItem.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        sb.AppendLine("<CreatedOn>" + jobWorkflowNodeCostItem.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                         sb.AppendLine("<CreatedBy>" + jobWorkflowNodeCostItem.CreatedBy + "</CreatedBy>");
-                        sb.AppendLine("<LastUpdatedOn>" + jobWorkflowNodeCostItem.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        sb.AppendLine("<LastUpdatedOn>" + jobWorkflowNodeCostItem.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                         sb.AppendLine("<LastUpdatedBy>" + jobWorkflowNodeCostItem.LastUpdatedBy + "</LastUpdatedBy>");
                         sb.AppendLine("</JobWorkflowNodeCostItem>");
                     }

@@ -4,6 +4,7 @@ using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using System.Data.Sql;
 using System.Data.SqlClient;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.DataAccess;
 
@@ -138,7 +139,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // The format uses a 12-hour clock with an AM/PM designator, so 14:05:09 is
                     // written as "02:05:09 PM" after the date part.
-                    sbXml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbXml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sbXml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 // Null and empty ActionRequired both produce an empty element.

@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -191,12 +192,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (mci.CreatedOn == null)
                     xml.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xml.AppendLine("<CreatedOn>" + mci.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + mci.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(mci.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (mci.LastUpdatedOn == null)
                     xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xml.AppendLine("<LastUpdatedOn>" + mci.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + mci.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xml.AppendLine("<LocationID>" + mci.LocationID.ToString() + "</LocationID>");
                 xml.AppendLine("<DivisionID>" + mci.DivisionID.ToString() + "</DivisionID>");
                 // ActionRequired goes through ReplaceSepciaCharacterXML, like the other text

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -275,9 +276,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				{
 					// The format uses a 12-hour clock with an AM/PM marker. For example, 14:05:09
 					// on 2 March of a given year becomes "yyyy-03-02 02:05:09 PM" with the year
-					// filled in. The AM/PM text follows the current culture, so whatever parses it
-					// must expect the same designator.
-					stringBuilder.AppendLine("<CreatedOn>" + thisItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					// filled in. The AM/PM text follows the invariant culture.
+					stringBuilder.AppendLine("<CreatedOn>" + thisItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 
 				//LastUpdatedBy
@@ -290,7 +290,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					stringBuilder.AppendLine("<LastUpdatedOn>" + thisItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					stringBuilder.AppendLine("<LastUpdatedOn>" + thisItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				}
 
 				//ActionRequired

@@ -4,6 +4,7 @@ using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using System.Data.Common;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -108,10 +109,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			   sbItems.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>"); }
 			   if (item.CreatedOn == null) { sbItems.AppendLine("<CreatedOn></CreatedOn>"); } else {
 			   // 12-hour format with an AM/PM marker, for example "2021-03-03 02:05:00 PM".
-			   sbItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+			   sbItems.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
 			   sbItems.AppendLine("<CreatedBy>" + (Global.ReplaceSepciaCharacterXML(item.CreatedBy)) + "</CreatedBy>");
 			   if (item.LastUpdatedOn == null) { sbItems.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); } else {
-			   sbItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
+			   sbItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
 			   sbItems.AppendLine("<LastUpdatedBy>" + (Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy)) + "</LastUpdatedBy>");
 			   // ActionRequired is written with special-character replacement.
 			   if (string.IsNullOrEmpty(item.ActionRequired)){ sbItems.AppendLine("<ActionRequired></ActionRequired>"); } else {

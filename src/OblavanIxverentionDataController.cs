@@ -6,6 +6,7 @@ using System.Configuration; // Must Add Manually!
 using System.Data.SqlClient; // REQUIRED
 
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -130,10 +131,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // The format "yyyy-MM-dd hh:mm:ss tt" uses a 12-hour clock with the current
+                    // The format "yyyy-MM-dd hh:mm:ss tt" uses a 12-hour clock with the invariant
                     // culture's AM/PM designator. For example, 14:05 is written as "02:05:00 PM",
-                    // and the marker may be empty under some cultures.
-                    sbItem.AppendLine("<DateTime>" + item.DateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DateTime>");
+                    // and the marker is never empty.
+                    sbItem.AppendLine("<DateTime>" + item.DateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DateTime>");
                 }
                 sbItem.AppendLine("<Action>" + Global.ReplaceSepciaCharacterXML(item.Action) + "</Action>");
                 sbItem.AppendLine("<Type>" + Global.ReplaceSepciaCharacterXML(item.Type) + "</Type>");
@@ -177,7 +178,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbItem.AppendLine("<ProcessedOn>" + item.ProcessedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ProcessedOn>");
+                    sbItem.AppendLine("<ProcessedOn>" + item.ProcessedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ProcessedOn>");
                 }
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Global = BraveNor.LIMS.DAL.BusinessLogic.Global;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -223,10 +224,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // This format uses the current culture's full month name and a 12-hour clock
-                    // with an AM/PM designator. The reader of this XML must parse the same pattern
-                    // and culture.
-                    sbPhoneEmailXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</LastUpdatedOn>");
+                    // This format uses the invariant culture's full month name and a 12-hour clock
+                    // with an AM/PM designator.
+                    sbPhoneEmailXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sbPhoneEmailXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
 
@@ -236,7 +236,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbPhoneEmailXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</CreatedOn>");
+                    sbPhoneEmailXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sbPhoneEmailXML.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 sbPhoneEmailXML.AppendLine("<LocationID>" + item.LocationID.ToString() + "</LocationID>");

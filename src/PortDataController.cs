@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -190,16 +191,16 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     itemList.AppendLine("<Flags>" + entry.Flags.Value.ToString() + "</Flags>");
                 // "hh" and "tt" give 12-hour time with an AM/PM marker, so 14:05 is written as
-                // "02:05:00 PM". The marker's text depends on the current culture.
+                // "02:05:00 PM". The marker's text comes from the invariant culture.
                 if (!entry.CreatedOn.HasValue)
                     itemList.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    itemList.AppendLine("<CreatedOn>" + entry.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    itemList.AppendLine("<CreatedOn>" + entry.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 itemList.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(entry.CreatedBy) + "</CreatedBy>");
                 if (!entry.LastUpdatedOn.HasValue)
                     itemList.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    itemList.AppendLine("<LastUpdatedOn>" + entry.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    itemList.AppendLine("<LastUpdatedOn>" + entry.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 itemList.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(entry.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Null and empty both produce an empty element.
                 if (string.IsNullOrEmpty(entry.ActionRequired))

@@ -5,6 +5,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -181,12 +182,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!entry.CreatedOn.HasValue)
                     itemList.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    itemList.AppendLine("<CreatedOn>" + entry.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    itemList.AppendLine("<CreatedOn>" + entry.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 itemList.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(entry.CreatedBy) + "</CreatedBy>");
                 if (!entry.LastUpdatedOn.HasValue)
                     itemList.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    itemList.AppendLine("<LastUpdatedOn>" + entry.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    itemList.AppendLine("<LastUpdatedOn>" + entry.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 itemList.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(entry.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Null and empty strings both give an empty element.
                 if (string.IsNullOrEmpty(entry.ActionRequired))

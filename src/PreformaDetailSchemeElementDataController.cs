@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 
@@ -185,7 +186,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				else
 				{
 					// 12-hour format with AM/PM. For example, 23:30:00 becomes "11:30:00 PM".
-					strXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					strXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 
 				strXML.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
@@ -195,7 +196,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					strXML.AppendLine("<ModifiedOn>" + item.ModifiedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ModifiedOn>");
+					strXML.AppendLine("<ModifiedOn>" + item.ModifiedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ModifiedOn>");
 				}
 
 				strXML.AppendLine("<ModifiedBy>" + Global.ReplaceSepciaCharacterXML(item.ModifiedBy) + "</ModifiedBy>");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -116,9 +117,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // This file formats dates as "dd/MMMM/yyyy hh:mm:ss tt", e.g. "01/March/2024
-                    // 02:05:00 PM", unlike the "yyyy-MM-dd" form used for product grades; the
-                    // month name comes from the current culture.
-                    sb.AppendLine("<ReleasedOn>" + item.ReleasedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</ReleasedOn>");
+                    // 02:05:00 PM", unlike the "yyyy-MM-dd" form used for product grades; the month
+                    // name comes from the invariant culture.
+                    sb.AppendLine("<ReleasedOn>" + item.ReleasedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ReleasedOn>");
                 }
                 sb.AppendLine("<ReleasedBy>" + Global.ReplaceSepciaCharacterXML(item.ReleasedBy) + "</ReleasedBy>");
                 sb.AppendLine("<ReleaseNotesFileName>" + Global.ReplaceSepciaCharacterXML(item.ReleaseNotesFileName) + "</ReleaseNotesFileName>");
@@ -136,7 +137,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
@@ -145,7 +146,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // ActionRequired is passed through ReplaceSepciaCharacterXML, like the other

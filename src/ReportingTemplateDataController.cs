@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Text;
 using System;
+using System.Globalization;
 #endregion
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -244,10 +245,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // The format "hh ... tt" is a 12-hour clock with the current culture's AM/PM
-                    // designator. For example, 13:05:09 becomes "01:05:09 PM" in an English
+                    // The format "hh ... tt" is a 12-hour clock with the invariant culture's AM/PM
+                    // designator. For example, 13:05:09 becomes "01:05:09 PM" whatever the current
                     // culture.
-                    xml.AppendLine("<CreatedOn>" + reportingTemplate.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + reportingTemplate.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(reportingTemplate.CreatedBy) + "</CreatedBy>");
                 if (reportingTemplate.LastUpdatedOn == null)
@@ -256,7 +257,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<LastUpdatedOn>" + reportingTemplate.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + reportingTemplate.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(reportingTemplate.LastUpdatedBy) + "</LastUpdatedBy>");
                 // A null and an empty string both produce an empty element.

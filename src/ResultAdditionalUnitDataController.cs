@@ -189,7 +189,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<LastUpdatedOn>" + resultAdditionalUnit.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + resultAdditionalUnit.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.LastUpdatedBy) + "</LastUpdatedBy>");
                 xml.AppendLine("<Name>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.Name) + "</Name>");

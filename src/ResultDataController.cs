@@ -278,7 +278,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // The 12-hour "hh" pattern needs the "tt" designator: 14:05:09 is written as
                     // "02:05:09 PM".
                     if (result.LastUpdatedOn.ToString() != "")
-                        sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     else
                         sbResult.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                     if (string.IsNullOrWhiteSpace(result.LastUpdatedBy))
@@ -286,7 +286,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     else
                         sbResult.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(result.LastUpdatedBy.ToString()) + "</LastUpdatedBy>");
                     if (result.CreatedOn.ToString() != "")
-                        sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                     else
                         sbResult.AppendLine("<CreatedOn></CreatedOn>");
                     if (string.IsNullOrWhiteSpace(result.CreatedBy))
@@ -468,7 +468,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sbResult.AppendLine("<AppliedEquation>" + Global.ReplaceSepciaCharacterXML(result.AppliedEquation.ToString()) + "</AppliedEquation>");
                     sbResult.AppendLine("<StatusID>" + result.StatusID.ToString() + "</StatusID>");
                     if (result.LastUpdatedOn.ToString() != "")
-                        sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     else
                         sbResult.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                     if (string.IsNullOrWhiteSpace(result.LastUpdatedBy))
@@ -476,7 +476,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     else
                         sbResult.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(result.LastUpdatedBy.ToString()) + "</LastUpdatedBy>");
                     if (result.CreatedOn.ToString() != "")
-                        sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                     else
                         sbResult.AppendLine("<CreatedOn></CreatedOn>");
                     if (string.IsNullOrWhiteSpace(result.CreatedBy))
@@ -618,7 +618,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbResult.AppendLine("<FormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.FormatedEntry.ToString()) + "</FormatedEntry>");
                 sbResult.AppendLine("<Flags>" + result.Flags.ToString() + "</Flags>");
                 if (result.LastUpdatedOn.ToString() != "")
-                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 else
                     sbResult.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 if (string.IsNullOrWhiteSpace(result.LastUpdatedBy))
@@ -653,7 +653,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbResult.AppendLine("<FormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.FormatedEntry.ToString()) + "</FormatedEntry>");
                 sbResult.AppendLine("<Flags>" + result.Flags.ToString() + "</Flags>");
                 if (result.LastUpdatedOn.ToString() != "")
-                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 else
                     sbResult.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 if (string.IsNullOrWhiteSpace(result.LastUpdatedBy))
@@ -1106,11 +1106,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbResult.AppendLine("<StatusID>" + result.StatusID.Value.ToString() + "</StatusID>");
 
                 if (result.LastUpdatedOn.HasValue)
-                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 
                 sbResult.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(result.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (result.CreatedOn.HasValue)
-                    sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 
                 sbResult.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(result.CreatedBy) + "</CreatedBy>");
                 if (result.OldResultID.HasValue)

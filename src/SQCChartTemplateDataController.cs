@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -221,7 +222,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // This format uses a 12-hour clock with AM/PM: 14:05 becomes "02:05:00 PM".
                     // LastUpdatedOn below uses the same format.
-                    xml.AppendLine("<" + "CreatedOn" + ">" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</" + "CreatedOn" + ">");
+                    xml.AppendLine("<" + "CreatedOn" + ">" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</" + "CreatedOn" + ">");
                 }
                 xml.AppendLine("<" + "CreatedBy" + ">" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</" + "CreatedBy" + ">");
                 if (!item.LastUpdatedOn.HasValue)
@@ -230,7 +231,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<" + "LastUpdatedOn" + ">" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</" + "LastUpdatedOn" + ">");
+                    xml.AppendLine("<" + "LastUpdatedOn" + ">" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</" + "LastUpdatedOn" + ">");
                 }
                 xml.AppendLine("<" + "LastUpdatedBy" + ">" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</" + "LastUpdatedBy" + ">");
                 // A null and an empty ActionRequired both produce an empty element.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -152,9 +153,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // This format uses a 12-hour clock with AM/PM: 14:05 becomes "02:05:00 PM".
-                    // The designator text depends on the culture.
-                    xml.AppendLine("<" + "CreatedOn" + ">" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</" + "CreatedOn" + ">");
+                    // This format uses a 12-hour clock with AM/PM: 14:05 becomes "02:05:00 PM". The
+                    // designator text comes from the invariant culture.
+                    xml.AppendLine("<" + "CreatedOn" + ">" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</" + "CreatedOn" + ">");
                 }
                 xml.AppendLine("<" + "CreatedBy" + ">" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</" + "CreatedBy" + ">");
                 if (!item.LastUpdatedOn.HasValue)
@@ -163,7 +164,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<" + "LastUpdatedOn" + ">" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</" + "LastUpdatedOn" + ">");
+                    xml.AppendLine("<" + "LastUpdatedOn" + ">" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</" + "LastUpdatedOn" + ">");
                 }
                 xml.AppendLine("<" + "LastUpdatedBy" + ">" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</" + "LastUpdatedBy" + ">");
                 // A null and an empty ActionRequired both produce an empty element.

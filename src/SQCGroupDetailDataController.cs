@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -180,16 +181,16 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!currSQCGroupDetail.CreatedOn.HasValue) {
                     xmlString.AppendLine("<CreatedOn></CreatedOn>");
                 } else {
-                    // Format "hh" is a 12-hour clock with "tt" for AM/PM; for example 14:05:09 on
-                    // 3 March 2021 becomes "2021-03-03 02:05:09 PM". "tt" follows the current
+                    // Format "hh" is a 12-hour clock with "tt" for AM/PM; for example 14:05:09 on 3
+                    // March 2021 becomes "2021-03-03 02:05:09 PM". "tt" follows the invariant
                     // culture.
-                    xmlString.AppendLine("<CreatedOn>" + currSQCGroupDetail.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlString.AppendLine("<CreatedOn>" + currSQCGroupDetail.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xmlString.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(currSQCGroupDetail.CreatedBy) + "</CreatedBy>");
                 if (!currSQCGroupDetail.LastUpdatedOn.HasValue) {
                     xmlString.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 } else {
-                    xmlString.AppendLine("<LastUpdatedOn>" + currSQCGroupDetail.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlString.AppendLine("<LastUpdatedOn>" + currSQCGroupDetail.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xmlString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(currSQCGroupDetail.LastUpdatedBy) + "</LastUpdatedBy>");
                 // ActionRequired is passed through the special-character replacement like the

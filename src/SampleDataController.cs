@@ -5,6 +5,7 @@ using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using System.Data.Common;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -421,7 +422,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // "hh" is a 12-hour hour and "tt" adds the AM/PM marker. Without "tt",
                     // afternoon times could not be told from morning ones. A time of 14:05:09 is
                     // written as "02:05:09 PM".
-                    xmlData.AppendLine("<LastUpdatedOn>" + sample.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlData.AppendLine("<LastUpdatedOn>" + sample.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 else
                 {
@@ -442,7 +443,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (sample.CreatedOn.HasValue)
                 {
-                    xmlData.AppendLine("<CreatedOn>" + sample.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlData.AppendLine("<CreatedOn>" + sample.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 else
                 {
@@ -501,7 +502,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<SentOn>" + sample.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SentOn>");
+                    xmlData.AppendLine("<SentOn>" + sample.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SentOn>");
                 }                
 
                 xmlData.AppendLine("</Sample>");
@@ -606,7 +607,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // Dates use the 12-hour form with AM/PM. For example, 14:05:09 becomes
                     // "02:05:09 PM".
-                    xmlData.AppendLine("<LastUpdatedOn>" + sample.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlData.AppendLine("<LastUpdatedOn>" + sample.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 else
                 {
@@ -627,7 +628,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (sample.CreatedOn.HasValue)
                 {
-                    xmlData.AppendLine("<CreatedOn>" + sample.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlData.AppendLine("<CreatedOn>" + sample.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 else
                 {
@@ -681,7 +682,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<SentOn>" + sample.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SentOn>");
+                    xmlData.AppendLine("<SentOn>" + sample.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SentOn>");
                 }
 
                 xmlData.AppendLine("</Sample>");
@@ -869,14 +870,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // Every date in this batch uses the 12-hour "hh" with the "tt" marker. For
                     // example, 14:05:09 becomes "02:05:09 PM".
-                    xmlData.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlData.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 xmlData.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
 
                 if (item.CreatedOn.HasValue)
                 {
-                    xmlData.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlData.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 xmlData.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
@@ -930,35 +931,35 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (item.ReceivedOn.HasValue)
                 {
-                    xmlData.AppendLine("<ReceivedOn>" + item.ReceivedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ReceivedOn>");
+                    xmlData.AppendLine("<ReceivedOn>" + item.ReceivedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ReceivedOn>");
                 }
 
                 xmlData.AppendLine("<ReceivedBy>" + Global.ReplaceSepciaCharacterXML(item.ReceivedBy) + "</ReceivedBy>");
 
                 if (item.ApprovedOn.HasValue)
                 {
-                    xmlData.AppendLine("<ApprovedOn>" + item.ApprovedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ApprovedOn>");
+                    xmlData.AppendLine("<ApprovedOn>" + item.ApprovedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ApprovedOn>");
                 }
 
                 xmlData.AppendLine("<ApprovedBy>" + Global.ReplaceSepciaCharacterXML(item.ApprovedBy) + "</ApprovedBy>");
 
                 if (item.ReportedOn.HasValue)
                 {
-                    xmlData.AppendLine("<ReportedOn>" + item.ReportedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ReportedOn>");
+                    xmlData.AppendLine("<ReportedOn>" + item.ReportedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ReportedOn>");
                 }
 
                 xmlData.AppendLine("<ReportedBy>" + Global.ReplaceSepciaCharacterXML(item.ReportedBy) + "</ReportedBy>");
 
                 if (item.InvoicedOn.HasValue)
                 {
-                    xmlData.AppendLine("<InvoicedOn>" + item.InvoicedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</InvoicedOn>");
+                    xmlData.AppendLine("<InvoicedOn>" + item.InvoicedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</InvoicedOn>");
                 }
 
                 xmlData.AppendLine("<InvoicedBy>" + Global.ReplaceSepciaCharacterXML(item.InvoicedBy) + "</InvoicedBy>");
 
                 if (item.CancelledOn.HasValue)
                 {
-                    xmlData.AppendLine("<CancelledOn>" + item.CancelledOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CancelledOn>");
+                    xmlData.AppendLine("<CancelledOn>" + item.CancelledOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CancelledOn>");
                 }
 
                 xmlData.AppendLine("<CancelledBy>" + Global.ReplaceSepciaCharacterXML(item.CancelledBy) + "</CancelledBy>");
@@ -973,7 +974,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.VerifiedOn.HasValue)
                 {
-                    xmlData.AppendLine("<VerifiedOn>" + item.VerifiedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</VerifiedOn>");
+                    xmlData.AppendLine("<VerifiedOn>" + item.VerifiedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</VerifiedOn>");
                 }
 
                 xmlData.AppendLine("<VerifiedBy>" + Global.ReplaceSepciaCharacterXML(item.VerifiedBy) + "</VerifiedBy>");
@@ -984,15 +985,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (item.DumpStartDate.HasValue)
                 {
-                    xmlData.AppendLine("<DumpStartDate>" + item.DumpStartDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DumpStartDate>");
+                    xmlData.AppendLine("<DumpStartDate>" + item.DumpStartDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DumpStartDate>");
                 }
                 if (item.DumpEndDate.HasValue)
                 {
-                    xmlData.AppendLine("<DumpEndDate>" + item.DumpEndDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DumpEndDate>");
+                    xmlData.AppendLine("<DumpEndDate>" + item.DumpEndDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DumpEndDate>");
                 }
                 if (item.SampleingDate.HasValue)
                 {
-                    xmlData.AppendLine("<SampleingDate>" + item.SampleingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SampleingDate>");
+                    xmlData.AppendLine("<SampleingDate>" + item.SampleingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SampleingDate>");
                 }
 
                 xmlData.AppendLine("<StockpileNo>" + Global.ReplaceSepciaCharacterXML(item.StockpileNo) + "</StockpileNo>");
@@ -1030,7 +1031,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.DispatchDate.HasValue)
                 {
-                    xmlData.AppendLine("<DispatchDate>" + item.DispatchDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DispatchDate>");
+                    xmlData.AppendLine("<DispatchDate>" + item.DispatchDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DispatchDate>");
                 }
                 if (item.Stage.HasValue)
                 {
@@ -1107,7 +1108,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.SentOn.HasValue)
                 {
-                    xmlData.AppendLine("<SentOn>" + item.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SentOn>");
+                    xmlData.AppendLine("<SentOn>" + item.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SentOn>");
                 }
 
                 xmlData.AppendLine("<LotRef>" + Global.ReplaceSepciaCharacterXML(item.LotRef) + "</LotRef>");
@@ -1131,11 +1132,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.DueDate.HasValue)
                 {
-                    xmlData.AppendLine("<DueDate>" + item.DueDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DueDate>");
+                    xmlData.AppendLine("<DueDate>" + item.DueDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DueDate>");
                 }
                 if (item.DateCompleted.HasValue)
                 {
-                    xmlData.AppendLine("<DateCompleted>" + item.DateCompleted.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DateCompleted>");
+                    xmlData.AppendLine("<DateCompleted>" + item.DateCompleted.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DateCompleted>");
                 }
 
                 xmlData.AppendLine("<CompletedBy>" + Global.ReplaceSepciaCharacterXML(item.CompletedBy) + "</CompletedBy>");
@@ -1152,14 +1153,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.CollectedOn.HasValue)
                 {
-                    xmlData.AppendLine("<CollectedOn>" + item.CollectedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CollectedOn>");
+                    xmlData.AppendLine("<CollectedOn>" + item.CollectedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CollectedOn>");
                 }
 
                 xmlData.AppendLine("<SubmittedBy>" + Global.ReplaceSepciaCharacterXML(item.SubmittedBy) + "</SubmittedBy>");
 
                 if (item.SubmittedOn.HasValue)
                 {
-                    xmlData.AppendLine("<SubmittedOn>" + item.SubmittedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SubmittedOn>");
+                    xmlData.AppendLine("<SubmittedOn>" + item.SubmittedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SubmittedOn>");
                 }
 
                 xmlData.AppendLine("<CollectedFrom>" + Global.ReplaceSepciaCharacterXML(item.CollectedFrom) + "</CollectedFrom>");

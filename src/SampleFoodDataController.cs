@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -217,11 +218,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // The date uses a 12-hour clock with an AM/PM designator. For example,
-                    // fourteen hours five minutes renders as "02:05:00 PM". The designator comes
-                    // from the current culture, so whatever parses this text must accept the same
-                    // format.
-                    sb.AppendLine("<ManufactureDate>" + sampleFood.ManufactureDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ManufactureDate>");
+                    // The date uses a 12-hour clock with an AM/PM designator. For example, fourteen
+                    // hours five minutes renders as "02:05:00 PM". The designator comes from the
+                    // invariant culture.
+                    sb.AppendLine("<ManufactureDate>" + sampleFood.ManufactureDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ManufactureDate>");
                 }
 
                 sb.AppendLine("<OtherInformation>" + Global.ReplaceSepciaCharacterXML(sampleFood.OtherInformation) + "</OtherInformation>");
@@ -258,7 +258,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<BestBefore>" + sampleFood.BestBefore.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</BestBefore>");
+                    sb.AppendLine("<BestBefore>" + sampleFood.BestBefore.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</BestBefore>");
                 }
 
                 sb.AppendLine("<CountryOfOrigin>" + Global.ReplaceSepciaCharacterXML(sampleFood.CountryOfOrigin) + "</CountryOfOrigin>");
@@ -306,7 +306,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<CreatedOn>" + sampleFood.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + sampleFood.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(sampleFood.CreatedBy) + "</CreatedBy>");
@@ -317,7 +317,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + sampleFood.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + sampleFood.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(sampleFood.LastUpdatedBy) + "</LastUpdatedBy>");

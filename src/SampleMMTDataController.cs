@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Text;
+using System.Globalization;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -255,9 +256,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // The date uses a 12-hour clock with a culture-dependent AM/PM designator. For
+                    // The date uses a 12-hour clock with an invariant-culture AM/PM designator. For
                     // example, fourteen hours five minutes renders as "02:05:00 PM".
-                    sb.AppendLine("<CreatedOn>" + sampleMMT.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + sampleMMT.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(sampleMMT.CreatedBy) + "</CreatedBy>");
@@ -268,7 +269,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + sampleMMT.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + sampleMMT.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(sampleMMT.LastUpdatedBy) + "</LastUpdatedBy>");

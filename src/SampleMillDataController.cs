@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -132,9 +133,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (t.LastUpdatedOn.ToString() != "")
                 {
                     // "hh" plus "tt" is a 12-hour clock with an AM/PM designator, for example
-                    // 2024-03-05 02:07:09 PM. The designator text follows the current culture, so
-                    // the database side must parse that form.
-                    sb.AppendLine("<LastUpdatedOn>" + t.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    // 2024-03-05 02:07:09 PM. The designator text follows the invariant culture.
+                    sb.AppendLine("<LastUpdatedOn>" + t.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 else
                 {
@@ -155,7 +155,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (t.CreatedOn.ToString() != "")
                 {
-                    sb.AppendLine("<CreatedOn>" + t.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + t.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 else
                 {
@@ -194,7 +194,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("<SampleID>" + t.SampleID.ToString() + "</SampleID>");
                 if (t.LastUpdatedOn.ToString() != "")
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + t.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + t.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 else
                 {
@@ -211,7 +211,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (t.CreatedOn.ToString() != "")
                 {
-                    sb.AppendLine("<CreatedOn>" + t.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + t.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 else
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -330,7 +331,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<CreatedOn>" + b.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					ret.AppendLine("<CreatedOn>" + b.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 				ret.AppendLine("<LastUpdatedBy>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.LastUpdatedBy) + "</LastUpdatedBy>");
 				if (b.LastUpdatedOn == null)
@@ -339,7 +340,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<LastUpdatedOn>" + b.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					ret.AppendLine("<LastUpdatedOn>" + b.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				}
 				// Null and empty are both written as an empty element. Only non-empty text goes
 				// through ReplaceSepciaCharacterXML.

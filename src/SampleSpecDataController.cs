@@ -2,6 +2,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BV = BraveNor;
 using Models = BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -131,9 +132,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine($"<CreatedBy>{Global.ReplaceSepciaCharacterXML(item.CreatedBy)}</CreatedBy>");
                 // The format after the colon in the interpolation is the same 12-hour pattern with
                 // AM/PM used by the other controller, so both documents write dates the same way.
-                sb.AppendLine(item.CreatedOn.HasValue ? $"<CreatedOn>{item.CreatedOn.Value:yyyy-MM-dd hh:mm:ss tt}</CreatedOn>" : "<CreatedOn></CreatedOn>");
+                sb.AppendLine(item.CreatedOn.HasValue ? $"<CreatedOn>{item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)}</CreatedOn>" : "<CreatedOn></CreatedOn>");
                 sb.AppendLine($"<LastUpdatedBy>{Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy)}</LastUpdatedBy>");
-                sb.AppendLine(item.LastUpdatedOn.HasValue ? $"<LastUpdatedOn>{item.LastUpdatedOn.Value:yyyy-MM-dd hh:mm:ss tt}</LastUpdatedOn>" : "<LastUpdatedOn></LastUpdatedOn>");
+                sb.AppendLine(item.LastUpdatedOn.HasValue ? $"<LastUpdatedOn>{item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)}</LastUpdatedOn>" : "<LastUpdatedOn></LastUpdatedOn>");
                 // An empty or null ActionRequired gives an empty element without calling the
                 // replace helper.
                 if (string.IsNullOrEmpty(item.ActionRequired))

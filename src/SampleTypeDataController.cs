@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -139,7 +140,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // This uses the same 12-hour "hh ... tt" format as the notes, so the hour
                     // alone is ambiguous without the AM/PM marker.
-                    stringBuilder.AppendLine("<LastUpdatedOn>" + thisItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    stringBuilder.AppendLine("<LastUpdatedOn>" + thisItem.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 //LastUpdatedBy
@@ -152,7 +153,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    stringBuilder.AppendLine("<CreatedOn>" + thisItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    stringBuilder.AppendLine("<CreatedOn>" + thisItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 //CreatedBy

@@ -2,6 +2,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BV = BraveNor;
 using Models = BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -125,7 +126,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // Dates use a 12-hour clock with an AM/PM marker, for example 2:05 pm is
                     // written as "02:05:00 PM". Whoever reads the document must parse the same
                     // pattern. Dropping "tt" would make morning and afternoon times look the same.
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 if(string.IsNullOrEmpty(item.LastUpdatedBy))
                 {
@@ -141,7 +142,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("</SamplesJobCrossStandardCalculation>");
             }
@@ -203,7 +204,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 if(string.IsNullOrEmpty(item.LastUpdatedBy))
                 {
@@ -219,7 +220,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 sb.AppendLine("</SamplesJobCrossStandardCalculation>");

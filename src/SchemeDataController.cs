@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Text;
 using System.Web;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -143,17 +144,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     schemeXML.AppendLine("<Active></Active>");
                 else
                     schemeXML.AppendLine("<Active>" + item.Active.Value.ToString() + "</Active>");
-                // "hh ... tt" is a 12-hour clock with a designator, so 14:05 becomes "02:05:00
-                // PM". The designator text follows the current culture.
+                // "hh ... tt" is a 12-hour clock with a designator, so 14:05 becomes "02:05:00 PM".
+                // The designator text follows the invariant culture.
                 if (item.LastUpdatedOn == null)
                     schemeXML.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    schemeXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    schemeXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 schemeXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.CreatedOn == null)
                     schemeXML.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    schemeXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    schemeXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 schemeXML.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.Flags == null)
                     schemeXML.AppendLine("<Flags></Flags>");

@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -158,8 +159,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // "hh" with "tt" gives 12-hour time with a designator, so 14:05:09 is written
-                    // as "02:05:09 PM". The designator text comes from the current culture.
-                    strItemXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // as "02:05:09 PM". The designator text comes from the invariant culture.
+                    strItemXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 strItemXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
@@ -168,7 +169,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    strItemXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    strItemXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 // Null and empty ActionRequired both produce the same empty element.
                 if (String.IsNullOrEmpty(item.ActionRequired))

@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -125,12 +126,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				if(!p.CreatedOn.HasValue)
 					str.AppendLine("<CreatedOn></CreatedOn>");
 				else
-					str.AppendLine("<CreatedOn>"+ p.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +"</CreatedOn>");
+					str.AppendLine("<CreatedOn>"+ p.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +"</CreatedOn>");
 					str.AppendLine("<CreatedBy>"+ Global.ReplaceSepciaCharacterXML(p.CreatedBy)  +"</CreatedBy>");
 				if(!p.LastUpdatedOn.HasValue)
 					str.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
 				else
-					str.AppendLine("<LastUpdatedOn>"+ p.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") +"</LastUpdatedOn>");
+					str.AppendLine("<LastUpdatedOn>"+ p.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) +"</LastUpdatedOn>");
 					str.AppendLine("<LastUpdatedBy>"+ Global.ReplaceSepciaCharacterXML(p.LastUpdatedBy)  +"</LastUpdatedBy>");
 				if(string.IsNullOrEmpty(p.ActionRequired))
 					str.AppendLine("<ActionRequired></ActionRequired>");

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 
 using System.Text;
+using System.Globalization;
 
 
 
@@ -375,8 +376,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
 
                     // 12-hour format with AM/PM, e.g. 14:05:09 on 3 March 2021 becomes "2021-03-03
-                    // 02:05:09 PM"; the marker text depends on the thread culture.
-                    sbXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // 02:05:09 PM"; the marker text comes from the invariant culture.
+                    sbXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 
                 }
 
@@ -394,7 +395,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 {
 
-                    sbXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 
                 }
 

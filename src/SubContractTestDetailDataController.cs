@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -122,8 +123,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // "hh" with "tt" is a 12-hour clock with an AM/PM marker, for example
-                    // 2019-11-05 02:30:00 PM; the marker text depends on the current culture.
-                    sb.AppendLine("<CreatedOn>" + obj.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // 2019-11-05 02:30:00 PM; the marker text comes from the invariant culture.
+                    sb.AppendLine("<CreatedOn>" + obj.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(obj.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (obj.LastUpdatedOn == null)
@@ -132,7 +133,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + obj.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + obj.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<CostAmount>" + Global.ReplaceSepciaCharacterXML(obj.CostAmount) + "</CostAmount>");
                 if (obj.CurrencyID == null)

@@ -5,6 +5,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System.Data.Common;
+using System.Globalization;
 
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -140,7 +141,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!sie.LastUpdatedOn.HasValue)
                     sbSuiteInclusionXML.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sbSuiteInclusionXML.AppendLine("<LastUpdatedOn>" + sie.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbSuiteInclusionXML.AppendLine("<LastUpdatedOn>" + sie.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 sbSuiteInclusionXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(sie.LastUpdatedBy) + "</LastUpdatedBy>");
                 sbSuiteInclusionXML.AppendLine("<SpecType>" + Global.ReplaceSepciaCharacterXML(sie.SpecType) + "</SpecType>");
                 if (!sie.IsInclusion.HasValue)
@@ -234,7 +235,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // the empty element for null dates, like HasValue does in the method above.
                 if (sie.LastUpdatedOn.ToString() != "")
                 {
-                    sbSuiteInclusionXML.AppendLine("<LastUpdatedOn>" + sie.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbSuiteInclusionXML.AppendLine("<LastUpdatedOn>" + sie.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 else
                 {

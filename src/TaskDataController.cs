@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 
@@ -115,17 +116,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xmlStr.AppendLine("<Category>" + Global.ReplaceSepciaCharacterXML(item.Category) + "</Category>");
                 xmlStr.AppendLine("<Description>" + Global.ReplaceSepciaCharacterXML(item.Description) + "</Description>");
                 // Null dates are written as empty elements, so every field tag is always present.
-                // Dates use a 12-hour clock with an AM/PM designator from the current culture, so
+                // Dates use a 12-hour clock with an AM/PM designator from the invariant culture, so
                 // 14:30 is written as 02:30:00 PM.
                 if (!item.CreatedOn.HasValue)
                     xmlStr.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xmlStr.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlStr.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xmlStr.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
                     xmlStr.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xmlStr.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlStr.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlStr.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Boolean ToString writes "True" or "False".
                 xmlStr.AppendLine("<Active>" + item.Active.ToString() + "</Active>");

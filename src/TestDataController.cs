@@ -265,7 +265,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<SequenceNo></SequenceNo>");
                 if (test.DateStarted != null)
-                    sb.AppendLine("<DateStarted>" + (((DateTime)test.DateStarted).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</DateStarted>");
+                    sb.AppendLine("<DateStarted>" + (((DateTime)test.DateStarted).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</DateStarted>");
                 else
                     sb.AppendLine("<DateStarted></DateStarted>");
                 if (test.StartedBy != null)
@@ -273,7 +273,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<StartedBy></StartedBy>");
                 if (test.DateFinished != null)
-                    sb.AppendLine("<DateFinished>" + (((DateTime)test.DateFinished).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</DateFinished>");
+                    sb.AppendLine("<DateFinished>" + (((DateTime)test.DateFinished).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</DateFinished>");
                 else
                     sb.AppendLine("<DateFinished></DateFinished>");
                 if (test.FinishedBy != null)
@@ -281,7 +281,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<FinishedBy></FinishedBy>");
                 if (test.DateApproved != null)
-                    sb.AppendLine("<DateApproved>" + (((DateTime)test.DateApproved).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</DateApproved>");
+                    sb.AppendLine("<DateApproved>" + (((DateTime)test.DateApproved).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</DateApproved>");
                 else
                     sb.AppendLine("<DateApproved></DateApproved>");
                 if (test.ApprovedBy != null)
@@ -289,7 +289,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<ApprovedBy></ApprovedBy>");
                 if (test.ReportedOn != null)
-                    sb.AppendLine("<ReportedOn>" + (((DateTime)test.ReportedOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</ReportedOn>");
+                    sb.AppendLine("<ReportedOn>" + (((DateTime)test.ReportedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</ReportedOn>");
                 else
                     sb.AppendLine("<ReportedOn></ReportedOn>");
                 if (test.ReportedBy != null)
@@ -301,7 +301,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<ReportedName></ReportedName>");
                 if (test.InvoicedOn != null)
-                    sb.AppendLine("<InvoicedOn>" + (((DateTime)test.InvoicedOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</InvoicedOn>");
+                    sb.AppendLine("<InvoicedOn>" + (((DateTime)test.InvoicedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</InvoicedOn>");
                 else
                     sb.AppendLine("<InvoicedOn></InvoicedOn>");
                 if (test.InvoicedBy != null)
@@ -309,7 +309,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<InvoicedBy></InvoicedBy>");
                 if (test.CancelledOn != null)
-                    sb.AppendLine("<CancelledOn>" + (((DateTime)test.CancelledOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</CancelledOn>");
+                    sb.AppendLine("<CancelledOn>" + (((DateTime)test.CancelledOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</CancelledOn>");
                 else
                     sb.AppendLine("<CancelledOn></CancelledOn>");
                 if (test.CancelledBy != null)
@@ -329,7 +329,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<CreatedBy></CreatedBy>");
                 if (test.CreatedOn != null)
-                    sb.AppendLine("<CreatedOn>" + (((DateTime)test.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + (((DateTime)test.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</CreatedOn>");
                 else
                     sb.AppendLine("<CreatedOn></CreatedOn>");
                 if (test.LastUpdatedBy != null)
@@ -337,7 +337,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<LastUpdatedBy></LastUpdatedBy>");
                 if (test.LastUpdatedOn != null)
-                    sb.AppendLine("<LastUpdatedOn>" + (((DateTime)test.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + (((DateTime)test.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</LastUpdatedOn>");
                 else
                     sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 if (test.InvoiceGroupID != null)
@@ -361,7 +361,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<Instruction></Instruction>");
                 if (test.DateAssigned != null)
-                    sb.AppendLine("<DateAssigned>" + (((DateTime)test.DateAssigned).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</DateAssigned>");
+                    sb.AppendLine("<DateAssigned>" + (((DateTime)test.DateAssigned).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</DateAssigned>");
                 else
                     sb.AppendLine("<DateAssigned></DateAssigned>");
                 if (test.AssignedTo != null)
@@ -373,7 +373,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<AssignedBy></AssignedBy>");
                 if (test.AnalysisRequiredOn != null)
-                    sb.AppendLine("<AnalysisRequiredOn>" + (((DateTime)test.AnalysisRequiredOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</AnalysisRequiredOn>");
+                    sb.AppendLine("<AnalysisRequiredOn>" + (((DateTime)test.AnalysisRequiredOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</AnalysisRequiredOn>");
                 else
                     sb.AppendLine("<AnalysisRequiredOn></AnalysisRequiredOn>");
                 if (test.PendingSignOffBy != null)
@@ -381,7 +381,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sb.AppendLine("<PendingSignOffBy></PendingSignOffBy>");
                 if (test.PendingSignOffOn != null)
-                    sb.AppendLine("<PendingSignOffOn>" + (((DateTime)test.PendingSignOffOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</PendingSignOffOn>");
+                    sb.AppendLine("<PendingSignOffOn>" + (((DateTime)test.PendingSignOffOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</PendingSignOffOn>");
                 else
                     sb.AppendLine("<PendingSignOffOn></PendingSignOffOn>");
                 if (test.AssignedSupervisor != null)
@@ -1080,7 +1080,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if(test.DateStarted == null)
                     sb.AppendLine("<DateStarted></DateStarted>");
                 else 
-                    sb.AppendLine("<DateStarted>" + (((DateTime)test.DateStarted).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</DateStarted>");
+                    sb.AppendLine("<DateStarted>" + (((DateTime)test.DateStarted).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</DateStarted>");
                 // Name-like text fields are always passed through ReplaceSepciaCharacterXML,
                 // whether they are null or not, so markup characters in names are kept out of the
                 // XML structure.
@@ -1088,28 +1088,28 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (test.DateFinished == null)
                     sb.AppendLine("<DateFinished></DateFinished>");
                 else 
-                    sb.AppendLine("<DateFinished>" + (((DateTime)test.DateFinished).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</DateFinished>");
+                    sb.AppendLine("<DateFinished>" + (((DateTime)test.DateFinished).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</DateFinished>");
                 sb.AppendLine("<FinishedBy>" + Global.ReplaceSepciaCharacterXML(test.FinishedBy) + "</FinishedBy>");
                 if (test.DateApproved == null)
                     sb.AppendLine("<DateApproved></DateApproved>");
                 else
-                    sb.AppendLine("<DateApproved>" + (((DateTime)test.DateApproved).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</DateApproved>");
+                    sb.AppendLine("<DateApproved>" + (((DateTime)test.DateApproved).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</DateApproved>");
                 sb.AppendLine("<ApprovedBy>" + Global.ReplaceSepciaCharacterXML(test.ApprovedBy) + "</ApprovedBy>");
                 if(test.ReportedOn == null)
                     sb.AppendLine("<ReportedOn></ReportedOn>");
                 else
-                    sb.AppendLine("<ReportedOn>" + (((DateTime)test.ReportedOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</ReportedOn>");
+                    sb.AppendLine("<ReportedOn>" + (((DateTime)test.ReportedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</ReportedOn>");
                 sb.AppendLine("<ReportedBy>" + Global.ReplaceSepciaCharacterXML(test.ReportedBy) + "</ReportedBy>");
                 sb.AppendLine("<ReportedName>" + Global.ReplaceSepciaCharacterXML(test.ReportedName) + "</ReportedName>");
                 if (test.InvoicedOn == null)
                     sb.AppendLine("<InvoicedOn></InvoicedOn>");
                 else
-                    sb.AppendLine("<InvoicedOn>" + (((DateTime)test.InvoicedOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</InvoicedOn>");
+                    sb.AppendLine("<InvoicedOn>" + (((DateTime)test.InvoicedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</InvoicedOn>");
                 sb.AppendLine("<InvoicedBy>" + Global.ReplaceSepciaCharacterXML(test.InvoicedBy) + "</InvoicedBy>");
                 if (test.CancelledOn == null)
                     sb.AppendLine("<CancelledOn></CancelledOn>");
                 else
-                    sb.AppendLine("<CancelledOn>" + (((DateTime)test.CancelledOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</CancelledOn>");
+                    sb.AppendLine("<CancelledOn>" + (((DateTime)test.CancelledOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</CancelledOn>");
                 sb.AppendLine("<CancelledBy>" + Global.ReplaceSepciaCharacterXML(test.CancelledBy) + "</CancelledBy>");
                 if (test.Flag == null)
                     sb.AppendLine("<Flag></Flag>");
@@ -1123,12 +1123,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                if (test.CreatedOn == null)
                     sb.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    sb.AppendLine("<CreatedOn>" + (((DateTime)test.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + (((DateTime)test.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</CreatedOn>");
                sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(test.LastUpdatedBy) + "</LastUpdatedBy>");
                if (test.LastUpdatedOn == null)
                    sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                else
-                   sb.AppendLine("<LastUpdatedOn>" + (((DateTime)test.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</LastUpdatedOn>");
+                   sb.AppendLine("<LastUpdatedOn>" + (((DateTime)test.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</LastUpdatedOn>");
                if (test.InvoiceGroupID == null)
                    sb.AppendLine("<InvoiceGroupID></InvoiceGroupID>");
                else
@@ -1148,16 +1148,16 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                if (test.DateAssigned == null)
                    sb.AppendLine("<DateAssigned></DateAssigned>");
                else
-                   sb.AppendLine("<DateAssigned>" + (((DateTime)test.DateAssigned).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</DateAssigned>");
+                   sb.AppendLine("<DateAssigned>" + (((DateTime)test.DateAssigned).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</DateAssigned>");
                if (test.AnalysisRequiredOn == null)
                    sb.AppendLine("<AnalysisRequiredOn></AnalysisRequiredOn>");
                else
-                   sb.AppendLine("<AnalysisRequiredOn>" + (((DateTime)test.AnalysisRequiredOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</AnalysisRequiredOn>");
+                   sb.AppendLine("<AnalysisRequiredOn>" + (((DateTime)test.AnalysisRequiredOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</AnalysisRequiredOn>");
                sb.AppendLine("<PendingSignOffBy>" + Global.ReplaceSepciaCharacterXML(test.PendingSignOffBy) + "</PendingSignOffBy>");
                if (test.PendingSignOffOn == null)
                    sb.AppendLine("<PendingSignOffOn></PendingSignOffOn>");
                else
-                   sb.AppendLine("<PendingSignOffOn>" + (((DateTime)test.PendingSignOffOn).ToString("yyyy-MM-dd hh:mm:ss tt")) + "</PendingSignOffOn>");
+                   sb.AppendLine("<PendingSignOffOn>" + (((DateTime)test.PendingSignOffOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture)) + "</PendingSignOffOn>");
                sb.AppendLine("<AssignedSupervisor>" + Global.ReplaceSepciaCharacterXML(test.AssignedSupervisor) + "</AssignedSupervisor>");
 
                sb.AppendLine("<TestRunBy>" + Global.ReplaceSepciaCharacterXML(test.TestRunBy) + "</TestRunBy>");

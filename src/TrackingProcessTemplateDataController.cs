@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -122,16 +123,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 // The date uses a 12-hour clock with an AM/PM marker, e.g. 2:05 PM becomes "...
-                // 02:05:00 PM"; the marker text depends on the current culture, so the reader must
-                // parse the same way.
+                // 02:05:00 PM"; the marker text comes from the invariant culture.
                 if (item.CreatedOn == null)
                     xml.AppendLine("<CreatedOn></CreatedOn>");
-                else xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                else xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.LastUpdatedOn == null)
                     xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
-                else xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                else xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 // An empty ActionRequired is treated like null and sent as an empty element.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     xml.AppendLine("<ActionRequired></ActionRequired>");

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -141,12 +142,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xmlBuilder.AppendLine("<StatusID>" + trans.StatusID.Value.ToString() + "</StatusID>");
                 xmlBuilder.AppendLine("<ErrorMessage>" + Global.ReplaceSepciaCharacterXML(trans.ErrorMessage) + "</ErrorMessage>");
                 // Dates use a 12-hour clock with an AM/PM marker, e.g. 14:05:09 on 3 Mar 2023
-                // becomes "2023-03-03 02:05:09 PM". ToString uses the current culture, so the
-                // AM/PM text depends on the thread's culture settings.
+                // becomes "2023-03-03 02:05:09 PM". ToString uses the invariant culture, so the
+                // AM/PM text does not depend on the thread's culture settings.
                 if (trans.SentDate == null)
                     xmlBuilder.AppendLine("<SentDate></SentDate>");
                 else
-                    xmlBuilder.AppendLine("<SentDate>" + trans.SentDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SentDate>");
+                    xmlBuilder.AppendLine("<SentDate>" + trans.SentDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SentDate>");
                 if (trans.SentCount == null)
                     xmlBuilder.AppendLine("<SentCount></SentCount>");
                 else
@@ -154,7 +155,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (trans.ConfirmedDate == null)
                     xmlBuilder.AppendLine("<ConfirmedDate></ConfirmedDate>");
                 else
-                    xmlBuilder.AppendLine("<ConfirmedDate>" + trans.ConfirmedDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ConfirmedDate>");
+                    xmlBuilder.AppendLine("<ConfirmedDate>" + trans.ConfirmedDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ConfirmedDate>");
                 if (trans.DivisionID == null)
                     xmlBuilder.AppendLine("<DivisionID></DivisionID>");
                 else
@@ -164,7 +165,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (trans.ProcessedOn == null)
                     xmlBuilder.AppendLine("<ProcessedOn></ProcessedOn>");
                 else
-                    xmlBuilder.AppendLine("<ProcessedOn>" + trans.ProcessedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ProcessedOn>");
+                    xmlBuilder.AppendLine("<ProcessedOn>" + trans.ProcessedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ProcessedOn>");
                 xmlBuilder.AppendLine("<ProcessedBy>" + Global.ReplaceSepciaCharacterXML(trans.ProcessedBy) + "</ProcessedBy>");
                 if (trans.Flags == null)
                     xmlBuilder.AppendLine("<Flags></Flags>");
@@ -173,12 +174,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (trans.CreatedOn == null)
                     xmlBuilder.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xmlBuilder.AppendLine("<CreatedOn>" + trans.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlBuilder.AppendLine("<CreatedOn>" + trans.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xmlBuilder.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(trans.CreatedBy) + "</CreatedBy>");
                 if (trans.LastUpdatedOn == null)
                     xmlBuilder.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xmlBuilder.AppendLine("<LastUpdatedOn>" + trans.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlBuilder.AppendLine("<LastUpdatedOn>" + trans.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlBuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(trans.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (trans.SourceSystemID == null)
                     xmlBuilder.AppendLine("<SourceSystemID></SourceSystemID>");

@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -123,17 +124,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     xmlBuilder.AppendLine("<Flags></Flags>");
                 else
                     xmlBuilder.AppendLine("<Flags>" + trans.Flags.Value.ToString() + "</Flags>");
-                // Uses a 12-hour clock with the current culture's AM/PM marker, e.g. 14:05:09
+                // Uses a 12-hour clock with the invariant culture's AM/PM marker, e.g. 14:05:09
                 // becomes "02:05:09 PM".
                 if (trans.CreatedOn == null)
                     xmlBuilder.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    xmlBuilder.AppendLine("<CreatedOn>" + trans.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlBuilder.AppendLine("<CreatedOn>" + trans.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 xmlBuilder.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(trans.CreatedBy) + "</CreatedBy>");
                 if (trans.LastUpdatedOn == null)
                     xmlBuilder.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    xmlBuilder.AppendLine("<LastUpdatedOn>" + trans.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlBuilder.AppendLine("<LastUpdatedOn>" + trans.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlBuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(trans.LastUpdatedBy) + "</LastUpdatedBy>");
                 // ActionRequired is appended with ReplaceSepciaCharacterXML escaping.
                 if (trans.ActionRequired == null || trans.ActionRequired == "")

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
@@ -128,12 +129,12 @@ namespace  BraveNor.LIMS.DAL.BusinessLogic
                 if (item.NextWorkCenterID == null) { sb.AppendLine("<NextWorkCenterID></NextWorkCenterID>"); } else { sb.AppendLine("<NextWorkCenterID>" + item.NextWorkCenterID.Value.ToString() + "</NextWorkCenterID>");}
                 sb.AppendLine("<Active>" + item.Active.ToString() + "</Active>");
                 if (item.Flags == null) { sb.AppendLine("<Flags></Flags>"); } else { sb.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>");}
-                // The "hh ... tt" pattern gives a 12-hour clock plus an AM/PM marker, e.g.
-                // 14:05:09 on 3 March 2024 becomes "2024-03-03 02:05:09 PM". The marker comes from
-                // the current culture.
-                if (item.LastUpdatedOn == null) { sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); } else { sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");}
+                // The "hh ... tt" pattern gives a 12-hour clock plus an AM/PM marker, e.g. 14:05:09
+                // on 3 March 2024 becomes "2024-03-03 02:05:09 PM". The marker comes from the
+                // invariant culture.
+                if (item.LastUpdatedOn == null) { sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); } else { sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");}
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
-                if (item.CreatedOn == null) { sb.AppendLine("<CreatedOn></CreatedOn>"); } else { sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");}
+                if (item.CreatedOn == null) { sb.AppendLine("<CreatedOn></CreatedOn>"); } else { sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");}
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.Capacity == null) { sb.AppendLine("<Capacity></Capacity>"); } else { sb.AppendLine("<Capacity>" + item.Capacity.Value.ToString() + "</Capacity>");}
                 // An empty ActionRequired is written as an empty element, the same as a null one.

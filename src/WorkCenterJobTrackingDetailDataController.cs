@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
@@ -116,9 +117,9 @@ namespace  BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("<StatusID>" + item.StatusID.ToString() + "</StatusID>");
                 sb.AppendLine("<IsValid>" + item.IsValid.ToString() + "</IsValid>");
                 if (item.Flags == null) { sb.AppendLine("<Flags></Flags>"); } else { sb.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>");}
-                // Uses a 12-hour clock with an AM/PM marker from the current culture, e.g.
+                // Uses a 12-hour clock with an AM/PM marker from the invariant culture, e.g.
                 // "2024-03-03 02:05:09 PM".
-                if (item.UpdatedOn == null) { sb.AppendLine("<UpdatedOn></UpdatedOn>"); } else { sb.AppendLine("<UpdatedOn>" + item.UpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</UpdatedOn>");}
+                if (item.UpdatedOn == null) { sb.AppendLine("<UpdatedOn></UpdatedOn>"); } else { sb.AppendLine("<UpdatedOn>" + item.UpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</UpdatedOn>");}
                 sb.AppendLine("<UpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.UpdatedBy) + "</UpdatedBy>");
                 if (string.IsNullOrEmpty(item.ActionRequired)) { sb.AppendLine("<ActionRequired></ActionRequired>"); } else { sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");}
                 sb.AppendLine("</WorkCenterJobTrackingDetail>");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -139,7 +140,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                 { xml.AppendLine("<CreatedOn></CreatedOn>"); }
                 else
-                { xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+                { xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
 
 
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
@@ -147,7 +148,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.LastUpdatedOn == null)
                 { xml.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); }
                 else
-                { xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
+                { xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
 
 
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
@@ -158,7 +159,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CompletedOn == null)
                 { xml.AppendLine("<CompletedOn></CompletedOn>"); }
                 else
-                { xml.AppendLine("<CompletedOn>" + item.CompletedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CompletedOn>"); }
+                { xml.AppendLine("<CompletedOn>" + item.CompletedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CompletedOn>"); }
 
                 if (item.Flags == null)
                 { xml.AppendLine("<Flags></Flags>"); }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -145,13 +146,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // Unlike the work order builder, a null date here leaves the element out entirely
                 // rather than writing an empty one. The same holds for every date field below.
                 if (item.CreatedOn != null)
-                { xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>"); }
+                { xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>"); }
 
 
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
 
                 if (item.LastUpdatedOn != null)
-                { xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>"); }
+                { xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>"); }
 
 
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
@@ -160,7 +161,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<PerformedBy>" + Global.ReplaceSepciaCharacterXML(item.PerformedBy) + "</PerformedBy>");
 
                 if (item.PerformedOn != null)
-                { xml.AppendLine("<PerformedOn>" + item.PerformedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</PerformedOn>"); }
+                { xml.AppendLine("<PerformedOn>" + item.PerformedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</PerformedOn>"); }
 
                 xml.AppendLine("<Active>" + item.Active.ToString() + "</Active>");
                 if (item.Flags == null)
@@ -177,7 +178,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 { xml.AppendLine("<PartID>" + item.PartID.Value.ToString() + "</PartID>"); }
 
                 if (item.CancelledOn != null)
-                { xml.AppendLine("<CancelledOn>" + item.CancelledOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CancelledOn>"); }
+                { xml.AppendLine("<CancelledOn>" + item.CancelledOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CancelledOn>"); }
 
 
                 xml.AppendLine("<CancelledBy>" + Global.ReplaceSepciaCharacterXML(item.CancelledBy) + "</CancelledBy>");
@@ -186,7 +187,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<ReceivedBy>" + Global.ReplaceSepciaCharacterXML(item.ReceivedBy) + "</ReceivedBy>");
 
                 if (item.ReceivedOn != null)
-                { xml.AppendLine("<ReceivedOn>" + item.ReceivedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ReceivedOn>"); }
+                { xml.AppendLine("<ReceivedOn>" + item.ReceivedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ReceivedOn>"); }
 
 
                 xml.AppendLine("<Type>" + Global.ReplaceSepciaCharacterXML(item.Type) + "</Type>");
@@ -212,7 +213,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<AssignedBy>" + Global.ReplaceSepciaCharacterXML(item.AssignedBy) + "</AssignedBy>");
 
                 if (item.AssignedOn != null)
-                { xml.AppendLine("<AssignedOn>" + item.AssignedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</AssignedOn>"); }
+                { xml.AppendLine("<AssignedOn>" + item.AssignedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</AssignedOn>"); }
 
 
                 xml.AppendLine("<Problem>" + Global.ReplaceSepciaCharacterXML(item.Problem) + "</Problem>");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -123,9 +124,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 xmlBuilder.AppendLine("<WorkOrderScheduleActionID>" + wosa.WorkOrderScheduleActionID.ToString() + "</WorkOrderScheduleActionID>");
                 xmlBuilder.AppendLine("<WorkOrderScheduleID>" + wosa.WorkOrderScheduleID.ToString() + "</WorkOrderScheduleID>");
-                // Twelve-hour clock with an AM/PM marker, formatted with the current culture. A
-                // culture whose marker is empty or differs would change what the database parses.
-                xmlBuilder.AppendLine("<ExecutionDateTime>" + wosa.ExecutionDateTime.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ExecutionDateTime>");
+                // Twelve-hour clock with an AM/PM marker, formatted with the invariant culture, so
+                // no culture's marker changes what the database parses.
+                xmlBuilder.AppendLine("<ExecutionDateTime>" + wosa.ExecutionDateTime.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ExecutionDateTime>");
                 xmlBuilder.AppendLine("<WorkOrderID>" + wosa.WorkOrderID.ToString() + "</WorkOrderID>");
                 xmlBuilder.AppendLine("<TaskID>" + wosa.TaskID.ToString() + "</TaskID>");
 

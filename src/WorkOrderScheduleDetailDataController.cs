@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -131,7 +132,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // Every date in this document uses the same twelve-hour pattern with AM/PM.
                     // Changing one format without the others would mix formats within a single
                     // record.
-                    xmlBuilder.AppendLine("<IsDisabledOn>" + wosd.IsDisabledOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</IsDisabledOn>");
+                    xmlBuilder.AppendLine("<IsDisabledOn>" + wosd.IsDisabledOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</IsDisabledOn>");
                 }
                 xmlBuilder.AppendLine("<IsDisabledBy>" + Global.ReplaceSepciaCharacterXML(wosd.IsDisabledBy) + "</IsDisabledBy>");
                 xmlBuilder.AppendLine("<TaskCategory>" + Global.ReplaceSepciaCharacterXML(wosd.TaskCategory) + "</TaskCategory>");
@@ -191,7 +192,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlBuilder.AppendLine("<NextEventDate>" + wosd.NextEventDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</NextEventDate>");
+                    xmlBuilder.AppendLine("<NextEventDate>" + wosd.NextEventDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</NextEventDate>");
                 }
                 xmlBuilder.AppendLine("<RepetitionSetting>" + Global.ReplaceSepciaCharacterXML(wosd.RepetitionSetting) + "</RepetitionSetting>");
 
@@ -213,7 +214,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlBuilder.AppendLine("<CreatedOn>" + wosd.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlBuilder.AppendLine("<CreatedOn>" + wosd.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xmlBuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(wosd.LastUpdatedBy) + "</LastUpdatedBy>");
 
@@ -223,7 +224,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlBuilder.AppendLine("<LastUpdatedOn>" + wosd.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlBuilder.AppendLine("<LastUpdatedOn>" + wosd.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 if (wosd.Flags == null)
@@ -241,7 +242,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlBuilder.AppendLine("<LastRunAt>" + wosd.LastRunAt.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastRunAt>");
+                    xmlBuilder.AppendLine("<LastRunAt>" + wosd.LastRunAt.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastRunAt>");
                 }
 
                 if (wosd.EndDateTime == null)
@@ -250,11 +251,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlBuilder.AppendLine("<EndDateTime>" + wosd.EndDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</EndDateTime>");
+                    xmlBuilder.AppendLine("<EndDateTime>" + wosd.EndDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</EndDateTime>");
                 }
                 // StartDateTime is non-nullable, so it is always written with a value. A default
                 // DateTime would be written as its minimum date.
-                xmlBuilder.AppendLine("<StartDateTime>" + wosd.StartDateTime.ToString("yyyy-MM-dd hh:mm:ss tt") + "</StartDateTime>");
+                xmlBuilder.AppendLine("<StartDateTime>" + wosd.StartDateTime.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</StartDateTime>");
 
                 // ActionRequired is the only string here checked for null or empty before
                 // escaping. An empty value always becomes an empty element.

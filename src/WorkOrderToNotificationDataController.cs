@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -139,8 +140,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // Same twelve-hour AM/PM pattern as the other controllers, formatted with the
-                    // current culture.
-                    xmlBuilder.AppendLine("<CreatedOn>" + wton.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // invariant culture.
+                    xmlBuilder.AppendLine("<CreatedOn>" + wton.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xmlBuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(wton.LastUpdatedBy) + "</LastUpdatedBy>");
 
@@ -150,7 +151,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlBuilder.AppendLine("<LastUpdatedOn>" + wton.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlBuilder.AppendLine("<LastUpdatedOn>" + wton.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xmlBuilder.AppendLine("<Active>" + wton.Active.ToString() + "</Active>");
 

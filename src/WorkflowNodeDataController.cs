@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -272,10 +273,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 bldrWorkflowNodes.AppendLine("<Sequence>" + (workflowNode.Sequence == null ? 0 : workflowNode.Sequence.Value).ToString() + "</Sequence>");
                 bldrWorkflowNodes.AppendLine("<CreatedBy>" + EscapeXmlText(workflowNode.CreatedBy) + "</CreatedBy>");
                 // A null date becomes DateTime.MinValue. The 12-hour hh with tt gives text such as
-                // "2020-01-05 03:15:00 PM", and the AM/PM marker depends on the current culture.
-                bldrWorkflowNodes.AppendLine("<CreatedOn>" + workflowNode.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                // "2020-01-05 03:15:00 PM", and the AM/PM marker comes from the invariant culture.
+                bldrWorkflowNodes.AppendLine("<CreatedOn>" + workflowNode.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 bldrWorkflowNodes.AppendLine("<LastUpdatedBy>" + EscapeXmlText(workflowNode.LastUpdatedBy) + "</LastUpdatedBy>");
-                bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + workflowNode.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + workflowNode.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 
                 if (string.IsNullOrEmpty(workflowNode.WorkflowNodeDescription))
                 {
@@ -338,9 +339,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         bldrWorkflowNodes.AppendLine("<Flags>" + workflownodeAnalysis.Flags.ToString() + "</Flags>");
                         bldrWorkflowNodes.AppendLine("<LocationID>" + workflownodeAnalysis.LocationID.ToString() + "</LocationID>");
                         bldrWorkflowNodes.AppendLine("<CreatedBy>" + EscapeXmlText(workflownodeAnalysis.CreatedBy) + "</CreatedBy>");
-                        bldrWorkflowNodes.AppendLine("<CreatedOn>" + workflownodeAnalysis.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        bldrWorkflowNodes.AppendLine("<CreatedOn>" + workflownodeAnalysis.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                         bldrWorkflowNodes.AppendLine("<LastUpdatedBy>" + EscapeXmlText(workflownodeAnalysis.LastUpdatedBy) + "</LastUpdatedBy>");
-                        bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + workflownodeAnalysis.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + workflownodeAnalysis.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 
                         //StartAnalysisConfigurationsXML
                         if (workflownodeAnalysis.AnalysisConfigurationList != null && workflownodeAnalysis.AnalysisConfigurationList.Count > 0)
@@ -365,9 +366,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                                 bldrWorkflowNodes.AppendLine("<Flags>" + analysisConfiguration.Flags.ToString() + "</Flags>");
                                 bldrWorkflowNodes.AppendLine("<LocationID>" + analysisConfiguration.LocationID.ToString() + "</LocationID>");
                                 bldrWorkflowNodes.AppendLine("<CreatedBy>" + EscapeXmlText(analysisConfiguration.CreatedBy) + "</CreatedBy>");
-                                bldrWorkflowNodes.AppendLine("<CreatedOn>" + analysisConfiguration.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                                bldrWorkflowNodes.AppendLine("<CreatedOn>" + analysisConfiguration.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                                 bldrWorkflowNodes.AppendLine("<LastUpdatedBy>" + EscapeXmlText(analysisConfiguration.LastUpdatedBy) + "</LastUpdatedBy>");
-                                bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + analysisConfiguration.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                                bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + analysisConfiguration.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 
                                 bldrWorkflowNodes.AppendLine("</AnalysisConfiguration>");
                             }
@@ -414,9 +415,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         bldrWorkflowNodes.AppendLine("<Flags>" + workflownodeLabel.Flags.ToString() + "</Flags>");
                         bldrWorkflowNodes.AppendLine("<LocationID>" + workflownodeLabel.LocationID.ToString() + "</LocationID>");
                         bldrWorkflowNodes.AppendLine("<CreatedBy>" + EscapeXmlText(workflownodeLabel.CreatedBy) + "</CreatedBy>");
-                        bldrWorkflowNodes.AppendLine("<CreatedOn>" + workflownodeLabel.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        bldrWorkflowNodes.AppendLine("<CreatedOn>" + workflownodeLabel.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                         bldrWorkflowNodes.AppendLine("<LastUpdatedBy>" + EscapeXmlText(workflownodeLabel.LastUpdatedBy) + "</LastUpdatedBy>");
-                        bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + workflownodeLabel.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + workflownodeLabel.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 
                         bldrWorkflowNodes.AppendLine("</WorkflowNodeLabel>");
                     }
@@ -492,9 +493,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         bldrWorkflowNodes.AppendLine("<LocationID>" + workflowNodeCostItem.LocationID.ToString() + "</LocationID>");
                         // In cost items CreatedOn comes before CreatedBy, the reverse of the other
                         // sections; this only matters if the reader depends on element order.
-                        bldrWorkflowNodes.AppendLine("<CreatedOn>" + workflowNodeCostItem.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        bldrWorkflowNodes.AppendLine("<CreatedOn>" + workflowNodeCostItem.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                         bldrWorkflowNodes.AppendLine("<CreatedBy>" + EscapeXmlText(workflowNodeCostItem.CreatedBy) + "</CreatedBy>");
-                        bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + workflowNodeCostItem.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        bldrWorkflowNodes.AppendLine("<LastUpdatedOn>" + workflowNodeCostItem.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                         bldrWorkflowNodes.AppendLine("<LastUpdatedBy>" + EscapeXmlText(workflowNodeCostItem.LastUpdatedBy) + "</LastUpdatedBy>");
 
                         bldrWorkflowNodes.AppendLine("</WorkflowNodeCostItem>");
