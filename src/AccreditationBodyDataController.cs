@@ -156,7 +156,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.DefaultMinReportThreshold == null)
                     xml.AppendLine("<DefaultMinReportThreshold></DefaultMinReportThreshold>");
                 else
-                    xml.AppendLine("<DefaultMinReportThreshold>" + item.DefaultMinReportThreshold.Value.ToString() + "</DefaultMinReportThreshold>");
+                    xml.AppendLine("<DefaultMinReportThreshold>" + item.DefaultMinReportThreshold.Value.ToString(CultureInfo.InvariantCulture) + "</DefaultMinReportThreshold>");
                 if(item.Active == null)
                     xml.AppendLine("<Active></Active>");
                 else

@@ -133,7 +133,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.MinReportThreshold == null)
                     xml.AppendLine("<MinReportThreshold></MinReportThreshold>");
                 else
-                    xml.AppendLine("<MinReportThreshold>" + item.MinReportThreshold.Value.ToString() + "</MinReportThreshold>");
+                    xml.AppendLine("<MinReportThreshold>" + item.MinReportThreshold.Value.ToString(CultureInfo.InvariantCulture) + "</MinReportThreshold>");
                 if (item.DivisionID == null)
                     xml.AppendLine("<DivisionID></DivisionID>");
                 else

@@ -78,31 +78,31 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<TransformedValue>" + x.TransformedValue.Value.ToString() + "</TransformedValue>");
+                    sbXmlMulti.AppendLine("<TransformedValue>" + x.TransformedValue.Value.ToString(CultureInfo.InvariantCulture) + "</TransformedValue>");
                 }
                 sbXmlMulti.AppendLine("<FormatedTransformedValue>" + Global.ReplaceSepciaCharacterXML(x.FormatedTransformedValue) + "</FormatedTransformedValue>");
                 if (x.PreTreatedValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<PreTreatedValue>" + x.PreTreatedValue.Value.ToString() + "</PreTreatedValue>");
+                    sbXmlMulti.AppendLine("<PreTreatedValue>" + x.PreTreatedValue.Value.ToString(CultureInfo.InvariantCulture) + "</PreTreatedValue>");
                 }
                 sbXmlMulti.AppendLine("<FormatedPreTreatedValue>" + Global.ReplaceSepciaCharacterXML(x.FormatedPreTreatedValue) + "</FormatedPreTreatedValue>");
                 if (x.DeltaValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<DeltaValue>" + x.DeltaValue.Value.ToString() + "</DeltaValue>");
+                    sbXmlMulti.AppendLine("<DeltaValue>" + x.DeltaValue.Value.ToString(CultureInfo.InvariantCulture) + "</DeltaValue>");
                 }
                 sbXmlMulti.AppendLine("<FormattedDeltaValue>" + Global.ReplaceSepciaCharacterXML(x.FormattedDeltaValue) + "</FormattedDeltaValue>");
                 if (x.PreTreatedDeltaValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<PreTreatedDeltaValue>" + x.PreTreatedDeltaValue.Value.ToString() + "</PreTreatedDeltaValue>");
+                    sbXmlMulti.AppendLine("<PreTreatedDeltaValue>" + x.PreTreatedDeltaValue.Value.ToString(CultureInfo.InvariantCulture) + "</PreTreatedDeltaValue>");
                 }
                 sbXmlMulti.AppendLine("<FormattedPreTreatedDeltaValue>" + Global.ReplaceSepciaCharacterXML(x.FormattedPreTreatedDeltaValue) + "</FormattedPreTreatedDeltaValue>");
                 if (x.ZscoreValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<ZscoreValue>" + x.ZscoreValue.Value.ToString() + "</ZscoreValue>");
+                    sbXmlMulti.AppendLine("<ZscoreValue>" + x.ZscoreValue.Value.ToString(CultureInfo.InvariantCulture) + "</ZscoreValue>");
                 }
                 if (x.EWMAValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<EWMAValue>" + x.EWMAValue.Value.ToString() + "</EWMAValue>");
+                    sbXmlMulti.AppendLine("<EWMAValue>" + x.EWMAValue.Value.ToString(CultureInfo.InvariantCulture) + "</EWMAValue>");
                 }
                 sbXmlMulti.AppendLine("<FormatedEWMAValue>" + Global.ReplaceSepciaCharacterXML(x.FormatedEWMAValue) + "</FormatedEWMAValue>");
                 if (x.ZoneTypeID.HasValue)
@@ -162,7 +162,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<LIMSVersion>" + x.LIMSVersion.Value.ToString() + "</LIMSVersion>");
+                    sbXmlMulti.AppendLine("<LIMSVersion>" + x.LIMSVersion.Value.ToString(CultureInfo.InvariantCulture) + "</LIMSVersion>");
                 }
                 if (!x.DataPointType.HasValue)
                 {

@@ -143,9 +143,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // decimal.ToString uses the current culture, so the decimal separator depends
-                    // on the thread culture.
-                    sb.AppendLine("<ContainerSize>" + item.ContainerSize.Value.ToString() + "</ContainerSize>");//ok
+                    // decimal.ToString uses the invariant culture, so the decimal separator does not
+                    // depend on the thread culture.
+                    sb.AppendLine("<ContainerSize>" + item.ContainerSize.Value.ToString(CultureInfo.InvariantCulture) + "</ContainerSize>");//ok
                 }
                 //排除FK
                 //int?

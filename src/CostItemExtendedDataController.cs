@@ -143,7 +143,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<FromQty>" + item.FromQty.Value.ToString() + "</FromQty>");
+                    sb.AppendLine("<FromQty>" + item.FromQty.Value.ToString(CultureInfo.InvariantCulture) + "</FromQty>");
                 }
                 if (item.ToQty == null)
                 {
@@ -151,7 +151,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<ToQty>" + item.ToQty.Value.ToString() + "</ToQty>");
+                    sb.AppendLine("<ToQty>" + item.ToQty.Value.ToString(CultureInfo.InvariantCulture) + "</ToQty>");
                 }
                 if (item.CostAmount == null)
                 {
@@ -159,9 +159,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Numeric ToString uses the current culture, so decimal separators in the XML
-                    // follow the server's locale.
-                    sb.AppendLine("<CostAmount>" + item.CostAmount.Value.ToString() + "</CostAmount>");
+                    // Numeric ToString uses the invariant culture, so decimal separators in the XML
+                    // do not follow the server's locale.
+                    sb.AppendLine("<CostAmount>" + item.CostAmount.Value.ToString(CultureInfo.InvariantCulture) + "</CostAmount>");
                 }
                 if (item.PortionSize == null)
                 {
@@ -169,7 +169,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<PortionSize>" + item.PortionSize.Value.ToString() + "</PortionSize>");
+                    sb.AppendLine("<PortionSize>" + item.PortionSize.Value.ToString(CultureInfo.InvariantCulture) + "</PortionSize>");
                 }
                 if (item.MinCostAmount == null)
                 {
@@ -177,7 +177,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<MinCostAmount>" + item.MinCostAmount.Value.ToString() + "</MinCostAmount>");
+                    sb.AppendLine("<MinCostAmount>" + item.MinCostAmount.Value.ToString(CultureInfo.InvariantCulture) + "</MinCostAmount>");
                 }
                 if (item.MaxCostAmount == null)
                 {
@@ -185,7 +185,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<MaxCostAmount>" + item.MaxCostAmount.Value.ToString() + "</MaxCostAmount>");
+                    sb.AppendLine("<MaxCostAmount>" + item.MaxCostAmount.Value.ToString(CultureInfo.InvariantCulture) + "</MaxCostAmount>");
                 }
                 if (item.PriceByValueUnit == null)
                 {
@@ -193,7 +193,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<PriceByValueUnit>" + item.PriceByValueUnit.Value.ToString() + "</PriceByValueUnit>");
+                    sb.AppendLine("<PriceByValueUnit>" + item.PriceByValueUnit.Value.ToString(CultureInfo.InvariantCulture) + "</PriceByValueUnit>");
                 }
                 if (item.Sequence == null)
                 {

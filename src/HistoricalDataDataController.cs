@@ -182,27 +182,27 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				// bool.ToString writes "True" or "False".
 				xmlHistoricalDatas.AppendLine("<IsPilotFirstSample>" + historicalData.IsPilotFirstSample.ToString() +
 						 "</IsPilotFirstSample>");
-				// Limit and result values use parameterless ToString, which follows the current
-				// thread culture, so the decimal separator depends on that culture.
+				// Limit and result values use ToString with the invariant culture, so the decimal
+				// separator does not depend on the thread culture.
 				if (historicalData.LCL == null)
 					xmlHistoricalDatas.AppendLine("<LCL></LCL>");
 				else
-					xmlHistoricalDatas.AppendLine("<LCL>" + historicalData.LCL.Value.ToString() +
+					xmlHistoricalDatas.AppendLine("<LCL>" + historicalData.LCL.Value.ToString(CultureInfo.InvariantCulture) +
 							 "</LCL>");
 				if (historicalData.LCLWarning == null)
 					xmlHistoricalDatas.AppendLine("<LCLWarning></LCLWarning>");
 				else
-					xmlHistoricalDatas.AppendLine("<LCLWarning>" + historicalData.LCLWarning.Value.ToString() +
+					xmlHistoricalDatas.AppendLine("<LCLWarning>" + historicalData.LCLWarning.Value.ToString(CultureInfo.InvariantCulture) +
 							 "</LCLWarning>");
 				if (historicalData.UCL == null)
 					xmlHistoricalDatas.AppendLine("<UCL></UCL>");
 				else
-					xmlHistoricalDatas.AppendLine("<UCL>" + historicalData.UCL.Value.ToString() +
+					xmlHistoricalDatas.AppendLine("<UCL>" + historicalData.UCL.Value.ToString(CultureInfo.InvariantCulture) +
 							 "</UCL>");
 				if (historicalData.UCLWarning == null)
 					xmlHistoricalDatas.AppendLine("<UCLWarning></UCLWarning>");
 				else
-					xmlHistoricalDatas.AppendLine("<UCLWarning>" + historicalData.UCLWarning.Value.ToString() +
+					xmlHistoricalDatas.AppendLine("<UCLWarning>" + historicalData.UCLWarning.Value.ToString(CultureInfo.InvariantCulture) +
 							 "</UCLWarning>");
 				xmlHistoricalDatas.AppendLine("<Active>" + historicalData.Active.ToString() +
 						 "</Active>");
@@ -228,22 +228,22 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				if (historicalData.TotalResult == null)
 					xmlHistoricalDatas.AppendLine("<TotalResult></TotalResult>");
 				else
-					xmlHistoricalDatas.AppendLine("<TotalResult>" + historicalData.TotalResult.Value.ToString() +
+					xmlHistoricalDatas.AppendLine("<TotalResult>" + historicalData.TotalResult.Value.ToString(CultureInfo.InvariantCulture) +
 							 "</TotalResult>");
 				if (historicalData.EvaluatedResult == null)
 					xmlHistoricalDatas.AppendLine("<EvaluatedResult></EvaluatedResult>");
 				else
-					xmlHistoricalDatas.AppendLine("<EvaluatedResult>" + historicalData.EvaluatedResult.Value.ToString() +
+					xmlHistoricalDatas.AppendLine("<EvaluatedResult>" + historicalData.EvaluatedResult.Value.ToString(CultureInfo.InvariantCulture) +
 							 "</EvaluatedResult>");
 				if (historicalData.STDDEV == null)
 					xmlHistoricalDatas.AppendLine("<STDDEV></STDDEV>");
 				else
-					xmlHistoricalDatas.AppendLine("<STDDEV>" + historicalData.STDDEV.Value.ToString() +
+					xmlHistoricalDatas.AppendLine("<STDDEV>" + historicalData.STDDEV.Value.ToString(CultureInfo.InvariantCulture) +
 							 "</STDDEV>");
 				if (historicalData.MeanValue == null)
 					xmlHistoricalDatas.AppendLine("<MeanValue></MeanValue>");
 				else
-					xmlHistoricalDatas.AppendLine("<MeanValue>" + historicalData.MeanValue.Value.ToString() +
+					xmlHistoricalDatas.AppendLine("<MeanValue>" + historicalData.MeanValue.Value.ToString(CultureInfo.InvariantCulture) +
 							 "</MeanValue>");
 				// Null and empty text both give an empty ActionRequired element.
 				if (string.IsNullOrEmpty(historicalData.ActionRequired))

@@ -126,7 +126,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!myItem.ResultEntry.HasValue)
                     myXml.AppendLine("<ResultEntry></ResultEntry>");
                 else
-                    myXml.AppendLine("<ResultEntry>" + myItem.ResultEntry.Value.ToString() + "</ResultEntry>");
+                    myXml.AppendLine("<ResultEntry>" + myItem.ResultEntry.Value.ToString(CultureInfo.InvariantCulture) + "</ResultEntry>");
                 if (!myItem.ResultOrignalUnitID.HasValue)
                     myXml.AppendLine("<ResultOrignalUnitID></ResultOrignalUnitID>");
                 else

@@ -141,37 +141,37 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!myItem.TotalResult.HasValue)
                     myXml.AppendLine("<TotalResult></TotalResult>");
                 else
-                    myXml.AppendLine("<TotalResult>" + myItem.TotalResult.Value.ToString() + "</TotalResult>");
+                    myXml.AppendLine("<TotalResult>" + myItem.TotalResult.Value.ToString(CultureInfo.InvariantCulture) + "</TotalResult>");
                 if (!myItem.MinResult.HasValue)
                     myXml.AppendLine("<MinResult></MinResult>");
                 else
-                    myXml.AppendLine("<MinResult>" + myItem.MinResult.Value.ToString() + "</MinResult>");
+                    myXml.AppendLine("<MinResult>" + myItem.MinResult.Value.ToString(CultureInfo.InvariantCulture) + "</MinResult>");
                 if (!myItem.MaxResult.HasValue)
                     myXml.AppendLine("<MaxResult></MaxResult>");
                 else
-                    myXml.AppendLine("<MaxResult>" + myItem.MaxResult.Value.ToString() + "</MaxResult>");
+                    myXml.AppendLine("<MaxResult>" + myItem.MaxResult.Value.ToString(CultureInfo.InvariantCulture) + "</MaxResult>");
                 if (!myItem.MinOutlier.HasValue)
                     myXml.AppendLine("<MinOutlier></MinOutlier>");
                 else
-                    myXml.AppendLine("<MinOutlier>" + myItem.MinOutlier.Value.ToString() + "</MinOutlier>");
+                    myXml.AppendLine("<MinOutlier>" + myItem.MinOutlier.Value.ToString(CultureInfo.InvariantCulture) + "</MinOutlier>");
                 if (!myItem.MaxOutlier.HasValue)
                     myXml.AppendLine("<MaxOutlier></MaxOutlier>");
                 else
-                    myXml.AppendLine("<MaxOutlier>" + myItem.MaxOutlier.Value.ToString() + "</MaxOutlier>");
+                    myXml.AppendLine("<MaxOutlier>" + myItem.MaxOutlier.Value.ToString(CultureInfo.InvariantCulture) + "</MaxOutlier>");
                 if (!myItem.TotalOutlier.HasValue)
                     myXml.AppendLine("<TotalOutlier></TotalOutlier>");
                 else
-                    myXml.AppendLine("<TotalOutlier>" + myItem.TotalOutlier.Value.ToString() + "</TotalOutlier>");
-                // Decimal values use ToString() with the current culture, so the decimal separator
-                // follows the thread culture.
+                    myXml.AppendLine("<TotalOutlier>" + myItem.TotalOutlier.Value.ToString(CultureInfo.InvariantCulture) + "</TotalOutlier>");
+                // Decimal values use ToString() with the invariant culture, so the decimal separator
+                // does not follow the thread culture.
                 if (!myItem.STDDev.HasValue)
                     myXml.AppendLine("<STDDev></STDDev>");
                 else
-                    myXml.AppendLine("<STDDev>" + myItem.STDDev.Value.ToString() + "</STDDev>");
+                    myXml.AppendLine("<STDDev>" + myItem.STDDev.Value.ToString(CultureInfo.InvariantCulture) + "</STDDev>");
                 if (!myItem.Mean.HasValue)
                     myXml.AppendLine("<Mean></Mean>");
                 else
-                    myXml.AppendLine("<Mean>" + myItem.Mean.Value.ToString() + "</Mean>");
+                    myXml.AppendLine("<Mean>" + myItem.Mean.Value.ToString(CultureInfo.InvariantCulture) + "</Mean>");
                 if (!myItem.Flags.HasValue)
                     myXml.AppendLine("<Flags></Flags>");
                 else

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
@@ -158,10 +159,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Decimal ToString follows the current culture, so the decimal separator
-                    // depends on the thread culture. For example, 2.5 is written as "2,5" under a
-                    // culture that uses a comma.
-                    xml.AppendLine("<Quantity>" + item.Quantity.Value.ToString() + "</Quantity>");
+                    // Decimal ToString uses the invariant culture, so 2.5 is written as "2.5" even
+                    // under a culture that uses a comma.
+                    xml.AppendLine("<Quantity>" + item.Quantity.Value.ToString(CultureInfo.InvariantCulture) + "</Quantity>");
                 }
 
 
@@ -171,7 +171,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<Cost>" + item.Cost.Value.ToString() + "</Cost>");
+                    xml.AppendLine("<Cost>" + item.Cost.Value.ToString(CultureInfo.InvariantCulture) + "</Cost>");
                 }
 
                 xml.AppendLine("<Comment>" + Global.ReplaceSepciaCharacterXML(item.Comment) + "</Comment>");

@@ -172,9 +172,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<Quantity></Quantity>");
                 }
                 else {
-                    // The decimal is formatted with the current culture, so the decimal separator
-                    // depends on the thread's culture.
-                    sb.AppendLine("<Quantity>" + item.Quantity.Value.ToString() + "</Quantity>");
+                    // The decimal is formatted with the invariant culture, so the decimal separator
+                    // does not depend on the thread's culture.
+                    sb.AppendLine("<Quantity>" + item.Quantity.Value.ToString(CultureInfo.InvariantCulture) + "</Quantity>");
                 }
                 sb.AppendLine("<Status>" + Global.ReplaceSepciaCharacterXML(item.Status) + "</Status>");
                 if (!item.AverageCost.HasValue)
@@ -182,7 +182,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<AverageCost></AverageCost>");
                 }
                 else {
-                    sb.AppendLine("<AverageCost>" + item.AverageCost.Value.ToString() + "</AverageCost>");
+                    sb.AppendLine("<AverageCost>" + item.AverageCost.Value.ToString(CultureInfo.InvariantCulture) + "</AverageCost>");
                 }
                 sb.AppendLine("<PartNumber>" + Global.ReplaceSepciaCharacterXML(item.PartNumber) + "</PartNumber>");
                 sb.AppendLine("<LotNumber>" + Global.ReplaceSepciaCharacterXML(item.LotNumber) + "</LotNumber>");

@@ -264,21 +264,20 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // first element follows it on the same line. An empty items list gives
                 // "<InvoiceDetails></InvoiceDetails>" followed by a newline.
                 sb.AppendLine("<InvoiceDetail>");
-                // Non-nullable numbers are written with a plain ToString(), which uses the current
-                // thread culture.
+                // Non-nullable numbers are written with ToString(); UnitNum uses the invariant
+                // culture.
                 sb.AppendLine("<InvoiceDetailID>" + item.InvoiceDetailID.ToString() + "</InvoiceDetailID>");
                 sb.AppendLine("<InvoiceID>" + item.InvoiceID.ToString() + "</InvoiceID>");
                 // Free-text fields are passed through Global.ReplaceSepciaCharacterXML before they
                 // are placed between tags. Numeric and date fields are not.
                 sb.AppendLine("<CostCode>" + Global.ReplaceSepciaCharacterXML(item.CostCode) + "</CostCode>");
                 sb.AppendLine("<CostDesc>" + Global.ReplaceSepciaCharacterXML(item.CostDesc) + "</CostDesc>");
-                // A decimal written by a plain ToString() follows the current culture's decimal
-                // separator. For example, 12.5 comes out as "12.5" under an invariant culture but
-                // "12,5" under a culture that uses a comma.
-                sb.AppendLine("<CostAmount>" + item.CostAmount.ToString() + "</CostAmount>");
+                // A decimal is written with the invariant culture's decimal separator, so 12.5
+                // comes out as "12.5" even under a culture that uses a comma.
+                sb.AppendLine("<CostAmount>" + Convert.ToString(item.CostAmount, CultureInfo.InvariantCulture) + "</CostAmount>");
                 sb.AppendLine("<CostItemUnitID>" + item.CostItemUnitID.ToString() + "</CostItemUnitID>");
-                sb.AppendLine("<UnitNum>" + item.UnitNum.ToString() + "</UnitNum>");
-                sb.AppendLine("<SubTotal>" + item.SubTotal.ToString() + "</SubTotal>");
+                sb.AppendLine("<UnitNum>" + item.UnitNum.ToString(CultureInfo.InvariantCulture) + "</UnitNum>");
+                sb.AppendLine("<SubTotal>" + Convert.ToString(item.SubTotal, CultureInfo.InvariantCulture) + "</SubTotal>");
                 // For every nullable field, null is written as an empty element rather than
                 // leaving the element out. Each InvoiceDetail element therefore always carries the
                 // same set of tags.
@@ -304,7 +303,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<GST>" + item.GST.Value.ToString() + "</GST>");
+                    sb.AppendLine("<GST>" + item.GST.Value.ToString(CultureInfo.InvariantCulture) + "</GST>");
                 }
                 // A bool's ToString() gives "True" or "False" with a capital first letter, not
                 // "true" or "false".
@@ -402,7 +401,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<Discount>" + item.Discount.Value.ToString() + "</Discount>");
+                    sb.AppendLine("<Discount>" + item.Discount.Value.ToString(CultureInfo.InvariantCulture) + "</Discount>");
                 }
                 sb.AppendLine("<DiscountType>" + Global.ReplaceSepciaCharacterXML(item.DiscountType) + "</DiscountType>");
                 if (item.DiscountValue == null)
@@ -411,7 +410,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<DiscountValue>" + item.DiscountValue.Value.ToString() + "</DiscountValue>");
+                    sb.AppendLine("<DiscountValue>" + item.DiscountValue.Value.ToString(CultureInfo.InvariantCulture) + "</DiscountValue>");
                 }
                 sb.AppendLine("<BusinessUnitName>" + Global.ReplaceSepciaCharacterXML(item.BusinessUnitName) + "</BusinessUnitName>");
                 sb.AppendLine("<BelongsTo>" + Global.ReplaceSepciaCharacterXML(item.BelongsTo) + "</BelongsTo>");

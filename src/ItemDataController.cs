@@ -198,7 +198,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.DefaultCost == null)
                     processString.AppendLine("<DefaultCost></DefaultCost>");
                 else
-                    processString.AppendLine("<DefaultCost>" + item.DefaultCost.Value.ToString() + "</DefaultCost>");
+                    processString.AppendLine("<DefaultCost>" + item.DefaultCost.Value.ToString(CultureInfo.InvariantCulture) + "</DefaultCost>");
                 if (item.DefaultCurrencyID == null)
                     processString.AppendLine("<DefaultCurrencyID></DefaultCurrencyID>");
                 else
@@ -206,7 +206,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.DefaultQuantity == null)
                     processString.AppendLine("<DefaultQuantity></DefaultQuantity>");
                 else
-                    processString.AppendLine("<DefaultQuantity>" + item.DefaultQuantity.Value.ToString() + "</DefaultQuantity>");
+                    processString.AppendLine("<DefaultQuantity>" + item.DefaultQuantity.Value.ToString(CultureInfo.InvariantCulture) + "</DefaultQuantity>");
                 if (item.DefaultVendorID == null)
                     processString.AppendLine("<DefaultVendorID></DefaultVendorID>");
                 else
@@ -219,11 +219,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.ThresholdMinQty == null)
                     processString.AppendLine("<ThresholdMinQty></ThresholdMinQty>");
                 else
-                    processString.AppendLine("<ThresholdMinQty>" + item.ThresholdMinQty.Value.ToString() + "</ThresholdMinQty>");
+                    processString.AppendLine("<ThresholdMinQty>" + item.ThresholdMinQty.Value.ToString(CultureInfo.InvariantCulture) + "</ThresholdMinQty>");
                 if (item.ThresholdMaxQty == null)
                     processString.AppendLine("<ThresholdMaxQty></ThresholdMaxQty>");
                 else
-                    processString.AppendLine("<ThresholdMaxQty>" + item.ThresholdMaxQty.Value.ToString() + "</ThresholdMaxQty>");
+                    processString.AppendLine("<ThresholdMaxQty>" + item.ThresholdMaxQty.Value.ToString(CultureInfo.InvariantCulture) + "</ThresholdMaxQty>");
                 processString.AppendLine("<Barcode>" + Global.ReplaceSepciaCharacterXML(item.Barcode) + "</Barcode>");
                 processString.AppendLine("<EnableInventory>" + item.EnableInventory.ToString() + "</EnableInventory>");
                 // LocationID and DivisionID are written with no null check, unlike the nullable

@@ -437,7 +437,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (obj.CatchWeight != null)
                 {
-                    xmls.AppendLine("<CatchWeight>" + obj.CatchWeight.Value.ToString() + "</CatchWeight>");
+                    xmls.AppendLine("<CatchWeight>" + obj.CatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
                 }
                 else
                 {

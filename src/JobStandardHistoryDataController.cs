@@ -165,7 +165,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // are written as they are.
                 XMLString.AppendLine("<JobName>" + Global.ReplaceSepciaCharacterXML(jshObject.JobName) + "</JobName>");
                 XMLString.AppendLine("<SampleName>" + Global.ReplaceSepciaCharacterXML(jshObject.SampleName) + "</SampleName>");
-                XMLString.AppendLine("<ReportedResultEntry>" + jshObject.ReportedResultEntry.GetValueOrDefault().ToString() + "</ReportedResultEntry>");
+                XMLString.AppendLine("<ReportedResultEntry>" + jshObject.ReportedResultEntry.GetValueOrDefault().ToString(CultureInfo.InvariantCulture) + "</ReportedResultEntry>");
                 XMLString.AppendLine("<ReportedResultUnitId>" + jshObject.ReportedResultUnitID.GetValueOrDefault().ToString() + "</ReportedResultUnitId>");
                 XMLString.AppendLine("<ReportedFormattedEntry>" + Global.ReplaceSepciaCharacterXML(jshObject.ReportedFormattedEntry) + "</ReportedFormattedEntry>");
                 // The number is formatted with the invariant culture, so 1.5 is always written as

@@ -201,7 +201,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<Quantity>" + businessEntity.Quantity.Value.ToString() + "</Quantity>");
+					XMLbuilder.AppendLine("<Quantity>" + businessEntity.Quantity.Value.ToString(CultureInfo.InvariantCulture) + "</Quantity>");
 				}
 
 				if (businessEntity.QuantityUnitID == null)
@@ -219,7 +219,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<Grade>" + businessEntity.Grade.Value.ToString() + "</Grade>");
+					XMLbuilder.AppendLine("<Grade>" + businessEntity.Grade.Value.ToString(CultureInfo.InvariantCulture) + "</Grade>");
 				}
 
 				if (businessEntity.GradeUnitID == null)
@@ -237,7 +237,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<MaxCapacity>" + businessEntity.MaxCapacity.Value.ToString() + "</MaxCapacity>");
+					XMLbuilder.AppendLine("<MaxCapacity>" + businessEntity.MaxCapacity.Value.ToString(CultureInfo.InvariantCulture) + "</MaxCapacity>");
 				}
 
 				if (businessEntity.MaxCapacityUnitID == null)
@@ -256,7 +256,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<QuantityBunkered>" + businessEntity.QuantityBunkered.Value.ToString() + "</QuantityBunkered>");
+					XMLbuilder.AppendLine("<QuantityBunkered>" + businessEntity.QuantityBunkered.Value.ToString(CultureInfo.InvariantCulture) + "</QuantityBunkered>");
 				}
 
 				if (businessEntity.QuantityBunkeredUnitID == null)
@@ -285,7 +285,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<QuantityLeftInTank>" + businessEntity.QuantityLeftInTank.Value.ToString() + "</QuantityLeftInTank>");
+					XMLbuilder.AppendLine("<QuantityLeftInTank>" + businessEntity.QuantityLeftInTank.Value.ToString(CultureInfo.InvariantCulture) + "</QuantityLeftInTank>");
 				}
 
 				if (businessEntity.QuantityLeftInTankUnitID == null)
@@ -303,7 +303,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<Capacity>" + businessEntity.Capacity.Value.ToString() + "</Capacity>");
+					XMLbuilder.AppendLine("<Capacity>" + businessEntity.Capacity.Value.ToString(CultureInfo.InvariantCulture) + "</Capacity>");
 				}
 
 				if (businessEntity.CapacityUnitID == null)

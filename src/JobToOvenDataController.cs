@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System.Collections.Generic;
 using System;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -119,7 +120,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    strXml.AppendLine("<Temperature>" + item.Temperature.ToString() + "</Temperature>");
+                    strXml.AppendLine("<Temperature>" + Convert.ToString(item.Temperature, CultureInfo.InvariantCulture) + "</Temperature>");
                 }
                 if (item.TemperatureUnitID == null)
                 {

@@ -166,16 +166,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.FleetID == null) { xmlBuild.AppendLine("<FleetID></FleetID>"); } else { xmlBuild.AppendLine("<FleetID>" + item.FleetID.Value.ToString() + "</FleetID>"); }
                 xmlBuild.AppendLine("<VesselName>" + Global.ReplaceSepciaCharacterXML(item.VesselName) + "</VesselName>");
                 xmlBuild.AppendLine("<ClientOrderNo>" + Global.ReplaceSepciaCharacterXML(item.ClientOrderNo) + "</ClientOrderNo>");
-                // Dates use a 12-hour clock with an AM/PM marker. BunkerDate is written with the
-                // invariant culture; other "tt" designators and numbers passed through ToString()
-                // follow the current culture, so the reader must parse with the same culture assumptions.
+                // Dates use a 12-hour clock with an AM/PM marker. Dates and decimal numbers are
+                // written with the invariant culture.
                 if (item.BunkerDate == null) { xmlBuild.AppendLine("<BunkerDate></BunkerDate>"); } else { xmlBuild.AppendLine("<BunkerDate>" + item.BunkerDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</BunkerDate>"); }
                 // GradeOrdered is turned into a string with ToString() and is never checked for
                 // null here, so a null value throws.
                 xmlBuild.AppendLine("<GradeOrdered>" + Global.ReplaceSepciaCharacterXML(item.GradeOrdered.ToString()) + "</GradeOrdered>");
                 xmlBuild.AppendLine("<GradeSulphurContent>" + Global.ReplaceSepciaCharacterXML(item.GradeSulphurContent) + "</GradeSulphurContent>");
                 xmlBuild.AppendLine("<FuelUsage>" + Global.ReplaceSepciaCharacterXML(item.FuelUsage) + "</FuelUsage>");
-                if (item.QuantityOrdered == null) { xmlBuild.AppendLine("<QuantityOrdered></QuantityOrdered>"); } else { xmlBuild.AppendLine("<QuantityOrdered>" + item.QuantityOrdered.Value.ToString() + "</QuantityOrdered>"); }
+                if (item.QuantityOrdered == null) { xmlBuild.AppendLine("<QuantityOrdered></QuantityOrdered>"); } else { xmlBuild.AppendLine("<QuantityOrdered>" + item.QuantityOrdered.Value.ToString(CultureInfo.InvariantCulture) + "</QuantityOrdered>"); }
                 if (item.QuantityOrderedUnitID == null) { xmlBuild.AppendLine("<QuantityOrderedUnitID></QuantityOrderedUnitID>"); } else { xmlBuild.AppendLine("<QuantityOrderedUnitID>" + item.QuantityOrderedUnitID.Value.ToString() + "</QuantityOrderedUnitID>"); }
                 xmlBuild.AppendLine("<Supplier>" + Global.ReplaceSepciaCharacterXML(item.Supplier) + "</Supplier>");
                 if (item.ProductID == null) { xmlBuild.AppendLine("<ProductID></ProductID>"); } else { xmlBuild.AppendLine("<ProductID>" + item.ProductID.Value.ToString() + "</ProductID>"); }
@@ -186,42 +185,42 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // Density, Viscocity, Sulphur and Flashpoint are written through string
                 // concatenation instead of .Value.ToString(); for a nullable that has a value the
                 // output text is the same.
-                if (item.Density == null) { xmlBuild.AppendLine("<Density></Density>"); } else { xmlBuild.AppendLine("<Density>" + item.Density + "</Density>"); }
+                if (item.Density == null) { xmlBuild.AppendLine("<Density></Density>"); } else { xmlBuild.AppendLine("<Density>" + Convert.ToString(item.Density, CultureInfo.InvariantCulture) + "</Density>"); }
                 if (item.DensityUnitID == null) { xmlBuild.AppendLine("<DensityUnitID></DensityUnitID>"); } else { xmlBuild.AppendLine("<DensityUnitID>" + item.DensityUnitID.Value.ToString() + "</DensityUnitID>"); }
-                if (item.Viscocity == null) { xmlBuild.AppendLine("<Viscocity></Viscocity>"); } else { xmlBuild.AppendLine("<Viscocity>" + item.Viscocity + "</Viscocity>"); }
-                if (item.ViscocityTempurature == null) { xmlBuild.AppendLine("<ViscocityTempurature></ViscocityTempurature>"); } else { xmlBuild.AppendLine("<ViscocityTempurature>" + item.ViscocityTempurature.Value.ToString() + "</ViscocityTempurature>"); }
+                if (item.Viscocity == null) { xmlBuild.AppendLine("<Viscocity></Viscocity>"); } else { xmlBuild.AppendLine("<Viscocity>" + Convert.ToString(item.Viscocity, CultureInfo.InvariantCulture) + "</Viscocity>"); }
+                if (item.ViscocityTempurature == null) { xmlBuild.AppendLine("<ViscocityTempurature></ViscocityTempurature>"); } else { xmlBuild.AppendLine("<ViscocityTempurature>" + item.ViscocityTempurature.Value.ToString(CultureInfo.InvariantCulture) + "</ViscocityTempurature>"); }
                 if (item.ViscocityTempuratureUnitID == null) { xmlBuild.AppendLine("<ViscocityTempuratureUnitID></ViscocityTempuratureUnitID>"); } else { xmlBuild.AppendLine("<ViscocityTempuratureUnitID>" + item.ViscocityTempuratureUnitID.Value.ToString() + "</ViscocityTempuratureUnitID>"); }
                 if (item.StartPumping == null)
                 { xmlBuild.AppendLine("<StartPumping></StartPumping>"); }
                 else
                 { xmlBuild.AppendLine("<StartPumping>" + item.StartPumping.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</StartPumping>"); }
-                if (item.Sulphur == null) { xmlBuild.AppendLine("<Sulphur></Sulphur>"); } else { xmlBuild.AppendLine("<Sulphur>" + item.Sulphur + "</Sulphur>"); }
+                if (item.Sulphur == null) { xmlBuild.AppendLine("<Sulphur></Sulphur>"); } else { xmlBuild.AppendLine("<Sulphur>" + Convert.ToString(item.Sulphur, CultureInfo.InvariantCulture) + "</Sulphur>"); }
                 if (item.SulphurUnitID == null) { xmlBuild.AppendLine("<SulphurUnitID></SulphurUnitID>"); } else { xmlBuild.AppendLine("<SulphurUnitID>" + item.SulphurUnitID.Value.ToString() + "</SulphurUnitID>"); }
                 if (item.EndPumping == null)
                 { xmlBuild.AppendLine("<EndPumping></EndPumping>"); }
                 else
                 { xmlBuild.AppendLine("<EndPumping>" + item.EndPumping.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</EndPumping>"); }
-                if (item.Flashpoint == null) { xmlBuild.AppendLine("<Flashpoint></Flashpoint>"); } else { xmlBuild.AppendLine("<Flashpoint>" + item.Flashpoint + "</Flashpoint>"); }
+                if (item.Flashpoint == null) { xmlBuild.AppendLine("<Flashpoint></Flashpoint>"); } else { xmlBuild.AppendLine("<Flashpoint>" + Convert.ToString(item.Flashpoint, CultureInfo.InvariantCulture) + "</Flashpoint>"); }
                 if (item.FlashpointUnitID == null) { xmlBuild.AppendLine("<FlashpointUnitID></FlashpointUnitID>"); } else { xmlBuild.AppendLine("<FlashpointUnitID>" + item.FlashpointUnitID.Value.ToString() + "</FlashpointUnitID>"); }
-                if (item.DeliveredVolume == null) { xmlBuild.AppendLine("<DeliveredVolume></DeliveredVolume>"); } else { xmlBuild.AppendLine("<DeliveredVolume>" + item.DeliveredVolume.Value.ToString() + "</DeliveredVolume>"); }
+                if (item.DeliveredVolume == null) { xmlBuild.AppendLine("<DeliveredVolume></DeliveredVolume>"); } else { xmlBuild.AppendLine("<DeliveredVolume>" + item.DeliveredVolume.Value.ToString(CultureInfo.InvariantCulture) + "</DeliveredVolume>"); }
                 if (item.DeliveredVolumeUnitID == null) { xmlBuild.AppendLine("<DeliveredVolumeUnitID></DeliveredVolumeUnitID>"); } else { xmlBuild.AppendLine("<DeliveredVolumeUnitID>" + item.DeliveredVolumeUnitID.Value.ToString() + "</DeliveredVolumeUnitID>"); }
-                if (item.DeliveredTempurature == null) { xmlBuild.AppendLine("<DeliveredTempurature></DeliveredTempurature>"); } else { xmlBuild.AppendLine("<DeliveredTempurature>" + item.DeliveredTempurature.Value.ToString() + "</DeliveredTempurature>"); }
+                if (item.DeliveredTempurature == null) { xmlBuild.AppendLine("<DeliveredTempurature></DeliveredTempurature>"); } else { xmlBuild.AppendLine("<DeliveredTempurature>" + item.DeliveredTempurature.Value.ToString(CultureInfo.InvariantCulture) + "</DeliveredTempurature>"); }
                 if (item.DeliveredTempuratureUnitID == null) { xmlBuild.AppendLine("<DeliveredTempuratureUnitID></DeliveredTempuratureUnitID>"); } else { xmlBuild.AppendLine("<DeliveredTempuratureUnitID>" + item.DeliveredTempuratureUnitID.Value.ToString() + "</DeliveredTempuratureUnitID>"); }
-                if (item.DeliveredQty == null) { xmlBuild.AppendLine("<DeliveredQty></DeliveredQty>"); } else { xmlBuild.AppendLine("<DeliveredQty>" + item.DeliveredQty.Value.ToString() + "</DeliveredQty>"); }
+                if (item.DeliveredQty == null) { xmlBuild.AppendLine("<DeliveredQty></DeliveredQty>"); } else { xmlBuild.AppendLine("<DeliveredQty>" + item.DeliveredQty.Value.ToString(CultureInfo.InvariantCulture) + "</DeliveredQty>"); }
                 if (item.DeliveredQtyUnitID == null) { xmlBuild.AppendLine("<DeliveredQtyUnitID></DeliveredQtyUnitID>"); } else { xmlBuild.AppendLine("<DeliveredQtyUnitID>" + item.DeliveredQtyUnitID.Value.ToString() + "</DeliveredQtyUnitID>"); }
                 xmlBuild.AppendLine("<WeatherCondition>" + Global.ReplaceSepciaCharacterXML(item.WeatherCondition) + "</WeatherCondition>");
                 xmlBuild.AppendLine("<SeaState>" + Global.ReplaceSepciaCharacterXML(item.SeaState) + "</SeaState>");
-                if (item.PumpingRate == null) { xmlBuild.AppendLine("<PumpingRate></PumpingRate>"); } else { xmlBuild.AppendLine("<PumpingRate>" + item.PumpingRate.Value.ToString() + "</PumpingRate>"); }
+                if (item.PumpingRate == null) { xmlBuild.AppendLine("<PumpingRate></PumpingRate>"); } else { xmlBuild.AppendLine("<PumpingRate>" + item.PumpingRate.Value.ToString(CultureInfo.InvariantCulture) + "</PumpingRate>"); }
                 if (item.PumpingRateUnitID == null) { xmlBuild.AppendLine("<PumpingRateUnitID></PumpingRateUnitID>"); } else { xmlBuild.AppendLine("<PumpingRateUnitID>" + item.PumpingRateUnitID.Value.ToString() + "</PumpingRateUnitID>"); }
-                if (item.FuelTemperatureDelivery == null) { xmlBuild.AppendLine("<FuelTemperatureDelivery></FuelTemperatureDelivery>"); } else { xmlBuild.AppendLine("<FuelTemperatureDelivery>" + item.FuelTemperatureDelivery.Value.ToString() + "</FuelTemperatureDelivery>"); }
+                if (item.FuelTemperatureDelivery == null) { xmlBuild.AppendLine("<FuelTemperatureDelivery></FuelTemperatureDelivery>"); } else { xmlBuild.AppendLine("<FuelTemperatureDelivery>" + item.FuelTemperatureDelivery.Value.ToString(CultureInfo.InvariantCulture) + "</FuelTemperatureDelivery>"); }
                 if (item.FuelTemperatureDeliveryUnitID == null) { xmlBuild.AppendLine("<FuelTemperatureDeliveryUnitID></FuelTemperatureDeliveryUnitID>"); } else { xmlBuild.AppendLine("<FuelTemperatureDeliveryUnitID>" + item.FuelTemperatureDeliveryUnitID.Value.ToString() + "</FuelTemperatureDeliveryUnitID>"); }
                 xmlBuild.AppendLine("<Feedback>" + Global.ReplaceSepciaCharacterXML(item.Feedback) + "</Feedback>");
                 if (item.IsNoticeGiven == null) { xmlBuild.AppendLine("<IsNoticeGiven></IsNoticeGiven>"); } else { xmlBuild.AppendLine("<IsNoticeGiven>" + item.IsNoticeGiven.Value.ToString() + "</IsNoticeGiven>"); }
                 xmlBuild.AppendLine("<SampleGivenTo>" + Global.ReplaceSepciaCharacterXML(item.SampleGivenTo) + "</SampleGivenTo>");
                 xmlBuild.AppendLine("<SepConfiguration>" + Global.ReplaceSepciaCharacterXML(item.SepConfiguration) + "</SepConfiguration>");
-                if (item.SepInletTemperature == null) { xmlBuild.AppendLine("<SepInletTemperature></SepInletTemperature>"); } else { xmlBuild.AppendLine("<SepInletTemperature>" + item.SepInletTemperature.Value.ToString() + "</SepInletTemperature>"); }
+                if (item.SepInletTemperature == null) { xmlBuild.AppendLine("<SepInletTemperature></SepInletTemperature>"); } else { xmlBuild.AppendLine("<SepInletTemperature>" + item.SepInletTemperature.Value.ToString(CultureInfo.InvariantCulture) + "</SepInletTemperature>"); }
                 if (item.SepInletTempUnitID == null) { xmlBuild.AppendLine("<SepInletTempUnitID></SepInletTempUnitID>"); } else { xmlBuild.AppendLine("<SepInletTempUnitID>" + item.SepInletTempUnitID.Value.ToString() + "</SepInletTempUnitID>"); }
-                if (item.SepInletFlowRate == null) { xmlBuild.AppendLine("<SepInletFlowRate></SepInletFlowRate>"); } else { xmlBuild.AppendLine("<SepInletFlowRate>" + item.SepInletFlowRate.Value.ToString() + "</SepInletFlowRate>"); }
+                if (item.SepInletFlowRate == null) { xmlBuild.AppendLine("<SepInletFlowRate></SepInletFlowRate>"); } else { xmlBuild.AppendLine("<SepInletFlowRate>" + item.SepInletFlowRate.Value.ToString(CultureInfo.InvariantCulture) + "</SepInletFlowRate>"); }
                 if (item.SepInletFlowRateUnitID == null) { xmlBuild.AppendLine("<SepInletFlowRateUnitID></SepInletFlowRateUnitID>"); } else { xmlBuild.AppendLine("<SepInletFlowRateUnitID>" + item.SepInletFlowRateUnitID.Value.ToString() + "</SepInletFlowRateUnitID>"); }
                 xmlBuild.AppendLine("<VesselLocation>" + Global.ReplaceSepciaCharacterXML(item.VesselLocation) + "</VesselLocation>");
                 if (item.Flags == null) { xmlBuild.AppendLine("<Flags></Flags>"); } else { xmlBuild.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>"); }

@@ -244,7 +244,7 @@ public class ListEntryDataController : IDALDataController<ListEntry>
                 }
                 else
                 {
-                    sb.AppendLine("<OrdinalValue>" + item.OrdinalValue.Value.ToString() + "</OrdinalValue>");
+                    sb.AppendLine("<OrdinalValue>" + item.OrdinalValue.Value.ToString(CultureInfo.InvariantCulture) + "</OrdinalValue>");
                 }
                                                                 
                 // Null and empty values both become an empty element, so the two cannot be told

@@ -104,7 +104,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			   sbItems.AppendLine("<RecordID>" + (Global.ReplaceSepciaCharacterXML(item.RecordID)) + "</RecordID>");
 			   sbItems.AppendLine("<CostItemID>" + item.CostItemID.ToString() + "</CostItemID>");
 			   if (item.Price == null) { sbItems.AppendLine("<Price></Price>"); } else {
-			   sbItems.AppendLine("<Price>" + item.Price.Value.ToString() + "</Price>"); }
+			   sbItems.AppendLine("<Price>" + item.Price.Value.ToString(CultureInfo.InvariantCulture) + "</Price>"); }
 			   if (item.Flags == null) { sbItems.AppendLine("<Flags></Flags>"); } else {
 			   sbItems.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>"); }
 			   if (item.CreatedOn == null) { sbItems.AppendLine("<CreatedOn></CreatedOn>"); } else {

@@ -140,7 +140,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  if (item.ReceivedQty == null)
                      sb.AppendLine("<ReceivedQty></ReceivedQty>");
                  else
-                     sb.AppendLine("<ReceivedQty>" + item.ReceivedQty.Value.ToString() + "</ReceivedQty>");
+                     sb.AppendLine("<ReceivedQty>" + item.ReceivedQty.Value.ToString(CultureInfo.InvariantCulture) + "</ReceivedQty>");
                  if (item.ReceivedOn == null)
                      sb.AppendLine("<ReceivedOn></ReceivedOn>");
                  else
@@ -151,7 +151,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  if (item.OrderQty == null)
                      sb.AppendLine("<OrderQty></OrderQty>");
                  else
-                     sb.AppendLine("<OrderQty>" + item.OrderQty.Value.ToString() + "</OrderQty>");
+                     sb.AppendLine("<OrderQty>" + item.OrderQty.Value.ToString(CultureInfo.InvariantCulture) + "</OrderQty>");
                  sb.AppendLine("<Status>" + Global.ReplaceSepciaCharacterXML(item.Status) + "</Status>");
                  sb.AppendLine("<PartNumber>" + Global.ReplaceSepciaCharacterXML(item.PartNumber) + "</PartNumber>");
                  sb.AppendLine("<LotNumber>" + Global.ReplaceSepciaCharacterXML(item.LotNumber) + "</LotNumber>");

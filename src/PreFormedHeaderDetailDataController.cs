@@ -153,9 +153,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // The number uses the current culture's format, so the decimal separator
-                    // follows the thread culture.
-                    itemsXML.AppendLine("<CatchWeight>" + item.CatchWeight.Value.ToString() + "</CatchWeight>");
+                    // The number uses the invariant culture's format, so the decimal separator
+                    // does not follow the thread culture.
+                    itemsXML.AppendLine("<CatchWeight>" + item.CatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
                 }
                 itemsXML.AppendLine("<Product>" + Global.ReplaceSepciaCharacterXML(item.Product) + "</Product>");
                 if (item.InvoiceGroupID == null)

@@ -129,15 +129,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<ResultAdditionalUnitID>" + resultAdditionalUnit.ResultAdditionalUnitID.ToString() + "</ResultAdditionalUnitID>");
                 xml.AppendLine("<ResultID>" + resultAdditionalUnit.ResultID.ToString() + "</ResultID>");
                 // A null Entry is written as an empty element. Otherwise the value is written with
-                // decimal.ToString() under the current culture, so the decimal separator follows
-                // that culture.
+                // decimal.ToString() under the invariant culture, so the decimal separator is
+                // always a dot.
                 if (resultAdditionalUnit.Entry == null)
                 {
                     xml.AppendLine("<Entry></Entry>");
                 }
                 else
                 {
-                    xml.AppendLine("<Entry>" + resultAdditionalUnit.Entry.Value.ToString() + "</Entry>");
+                    xml.AppendLine("<Entry>" + resultAdditionalUnit.Entry.Value.ToString(CultureInfo.InvariantCulture) + "</Entry>");
                 }
                 xml.AppendLine("<FormatedEntry>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.FormatedEntry) + "</FormatedEntry>");
                 if (resultAdditionalUnit.UnitID == null)

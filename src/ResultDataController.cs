@@ -205,7 +205,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // When Entry is null the <Entry> element is left out entirely, unlike most
                     // fields, which are sent as an empty element.
                     if (result.Entry != null)
-                        sbResult.AppendLine("<Entry>" + result.Entry.ToString() + "</Entry>");
+                        sbResult.AppendLine("<Entry>" + Convert.ToString(result.Entry, CultureInfo.InvariantCulture) + "</Entry>");
                     if (string.IsNullOrWhiteSpace(result.DigestCode))
                         sbResult.AppendLine("<DigestCode></DigestCode>");
                     else
@@ -305,7 +305,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
 
                     if (result.InstrumentRawData != null)
-                        sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.GetValueOrDefault(result.Entry.GetValueOrDefault(0.00M)).ToString() + "</InstrumentRawData>");
+                        sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.GetValueOrDefault(result.Entry.GetValueOrDefault(0.00M)).ToString(CultureInfo.InvariantCulture) + "</InstrumentRawData>");
 
                     if (string.IsNullOrWhiteSpace(result.InstrumentRawDataUnit))
                         sbResult.AppendLine("<InstrumentRawDataUnit></InstrumentRawDataUnit>");
@@ -319,11 +319,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     if (result.CatchWeight == null)
                         sbResult.AppendLine("<CatchWeight></CatchWeight>");
                     else
-                        sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.GetValueOrDefault().ToString() + "</CatchWeight>");
+                        sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.GetValueOrDefault().ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
 
                     // RepEntry is left out when null, in the same way as Entry.
                     if (result.RepEntry != null)
-                        sbResult.AppendLine("<RepEntry>" + result.RepEntry.ToString() + "</RepEntry>");
+                        sbResult.AppendLine("<RepEntry>" + Convert.ToString(result.RepEntry, CultureInfo.InvariantCulture) + "</RepEntry>");
 
                     if (!string.IsNullOrWhiteSpace(result.RepFormatedEntry))
                         sbResult.AppendLine("<RepFormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.RepFormatedEntry.ToString()) + "</RepFormatedEntry>");
@@ -446,7 +446,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbResult.AppendLine("<SampleID>" + result.SampleID.ToString() + "</SampleID>");
                     sbResult.AppendLine("<ElementID>" + result.ElementID.ToString() + "</ElementID>");
                     if (result.Entry != null)
-                        sbResult.AppendLine("<Entry>" + result.Entry.ToString() + "</Entry>");
+                        sbResult.AppendLine("<Entry>" + Convert.ToString(result.Entry, CultureInfo.InvariantCulture) + "</Entry>");
                     
                     // Unlike the insert batch, a null ReportedUnitID, StatusID or StandardID is
                     // written as an empty element by Nullable.ToString().
@@ -485,7 +485,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sbResult.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(result.CreatedBy.ToString()) + "</CreatedBy>");
                     sbResult.AppendLine("<StandardID>" + result.StandardID.ToString() + "</StandardID>");
                     if (result.InstrumentRawData != null)
-                        sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.GetValueOrDefault(result.Entry.GetValueOrDefault(0.00M)).ToString() + "</InstrumentRawData>");
+                        sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.GetValueOrDefault(result.Entry.GetValueOrDefault(0.00M)).ToString(CultureInfo.InvariantCulture) + "</InstrumentRawData>");
                     
                     if (string.IsNullOrWhiteSpace(result.InstrumentRawDataUnit))
                         sbResult.AppendLine("<InstrumentRawDataUnit></InstrumentRawDataUnit>");
@@ -494,10 +494,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     if (result.CatchWeight == null)
                         sbResult.AppendLine("<CatchWeight></CatchWeight>");
                     else
-                        sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.GetValueOrDefault().ToString() + "</CatchWeight>");
+                        sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.GetValueOrDefault().ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
                     
                     if (result.RepEntry != null)
-                        sbResult.AppendLine("<RepEntry>" + result.RepEntry.GetValueOrDefault(0.00M).ToString() + "</RepEntry>");
+                        sbResult.AppendLine("<RepEntry>" + result.RepEntry.GetValueOrDefault(0.00M).ToString(CultureInfo.InvariantCulture) + "</RepEntry>");
 
                     if (!string.IsNullOrWhiteSpace(result.RepFormatedEntry))
                         sbResult.AppendLine("<RepFormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.RepFormatedEntry.ToString()) + "</RepFormatedEntry>");
@@ -611,7 +611,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbResult.AppendLine("<ResultID>" + result.ResultID.ToString() + "</ResultID>");
 
                 if (result.Entry != null)
-                    sbResult.AppendLine("<Entry>" + result.Entry.ToString() + "</Entry>");
+                    sbResult.AppendLine("<Entry>" + Convert.ToString(result.Entry, CultureInfo.InvariantCulture) + "</Entry>");
                 if (string.IsNullOrWhiteSpace(result.FormatedEntry))
                     sbResult.AppendLine("<FormatedEntry></FormatedEntry>");
                 else
@@ -646,7 +646,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbResult.AppendLine("<ResultID>" + result.ResultID.ToString() + "</ResultID>");
 
                 if (result.Entry != null)
-                    sbResult.AppendLine("<Entry>" + result.Entry.ToString() + "</Entry>");
+                    sbResult.AppendLine("<Entry>" + Convert.ToString(result.Entry, CultureInfo.InvariantCulture) + "</Entry>");
                 if (string.IsNullOrWhiteSpace(result.FormatedEntry))
                     sbResult.AppendLine("<FormatedEntry></FormatedEntry>");
                 else
@@ -1073,7 +1073,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbResult.AppendLine("<AnalysisCode>" + Global.ReplaceSepciaCharacterXML(result.AnalysisCode) + "</AnalysisCode>");
                 sbResult.AppendLine("<ElementSymbol>" + Global.ReplaceSepciaCharacterXML(result.ElementSymbol) + "</ElementSymbol>"); 
                 if (result.Entry.HasValue)
-                    sbResult.AppendLine("<Entry>" + result.Entry.Value.ToString() + "</Entry>");
+                    sbResult.AppendLine("<Entry>" + result.Entry.Value.ToString(CultureInfo.InvariantCulture) + "</Entry>");
                 if (result.OriginalUnitID.HasValue)
                     sbResult.AppendLine("<OriginalUnitID>" + result.OriginalUnitID.Value.ToString() + "</OriginalUnitID>");
                 if (result.ReportedUnitID.HasValue)
@@ -1119,12 +1119,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (result.StandardID.HasValue)
                     sbResult.AppendLine("<StandardID>" + result.StandardID.Value.ToString() + "</StandardID>");
                 if (result.InstrumentRawData.HasValue)
-                    sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.Value.ToString() + "</InstrumentRawData>");
+                    sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.Value.ToString(CultureInfo.InvariantCulture) + "</InstrumentRawData>");
                 sbResult.AppendLine("<InstrumentRawDataUnit>" + Global.ReplaceSepciaCharacterXML(result.InstrumentRawDataUnit) + "</InstrumentRawDataUnit>");
                 if (result.TestID.HasValue)
                     sbResult.AppendLine("<TestID>" + result.TestID.Value.ToString() + "</TestID>");
                 if (result.CatchWeight.HasValue)
-                    sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.Value.ToString() + "</CatchWeight>");
+                    sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
                 
                 sbResult.AppendLine("<RepDetectionLimit>" + Global.ReplaceSepciaCharacterXML(result.RepDetectionLimit) + "</RepDetectionLimit>");
                 sbResult.AppendLine("<RepResultIncrement>" + Global.ReplaceSepciaCharacterXML(result.RepResultIncrement) + "</RepResultIncrement>");
@@ -1134,7 +1134,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbResult.AppendLine("<RepUnitID>" + result.RepUnitID.Value.ToString() + "</RepUnitID>");
                 sbResult.AppendLine("<RepReportedName>" + Global.ReplaceSepciaCharacterXML(result.RepReportedName) + "</RepReportedName>");
                 if (result.RepEntry.HasValue)
-                    sbResult.AppendLine("<RepEntry>" + result.RepEntry.Value.ToString() + "</RepEntry>");
+                    sbResult.AppendLine("<RepEntry>" + result.RepEntry.Value.ToString(CultureInfo.InvariantCulture) + "</RepEntry>");
                 sbResult.AppendLine("<RepFormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.RepFormatedEntry) + "</RepFormatedEntry>");
                 
                 sbResult.AppendLine("<DisplayFormat>" + Global.ReplaceSepciaCharacterXML(result.DisplayFormat) + "</DisplayFormat>");

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data.Common;
+using System.Globalization;
 
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -267,7 +268,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 resultXml.AppendLine("<LastUpdatedOn>" + (result.LastUpdatedOn ?? DateTime.Now).ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 // Entry is omitted entirely when null, rather than written as an empty element.
                 // The database side must therefore treat an absent Entry as no value.
-                if (result.Entry.HasValue) { resultXml.AppendLine("<Entry>" + GetFormatedEntry(Convert.ToString(result.Entry.Value)) + "</Entry>"); }
+                if (result.Entry.HasValue) { resultXml.AppendLine("<Entry>" + GetFormatedEntry(Convert.ToString(result.Entry.Value, CultureInfo.InvariantCulture)) + "</Entry>"); }
                 resultXml.AppendLine("</Result>");
             }
 

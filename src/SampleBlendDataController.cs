@@ -133,11 +133,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.DateSampled == null) xmlItems.AppendLine("<DateSampled></DateSampled>"); else xmlItems.AppendLine("<DateSampled>" + item.DateSampled.Value.ToString("dd/MMMM/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DateSampled>");
                 xmlItems.AppendLine("<ExtraInfo>" + Global.ReplaceSepciaCharacterXML(item.ExtraInfo) + "</ExtraInfo>");
                 if (item.Flags == null) xmlItems.AppendLine("<Flags></Flags>"); else xmlItems.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>");
-                if (item.Composition == null) xmlItems.AppendLine("<Composition></Composition>"); else xmlItems.AppendLine("<Composition>" + item.Composition.Value.ToString() + "</Composition>");
+                if (item.Composition == null) xmlItems.AppendLine("<Composition></Composition>"); else xmlItems.AppendLine("<Composition>" + item.Composition.Value.ToString(CultureInfo.InvariantCulture) + "</Composition>");
                 if (item.CompositionUnitID == null) xmlItems.AppendLine("<CompositionUnitID></CompositionUnitID>"); else xmlItems.AppendLine("<CompositionUnitID>" + item.CompositionUnitID.Value.ToString() + "</CompositionUnitID>");
-                if (item.Density == null) xmlItems.AppendLine("<Density></Density>"); else xmlItems.AppendLine("<Density>" + item.Density.Value.ToString() + "</Density>");
+                if (item.Density == null) xmlItems.AppendLine("<Density></Density>"); else xmlItems.AppendLine("<Density>" + item.Density.Value.ToString(CultureInfo.InvariantCulture) + "</Density>");
                 if (item.DensityUnitID == null) xmlItems.AppendLine("<DensityUnitID></DensityUnitID>"); else xmlItems.AppendLine("<DensityUnitID>" + item.DensityUnitID.Value.ToString() + "</DensityUnitID>");
-                if (item.DEVP == null) xmlItems.AppendLine("<DEVP></DEVP>"); else xmlItems.AppendLine("<DEVP>" + item.DEVP.Value.ToString() + "</DEVP>");
+                if (item.DEVP == null) xmlItems.AppendLine("<DEVP></DEVP>"); else xmlItems.AppendLine("<DEVP>" + item.DEVP.Value.ToString(CultureInfo.InvariantCulture) + "</DEVP>");
                 if (item.DEVPUnitID == null) xmlItems.AppendLine("<DEVPUnitID></DEVPUnitID>"); else xmlItems.AppendLine("<DEVPUnitID>" + item.DEVPUnitID.Value.ToString() + "</DEVPUnitID>");
                 xmlItems.AppendLine("<Product>" + Global.ReplaceSepciaCharacterXML(item.Product) + "</Product>");
                 xmlItems.AppendLine("<LastManipulation>" + Global.ReplaceSepciaCharacterXML(item.LastManipulation) + "</LastManipulation>");

@@ -148,10 +148,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.LastUpdatedOn.HasValue) xmlItems.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 xmlItems.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.Flags.HasValue) xmlItems.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>");
-                if (item.Qty.HasValue) xmlItems.AppendLine("<Qty>" + item.Qty.Value.ToString() + "</Qty>");
-                if (item.QtyUnit.HasValue) xmlItems.AppendLine("<QtyUnit>" + item.QtyUnit.Value.ToString() + "</QtyUnit>");
-                if (item.Capacity.HasValue) xmlItems.AppendLine("<Capacity>" + item.Capacity.Value.ToString() + "</Capacity>");
-                if (item.CapacityUnit.HasValue) xmlItems.AppendLine("<CapacityUnit>" + item.CapacityUnit.Value.ToString() + "</CapacityUnit>");
+                if (item.Qty.HasValue) xmlItems.AppendLine("<Qty>" + item.Qty.Value.ToString(CultureInfo.InvariantCulture) + "</Qty>");
+                if (item.QtyUnit.HasValue) xmlItems.AppendLine("<QtyUnit>" + item.QtyUnit.Value.ToString(CultureInfo.InvariantCulture) + "</QtyUnit>");
+                if (item.Capacity.HasValue) xmlItems.AppendLine("<Capacity>" + item.Capacity.Value.ToString(CultureInfo.InvariantCulture) + "</Capacity>");
+                if (item.CapacityUnit.HasValue) xmlItems.AppendLine("<CapacityUnit>" + item.CapacityUnit.Value.ToString(CultureInfo.InvariantCulture) + "</CapacityUnit>");
                 xmlItems.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 xmlItems.AppendLine("<DeliverTo>" + Global.ReplaceSepciaCharacterXML(item.DeliverTo) + "</DeliverTo>");
                 xmlItems.AppendLine("<SealNumber>" + Global.ReplaceSepciaCharacterXML(item.SealNumber) + "</SealNumber>");

@@ -403,7 +403,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<CatchWeight>" + sample.CatchWeigth.ToString() + "</CatchWeight>");
+                    xmlData.AppendLine("<CatchWeight>" + Convert.ToString(sample.CatchWeigth, CultureInfo.InvariantCulture) + "</CatchWeight>");
                 }
 
                 if (sample.SampleSequence.HasValue)
@@ -487,7 +487,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<VFBottle>" + sample.VFBottle.Value.ToString() + "</VFBottle>");
+                    xmlData.AppendLine("<VFBottle>" + sample.VFBottle.Value.ToString(CultureInfo.InvariantCulture) + "</VFBottle>");
                 }
                 
 
@@ -589,7 +589,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<CatchWeight>" + sample.CatchWeigth.ToString() + "</CatchWeight>");
+                    xmlData.AppendLine("<CatchWeight>" + Convert.ToString(sample.CatchWeigth, CultureInfo.InvariantCulture) + "</CatchWeight>");
                 }
 
                 if (sample.SampleSequence.HasValue)
@@ -669,7 +669,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<VFBottle>" + sample.VFBottle.Value.ToString() + "</VFBottle>");
+                    xmlData.AppendLine("<VFBottle>" + sample.VFBottle.Value.ToString(CultureInfo.InvariantCulture) + "</VFBottle>");
                 }
 
 
@@ -855,7 +855,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // reads.
                 if (item.CatchWeigth.HasValue)
                 {
-                    xmlData.AppendLine("<CatchWeigth>" + item.CatchWeigth.Value.ToString() + "</CatchWeigth>");
+                    xmlData.AppendLine("<CatchWeigth>" + item.CatchWeigth.Value.ToString(CultureInfo.InvariantCulture) + "</CatchWeigth>");
                 }
                 if (item.Flags.HasValue)
                 {
@@ -892,18 +892,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (item.CTAT.HasValue)
                 {
-                    xmlData.AppendLine("<CTAT>" + item.CTAT.Value.ToString() + "</CTAT>");
+                    xmlData.AppendLine("<CTAT>" + item.CTAT.Value.ToString(CultureInfo.InvariantCulture) + "</CTAT>");
                 }
                 if (item.EFD.HasValue)
                 {
-                    xmlData.AppendLine("<EFD>" + item.EFD.Value.ToString() + "</EFD>");
+                    xmlData.AppendLine("<EFD>" + item.EFD.Value.ToString(CultureInfo.InvariantCulture) + "</EFD>");
                 }
 
                 xmlData.AppendLine("<SpecType>" + Global.ReplaceSepciaCharacterXML(item.SpecType) + "</SpecType>");
 
                 if (item.EstTopSize.HasValue)
                 {
-                    xmlData.AppendLine("<EstTopSize>" + item.EstTopSize.Value.ToString() + "</EstTopSize>");
+                    xmlData.AppendLine("<EstTopSize>" + item.EstTopSize.Value.ToString(CultureInfo.InvariantCulture) + "</EstTopSize>");
                 }
                 if (item.NumberOfBags.HasValue)
                 {
@@ -914,7 +914,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.MassReceived.HasValue)
                 {
-                    xmlData.AppendLine("<MassReceived>" + item.MassReceived.Value.ToString() + "</MassReceived>");
+                    xmlData.AppendLine("<MassReceived>" + item.MassReceived.Value.ToString(CultureInfo.InvariantCulture) + "</MassReceived>");
                 }
                 if (item.SubmissionID.HasValue)
                 {
@@ -981,7 +981,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.SampleTonnage.HasValue)
                 {
-                    xmlData.AppendLine("<SampleTonnage>" + item.SampleTonnage.Value.ToString() + "</SampleTonnage>");
+                    xmlData.AppendLine("<SampleTonnage>" + item.SampleTonnage.Value.ToString(CultureInfo.InvariantCulture) + "</SampleTonnage>");
                 }
                 if (item.DumpStartDate.HasValue)
                 {
@@ -1006,15 +1006,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.FromDepth.HasValue)
                 {
-                    xmlData.AppendLine("<FromDepth>" + item.FromDepth.Value.ToString() + "</FromDepth>");
+                    xmlData.AppendLine("<FromDepth>" + item.FromDepth.Value.ToString(CultureInfo.InvariantCulture) + "</FromDepth>");
                 }
                 if (item.ToDepth.HasValue)
                 {
-                    xmlData.AppendLine("<ToDepth>" + item.ToDepth.Value.ToString() + "</ToDepth>");
+                    xmlData.AppendLine("<ToDepth>" + item.ToDepth.Value.ToString(CultureInfo.InvariantCulture) + "</ToDepth>");
                 }
                 if (item.LinearRecovery.HasValue)
                 {
-                    xmlData.AppendLine("<LinearRecovery>" + item.LinearRecovery.Value.ToString() + "</LinearRecovery>");
+                    xmlData.AppendLine("<LinearRecovery>" + item.LinearRecovery.Value.ToString(CultureInfo.InvariantCulture) + "</LinearRecovery>");
                 }
 
                 xmlData.AppendLine("<Seam>" + Global.ReplaceSepciaCharacterXML(item.Seam) + "</Seam>");
@@ -1022,7 +1022,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.CoreSize.HasValue)
                 {
-                    xmlData.AppendLine("<CoreSize>" + item.CoreSize.Value.ToString() + "</CoreSize>");
+                    xmlData.AppendLine("<CoreSize>" + item.CoreSize.Value.ToString(CultureInfo.InvariantCulture) + "</CoreSize>");
                 }
 
                 xmlData.AppendLine("<Drum>" + Global.ReplaceSepciaCharacterXML(item.Drum) + "</Drum>");
@@ -1051,29 +1051,29 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (item.thickness.HasValue)
                 {
-                    xmlData.AppendLine("<thickness>" + item.thickness.Value.ToString() + "</thickness>");
+                    xmlData.AppendLine("<thickness>" + item.thickness.Value.ToString(CultureInfo.InvariantCulture) + "</thickness>");
                 }
 
                 xmlData.AppendLine("<ComposedSampleIDs>" + Global.ReplaceSepciaCharacterXML(item.ComposedSampleIDs) + "</ComposedSampleIDs>");
 
                 if (item.CoreDiameter.HasValue)
                 {
-                    xmlData.AppendLine("<CoreDiameter>" + item.CoreDiameter.Value.ToString() + "</CoreDiameter>");
+                    xmlData.AppendLine("<CoreDiameter>" + item.CoreDiameter.Value.ToString(CultureInfo.InvariantCulture) + "</CoreDiameter>");
                 }
                 if (item.InitialMass.HasValue)
                 {
-                    xmlData.AppendLine("<InitialMass>" + item.InitialMass.Value.ToString() + "</InitialMass>");
+                    xmlData.AppendLine("<InitialMass>" + item.InitialMass.Value.ToString(CultureInfo.InvariantCulture) + "</InitialMass>");
                 }
 
                 xmlData.AppendLine("<Grade>" + Global.ReplaceSepciaCharacterXML(item.Grade) + "</Grade>");
 
                 if (item.SampleStartTon.HasValue)
                 {
-                    xmlData.AppendLine("<SampleStartTon>" + item.SampleStartTon.Value.ToString() + "</SampleStartTon>");
+                    xmlData.AppendLine("<SampleStartTon>" + item.SampleStartTon.Value.ToString(CultureInfo.InvariantCulture) + "</SampleStartTon>");
                 }
                 if (item.SampleEndTon.HasValue)
                 {
-                    xmlData.AppendLine("<SampleEndTon>" + item.SampleEndTon.Value.ToString() + "</SampleEndTon>");
+                    xmlData.AppendLine("<SampleEndTon>" + item.SampleEndTon.Value.ToString(CultureInfo.InvariantCulture) + "</SampleEndTon>");
                 }
                 if (item.DepartmentID.HasValue)
                 {
@@ -1100,7 +1100,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.VFBottle.HasValue)
                 {
-                    xmlData.AppendLine("<VFBottle>" + item.VFBottle.Value.ToString() + "</VFBottle>");
+                    xmlData.AppendLine("<VFBottle>" + item.VFBottle.Value.ToString(CultureInfo.InvariantCulture) + "</VFBottle>");
                 }
 
                 xmlData.AppendLine("<SentFrom>" + Global.ReplaceSepciaCharacterXML(item.SentFrom) + "</SentFrom>");

@@ -188,7 +188,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<EquipmentUsage>" + b.EquipmentUsage.Value.ToString() + "</EquipmentUsage>");
+					ret.AppendLine("<EquipmentUsage>" + b.EquipmentUsage.Value.ToString(CultureInfo.InvariantCulture) + "</EquipmentUsage>");
 				}
 				if (b.OilUsage == null)
 				{
@@ -196,7 +196,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<OilUsage>" + b.OilUsage.Value.ToString() + "</OilUsage>");
+					ret.AppendLine("<OilUsage>" + b.OilUsage.Value.ToString(CultureInfo.InvariantCulture) + "</OilUsage>");
 				}
 				if (b.UsageUnitID == null)
 				{
@@ -212,7 +212,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<OilTemperature>" + b.OilTemperature.Value.ToString() + "</OilTemperature>");
+					ret.AppendLine("<OilTemperature>" + b.OilTemperature.Value.ToString(CultureInfo.InvariantCulture) + "</OilTemperature>");
 				}
 				if (b.AmbientTemperature == null)
 				{
@@ -220,7 +220,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<AmbientTemperature>" + b.AmbientTemperature.Value.ToString() + "</AmbientTemperature>");
+					ret.AppendLine("<AmbientTemperature>" + b.AmbientTemperature.Value.ToString(CultureInfo.InvariantCulture) + "</AmbientTemperature>");
 				}
 				if (b.TimeSinceOverhaul == null)
 				{
@@ -228,7 +228,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<TimeSinceOverhaul>" + b.TimeSinceOverhaul.Value.ToString() + "</TimeSinceOverhaul>");
+					ret.AppendLine("<TimeSinceOverhaul>" + b.TimeSinceOverhaul.Value.ToString(CultureInfo.InvariantCulture) + "</TimeSinceOverhaul>");
 				}
 				if (b.TimeSinceOilChange == null)
 				{
@@ -236,7 +236,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<TimeSinceOilChange>" + b.TimeSinceOilChange.Value.ToString() + "</TimeSinceOilChange>");
+					ret.AppendLine("<TimeSinceOilChange>" + b.TimeSinceOilChange.Value.ToString(CultureInfo.InvariantCulture) + "</TimeSinceOilChange>");
 				}
 				if (b.TimeSinceFilterChange == null)
 				{
@@ -244,7 +244,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<TimeSinceFilterChange>" + b.TimeSinceFilterChange.Value.ToString() + "</TimeSinceFilterChange>");
+					ret.AppendLine("<TimeSinceFilterChange>" + b.TimeSinceFilterChange.Value.ToString(CultureInfo.InvariantCulture) + "</TimeSinceFilterChange>");
 				}
 				if (b.TimeSinceUnitID == null)
 				{
@@ -260,7 +260,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<MakeupOilAmount>" + b.MakeupOilAmount.Value.ToString() + "</MakeupOilAmount>");
+					ret.AppendLine("<MakeupOilAmount>" + b.MakeupOilAmount.Value.ToString(CultureInfo.InvariantCulture) + "</MakeupOilAmount>");
 				}
 				if (b.MakeupOilAmountUnitID == null)
 				{
@@ -295,7 +295,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<EquipmentCapacity>" + b.EquipmentCapacity.Value.ToString() + "</EquipmentCapacity>");
+					ret.AppendLine("<EquipmentCapacity>" + b.EquipmentCapacity.Value.ToString(CultureInfo.InvariantCulture) + "</EquipmentCapacity>");
 				}
 				if (b.EquipmentCapacityUnitID == null)
 				{

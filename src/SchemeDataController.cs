@@ -167,7 +167,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.Variation == null)
                     schemeXML.AppendLine("<Variation></Variation>");
                 else
-                    schemeXML.AppendLine("<Variation>" + item.Variation.Value.ToString() + "</Variation>");
+                    schemeXML.AppendLine("<Variation>" + item.Variation.Value.ToString(CultureInfo.InvariantCulture) + "</Variation>");
                 schemeXML.AppendLine("<CostCode>" + Global.ReplaceSepciaCharacterXML(item.CostCode) + "</CostCode>");
                 schemeXML.AppendLine("<DigestCode>" + Global.ReplaceSepciaCharacterXML(item.DigestCode) + "</DigestCode>");
                 schemeXML.AppendLine("<LabelAbbr>" + Global.ReplaceSepciaCharacterXML(item.LabelAbbr) + "</LabelAbbr>");
@@ -181,12 +181,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.ETV == null)
                     schemeXML.AppendLine("<ETV></ETV>");
                 else
-                    schemeXML.AppendLine("<ETV>" + item.ETV.Value.ToString() + "</ETV>");
+                    schemeXML.AppendLine("<ETV>" + item.ETV.Value.ToString(CultureInfo.InvariantCulture) + "</ETV>");
                 schemeXML.AppendLine("<ETVUnit>" + Global.ReplaceSepciaCharacterXML(item.ETVUnit) + "</ETVUnit>");
                 if (item.HTV == null)
                     schemeXML.AppendLine("<HTV></HTV>");
                 else
-                    schemeXML.AppendLine("<HTV>" + item.HTV.Value.ToString() + "</HTV>");
+                    schemeXML.AppendLine("<HTV>" + item.HTV.Value.ToString(CultureInfo.InvariantCulture) + "</HTV>");
                 schemeXML.AppendLine("<HTVUnit>" + Global.ReplaceSepciaCharacterXML(item.HTVUnit) + "</HTVUnit>");
                 if (item.LabSectionID == null)
                     schemeXML.AppendLine("<LabSectionID></LabSectionID>");

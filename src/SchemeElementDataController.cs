@@ -261,8 +261,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             {
                 xml.AppendLine("<SchemeElement>");
 
-                // Numeric and boolean values use the current culture's ToString with no escaping;
-                // only the string fields go through ReplaceSepciaCharacterXML.
+                // Numeric and boolean values use ToString with no escaping, decimals with the
+                // invariant culture; only the string fields go through ReplaceSepciaCharacterXML.
                 xml.AppendLine("<SchemeElementID>" + item.SchemeElementID.ToString() + "</SchemeElementID>");
                 xml.AppendLine("<SchemeID>" + item.SchemeID.ToString() + "</SchemeID>");
                 // A null nullable value becomes an empty element, so the element is always present
@@ -388,7 +388,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<CatchWeight>" + item.CatchWeight.Value.ToString() + "</CatchWeight>");
+                    xml.AppendLine("<CatchWeight>" + item.CatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
                 }
                 xml.AppendLine("<REquation>" + Global.ReplaceSepciaCharacterXML(item.REquation) + "</REquation>");
                 xml.AppendLine("<TriggerType>" + Global.ReplaceSepciaCharacterXML(item.TriggerType) + "</TriggerType>");
@@ -400,7 +400,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<MinCatchWeight>" + item.MinCatchWeight.Value.ToString() + "</MinCatchWeight>");
+                    xml.AppendLine("<MinCatchWeight>" + item.MinCatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</MinCatchWeight>");
                 }
                 if (!item.MaxCatchWeight.HasValue)
                 {
@@ -408,7 +408,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<MaxCatchWeight>" + item.MaxCatchWeight.Value.ToString() + "</MaxCatchWeight>");
+                    xml.AppendLine("<MaxCatchWeight>" + item.MaxCatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</MaxCatchWeight>");
                 }
                 xml.AppendLine("<EquationText>" + Global.ReplaceSepciaCharacterXML(item.EquationText) + "</EquationText>");
                 if (!item.SchemeNo.HasValue)

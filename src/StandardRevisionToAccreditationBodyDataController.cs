@@ -130,7 +130,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.MinReportThreshold == null)
                     sbXMLDef.AppendLine("<MinReportThreshold></MinReportThreshold>");
                 else
-                    sbXMLDef.AppendLine("<MinReportThreshold>" + item.MinReportThreshold.ToString() + "</MinReportThreshold>");
+                    sbXMLDef.AppendLine("<MinReportThreshold>" + Convert.ToString(item.MinReportThreshold, CultureInfo.InvariantCulture) + "</MinReportThreshold>");
                 if (item.Flags == null)
                     sbXMLDef.AppendLine("<Flags></Flags>");
                 else

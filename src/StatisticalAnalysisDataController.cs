@@ -43,34 +43,34 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 					// they are placed inside the tags.
 					str.AppendLine("<Description>"+ Global.ReplaceSepciaCharacterXML(p.Description)  +"</Description>");
 				if(p.Mean.HasValue)				
-					str.AppendLine("<Mean>"+ p.Mean.Value.ToString() +"</Mean>");
+					str.AppendLine("<Mean>"+ p.Mean.Value.ToString(CultureInfo.InvariantCulture) +"</Mean>");
 				if(p.SigmaRMS.HasValue)				
-					str.AppendLine("<SigmaRMS>"+ p.SigmaRMS.Value.ToString() +"</SigmaRMS>");
+					str.AppendLine("<SigmaRMS>"+ p.SigmaRMS.Value.ToString(CultureInfo.InvariantCulture) +"</SigmaRMS>");
 				if(p.DataCount.HasValue)				
 					str.AppendLine("<DataCount>"+ p.DataCount.Value.ToString() +"</DataCount>");
 				if(p.DFValue.HasValue)				
-					str.AppendLine("<DFValue>"+ p.DFValue.Value.ToString() +"</DFValue>");
+					str.AppendLine("<DFValue>"+ p.DFValue.Value.ToString(CultureInfo.InvariantCulture) +"</DFValue>");
 				if(p.DeltaAverage.HasValue)				
-					str.AppendLine("<DeltaAverage>"+ p.DeltaAverage.Value.ToString() +"</DeltaAverage>");
+					str.AppendLine("<DeltaAverage>"+ p.DeltaAverage.Value.ToString(CultureInfo.InvariantCulture) +"</DeltaAverage>");
 				if(p.DeltaSigma.HasValue)				
-					str.AppendLine("<DeltaSigma>"+ p.DeltaSigma.Value.ToString() +"</DeltaSigma>");
+					str.AppendLine("<DeltaSigma>"+ p.DeltaSigma.Value.ToString(CultureInfo.InvariantCulture) +"</DeltaSigma>");
 				if(p.Reproducibility.HasValue)				
-					str.AppendLine("<Reproducibility>"+ p.Reproducibility.Value.ToString() +"</Reproducibility>");
+					str.AppendLine("<Reproducibility>"+ p.Reproducibility.Value.ToString(CultureInfo.InvariantCulture) +"</Reproducibility>");
 				if(p.Repeatability.HasValue)				
-					str.AppendLine("<Repeatability>"+ p.Repeatability.Value.ToString() +"</Repeatability>");
+					str.AppendLine("<Repeatability>"+ p.Repeatability.Value.ToString(CultureInfo.InvariantCulture) +"</Repeatability>");
 				if(p.PRValue.HasValue)				
-					str.AppendLine("<PRValue>"+ p.PRValue.Value.ToString() +"</PRValue>");
+					str.AppendLine("<PRValue>"+ p.PRValue.Value.ToString(CultureInfo.InvariantCulture) +"</PRValue>");
 				if(p.TPIValue.HasValue)				
-					str.AppendLine("<TPIValue>"+ p.TPIValue.Value.ToString() +"</TPIValue>");
+					str.AppendLine("<TPIValue>"+ p.TPIValue.Value.ToString(CultureInfo.InvariantCulture) +"</TPIValue>");
 					str.AppendLine("<TPIevaluation>"+ Global.ReplaceSepciaCharacterXML(p.TPIevaluation)  +"</TPIevaluation>");
 				if(p.XtwoActual.HasValue)				
-					str.AppendLine("<XtwoActual>"+ p.XtwoActual.Value.ToString() +"</XtwoActual>");
+					str.AppendLine("<XtwoActual>"+ p.XtwoActual.Value.ToString(CultureInfo.InvariantCulture) +"</XtwoActual>");
 				if(p.XtwoCritical.HasValue)				
-					str.AppendLine("<XtwoCritical>"+ p.XtwoCritical.Value.ToString() +"</XtwoCritical>");
+					str.AppendLine("<XtwoCritical>"+ p.XtwoCritical.Value.ToString(CultureInfo.InvariantCulture) +"</XtwoCritical>");
 				if(p.ADRMSValue.HasValue)				
-					str.AppendLine("<ADRMSValue>"+ p.ADRMSValue.Value.ToString() +"</ADRMSValue>");
+					str.AppendLine("<ADRMSValue>"+ p.ADRMSValue.Value.ToString(CultureInfo.InvariantCulture) +"</ADRMSValue>");
 				if(p.ADMRValue.HasValue)				
-					str.AppendLine("<ADMRValue>"+ p.ADMRValue.Value.ToString() +"</ADMRValue>");
+					str.AppendLine("<ADMRValue>"+ p.ADMRValue.Value.ToString(CultureInfo.InvariantCulture) +"</ADMRValue>");
 				str.AppendLine("<XtwoActualEvaluation>"+ Global.ReplaceSepciaCharacterXML(p.XtwoActualEvaluation)  +"</XtwoActualEvaluation>");
 				if(p.StatusID.HasValue)				
 					str.AppendLine("<StatusID>"+ p.StatusID.Value.ToString() +"</StatusID>");
@@ -99,15 +99,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 					str.AppendLine("<ADRMSEvaluation>"+ Global.ReplaceSepciaCharacterXML(p.ADRMSEvaluation)  +"</ADRMSEvaluation>");
 					str.AppendLine("<ADMREvaluation>"+ Global.ReplaceSepciaCharacterXML(p.ADMREvaluation)  +"</ADMREvaluation>");
 				if(p.SitePrecision.HasValue)				
-					str.AppendLine("<SitePrecision>"+ p.SitePrecision.Value.ToString() +"</SitePrecision>");
+					str.AppendLine("<SitePrecision>"+ p.SitePrecision.Value.ToString(CultureInfo.InvariantCulture) +"</SitePrecision>");
 				if(p.FValue.HasValue)				
-					str.AppendLine("<FValue>"+ p.FValue.Value.ToString() +"</FValue>");
+					str.AppendLine("<FValue>"+ p.FValue.Value.ToString(CultureInfo.InvariantCulture) +"</FValue>");
 				if(p.FCritical.HasValue)				
-					str.AppendLine("<FCritical>"+ p.FCritical.Value.ToString() +"</FCritical>");
+					str.AppendLine("<FCritical>"+ p.FCritical.Value.ToString(CultureInfo.InvariantCulture) +"</FCritical>");
 				if(p.TValue.HasValue)				
-					str.AppendLine("<TValue>"+ p.TValue.Value.ToString() +"</TValue>");
+					str.AppendLine("<TValue>"+ p.TValue.Value.ToString(CultureInfo.InvariantCulture) +"</TValue>");
 				if(p.TCritical.HasValue)				
-					str.AppendLine("<TCritical>"+ p.TCritical.Value.ToString() +"</TCritical>");
+					str.AppendLine("<TCritical>"+ p.TCritical.Value.ToString(CultureInfo.InvariantCulture) +"</TCritical>");
 					str.AppendLine("<FEvaluation>"+ Global.ReplaceSepciaCharacterXML(p.FEvaluation)  +"</FEvaluation>");
 					str.AppendLine("<TEvaluation>"+ Global.ReplaceSepciaCharacterXML(p.TEvaluation)  +"</TEvaluation>");
 				// Null and empty ActionRequired values both produce an empty element.

@@ -218,7 +218,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<Capacity>" + item.Capacity.Value + "</Capacity>");
+                    itemsXML.AppendLine("<Capacity>" + item.Capacity.Value.ToString(CultureInfo.InvariantCulture) + "</Capacity>");
                 }
 
                 itemsXML.AppendLine("<Barcode>" + Global.ReplaceSepciaCharacterXML(item.Barcode) + "</Barcode>");
@@ -229,7 +229,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<ItemWidth>" + item.ItemWidth.Value + "</ItemWidth>");
+                    itemsXML.AppendLine("<ItemWidth>" + item.ItemWidth.Value.ToString(CultureInfo.InvariantCulture) + "</ItemWidth>");
                 }
 
                 if (!item.ItemHeight.HasValue)
@@ -238,7 +238,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<ItemHeight>" + item.ItemHeight.Value + "</ItemHeight>");
+                    itemsXML.AppendLine("<ItemHeight>" + item.ItemHeight.Value.ToString(CultureInfo.InvariantCulture) + "</ItemHeight>");
                 }
 
                 if (!item.ItemLength.HasValue)
@@ -247,7 +247,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<ItemLength>" + item.ItemLength.Value + "</ItemLength>");
+                    itemsXML.AppendLine("<ItemLength>" + item.ItemLength.Value.ToString(CultureInfo.InvariantCulture) + "</ItemLength>");
                 }
 
                 if (!item.Flags.HasValue)
@@ -324,7 +324,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<TotalWeight>" + item.TotalWeight.Value + "</TotalWeight>");
+                    itemsXML.AppendLine("<TotalWeight>" + item.TotalWeight.Value.ToString(CultureInfo.InvariantCulture) + "</TotalWeight>");
                 }
 
                 if (!item.LocationID.HasValue)

@@ -381,7 +381,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 {
 
-                    sbXML.AppendLine("<Overtime>" + item.Overtime.Value.ToString() + "</Overtime>");
+                    sbXML.AppendLine("<Overtime>" + item.Overtime.Value.ToString(CultureInfo.InvariantCulture) + "</Overtime>");
 
                 }
 

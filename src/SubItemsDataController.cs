@@ -163,7 +163,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<Quantity>" + obj.Quantity.Value.ToString() + "</Quantity>");
+                    sb.AppendLine("<Quantity>" + obj.Quantity.Value.ToString(CultureInfo.InvariantCulture) + "</Quantity>");
                 }
                 if (obj.UnitID == null)
                 {

@@ -136,7 +136,7 @@ namespace  BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.CreatedOn == null) { sb.AppendLine("<CreatedOn></CreatedOn>"); } else { sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");}
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
-                if (item.Capacity == null) { sb.AppendLine("<Capacity></Capacity>"); } else { sb.AppendLine("<Capacity>" + item.Capacity.Value.ToString() + "</Capacity>");}
+                if (item.Capacity == null) { sb.AppendLine("<Capacity></Capacity>"); } else { sb.AppendLine("<Capacity>" + item.Capacity.Value.ToString(CultureInfo.InvariantCulture) + "</Capacity>");}
                 // An empty ActionRequired is written as an empty element, the same as a null one.
                 if (string.IsNullOrEmpty(item.ActionRequired)) { sb.AppendLine("<ActionRequired></ActionRequired>"); } else { sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");}
                 sb.AppendLine("</WorkCenter>");

@@ -117,7 +117,7 @@ namespace  BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("<WorkCenterID>" + item.WorkCenterID.ToString() + "</WorkCenterID>");
                 sb.AppendLine("<DigestCode>" + Global.ReplaceSepciaCharacterXML(item.DigestCode) + "</DigestCode>");
                 sb.AppendLine("<AnalysisCode>" + Global.ReplaceSepciaCharacterXML(item.AnalysisCode) + "</AnalysisCode>");
-                if (item.Capacity == null) { sb.AppendLine("<Capacity></Capacity>"); } else { sb.AppendLine("<Capacity>" + item.Capacity.Value.ToString() + "</Capacity>");}
+                if (item.Capacity == null) { sb.AppendLine("<Capacity></Capacity>"); } else { sb.AppendLine("<Capacity>" + item.Capacity.Value.ToString(CultureInfo.InvariantCulture) + "</Capacity>");}
                 if (item.Flags == null) { sb.AppendLine("<Flags></Flags>"); } else { sb.AppendLine("<Flags>" + item.Flags.Value.ToString() + "</Flags>");}
                 // Uses a 12-hour clock with an AM/PM marker taken from the invariant culture, e.g.
                 // "2024-03-03 02:05:09 PM".

@@ -123,7 +123,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.Cost == null)
                 { xml.AppendLine("<Cost></Cost>"); }
                 else
-                { xml.AppendLine("<Cost>" + item.Cost.Value.ToString() + "</Cost>"); }
+                { xml.AppendLine("<Cost>" + item.Cost.Value.ToString(CultureInfo.InvariantCulture) + "</Cost>"); }
 
                 if (item.CurrencyID == null)
                 { xml.AppendLine("<CurrencyID></CurrencyID>"); }
@@ -195,7 +195,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.POAmount == null)
                 { xml.AppendLine("<POAmount></POAmount>"); }
                 else
-                { xml.AppendLine("<POAmount>" + item.POAmount.Value.ToString() + "</POAmount>"); }
+                { xml.AppendLine("<POAmount>" + item.POAmount.Value.ToString(CultureInfo.InvariantCulture) + "</POAmount>"); }
 
 
                 xml.AppendLine("<POType>" + Global.ReplaceSepciaCharacterXML(item.POType) + "</POType>");

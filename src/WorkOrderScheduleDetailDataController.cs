@@ -143,9 +143,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Decimal and int values use current-culture ToString. Under a comma-decimal
-                    // culture, a Cost of 12.5 would be written as "12,5".
-                    xmlBuilder.AppendLine("<Cost>" + wosd.Cost.Value.ToString() + "</Cost>");
+                    // Decimal values use invariant-culture ToString, so even under a comma-decimal
+                    // culture a Cost of 12.5 is written as "12.5".
+                    xmlBuilder.AppendLine("<Cost>" + wosd.Cost.Value.ToString(CultureInfo.InvariantCulture) + "</Cost>");
                 }
                 xmlBuilder.AppendLine("<TaskToPerform>" + Global.ReplaceSepciaCharacterXML(wosd.TaskToPerform) + "</TaskToPerform>");
 

@@ -457,7 +457,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                             bldrWorkflowNodes.AppendLine("<CostDesc>" + Global.ReplaceSepciaCharacterXML(workflowNodeCostItem.CostDesc) + "</CostDesc>");
                         }
 
-                        bldrWorkflowNodes.AppendLine("<CostAmount>" + workflowNodeCostItem.CostAmount.ToString() + "</CostAmount>");
+                        bldrWorkflowNodes.AppendLine("<CostAmount>" + Convert.ToString(workflowNodeCostItem.CostAmount, CultureInfo.InvariantCulture) + "</CostAmount>");
 
                         if (string.IsNullOrEmpty(workflowNodeCostItem.ObjectVal))
                         {
