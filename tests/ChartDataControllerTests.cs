@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.BusinessLogic;
@@ -55,6 +56,29 @@ namespace BraveNor.LIMS.DAL.Tests
 
             Assert.Equal(new long[] { 2 }, found.Select(i => i.ChartConfigurationTestItemID));
             Assert.Throws<Exception>(() => items.GetManyByIDs("", "ChartConfigurationID"));
+        }
+
+        [Fact]
+        public void PointBatchKeepsAfternoonTimesAndDecimalsUnderAnotherCulture()
+        {
+            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.DateTimeFormat.AMDesignator = culture.DateTimeFormat.PMDesignator = "";
+            culture.NumberFormat.NumberDecimalSeparator = ",";
+            culture.NumberFormat.NumberGroupSeparator = ".";
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = culture;
+            try
+            {
+                var tested = new DateTime(2024, 3, 5, 14, 5, 0);
+                var stored = new ChartDataPointDataController().ProcessManyChartDataPointXML(new List<ChartDataPoint> { new ChartDataPoint { ChartDataPointID = -1, Value = 1.5m, TestedDateTime = tested } });
+
+                Assert.Equal(tested, stored.Single().TestedDateTime);
+                Assert.Equal(1.5m, stored.Single().Value);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = before;
+            }
         }
     }
 }

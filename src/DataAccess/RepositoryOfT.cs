@@ -310,7 +310,8 @@ namespace BraveNor.LIMS.DAL.DataAccess
 
         /// <summary>
         /// Text as the controllers write it into XML, turned into a value of the type; empty text
-        /// is null. Dates are "yyyy-MM-dd hh:mm:ss tt".
+        /// is null. Dates are "yyyy-MM-dd hh:mm:ss tt"; dates and numbers are read in the
+        /// invariant culture, in which the controllers write them.
         /// </summary>
         protected static object ConvertText(string text, Type type)
         {
@@ -322,10 +323,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             if (target == typeof(DateTime))
             {
                 DateTime date;
-                if (DateTime.TryParseExact(text, "yyyy-MM-dd hh:mm:ss tt", CultureInfo.CurrentCulture, DateTimeStyles.None, out date)
-                    || DateTime.TryParseExact(text, "yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                if (DateTime.TryParseExact(text, "yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
                     return date;
-                return DateTime.Parse(text, CultureInfo.CurrentCulture);
+                return DateTime.Parse(text, CultureInfo.InvariantCulture);
             }
             if (target == typeof(bool))
                 return text == "1" || (text != "0" && bool.Parse(text));
@@ -335,7 +335,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 return Convert.FromBase64String(text);
             if (target.IsEnum)
                 return Enum.Parse(target, text);
-            return Convert.ChangeType(text, target, CultureInfo.CurrentCulture);
+            return Convert.ChangeType(text, target, CultureInfo.InvariantCulture);
         }
         #endregion
 
