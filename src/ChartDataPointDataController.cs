@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
@@ -64,9 +65,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // cope with both a missing tag and an empty tag.
                 if (x.Value.HasValue)
                 {
-                    // Numbers are written with the parameterless ToString, so the decimal
-                    // separator follows the current culture.
-                    sbXmlMulti.AppendLine("<Value>" + x.Value.Value.ToString() + "</Value>");
+                    // Value is written with the invariant culture, so the decimal separator is
+                    // always a dot.
+                    sbXmlMulti.AppendLine("<Value>" + x.Value.Value.ToString(CultureInfo.InvariantCulture) + "</Value>");
                 }
                 // Formatted text fields pass through Global.ReplaceSepciaCharacterXML before they
                 // are placed between tags.
@@ -77,31 +78,31 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<TransformedValue>" + x.TransformedValue.Value.ToString() + "</TransformedValue>");
+                    sbXmlMulti.AppendLine("<TransformedValue>" + x.TransformedValue.Value.ToString(CultureInfo.InvariantCulture) + "</TransformedValue>");
                 }
                 sbXmlMulti.AppendLine("<FormatedTransformedValue>" + Global.ReplaceSepciaCharacterXML(x.FormatedTransformedValue) + "</FormatedTransformedValue>");
                 if (x.PreTreatedValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<PreTreatedValue>" + x.PreTreatedValue.Value.ToString() + "</PreTreatedValue>");
+                    sbXmlMulti.AppendLine("<PreTreatedValue>" + x.PreTreatedValue.Value.ToString(CultureInfo.InvariantCulture) + "</PreTreatedValue>");
                 }
                 sbXmlMulti.AppendLine("<FormatedPreTreatedValue>" + Global.ReplaceSepciaCharacterXML(x.FormatedPreTreatedValue) + "</FormatedPreTreatedValue>");
                 if (x.DeltaValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<DeltaValue>" + x.DeltaValue.Value.ToString() + "</DeltaValue>");
+                    sbXmlMulti.AppendLine("<DeltaValue>" + x.DeltaValue.Value.ToString(CultureInfo.InvariantCulture) + "</DeltaValue>");
                 }
                 sbXmlMulti.AppendLine("<FormattedDeltaValue>" + Global.ReplaceSepciaCharacterXML(x.FormattedDeltaValue) + "</FormattedDeltaValue>");
                 if (x.PreTreatedDeltaValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<PreTreatedDeltaValue>" + x.PreTreatedDeltaValue.Value.ToString() + "</PreTreatedDeltaValue>");
+                    sbXmlMulti.AppendLine("<PreTreatedDeltaValue>" + x.PreTreatedDeltaValue.Value.ToString(CultureInfo.InvariantCulture) + "</PreTreatedDeltaValue>");
                 }
                 sbXmlMulti.AppendLine("<FormattedPreTreatedDeltaValue>" + Global.ReplaceSepciaCharacterXML(x.FormattedPreTreatedDeltaValue) + "</FormattedPreTreatedDeltaValue>");
                 if (x.ZscoreValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<ZscoreValue>" + x.ZscoreValue.Value.ToString() + "</ZscoreValue>");
+                    sbXmlMulti.AppendLine("<ZscoreValue>" + x.ZscoreValue.Value.ToString(CultureInfo.InvariantCulture) + "</ZscoreValue>");
                 }
                 if (x.EWMAValue.HasValue)
                 {
-                    sbXmlMulti.AppendLine("<EWMAValue>" + x.EWMAValue.Value.ToString() + "</EWMAValue>");
+                    sbXmlMulti.AppendLine("<EWMAValue>" + x.EWMAValue.Value.ToString(CultureInfo.InvariantCulture) + "</EWMAValue>");
                 }
                 sbXmlMulti.AppendLine("<FormatedEWMAValue>" + Global.ReplaceSepciaCharacterXML(x.FormatedEWMAValue) + "</FormatedEWMAValue>");
                 if (x.ZoneTypeID.HasValue)
@@ -132,7 +133,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // Uses the same 12-hour pattern as the other dates. For example, 09:30:00 in
                     // the evening is written as 09:30:00 PM.
-                    sbXmlMulti.AppendLine("<TestedDateTime>" + x.TestedDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</TestedDateTime>");
+                    sbXmlMulti.AppendLine("<TestedDateTime>" + x.TestedDateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</TestedDateTime>");
                 }
                 sbXmlMulti.AppendLine("<TestedBy>" + Global.ReplaceSepciaCharacterXML(x.TestedBy) + "</TestedBy>");
                 if (!x.ParentRecordID.HasValue)
@@ -161,7 +162,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<LIMSVersion>" + x.LIMSVersion.Value.ToString() + "</LIMSVersion>");
+                    sbXmlMulti.AppendLine("<LIMSVersion>" + x.LIMSVersion.Value.ToString(CultureInfo.InvariantCulture) + "</LIMSVersion>");
                 }
                 if (!x.DataPointType.HasValue)
                 {
@@ -205,7 +206,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<CreatedOn>" + x.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbXmlMulti.AppendLine("<CreatedOn>" + x.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sbXmlMulti.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(x.CreatedBy) + "</CreatedBy>");
                 if (!x.LastUpdatedOn.HasValue)
@@ -214,7 +215,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<LastUpdatedOn>" + x.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbXmlMulti.AppendLine("<LastUpdatedOn>" + x.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sbXmlMulti.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(x.LastUpdatedBy) + "</LastUpdatedBy>");
                 sbXmlMulti.AppendLine("<RuleViolation>" + Global.ReplaceSepciaCharacterXML(x.RuleViolation) + "</RuleViolation>");
@@ -227,14 +228,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbXmlMulti.AppendLine("<ViolationFlags>" + x.ViolationFlags.Value.ToString() + "</ViolationFlags>");
                 }
                 // Null and empty ActionRequired both give an empty element. A non-empty value is
-                // inserted without the escaping helper.
+                // inserted through the escaping helper.
                 if (string.IsNullOrEmpty(x.ActionRequired))
                 {
                     sbXmlMulti.AppendLine("<ActionRequired>" + "</ActionRequired>");
                 }
                 else
                 {
-                    sbXmlMulti.AppendLine("<ActionRequired>" + x.ActionRequired + "</ActionRequired>");
+                    sbXmlMulti.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(x.ActionRequired) + "</ActionRequired>");
                 }
                 sbXmlMulti.AppendLine("</ChartDataPoint>");
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -152,6 +153,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 	xmlString.AppendLine("<WorkTypeID>" + o.WorkTypeID.ToString() + "</WorkTypeID>");
                 	xmlString.AppendLine("<CostItemCategoryID>" + o.CostItemCategoryID.ToString() + "</CostItemCategoryID>");
                 	xmlString.AppendLine("<InvoiceCalcConfigDetailID>" + o.InvoiceCalcConfigDetailID.ToString() + "</InvoiceCalcConfigDetailID>");
+                	xmlString.AppendLine("<AdhocID>" + o.AdhocID.ToString() + "</AdhocID>");
+                	xmlString.AppendLine("<SampleID>" + o.SampleID.ToString() + "</SampleID>");
                 	// CreatedBy is not passed through Global.ReplaceSepciaCharacterXML here,
                 	// unlike in the other controllers.
                 	xmlString.AppendLine("<CreatedBy>" + o.CreatedBy + "</CreatedBy>");
@@ -163,7 +166,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 					{
 						// 12-hour time with an AM/PM marker, e.g. 14:05 is written as "02:05:00
 						// PM".
-						xmlString.AppendLine("<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+						xmlString.AppendLine("<CreatedOn>" + o.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 					}
             	xmlString.AppendLine("</ContractInvoiceCalculation>");
             } 

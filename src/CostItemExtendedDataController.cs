@@ -3,6 +3,7 @@ using BraveNor.LIMS.ServiceObjects;
 using BraveNor.LIMS.DAL.DataAccess;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -142,7 +143,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<FromQty>" + item.FromQty.Value.ToString() + "</FromQty>");
+                    sb.AppendLine("<FromQty>" + item.FromQty.Value.ToString(CultureInfo.InvariantCulture) + "</FromQty>");
                 }
                 if (item.ToQty == null)
                 {
@@ -150,7 +151,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<ToQty>" + item.ToQty.Value.ToString() + "</ToQty>");
+                    sb.AppendLine("<ToQty>" + item.ToQty.Value.ToString(CultureInfo.InvariantCulture) + "</ToQty>");
                 }
                 if (item.CostAmount == null)
                 {
@@ -158,9 +159,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Numeric ToString uses the current culture, so decimal separators in the XML
-                    // follow the server's locale.
-                    sb.AppendLine("<CostAmount>" + item.CostAmount.Value.ToString() + "</CostAmount>");
+                    // Numeric ToString uses the invariant culture, so decimal separators in the XML
+                    // do not follow the server's locale.
+                    sb.AppendLine("<CostAmount>" + item.CostAmount.Value.ToString(CultureInfo.InvariantCulture) + "</CostAmount>");
                 }
                 if (item.PortionSize == null)
                 {
@@ -168,7 +169,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<PortionSize>" + item.PortionSize.Value.ToString() + "</PortionSize>");
+                    sb.AppendLine("<PortionSize>" + item.PortionSize.Value.ToString(CultureInfo.InvariantCulture) + "</PortionSize>");
                 }
                 if (item.MinCostAmount == null)
                 {
@@ -176,7 +177,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<MinCostAmount>" + item.MinCostAmount.Value.ToString() + "</MinCostAmount>");
+                    sb.AppendLine("<MinCostAmount>" + item.MinCostAmount.Value.ToString(CultureInfo.InvariantCulture) + "</MinCostAmount>");
                 }
                 if (item.MaxCostAmount == null)
                 {
@@ -184,7 +185,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<MaxCostAmount>" + item.MaxCostAmount.Value.ToString() + "</MaxCostAmount>");
+                    sb.AppendLine("<MaxCostAmount>" + item.MaxCostAmount.Value.ToString(CultureInfo.InvariantCulture) + "</MaxCostAmount>");
                 }
                 if (item.PriceByValueUnit == null)
                 {
@@ -192,7 +193,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<PriceByValueUnit>" + item.PriceByValueUnit.Value.ToString() + "</PriceByValueUnit>");
+                    sb.AppendLine("<PriceByValueUnit>" + item.PriceByValueUnit.Value.ToString(CultureInfo.InvariantCulture) + "</PriceByValueUnit>");
                 }
                 if (item.Sequence == null)
                 {
@@ -217,7 +218,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // 12-hour time with AM/PM, e.g. "2021-07-03 02:05:00 PM".
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
@@ -226,7 +227,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (String.IsNullOrEmpty(item.ActionRequired))
@@ -235,8 +236,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // ActionRequired is written raw, not escaped like the other strings.
-                    sb.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    // ActionRequired is escaped like the other strings.
+                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 sb.AppendLine("</CostItemExtended>");
             }

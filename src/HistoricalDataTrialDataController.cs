@@ -5,6 +5,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
 using System.Security.Cryptography;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -132,45 +133,45 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!myItem.FirstResultDate.HasValue)
                     myXml.AppendLine("<FirstResultDate></FirstResultDate>");
                 else
-                    myXml.AppendLine("<FirstResultDate>" + myItem.FirstResultDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</FirstResultDate>");
+                    myXml.AppendLine("<FirstResultDate>" + myItem.FirstResultDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</FirstResultDate>");
                 if (!myItem.LastResultDate.HasValue)
                     myXml.AppendLine("<LastResultDate></LastResultDate>");
                 else
-                    myXml.AppendLine("<LastResultDate>" + myItem.LastResultDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastResultDate>");
+                    myXml.AppendLine("<LastResultDate>" + myItem.LastResultDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastResultDate>");
                 if (!myItem.TotalResult.HasValue)
                     myXml.AppendLine("<TotalResult></TotalResult>");
                 else
-                    myXml.AppendLine("<TotalResult>" + myItem.TotalResult.Value.ToString() + "</TotalResult>");
+                    myXml.AppendLine("<TotalResult>" + myItem.TotalResult.Value.ToString(CultureInfo.InvariantCulture) + "</TotalResult>");
                 if (!myItem.MinResult.HasValue)
                     myXml.AppendLine("<MinResult></MinResult>");
                 else
-                    myXml.AppendLine("<MinResult>" + myItem.MinResult.Value.ToString() + "</MinResult>");
+                    myXml.AppendLine("<MinResult>" + myItem.MinResult.Value.ToString(CultureInfo.InvariantCulture) + "</MinResult>");
                 if (!myItem.MaxResult.HasValue)
                     myXml.AppendLine("<MaxResult></MaxResult>");
                 else
-                    myXml.AppendLine("<MaxResult>" + myItem.MaxResult.Value.ToString() + "</MaxResult>");
+                    myXml.AppendLine("<MaxResult>" + myItem.MaxResult.Value.ToString(CultureInfo.InvariantCulture) + "</MaxResult>");
                 if (!myItem.MinOutlier.HasValue)
                     myXml.AppendLine("<MinOutlier></MinOutlier>");
                 else
-                    myXml.AppendLine("<MinOutlier>" + myItem.MinOutlier.Value.ToString() + "</MinOutlier>");
+                    myXml.AppendLine("<MinOutlier>" + myItem.MinOutlier.Value.ToString(CultureInfo.InvariantCulture) + "</MinOutlier>");
                 if (!myItem.MaxOutlier.HasValue)
                     myXml.AppendLine("<MaxOutlier></MaxOutlier>");
                 else
-                    myXml.AppendLine("<MaxOutlier>" + myItem.MaxOutlier.Value.ToString() + "</MaxOutlier>");
+                    myXml.AppendLine("<MaxOutlier>" + myItem.MaxOutlier.Value.ToString(CultureInfo.InvariantCulture) + "</MaxOutlier>");
                 if (!myItem.TotalOutlier.HasValue)
                     myXml.AppendLine("<TotalOutlier></TotalOutlier>");
                 else
-                    myXml.AppendLine("<TotalOutlier>" + myItem.TotalOutlier.Value.ToString() + "</TotalOutlier>");
-                // Decimal values use ToString() with the current culture, so the decimal separator
-                // follows the thread culture.
+                    myXml.AppendLine("<TotalOutlier>" + myItem.TotalOutlier.Value.ToString(CultureInfo.InvariantCulture) + "</TotalOutlier>");
+                // Decimal values use ToString() with the invariant culture, so the decimal separator
+                // does not follow the thread culture.
                 if (!myItem.STDDev.HasValue)
                     myXml.AppendLine("<STDDev></STDDev>");
                 else
-                    myXml.AppendLine("<STDDev>" + myItem.STDDev.Value.ToString() + "</STDDev>");
+                    myXml.AppendLine("<STDDev>" + myItem.STDDev.Value.ToString(CultureInfo.InvariantCulture) + "</STDDev>");
                 if (!myItem.Mean.HasValue)
                     myXml.AppendLine("<Mean></Mean>");
                 else
-                    myXml.AppendLine("<Mean>" + myItem.Mean.Value.ToString() + "</Mean>");
+                    myXml.AppendLine("<Mean>" + myItem.Mean.Value.ToString(CultureInfo.InvariantCulture) + "</Mean>");
                 if (!myItem.Flags.HasValue)
                     myXml.AppendLine("<Flags></Flags>");
                 else
@@ -179,13 +180,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!myItem.CreatedOn.HasValue)
                     myXml.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    myXml.AppendLine("<CreatedOn>" + myItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
-                // Null and empty both give an empty element. This value is appended as is, without
+                    myXml.AppendLine("<CreatedOn>" + myItem.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
+                // Null and empty both give an empty element. This value is passed through
                 // Global.ReplaceSepciaCharacterXML.
                 if (string.IsNullOrEmpty(myItem.ActionRequired))
                     myXml.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    myXml.AppendLine("<ActionRequired>" + myItem.ActionRequired + "</ActionRequired>");
+                    myXml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(myItem.ActionRequired) + "</ActionRequired>");
                 myXml.AppendLine("</HistoricalDataTrial>");
             }
             myXml.AppendLine("</HistoricalDataTrials>");

@@ -1,4 +1,5 @@
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -118,8 +119,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else {
                     // The format is a 12-hour clock with an AM/PM designator. For example,
                     // 14:05:09 on 3 March 2021 becomes "2021-03-03 02:05:09 PM". The designator
-                    // text follows the current culture, because no culture is passed.
-                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    // text comes from the invariant culture, so it is always AM or PM.
+                    sb.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 sb.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (!item.LastUpdatedOn.HasValue)
@@ -127,7 +128,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 }
                 else {
-                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sb.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 sb.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.LocationID.HasValue)
@@ -171,9 +172,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<Quantity></Quantity>");
                 }
                 else {
-                    // The decimal is formatted with the current culture, so the decimal separator
-                    // depends on the thread's culture.
-                    sb.AppendLine("<Quantity>" + item.Quantity.Value.ToString() + "</Quantity>");
+                    // The decimal is formatted with the invariant culture, so the decimal separator
+                    // does not depend on the thread's culture.
+                    sb.AppendLine("<Quantity>" + item.Quantity.Value.ToString(CultureInfo.InvariantCulture) + "</Quantity>");
                 }
                 sb.AppendLine("<Status>" + Global.ReplaceSepciaCharacterXML(item.Status) + "</Status>");
                 if (!item.AverageCost.HasValue)
@@ -181,7 +182,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<AverageCost></AverageCost>");
                 }
                 else {
-                    sb.AppendLine("<AverageCost>" + item.AverageCost.Value.ToString() + "</AverageCost>");
+                    sb.AppendLine("<AverageCost>" + item.AverageCost.Value.ToString(CultureInfo.InvariantCulture) + "</AverageCost>");
                 }
                 sb.AppendLine("<PartNumber>" + Global.ReplaceSepciaCharacterXML(item.PartNumber) + "</PartNumber>");
                 sb.AppendLine("<LotNumber>" + Global.ReplaceSepciaCharacterXML(item.LotNumber) + "</LotNumber>");
@@ -191,7 +192,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<ExpirationDate></ExpirationDate>");
                 }
                 else {
-                    sb.AppendLine("<ExpirationDate>" + item.ExpirationDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ExpirationDate>");
+                    sb.AppendLine("<ExpirationDate>" + item.ExpirationDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ExpirationDate>");
                 }
                 // bool.ToString() writes "True" or "False".
                 sb.AppendLine("<Active>" + item.Active.ToString() + "</Active>");

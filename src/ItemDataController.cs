@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -182,12 +183,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                     processString.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    processString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    processString.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 processString.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
                     processString.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    processString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    processString.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 processString.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 // A bool writes as True or False.
                 processString.AppendLine("<Active>" + item.Active.ToString() + "</Active>");
@@ -197,7 +198,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.DefaultCost == null)
                     processString.AppendLine("<DefaultCost></DefaultCost>");
                 else
-                    processString.AppendLine("<DefaultCost>" + item.DefaultCost.Value.ToString() + "</DefaultCost>");
+                    processString.AppendLine("<DefaultCost>" + item.DefaultCost.Value.ToString(CultureInfo.InvariantCulture) + "</DefaultCost>");
                 if (item.DefaultCurrencyID == null)
                     processString.AppendLine("<DefaultCurrencyID></DefaultCurrencyID>");
                 else
@@ -205,7 +206,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.DefaultQuantity == null)
                     processString.AppendLine("<DefaultQuantity></DefaultQuantity>");
                 else
-                    processString.AppendLine("<DefaultQuantity>" + item.DefaultQuantity.Value.ToString() + "</DefaultQuantity>");
+                    processString.AppendLine("<DefaultQuantity>" + item.DefaultQuantity.Value.ToString(CultureInfo.InvariantCulture) + "</DefaultQuantity>");
                 if (item.DefaultVendorID == null)
                     processString.AppendLine("<DefaultVendorID></DefaultVendorID>");
                 else
@@ -218,11 +219,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.ThresholdMinQty == null)
                     processString.AppendLine("<ThresholdMinQty></ThresholdMinQty>");
                 else
-                    processString.AppendLine("<ThresholdMinQty>" + item.ThresholdMinQty.Value.ToString() + "</ThresholdMinQty>");
+                    processString.AppendLine("<ThresholdMinQty>" + item.ThresholdMinQty.Value.ToString(CultureInfo.InvariantCulture) + "</ThresholdMinQty>");
                 if (item.ThresholdMaxQty == null)
                     processString.AppendLine("<ThresholdMaxQty></ThresholdMaxQty>");
                 else
-                    processString.AppendLine("<ThresholdMaxQty>" + item.ThresholdMaxQty.Value.ToString() + "</ThresholdMaxQty>");
+                    processString.AppendLine("<ThresholdMaxQty>" + item.ThresholdMaxQty.Value.ToString(CultureInfo.InvariantCulture) + "</ThresholdMaxQty>");
                 processString.AppendLine("<Barcode>" + Global.ReplaceSepciaCharacterXML(item.Barcode) + "</Barcode>");
                 processString.AppendLine("<EnableInventory>" + item.EnableInventory.ToString() + "</EnableInventory>");
                 // LocationID and DivisionID are written with no null check, unlike the nullable
@@ -239,12 +240,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     processString.AppendLine("<DefaultStorageItemID></DefaultStorageItemID>");
                 else
                     processString.AppendLine("<DefaultStorageItemID>" + item.DefaultStorageItemID.Value.ToString() + "</DefaultStorageItemID>");
-                // Both null and empty produce an empty element. Unlike the other text fields, a
-                // non-empty value is written without passing through ReplaceSepciaCharacterXML.
+                // Both null and empty produce an empty element. Like the other text fields, a
+                // non-empty value is passed through ReplaceSepciaCharacterXML.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     processString.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    processString.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    processString.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 processString.AppendLine("</Item>");
             }
             processString.AppendLine("</Items>");

@@ -12,6 +12,8 @@ using System.Data.SqlClient;
 
 using System.Text;
 
+using System.Globalization;
+
 #endregion
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -199,7 +201,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<Quantity>" + businessEntity.Quantity.Value.ToString() + "</Quantity>");
+					XMLbuilder.AppendLine("<Quantity>" + businessEntity.Quantity.Value.ToString(CultureInfo.InvariantCulture) + "</Quantity>");
 				}
 
 				if (businessEntity.QuantityUnitID == null)
@@ -217,7 +219,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<Grade>" + businessEntity.Grade.Value.ToString() + "</Grade>");
+					XMLbuilder.AppendLine("<Grade>" + businessEntity.Grade.Value.ToString(CultureInfo.InvariantCulture) + "</Grade>");
 				}
 
 				if (businessEntity.GradeUnitID == null)
@@ -235,7 +237,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<MaxCapacity>" + businessEntity.MaxCapacity.Value.ToString() + "</MaxCapacity>");
+					XMLbuilder.AppendLine("<MaxCapacity>" + businessEntity.MaxCapacity.Value.ToString(CultureInfo.InvariantCulture) + "</MaxCapacity>");
 				}
 
 				if (businessEntity.MaxCapacityUnitID == null)
@@ -254,7 +256,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<QuantityBunkered>" + businessEntity.QuantityBunkered.Value.ToString() + "</QuantityBunkered>");
+					XMLbuilder.AppendLine("<QuantityBunkered>" + businessEntity.QuantityBunkered.Value.ToString(CultureInfo.InvariantCulture) + "</QuantityBunkered>");
 				}
 
 				if (businessEntity.QuantityBunkeredUnitID == null)
@@ -274,8 +276,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				{
 					// The format uses a 12-hour clock plus an AM/PM designator; for example
 					// 14:05:09 is written as "02:05:09 PM". The designator text follows the
-					// current culture.
-					XMLbuilder.AppendLine("<FuelInUseFrom>" + businessEntity.FuelInUseFrom.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</FuelInUseFrom>");
+					// invariant culture.
+					XMLbuilder.AppendLine("<FuelInUseFrom>" + businessEntity.FuelInUseFrom.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</FuelInUseFrom>");
 				}
 				if (businessEntity.QuantityLeftInTank == null)
 				{
@@ -283,7 +285,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<QuantityLeftInTank>" + businessEntity.QuantityLeftInTank.Value.ToString() + "</QuantityLeftInTank>");
+					XMLbuilder.AppendLine("<QuantityLeftInTank>" + businessEntity.QuantityLeftInTank.Value.ToString(CultureInfo.InvariantCulture) + "</QuantityLeftInTank>");
 				}
 
 				if (businessEntity.QuantityLeftInTankUnitID == null)
@@ -301,7 +303,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<Capacity>" + businessEntity.Capacity.Value.ToString() + "</Capacity>");
+					XMLbuilder.AppendLine("<Capacity>" + businessEntity.Capacity.Value.ToString(CultureInfo.InvariantCulture) + "</Capacity>");
 				}
 
 				if (businessEntity.CapacityUnitID == null)
@@ -375,7 +377,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<CreatedOn>" + businessEntity.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					XMLbuilder.AppendLine("<CreatedOn>" + businessEntity.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 				XMLbuilder.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(businessEntity.CreatedBy) + "</CreatedBy>");
 				if (businessEntity.LastUpdatedOn == null)
@@ -384,19 +386,19 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<LastUpdatedOn>" + businessEntity.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					XMLbuilder.AppendLine("<LastUpdatedOn>" + businessEntity.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				}
 				XMLbuilder.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(businessEntity.LastUpdatedBy) + "</LastUpdatedBy>");
 
-				// Null and empty both produce an empty element. Otherwise the value is written as
-				// it stands, without the replacement applied to the other string fields.
+				// Null and empty both produce an empty element. Otherwise the value goes through
+				// the same replacement applied to the other string fields.
 				if (string.IsNullOrEmpty(businessEntity.ActionRequired))
 				{
 					XMLbuilder.AppendLine("<ActionRequired></ActionRequired>");
 				}
 				else
 				{
-					XMLbuilder.AppendLine("<ActionRequired>" + businessEntity.ActionRequired + "</ActionRequired>");
+					XMLbuilder.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(businessEntity.ActionRequired) + "</ActionRequired>");
 				}
 
 				XMLbuilder.AppendLine("</JobTank>");

@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System.Collections.Generic;
 using System;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -103,7 +104,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // Dates use a 12-hour clock with an AM/PM designator. For example, 14:05 on 3
                     // March 2021 becomes "2021-03-03 02:05:00 PM". Whoever reads the XML has to
                     // parse this exact format.
-                    strXml.AppendLine("<StartDate>" + ((DateTime)item.StartDate).ToString("yyyy-MM-dd hh:mm:ss tt") + "</StartDate>");
+                    strXml.AppendLine("<StartDate>" + ((DateTime)item.StartDate).ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</StartDate>");
                 }
                 if (item.FinishDate == null)
                 {
@@ -111,7 +112,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    strXml.AppendLine("<FinishDate>" + ((DateTime)item.FinishDate).ToString("yyyy-MM-dd hh:mm:ss tt") + "</FinishDate>");
+                    strXml.AppendLine("<FinishDate>" + ((DateTime)item.FinishDate).ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</FinishDate>");
                 }
                 if (item.Temperature == null)
                 {
@@ -119,7 +120,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    strXml.AppendLine("<Temperature>" + item.Temperature.ToString() + "</Temperature>");
+                    strXml.AppendLine("<Temperature>" + Convert.ToString(item.Temperature, CultureInfo.InvariantCulture) + "</Temperature>");
                 }
                 if (item.TemperatureUnitID == null)
                 {

@@ -4,6 +4,7 @@ using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -260,10 +261,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             #region BOXING
 
             // SearchObjects is cast to an object array, and its first element is converted to a
-            // boolean. Convert.ToBoolean returns false for a null element, so this filter is never
-            // null when it reaches the repository. A missing element is sent as "only rows where
-            // IsValid is false", not as "any".
-            bool? isValid = System.Convert.ToBoolean(((object[])domainObject.SearchObjects)[0]);
+            // boolean. A null element stays null, which leaves validity open.
+            bool? isValid = ((object[])domainObject.SearchObjects)[0] == null ? (bool?)null : System.Convert.ToBoolean(((object[])domainObject.SearchObjects)[0]);
             // The positions in SearchInts, SearchBigInts and SearchStrings are the contract with
             // the client that builds the WCFSearchParameter. Reordering these reads changes which
             // column each value filters. Each array must hold at least as many entries as the
@@ -456,9 +455,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<UpdatedBy>" + item.UpdatedBy.ToString() + "</UpdatedBy>");
                 // The custom format pairs a 12-hour "hh" with the "tt" designator. For example,
                 // 14:05:09 on 3 March 2020 becomes "2020-03-03 02:05:09 PM". Dropping "tt" would
-                // make afternoon and morning times identical. "tt" follows the current culture, so
-                // it may be empty or differ from "AM"/"PM".
-                xml.AppendLine("<UpdatedOn>" + item.UpdatedOn.ToString("yyyy-MM-dd hh:mm:ss tt") + "</UpdatedOn>");
+                // make afternoon and morning times identical. "tt" uses the invariant culture, so
+                // it is always "AM" or "PM".
+                xml.AppendLine("<UpdatedOn>" + item.UpdatedOn.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</UpdatedOn>");
                 // IsValid is written as 1 or 0, not as "True"/"False" as in the workflow XML.
                 xml.AppendLine("<IsValid>" + Convert.ToString(item.IsValid ? 1 : 0) + "</IsValid>");
                 xml.AppendLine("</JobTrackingWorkflowDetail>");

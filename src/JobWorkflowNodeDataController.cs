@@ -5,6 +5,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
     using System.Text;
     using System.Web;
     using System.Transactions;
+    using System.Globalization;
     using BraveNor.LIMS.ServiceObjects;
     
     using BraveNor.LIMS.DAL.BusinessEntities;
@@ -220,9 +221,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // FlowName skips the special-character replacement that the name and
-                    // instruction fields get. Its text is inserted into the XML exactly as stored.
-                    sb.AppendLine("<FlowName>" + jobworkflowNode.FlowName + "</FlowName>");
+                    // FlowName goes through the same special-character replacement that the name
+                    // and instruction fields get.
+                    sb.AppendLine("<FlowName>" + Global.ReplaceSepciaCharacterXML(jobworkflowNode.FlowName) + "</FlowName>");
                 }
 
 
@@ -256,10 +257,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("<CreatedOn>");
                 if (jobworkflowNode.CreatedOn != null)
                 {
-                    // Uses a 12-hour clock with an AM/PM marker, formatted with the current
+                    // Uses a 12-hour clock with an AM/PM marker, formatted with the invariant
                     // culture. For example, 14:05:09 on 3 March 2021 gives "2021-03-03 02:05:09
                     // PM". The reader of this XML must parse the same format.
-                    sb.Append(((DateTime)jobworkflowNode.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                    sb.Append(((DateTime)jobworkflowNode.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture));
                 }
 
                 sb.Append("</CreatedOn>");
@@ -269,7 +270,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("<LastUpdatedOn>");
                 if (jobworkflowNode.LastUpdatedOn != null)
                 {
-                   sb.Append(((DateTime)jobworkflowNode.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                   sb.Append(((DateTime)jobworkflowNode.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                 }
 
                 sb.Append("</LastUpdatedOn>");
@@ -332,9 +333,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sb.AppendLine("<JobID>" + jobWorkflowNodeAnalysis.JobID.ToString() + "</JobID>");
                         sb.AppendLine("<JobWorkflowNodeID>" + jobWorkflowNodeAnalysis.JobWorkflowNodeID.ToString() + "</JobWorkflowNodeID>");
                         sb.AppendLine("<SchemeID>" + jobWorkflowNodeAnalysis.SchemeID.ToString() + "</SchemeID>");
-                        // The analysis Instruction is written without the special-character
-                        // replacement, unlike the node's Instruction.
-                        sb.AppendLine("<Instruction>" + jobWorkflowNodeAnalysis.Instruction + "</Instruction>");
+                        // The analysis Instruction goes through the special-character
+                        // replacement, like the node's Instruction.
+                        sb.AppendLine("<Instruction>" + (String.IsNullOrEmpty(jobWorkflowNodeAnalysis.Instruction) ? String.Empty : Global.ReplaceSepciaCharacterXML(jobWorkflowNodeAnalysis.Instruction)) + "</Instruction>");
                         sb.AppendLine("<Flags>" + jobWorkflowNodeAnalysis.Flags.ToString() + "</Flags>");
                         sb.AppendLine("<LocationID>" + jobWorkflowNodeAnalysis.LocationID.ToString() + "</LocationID>");
                         sb.AppendLine("<CreatedBy>" + jobWorkflowNodeAnalysis.CreatedBy + "</CreatedBy>");
@@ -343,7 +344,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sb.AppendLine("<CreatedOn>");
                         if (jobWorkflowNodeAnalysis.CreatedOn != null)
                         {
-                            sb.Append(((DateTime)jobWorkflowNodeAnalysis.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                            sb.Append(((DateTime)jobWorkflowNodeAnalysis.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                         }
                         sb.Append("</CreatedOn>");
                        
@@ -354,7 +355,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sb.AppendLine("<LastUpdatedOn>");
                         if (jobWorkflowNodeAnalysis.LastUpdatedOn != null)
                         {
-                            sb.Append(((DateTime)jobWorkflowNodeAnalysis.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                            sb.Append(((DateTime)jobWorkflowNodeAnalysis.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                         }
                         sb.Append("</LastUpdatedOn>");
 
@@ -392,7 +393,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                                 sb.AppendLine("<CreatedOn>");
                                 if (jobAnalysisConfigurationList.CreatedOn != null)
                                 {
-                                    sb.Append(((DateTime)jobAnalysisConfigurationList.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                                    sb.Append(((DateTime)jobAnalysisConfigurationList.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                                 }
                                 sb.Append("</CreatedOn>");
                                
@@ -403,7 +404,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                                 sb.AppendLine("<LastUpdatedOn>");
                                 if (jobAnalysisConfigurationList.LastUpdatedOn != null)
                                 {
-                                    sb.Append(((DateTime)jobAnalysisConfigurationList.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                                    sb.Append(((DateTime)jobAnalysisConfigurationList.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                                 }
                                 sb.Append("</LastUpdatedOn>");
 
@@ -459,7 +460,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                             // Unlike the other dates, the label's CreatedOn value and closing tag
                             // use AppendLine, so line breaks surround the date text inside the
                             // element.
-                            sb.AppendLine(((DateTime)jobWorkflowNodelabel.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                            sb.AppendLine(((DateTime)jobWorkflowNodelabel.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                         }
                         sb.AppendLine("</CreatedOn>");
                         
@@ -468,7 +469,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sb.AppendLine("<LastUpdatedOn>");
                         if (jobWorkflowNodelabel.LastUpdatedOn != null)
                         {
-                            sb.Append(((DateTime)jobWorkflowNodelabel.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt"));
+                            sb.Append(((DateTime)jobWorkflowNodelabel.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture));
                         }
 
                         sb.Append("</LastUpdatedOn>");
@@ -545,9 +546,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         // Cost item dates use GetValueOrDefault, so a null date is written as
                         // DateTime.MinValue ("0001-01-01 12:00:00 AM") instead of an empty
                         // element.
-                        sb.AppendLine("<CreatedOn>" + jobWorkflowNodeCostItem.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        sb.AppendLine("<CreatedOn>" + jobWorkflowNodeCostItem.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                         sb.AppendLine("<CreatedBy>" + jobWorkflowNodeCostItem.CreatedBy + "</CreatedBy>");
-                        sb.AppendLine("<LastUpdatedOn>" + jobWorkflowNodeCostItem.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        sb.AppendLine("<LastUpdatedOn>" + jobWorkflowNodeCostItem.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                         sb.AppendLine("<LastUpdatedBy>" + jobWorkflowNodeCostItem.LastUpdatedBy + "</LastUpdatedBy>");
                         sb.AppendLine("</JobWorkflowNodeCostItem>");
                     }

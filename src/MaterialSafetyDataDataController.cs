@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
@@ -131,17 +132,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!item.Flags.HasValue) { sbxml.AppendLine("<Flags></Flags>"); }
                 else sbxml.AppendLine(string.Concat("<Flags>", item.Flags.Value.ToString(), "</Flags>"));
                 if (!item.CreatedOn.HasValue) { sbxml.AppendLine("<CreatedOn></CreatedOn>"); }
-                else sbxml.AppendLine(string.Concat("<CreatedOn>", item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt"), "</CreatedOn>"));
+                else sbxml.AppendLine(string.Concat("<CreatedOn>", item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture), "</CreatedOn>"));
                 sbxml.AppendLine(string.Concat("<CreatedBy>", Global.ReplaceSepciaCharacterXML(item.CreatedBy), "</CreatedBy>"));
                 if (!item.LastUpdatedOn.HasValue) { sbxml.AppendLine("<LastUpdatedOn></LastUpdatedOn>"); }
-                else sbxml.AppendLine(string.Concat("<LastUpdatedOn>", item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt"), "</LastUpdatedOn>"));
+                else sbxml.AppendLine(string.Concat("<LastUpdatedOn>", item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture), "</LastUpdatedOn>"));
                 sbxml.AppendLine(string.Concat("<LastUpdatedBy>", Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy), "</LastUpdatedBy>"));
                 if (!item.Active.HasValue) { sbxml.AppendLine("<Active></Active>"); }
                 else sbxml.AppendLine(string.Concat("<Active>", item.Active.Value.ToString(), "</Active>"));
-                // This value is written as it is, without the character replacement used for the
+                // This value gets the same character replacement used for the
                 // other text fields.
                 if (string.IsNullOrEmpty(item.ActionRequired)) sbxml.AppendLine("<ActionRequired></ActionRequired>");
-                else sbxml.AppendLine(string.Concat("<ActionRequired>", item.ActionRequired, "</ActionRequired>"));
+                else sbxml.AppendLine(string.Concat("<ActionRequired>", Global.ReplaceSepciaCharacterXML(item.ActionRequired), "</ActionRequired>"));
                 sbxml.AppendLine("</MaterialSafetyData>");
             }
             sbxml.AppendLine("</MaterialSafetyDatas>");

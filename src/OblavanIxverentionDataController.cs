@@ -6,6 +6,7 @@ using System.Configuration; // Must Add Manually!
 using System.Data.SqlClient; // REQUIRED
 
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -44,10 +45,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             List<OblavanIxverention> foundIemOblavanIxverentions = new List<OblavanIxverention>();
             foreach (var id in iD)
             {
-                // The explicit cast to int runs unchecked by default, so an ID above int.MaxValue
-                // wraps silently. For example, 2147483648 becomes -2147483648, and the lookup
-                // receives that widened negative value.
-                int iDInt = (int)id;
+                // The ID keeps its full long range, so every ID is looked up under its own number.
+                long iDInt = id;
                 foundIemOblavanIxverentions.Add(repository.GetOblavanIxverentionByOblavanIxverentionID(iDInt));
             }
             return foundIemOblavanIxverentions;
@@ -132,10 +131,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // The format "yyyy-MM-dd hh:mm:ss tt" uses a 12-hour clock with the current
+                    // The format "yyyy-MM-dd hh:mm:ss tt" uses a 12-hour clock with the invariant
                     // culture's AM/PM designator. For example, 14:05 is written as "02:05:00 PM",
-                    // and the marker may be empty under some cultures.
-                    sbItem.AppendLine("<DateTime>" + item.DateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DateTime>");
+                    // and the marker is never empty.
+                    sbItem.AppendLine("<DateTime>" + item.DateTime.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DateTime>");
                 }
                 sbItem.AppendLine("<Action>" + Global.ReplaceSepciaCharacterXML(item.Action) + "</Action>");
                 sbItem.AppendLine("<Type>" + Global.ReplaceSepciaCharacterXML(item.Type) + "</Type>");
@@ -179,7 +178,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    sbItem.AppendLine("<ProcessedOn>" + item.ProcessedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ProcessedOn>");
+                    sbItem.AppendLine("<ProcessedOn>" + item.ProcessedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ProcessedOn>");
                 }
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {
@@ -187,10 +186,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // Unlike the free-text fields above, this value is appended without the
-                    // special-character replacement, so markup characters in it reach the XML
-                    // as-is.
-                    sbItem.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    // Like the free-text fields above, this value goes through the
+                    // special-character replacement.
+                    sbItem.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 if (string.IsNullOrEmpty(item.SourceSystemResponse))
                 {

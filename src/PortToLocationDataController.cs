@@ -5,6 +5,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
 {
@@ -181,18 +182,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!entry.CreatedOn.HasValue)
                     itemList.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    itemList.AppendLine("<CreatedOn>" + entry.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    itemList.AppendLine("<CreatedOn>" + entry.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 itemList.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(entry.CreatedBy) + "</CreatedBy>");
                 if (!entry.LastUpdatedOn.HasValue)
                     itemList.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    itemList.AppendLine("<LastUpdatedOn>" + entry.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    itemList.AppendLine("<LastUpdatedOn>" + entry.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 itemList.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(entry.LastUpdatedBy) + "</LastUpdatedBy>");
                 // Null and empty strings both give an empty element.
                 if (string.IsNullOrEmpty(entry.ActionRequired))
                     itemList.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    itemList.AppendLine("<ActionRequired>" + entry.ActionRequired + "</ActionRequired>");
+                    itemList.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(entry.ActionRequired) + "</ActionRequired>");
                 itemList.AppendLine("</PortToLocation>");
             }
             itemList.AppendLine("</PortToLocations>");

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Text;
 using System;
+using System.Globalization;
 #endregion
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -128,15 +129,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<ResultAdditionalUnitID>" + resultAdditionalUnit.ResultAdditionalUnitID.ToString() + "</ResultAdditionalUnitID>");
                 xml.AppendLine("<ResultID>" + resultAdditionalUnit.ResultID.ToString() + "</ResultID>");
                 // A null Entry is written as an empty element. Otherwise the value is written with
-                // decimal.ToString() under the current culture, so the decimal separator follows
-                // that culture.
+                // decimal.ToString() under the invariant culture, so the decimal separator is
+                // always a dot.
                 if (resultAdditionalUnit.Entry == null)
                 {
                     xml.AppendLine("<Entry></Entry>");
                 }
                 else
                 {
-                    xml.AppendLine("<Entry>" + resultAdditionalUnit.Entry.Value.ToString() + "</Entry>");
+                    xml.AppendLine("<Entry>" + resultAdditionalUnit.Entry.Value.ToString(CultureInfo.InvariantCulture) + "</Entry>");
                 }
                 xml.AppendLine("<FormatedEntry>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.FormatedEntry) + "</FormatedEntry>");
                 if (resultAdditionalUnit.UnitID == null)
@@ -179,7 +180,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // 12-hour format with an AM/PM designator. For example, 18:00:00 becomes
                     // "06:00:00 PM" in an English culture.
-                    xml.AppendLine("<CreatedOn>" + resultAdditionalUnit.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + resultAdditionalUnit.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.CreatedBy) + "</CreatedBy>");
                 if (resultAdditionalUnit.LastUpdatedOn == null)
@@ -188,7 +189,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<LastUpdatedOn>" + resultAdditionalUnit.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xml.AppendLine("<LastUpdatedOn>" + resultAdditionalUnit.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.LastUpdatedBy) + "</LastUpdatedBy>");
                 xml.AppendLine("<Name>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.Name) + "</Name>");
@@ -207,7 +208,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<ActionRequired>" + resultAdditionalUnit.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(resultAdditionalUnit.ActionRequired) + "</ActionRequired>");
                 }
                 xml.AppendLine("</ResultAdditionalUnit>");
             }

@@ -205,7 +205,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // When Entry is null the <Entry> element is left out entirely, unlike most
                     // fields, which are sent as an empty element.
                     if (result.Entry != null)
-                        sbResult.AppendLine("<Entry>" + result.Entry.ToString() + "</Entry>");
+                        sbResult.AppendLine("<Entry>" + Convert.ToString(result.Entry, CultureInfo.InvariantCulture) + "</Entry>");
                     if (string.IsNullOrWhiteSpace(result.DigestCode))
                         sbResult.AppendLine("<DigestCode></DigestCode>");
                     else
@@ -278,7 +278,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // The 12-hour "hh" pattern needs the "tt" designator: 14:05:09 is written as
                     // "02:05:09 PM".
                     if (result.LastUpdatedOn.ToString() != "")
-                        sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     else
                         sbResult.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                     if (string.IsNullOrWhiteSpace(result.LastUpdatedBy))
@@ -286,7 +286,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     else
                         sbResult.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(result.LastUpdatedBy.ToString()) + "</LastUpdatedBy>");
                     if (result.CreatedOn.ToString() != "")
-                        sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                     else
                         sbResult.AppendLine("<CreatedOn></CreatedOn>");
                     if (string.IsNullOrWhiteSpace(result.CreatedBy))
@@ -305,7 +305,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     }
 
                     if (result.InstrumentRawData != null)
-                        sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.GetValueOrDefault(result.Entry.GetValueOrDefault(0.00M)).ToString() + "</InstrumentRawData>");
+                        sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.GetValueOrDefault(result.Entry.GetValueOrDefault(0.00M)).ToString(CultureInfo.InvariantCulture) + "</InstrumentRawData>");
 
                     if (string.IsNullOrWhiteSpace(result.InstrumentRawDataUnit))
                         sbResult.AppendLine("<InstrumentRawDataUnit></InstrumentRawDataUnit>");
@@ -319,11 +319,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     if (result.CatchWeight == null)
                         sbResult.AppendLine("<CatchWeight></CatchWeight>");
                     else
-                        sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.GetValueOrDefault().ToString() + "</CatchWeight>");
+                        sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.GetValueOrDefault().ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
 
                     // RepEntry is left out when null, in the same way as Entry.
                     if (result.RepEntry != null)
-                        sbResult.AppendLine("<RepEntry>" + result.RepEntry.ToString() + "</RepEntry>");
+                        sbResult.AppendLine("<RepEntry>" + Convert.ToString(result.RepEntry, CultureInfo.InvariantCulture) + "</RepEntry>");
 
                     if (!string.IsNullOrWhiteSpace(result.RepFormatedEntry))
                         sbResult.AppendLine("<RepFormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.RepFormatedEntry.ToString()) + "</RepFormatedEntry>");
@@ -430,11 +430,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             if (domainObject != null && domainObject.Count > 0)
             {
                 StringBuilder sbResult = new StringBuilder("<JOB>");
-                // belongsTo and fileName are inserted into the XML without passing through
-                // ReplaceSepciaCharacterXML, unlike the per-result text fields.
-                sbResult.AppendLine("<BelongsTo>" + belongsTo + "</BelongsTo>");
+                // belongsTo and fileName pass through ReplaceSepciaCharacterXML, like the
+                // per-result text fields.
+                sbResult.AppendLine("<BelongsTo>" + Global.ReplaceSepciaCharacterXML(belongsTo) + "</BelongsTo>");
                 sbResult.AppendLine("<ObjectID>" + Convert.ToString(objectID) + "</ObjectID>");
-                sbResult.AppendLine("<FileName>" + fileName + "</FileName>");
+                sbResult.AppendLine("<FileName>" + Global.ReplaceSepciaCharacterXML(fileName) + "</FileName>");
                 sbResult.AppendLine("<AuditID>" + Convert.ToString(auditID) + "</AuditID>");
 
                 foreach (Result result in domainObject)
@@ -446,7 +446,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbResult.AppendLine("<SampleID>" + result.SampleID.ToString() + "</SampleID>");
                     sbResult.AppendLine("<ElementID>" + result.ElementID.ToString() + "</ElementID>");
                     if (result.Entry != null)
-                        sbResult.AppendLine("<Entry>" + result.Entry.ToString() + "</Entry>");
+                        sbResult.AppendLine("<Entry>" + Convert.ToString(result.Entry, CultureInfo.InvariantCulture) + "</Entry>");
                     
                     // Unlike the insert batch, a null ReportedUnitID, StatusID or StandardID is
                     // written as an empty element by Nullable.ToString().
@@ -456,7 +456,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     else
                         sbResult.AppendLine("<FormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.FormatedEntry.ToString()) + "</FormatedEntry>");
 
-                    if (result.RepUnitID != null)
+                    if (result.OriginalUnitID != null)
                         sbResult.AppendLine("<OriginalUnitID>" + result.OriginalUnitID.ToString() + "</OriginalUnitID>");
                     else
                         sbResult.AppendLine("<OriginalUnitID></OriginalUnitID>");
@@ -468,7 +468,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sbResult.AppendLine("<AppliedEquation>" + Global.ReplaceSepciaCharacterXML(result.AppliedEquation.ToString()) + "</AppliedEquation>");
                     sbResult.AppendLine("<StatusID>" + result.StatusID.ToString() + "</StatusID>");
                     if (result.LastUpdatedOn.ToString() != "")
-                        sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                        sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                     else
                         sbResult.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                     if (string.IsNullOrWhiteSpace(result.LastUpdatedBy))
@@ -476,7 +476,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     else
                         sbResult.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(result.LastUpdatedBy.ToString()) + "</LastUpdatedBy>");
                     if (result.CreatedOn.ToString() != "")
-                        sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                        sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                     else
                         sbResult.AppendLine("<CreatedOn></CreatedOn>");
                     if (string.IsNullOrWhiteSpace(result.CreatedBy))
@@ -485,7 +485,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         sbResult.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(result.CreatedBy.ToString()) + "</CreatedBy>");
                     sbResult.AppendLine("<StandardID>" + result.StandardID.ToString() + "</StandardID>");
                     if (result.InstrumentRawData != null)
-                        sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.GetValueOrDefault(result.Entry.GetValueOrDefault(0.00M)).ToString() + "</InstrumentRawData>");
+                        sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.GetValueOrDefault(result.Entry.GetValueOrDefault(0.00M)).ToString(CultureInfo.InvariantCulture) + "</InstrumentRawData>");
                     
                     if (string.IsNullOrWhiteSpace(result.InstrumentRawDataUnit))
                         sbResult.AppendLine("<InstrumentRawDataUnit></InstrumentRawDataUnit>");
@@ -494,10 +494,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     if (result.CatchWeight == null)
                         sbResult.AppendLine("<CatchWeight></CatchWeight>");
                     else
-                        sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.GetValueOrDefault().ToString() + "</CatchWeight>");
+                        sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.GetValueOrDefault().ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
                     
                     if (result.RepEntry != null)
-                        sbResult.AppendLine("<RepEntry>" + result.RepEntry.GetValueOrDefault(0.00M).ToString() + "</RepEntry>");
+                        sbResult.AppendLine("<RepEntry>" + result.RepEntry.GetValueOrDefault(0.00M).ToString(CultureInfo.InvariantCulture) + "</RepEntry>");
 
                     if (!string.IsNullOrWhiteSpace(result.RepFormatedEntry))
                         sbResult.AppendLine("<RepFormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.RepFormatedEntry.ToString()) + "</RepFormatedEntry>");
@@ -611,14 +611,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbResult.AppendLine("<ResultID>" + result.ResultID.ToString() + "</ResultID>");
 
                 if (result.Entry != null)
-                    sbResult.AppendLine("<Entry>" + result.Entry.ToString() + "</Entry>");
+                    sbResult.AppendLine("<Entry>" + Convert.ToString(result.Entry, CultureInfo.InvariantCulture) + "</Entry>");
                 if (string.IsNullOrWhiteSpace(result.FormatedEntry))
                     sbResult.AppendLine("<FormatedEntry></FormatedEntry>");
                 else
                     sbResult.AppendLine("<FormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.FormatedEntry.ToString()) + "</FormatedEntry>");
                 sbResult.AppendLine("<Flags>" + result.Flags.ToString() + "</Flags>");
                 if (result.LastUpdatedOn.ToString() != "")
-                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 else
                     sbResult.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 if (string.IsNullOrWhiteSpace(result.LastUpdatedBy))
@@ -646,14 +646,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbResult.AppendLine("<ResultID>" + result.ResultID.ToString() + "</ResultID>");
 
                 if (result.Entry != null)
-                    sbResult.AppendLine("<Entry>" + result.Entry.ToString() + "</Entry>");
+                    sbResult.AppendLine("<Entry>" + Convert.ToString(result.Entry, CultureInfo.InvariantCulture) + "</Entry>");
                 if (string.IsNullOrWhiteSpace(result.FormatedEntry))
                     sbResult.AppendLine("<FormatedEntry></FormatedEntry>");
                 else
                     sbResult.AppendLine("<FormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.FormatedEntry.ToString()) + "</FormatedEntry>");
                 sbResult.AppendLine("<Flags>" + result.Flags.ToString() + "</Flags>");
                 if (result.LastUpdatedOn.ToString() != "")
-                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.GetValueOrDefault().ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 else
                     sbResult.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 if (string.IsNullOrWhiteSpace(result.LastUpdatedBy))
@@ -887,8 +887,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             if (SchemeElements != null && SchemeElements.Any())
             {
                 // Collects the original and reported unit IDs so units are fetched in one call.
-                // ReportedUnitID.Value throws if any scheme element has no reported unit.
-                List<int> unitIds = SchemeElements.Select(x => x.UnitID).Union(SchemeElements.Where(x => x != null).Select(x => x.ReportedUnitID.Value)).Distinct().ToList();
+                // Scheme elements with no reported unit contribute only their original unit.
+                List<int> unitIds = SchemeElements.Select(x => x.UnitID).Union(SchemeElements.Where(x => x != null && x.ReportedUnitID.HasValue).Select(x => x.ReportedUnitID.Value)).Distinct().ToList();
                 // Units are loaded only when there are scheme elements. Otherwise the list stays
                 // empty, and the unit lookups below return null, so the "TBD" flags are not set.
                 if (unitIds.Count > 0)
@@ -1073,7 +1073,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbResult.AppendLine("<AnalysisCode>" + Global.ReplaceSepciaCharacterXML(result.AnalysisCode) + "</AnalysisCode>");
                 sbResult.AppendLine("<ElementSymbol>" + Global.ReplaceSepciaCharacterXML(result.ElementSymbol) + "</ElementSymbol>"); 
                 if (result.Entry.HasValue)
-                    sbResult.AppendLine("<Entry>" + result.Entry.Value.ToString() + "</Entry>");
+                    sbResult.AppendLine("<Entry>" + result.Entry.Value.ToString(CultureInfo.InvariantCulture) + "</Entry>");
                 if (result.OriginalUnitID.HasValue)
                     sbResult.AppendLine("<OriginalUnitID>" + result.OriginalUnitID.Value.ToString() + "</OriginalUnitID>");
                 if (result.ReportedUnitID.HasValue)
@@ -1106,11 +1106,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbResult.AppendLine("<StatusID>" + result.StatusID.Value.ToString() + "</StatusID>");
 
                 if (result.LastUpdatedOn.HasValue)
-                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbResult.AppendLine("<LastUpdatedOn>" + result.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 
                 sbResult.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(result.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (result.CreatedOn.HasValue)
-                    sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbResult.AppendLine("<CreatedOn>" + result.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 
                 sbResult.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(result.CreatedBy) + "</CreatedBy>");
                 if (result.OldResultID.HasValue)
@@ -1119,12 +1119,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (result.StandardID.HasValue)
                     sbResult.AppendLine("<StandardID>" + result.StandardID.Value.ToString() + "</StandardID>");
                 if (result.InstrumentRawData.HasValue)
-                    sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.Value.ToString() + "</InstrumentRawData>");
+                    sbResult.AppendLine("<InstrumentRawData>" + result.InstrumentRawData.Value.ToString(CultureInfo.InvariantCulture) + "</InstrumentRawData>");
                 sbResult.AppendLine("<InstrumentRawDataUnit>" + Global.ReplaceSepciaCharacterXML(result.InstrumentRawDataUnit) + "</InstrumentRawDataUnit>");
                 if (result.TestID.HasValue)
                     sbResult.AppendLine("<TestID>" + result.TestID.Value.ToString() + "</TestID>");
                 if (result.CatchWeight.HasValue)
-                    sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.Value.ToString() + "</CatchWeight>");
+                    sbResult.AppendLine("<CatchWeight>" + result.CatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
                 
                 sbResult.AppendLine("<RepDetectionLimit>" + Global.ReplaceSepciaCharacterXML(result.RepDetectionLimit) + "</RepDetectionLimit>");
                 sbResult.AppendLine("<RepResultIncrement>" + Global.ReplaceSepciaCharacterXML(result.RepResultIncrement) + "</RepResultIncrement>");
@@ -1134,7 +1134,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sbResult.AppendLine("<RepUnitID>" + result.RepUnitID.Value.ToString() + "</RepUnitID>");
                 sbResult.AppendLine("<RepReportedName>" + Global.ReplaceSepciaCharacterXML(result.RepReportedName) + "</RepReportedName>");
                 if (result.RepEntry.HasValue)
-                    sbResult.AppendLine("<RepEntry>" + result.RepEntry.Value.ToString() + "</RepEntry>");
+                    sbResult.AppendLine("<RepEntry>" + result.RepEntry.Value.ToString(CultureInfo.InvariantCulture) + "</RepEntry>");
                 sbResult.AppendLine("<RepFormatedEntry>" + Global.ReplaceSepciaCharacterXML(result.RepFormatedEntry) + "</RepFormatedEntry>");
                 
                 sbResult.AppendLine("<DisplayFormat>" + Global.ReplaceSepciaCharacterXML(result.DisplayFormat) + "</DisplayFormat>");
@@ -1150,12 +1150,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                     sbResult.AppendLine("<WorksheetOrder>" + result.WorksheetOrder.Value.ToString() + "</WorksheetOrder>");
 
-                // ActionRequired is inserted as it stands, without passing through
-                // ReplaceSepciaCharacterXML.
+                // ActionRequired passes through ReplaceSepciaCharacterXML like the other text
+                // fields.
                 if (string.IsNullOrEmpty(result.ActionRequired))
                     sbResult.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sbResult.AppendLine("<ActionRequired>" + result.ActionRequired + "</ActionRequired>");
+                    sbResult.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(result.ActionRequired) + "</ActionRequired>");
 
                 sbResult.AppendLine("</Result>");
 

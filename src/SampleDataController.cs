@@ -5,6 +5,7 @@ using System.Text;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using System.Data.Common;
+using System.Globalization;
 using BraveNor.LIMS.ServiceObjects;
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -402,7 +403,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<CatchWeight>" + sample.CatchWeigth.ToString() + "</CatchWeight>");
+                    xmlData.AppendLine("<CatchWeight>" + Convert.ToString(sample.CatchWeigth, CultureInfo.InvariantCulture) + "</CatchWeight>");
                 }
 
                 if (sample.SampleSequence.HasValue)
@@ -421,7 +422,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     // "hh" is a 12-hour hour and "tt" adds the AM/PM marker. Without "tt",
                     // afternoon times could not be told from morning ones. A time of 14:05:09 is
                     // written as "02:05:09 PM".
-                    xmlData.AppendLine("<LastUpdatedOn>" + sample.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlData.AppendLine("<LastUpdatedOn>" + sample.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 else
                 {
@@ -442,7 +443,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (sample.CreatedOn.HasValue)
                 {
-                    xmlData.AppendLine("<CreatedOn>" + sample.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlData.AppendLine("<CreatedOn>" + sample.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 else
                 {
@@ -486,7 +487,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<VFBottle>" + sample.VFBottle.Value.ToString() + "</VFBottle>");
+                    xmlData.AppendLine("<VFBottle>" + sample.VFBottle.Value.ToString(CultureInfo.InvariantCulture) + "</VFBottle>");
                 }
                 
 
@@ -501,7 +502,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<SentOn>" + sample.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SentOn>");
+                    xmlData.AppendLine("<SentOn>" + sample.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SentOn>");
                 }                
 
                 xmlData.AppendLine("</Sample>");
@@ -588,7 +589,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<CatchWeight>" + sample.CatchWeigth.ToString() + "</CatchWeight>");
+                    xmlData.AppendLine("<CatchWeight>" + Convert.ToString(sample.CatchWeigth, CultureInfo.InvariantCulture) + "</CatchWeight>");
                 }
 
                 if (sample.SampleSequence.HasValue)
@@ -606,7 +607,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // Dates use the 12-hour form with AM/PM. For example, 14:05:09 becomes
                     // "02:05:09 PM".
-                    xmlData.AppendLine("<LastUpdatedOn>" + sample.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlData.AppendLine("<LastUpdatedOn>" + sample.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 else
                 {
@@ -627,7 +628,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (sample.CreatedOn.HasValue)
                 {
-                    xmlData.AppendLine("<CreatedOn>" + sample.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlData.AppendLine("<CreatedOn>" + sample.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 else
                 {
@@ -668,7 +669,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<VFBottle>" + sample.VFBottle.Value.ToString() + "</VFBottle>");
+                    xmlData.AppendLine("<VFBottle>" + sample.VFBottle.Value.ToString(CultureInfo.InvariantCulture) + "</VFBottle>");
                 }
 
 
@@ -681,7 +682,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<SentOn>" + sample.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SentOn>");
+                    xmlData.AppendLine("<SentOn>" + sample.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SentOn>");
                 }
 
                 xmlData.AppendLine("</Sample>");
@@ -854,7 +855,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // reads.
                 if (item.CatchWeigth.HasValue)
                 {
-                    xmlData.AppendLine("<CatchWeigth>" + item.CatchWeigth.Value.ToString() + "</CatchWeigth>");
+                    xmlData.AppendLine("<CatchWeigth>" + item.CatchWeigth.Value.ToString(CultureInfo.InvariantCulture) + "</CatchWeigth>");
                 }
                 if (item.Flags.HasValue)
                 {
@@ -869,14 +870,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // Every date in this batch uses the 12-hour "hh" with the "tt" marker. For
                     // example, 14:05:09 becomes "02:05:09 PM".
-                    xmlData.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    xmlData.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
                 xmlData.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
 
                 if (item.CreatedOn.HasValue)
                 {
-                    xmlData.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xmlData.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 xmlData.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
@@ -891,18 +892,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (item.CTAT.HasValue)
                 {
-                    xmlData.AppendLine("<CTAT>" + item.CTAT.Value.ToString() + "</CTAT>");
+                    xmlData.AppendLine("<CTAT>" + item.CTAT.Value.ToString(CultureInfo.InvariantCulture) + "</CTAT>");
                 }
                 if (item.EFD.HasValue)
                 {
-                    xmlData.AppendLine("<EFD>" + item.EFD.Value.ToString() + "</EFD>");
+                    xmlData.AppendLine("<EFD>" + item.EFD.Value.ToString(CultureInfo.InvariantCulture) + "</EFD>");
                 }
 
                 xmlData.AppendLine("<SpecType>" + Global.ReplaceSepciaCharacterXML(item.SpecType) + "</SpecType>");
 
                 if (item.EstTopSize.HasValue)
                 {
-                    xmlData.AppendLine("<EstTopSize>" + item.EstTopSize.Value.ToString() + "</EstTopSize>");
+                    xmlData.AppendLine("<EstTopSize>" + item.EstTopSize.Value.ToString(CultureInfo.InvariantCulture) + "</EstTopSize>");
                 }
                 if (item.NumberOfBags.HasValue)
                 {
@@ -913,7 +914,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.MassReceived.HasValue)
                 {
-                    xmlData.AppendLine("<MassReceived>" + item.MassReceived.Value.ToString() + "</MassReceived>");
+                    xmlData.AppendLine("<MassReceived>" + item.MassReceived.Value.ToString(CultureInfo.InvariantCulture) + "</MassReceived>");
                 }
                 if (item.SubmissionID.HasValue)
                 {
@@ -930,35 +931,35 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (item.ReceivedOn.HasValue)
                 {
-                    xmlData.AppendLine("<ReceivedOn>" + item.ReceivedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ReceivedOn>");
+                    xmlData.AppendLine("<ReceivedOn>" + item.ReceivedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ReceivedOn>");
                 }
 
                 xmlData.AppendLine("<ReceivedBy>" + Global.ReplaceSepciaCharacterXML(item.ReceivedBy) + "</ReceivedBy>");
 
                 if (item.ApprovedOn.HasValue)
                 {
-                    xmlData.AppendLine("<ApprovedOn>" + item.ApprovedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ApprovedOn>");
+                    xmlData.AppendLine("<ApprovedOn>" + item.ApprovedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ApprovedOn>");
                 }
 
                 xmlData.AppendLine("<ApprovedBy>" + Global.ReplaceSepciaCharacterXML(item.ApprovedBy) + "</ApprovedBy>");
 
                 if (item.ReportedOn.HasValue)
                 {
-                    xmlData.AppendLine("<ReportedOn>" + item.ReportedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</ReportedOn>");
+                    xmlData.AppendLine("<ReportedOn>" + item.ReportedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</ReportedOn>");
                 }
 
                 xmlData.AppendLine("<ReportedBy>" + Global.ReplaceSepciaCharacterXML(item.ReportedBy) + "</ReportedBy>");
 
                 if (item.InvoicedOn.HasValue)
                 {
-                    xmlData.AppendLine("<InvoicedOn>" + item.InvoicedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</InvoicedOn>");
+                    xmlData.AppendLine("<InvoicedOn>" + item.InvoicedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</InvoicedOn>");
                 }
 
                 xmlData.AppendLine("<InvoicedBy>" + Global.ReplaceSepciaCharacterXML(item.InvoicedBy) + "</InvoicedBy>");
 
                 if (item.CancelledOn.HasValue)
                 {
-                    xmlData.AppendLine("<CancelledOn>" + item.CancelledOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CancelledOn>");
+                    xmlData.AppendLine("<CancelledOn>" + item.CancelledOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CancelledOn>");
                 }
 
                 xmlData.AppendLine("<CancelledBy>" + Global.ReplaceSepciaCharacterXML(item.CancelledBy) + "</CancelledBy>");
@@ -973,26 +974,26 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.VerifiedOn.HasValue)
                 {
-                    xmlData.AppendLine("<VerifiedOn>" + item.VerifiedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</VerifiedOn>");
+                    xmlData.AppendLine("<VerifiedOn>" + item.VerifiedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</VerifiedOn>");
                 }
 
                 xmlData.AppendLine("<VerifiedBy>" + Global.ReplaceSepciaCharacterXML(item.VerifiedBy) + "</VerifiedBy>");
 
                 if (item.SampleTonnage.HasValue)
                 {
-                    xmlData.AppendLine("<SampleTonnage>" + item.SampleTonnage.Value.ToString() + "</SampleTonnage>");
+                    xmlData.AppendLine("<SampleTonnage>" + item.SampleTonnage.Value.ToString(CultureInfo.InvariantCulture) + "</SampleTonnage>");
                 }
                 if (item.DumpStartDate.HasValue)
                 {
-                    xmlData.AppendLine("<DumpStartDate>" + item.DumpStartDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DumpStartDate>");
+                    xmlData.AppendLine("<DumpStartDate>" + item.DumpStartDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DumpStartDate>");
                 }
                 if (item.DumpEndDate.HasValue)
                 {
-                    xmlData.AppendLine("<DumpEndDate>" + item.DumpEndDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DumpEndDate>");
+                    xmlData.AppendLine("<DumpEndDate>" + item.DumpEndDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DumpEndDate>");
                 }
                 if (item.SampleingDate.HasValue)
                 {
-                    xmlData.AppendLine("<SampleingDate>" + item.SampleingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SampleingDate>");
+                    xmlData.AppendLine("<SampleingDate>" + item.SampleingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SampleingDate>");
                 }
 
                 xmlData.AppendLine("<StockpileNo>" + Global.ReplaceSepciaCharacterXML(item.StockpileNo) + "</StockpileNo>");
@@ -1005,15 +1006,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.FromDepth.HasValue)
                 {
-                    xmlData.AppendLine("<FromDepth>" + item.FromDepth.Value.ToString() + "</FromDepth>");
+                    xmlData.AppendLine("<FromDepth>" + item.FromDepth.Value.ToString(CultureInfo.InvariantCulture) + "</FromDepth>");
                 }
                 if (item.ToDepth.HasValue)
                 {
-                    xmlData.AppendLine("<ToDepth>" + item.ToDepth.Value.ToString() + "</ToDepth>");
+                    xmlData.AppendLine("<ToDepth>" + item.ToDepth.Value.ToString(CultureInfo.InvariantCulture) + "</ToDepth>");
                 }
                 if (item.LinearRecovery.HasValue)
                 {
-                    xmlData.AppendLine("<LinearRecovery>" + item.LinearRecovery.Value.ToString() + "</LinearRecovery>");
+                    xmlData.AppendLine("<LinearRecovery>" + item.LinearRecovery.Value.ToString(CultureInfo.InvariantCulture) + "</LinearRecovery>");
                 }
 
                 xmlData.AppendLine("<Seam>" + Global.ReplaceSepciaCharacterXML(item.Seam) + "</Seam>");
@@ -1021,7 +1022,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.CoreSize.HasValue)
                 {
-                    xmlData.AppendLine("<CoreSize>" + item.CoreSize.Value.ToString() + "</CoreSize>");
+                    xmlData.AppendLine("<CoreSize>" + item.CoreSize.Value.ToString(CultureInfo.InvariantCulture) + "</CoreSize>");
                 }
 
                 xmlData.AppendLine("<Drum>" + Global.ReplaceSepciaCharacterXML(item.Drum) + "</Drum>");
@@ -1030,7 +1031,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.DispatchDate.HasValue)
                 {
-                    xmlData.AppendLine("<DispatchDate>" + item.DispatchDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DispatchDate>");
+                    xmlData.AppendLine("<DispatchDate>" + item.DispatchDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DispatchDate>");
                 }
                 if (item.Stage.HasValue)
                 {
@@ -1050,29 +1051,29 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 if (item.thickness.HasValue)
                 {
-                    xmlData.AppendLine("<thickness>" + item.thickness.Value.ToString() + "</thickness>");
+                    xmlData.AppendLine("<thickness>" + item.thickness.Value.ToString(CultureInfo.InvariantCulture) + "</thickness>");
                 }
 
                 xmlData.AppendLine("<ComposedSampleIDs>" + Global.ReplaceSepciaCharacterXML(item.ComposedSampleIDs) + "</ComposedSampleIDs>");
 
                 if (item.CoreDiameter.HasValue)
                 {
-                    xmlData.AppendLine("<CoreDiameter>" + item.CoreDiameter.Value.ToString() + "</CoreDiameter>");
+                    xmlData.AppendLine("<CoreDiameter>" + item.CoreDiameter.Value.ToString(CultureInfo.InvariantCulture) + "</CoreDiameter>");
                 }
                 if (item.InitialMass.HasValue)
                 {
-                    xmlData.AppendLine("<InitialMass>" + item.InitialMass.Value.ToString() + "</InitialMass>");
+                    xmlData.AppendLine("<InitialMass>" + item.InitialMass.Value.ToString(CultureInfo.InvariantCulture) + "</InitialMass>");
                 }
 
                 xmlData.AppendLine("<Grade>" + Global.ReplaceSepciaCharacterXML(item.Grade) + "</Grade>");
 
                 if (item.SampleStartTon.HasValue)
                 {
-                    xmlData.AppendLine("<SampleStartTon>" + item.SampleStartTon.Value.ToString() + "</SampleStartTon>");
+                    xmlData.AppendLine("<SampleStartTon>" + item.SampleStartTon.Value.ToString(CultureInfo.InvariantCulture) + "</SampleStartTon>");
                 }
                 if (item.SampleEndTon.HasValue)
                 {
-                    xmlData.AppendLine("<SampleEndTon>" + item.SampleEndTon.Value.ToString() + "</SampleEndTon>");
+                    xmlData.AppendLine("<SampleEndTon>" + item.SampleEndTon.Value.ToString(CultureInfo.InvariantCulture) + "</SampleEndTon>");
                 }
                 if (item.DepartmentID.HasValue)
                 {
@@ -1099,7 +1100,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.VFBottle.HasValue)
                 {
-                    xmlData.AppendLine("<VFBottle>" + item.VFBottle.Value.ToString() + "</VFBottle>");
+                    xmlData.AppendLine("<VFBottle>" + item.VFBottle.Value.ToString(CultureInfo.InvariantCulture) + "</VFBottle>");
                 }
 
                 xmlData.AppendLine("<SentFrom>" + Global.ReplaceSepciaCharacterXML(item.SentFrom) + "</SentFrom>");
@@ -1107,7 +1108,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.SentOn.HasValue)
                 {
-                    xmlData.AppendLine("<SentOn>" + item.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SentOn>");
+                    xmlData.AppendLine("<SentOn>" + item.SentOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SentOn>");
                 }
 
                 xmlData.AppendLine("<LotRef>" + Global.ReplaceSepciaCharacterXML(item.LotRef) + "</LotRef>");
@@ -1131,11 +1132,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.DueDate.HasValue)
                 {
-                    xmlData.AppendLine("<DueDate>" + item.DueDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DueDate>");
+                    xmlData.AppendLine("<DueDate>" + item.DueDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DueDate>");
                 }
                 if (item.DateCompleted.HasValue)
                 {
-                    xmlData.AppendLine("<DateCompleted>" + item.DateCompleted.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</DateCompleted>");
+                    xmlData.AppendLine("<DateCompleted>" + item.DateCompleted.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</DateCompleted>");
                 }
 
                 xmlData.AppendLine("<CompletedBy>" + Global.ReplaceSepciaCharacterXML(item.CompletedBy) + "</CompletedBy>");
@@ -1152,14 +1153,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 if (item.CollectedOn.HasValue)
                 {
-                    xmlData.AppendLine("<CollectedOn>" + item.CollectedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CollectedOn>");
+                    xmlData.AppendLine("<CollectedOn>" + item.CollectedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CollectedOn>");
                 }
 
                 xmlData.AppendLine("<SubmittedBy>" + Global.ReplaceSepciaCharacterXML(item.SubmittedBy) + "</SubmittedBy>");
 
                 if (item.SubmittedOn.HasValue)
                 {
-                    xmlData.AppendLine("<SubmittedOn>" + item.SubmittedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</SubmittedOn>");
+                    xmlData.AppendLine("<SubmittedOn>" + item.SubmittedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</SubmittedOn>");
                 }
 
                 xmlData.AppendLine("<CollectedFrom>" + Global.ReplaceSepciaCharacterXML(item.CollectedFrom) + "</CollectedFrom>");
@@ -1178,7 +1179,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
 
                 // ActionRequired is written as an empty element when null or empty. Otherwise the
-                // text is written directly, without the escape helper used for the other text
+                // text goes through the same escape helper used for the other text
                 // fields.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {
@@ -1186,7 +1187,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xmlData.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xmlData.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
 
                 xmlData.AppendLine("</Sample>");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -187,7 +188,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<EquipmentUsage>" + b.EquipmentUsage.Value.ToString() + "</EquipmentUsage>");
+					ret.AppendLine("<EquipmentUsage>" + b.EquipmentUsage.Value.ToString(CultureInfo.InvariantCulture) + "</EquipmentUsage>");
 				}
 				if (b.OilUsage == null)
 				{
@@ -195,7 +196,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<OilUsage>" + b.OilUsage.Value.ToString() + "</OilUsage>");
+					ret.AppendLine("<OilUsage>" + b.OilUsage.Value.ToString(CultureInfo.InvariantCulture) + "</OilUsage>");
 				}
 				if (b.UsageUnitID == null)
 				{
@@ -211,7 +212,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<OilTemperature>" + b.OilTemperature.Value.ToString() + "</OilTemperature>");
+					ret.AppendLine("<OilTemperature>" + b.OilTemperature.Value.ToString(CultureInfo.InvariantCulture) + "</OilTemperature>");
 				}
 				if (b.AmbientTemperature == null)
 				{
@@ -219,7 +220,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<AmbientTemperature>" + b.AmbientTemperature.Value.ToString() + "</AmbientTemperature>");
+					ret.AppendLine("<AmbientTemperature>" + b.AmbientTemperature.Value.ToString(CultureInfo.InvariantCulture) + "</AmbientTemperature>");
 				}
 				if (b.TimeSinceOverhaul == null)
 				{
@@ -227,7 +228,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<TimeSinceOverhaul>" + b.TimeSinceOverhaul.Value.ToString() + "</TimeSinceOverhaul>");
+					ret.AppendLine("<TimeSinceOverhaul>" + b.TimeSinceOverhaul.Value.ToString(CultureInfo.InvariantCulture) + "</TimeSinceOverhaul>");
 				}
 				if (b.TimeSinceOilChange == null)
 				{
@@ -235,7 +236,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<TimeSinceOilChange>" + b.TimeSinceOilChange.Value.ToString() + "</TimeSinceOilChange>");
+					ret.AppendLine("<TimeSinceOilChange>" + b.TimeSinceOilChange.Value.ToString(CultureInfo.InvariantCulture) + "</TimeSinceOilChange>");
 				}
 				if (b.TimeSinceFilterChange == null)
 				{
@@ -243,7 +244,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<TimeSinceFilterChange>" + b.TimeSinceFilterChange.Value.ToString() + "</TimeSinceFilterChange>");
+					ret.AppendLine("<TimeSinceFilterChange>" + b.TimeSinceFilterChange.Value.ToString(CultureInfo.InvariantCulture) + "</TimeSinceFilterChange>");
 				}
 				if (b.TimeSinceUnitID == null)
 				{
@@ -259,7 +260,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<MakeupOilAmount>" + b.MakeupOilAmount.Value.ToString() + "</MakeupOilAmount>");
+					ret.AppendLine("<MakeupOilAmount>" + b.MakeupOilAmount.Value.ToString(CultureInfo.InvariantCulture) + "</MakeupOilAmount>");
 				}
 				if (b.MakeupOilAmountUnitID == null)
 				{
@@ -284,7 +285,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 					// The date format uses a 12-hour clock with an AM/PM marker. For example,
 					// 14:05 on 3 March 2021 becomes "2021-03-03 02:05:00 PM", and midnight becomes
 					// "12:00:00 AM".
-					ret.AppendLine("<LandedDate>" + b.LandedDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LandedDate>");
+					ret.AppendLine("<LandedDate>" + b.LandedDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "</LandedDate>");
 				}
 				ret.AppendLine("<WorkOrderNumber>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.WorkOrderNumber) + "</WorkOrderNumber>");
 				ret.AppendLine("<InspectionRef>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.InspectionRef) + "</InspectionRef>");
@@ -294,7 +295,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<EquipmentCapacity>" + b.EquipmentCapacity.Value.ToString() + "</EquipmentCapacity>");
+					ret.AppendLine("<EquipmentCapacity>" + b.EquipmentCapacity.Value.ToString(CultureInfo.InvariantCulture) + "</EquipmentCapacity>");
 				}
 				if (b.EquipmentCapacityUnitID == null)
 				{
@@ -330,7 +331,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<CreatedOn>" + b.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+					ret.AppendLine("<CreatedOn>" + b.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
 				}
 				ret.AppendLine("<LastUpdatedBy>" + BusinessLogic.Global.ReplaceSepciaCharacterXML(b.LastUpdatedBy) + "</LastUpdatedBy>");
 				if (b.LastUpdatedOn == null)
@@ -339,7 +340,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				}
 				else
 				{
-					ret.AppendLine("<LastUpdatedOn>" + b.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+					ret.AppendLine("<LastUpdatedOn>" + b.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
 				}
 				// Null and empty are both written as an empty element. Only non-empty text goes
 				// through ReplaceSepciaCharacterXML.

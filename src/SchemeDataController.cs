@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Text;
 using System.Web;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -143,17 +144,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     schemeXML.AppendLine("<Active></Active>");
                 else
                     schemeXML.AppendLine("<Active>" + item.Active.Value.ToString() + "</Active>");
-                // "hh ... tt" is a 12-hour clock with a designator, so 14:05 becomes "02:05:00
-                // PM". The designator text follows the current culture.
+                // "hh ... tt" is a 12-hour clock with a designator, so 14:05 becomes "02:05:00 PM".
+                // The designator text follows the invariant culture.
                 if (item.LastUpdatedOn == null)
                     schemeXML.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    schemeXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    schemeXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 schemeXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (item.CreatedOn == null)
                     schemeXML.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    schemeXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    schemeXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 schemeXML.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.Flags == null)
                     schemeXML.AppendLine("<Flags></Flags>");
@@ -166,7 +167,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.Variation == null)
                     schemeXML.AppendLine("<Variation></Variation>");
                 else
-                    schemeXML.AppendLine("<Variation>" + item.Variation.Value.ToString() + "</Variation>");
+                    schemeXML.AppendLine("<Variation>" + item.Variation.Value.ToString(CultureInfo.InvariantCulture) + "</Variation>");
                 schemeXML.AppendLine("<CostCode>" + Global.ReplaceSepciaCharacterXML(item.CostCode) + "</CostCode>");
                 schemeXML.AppendLine("<DigestCode>" + Global.ReplaceSepciaCharacterXML(item.DigestCode) + "</DigestCode>");
                 schemeXML.AppendLine("<LabelAbbr>" + Global.ReplaceSepciaCharacterXML(item.LabelAbbr) + "</LabelAbbr>");
@@ -180,12 +181,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.ETV == null)
                     schemeXML.AppendLine("<ETV></ETV>");
                 else
-                    schemeXML.AppendLine("<ETV>" + item.ETV.Value.ToString() + "</ETV>");
+                    schemeXML.AppendLine("<ETV>" + item.ETV.Value.ToString(CultureInfo.InvariantCulture) + "</ETV>");
                 schemeXML.AppendLine("<ETVUnit>" + Global.ReplaceSepciaCharacterXML(item.ETVUnit) + "</ETVUnit>");
                 if (item.HTV == null)
                     schemeXML.AppendLine("<HTV></HTV>");
                 else
-                    schemeXML.AppendLine("<HTV>" + item.HTV.Value.ToString() + "</HTV>");
+                    schemeXML.AppendLine("<HTV>" + item.HTV.Value.ToString(CultureInfo.InvariantCulture) + "</HTV>");
                 schemeXML.AppendLine("<HTVUnit>" + Global.ReplaceSepciaCharacterXML(item.HTVUnit) + "</HTVUnit>");
                 if (item.LabSectionID == null)
                     schemeXML.AppendLine("<LabSectionID></LabSectionID>");
@@ -196,7 +197,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (string.IsNullOrEmpty(item.ActionRequired))
                     schemeXML.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    schemeXML.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    schemeXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 schemeXML.AppendLine("<ExternalSystemID>" + Global.ReplaceSepciaCharacterXML(item.ReportedName) + "</ExternalSystemID>");
 
                 schemeXML.AppendLine("</Scheme>");

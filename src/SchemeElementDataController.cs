@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.DAL.BusinessLogic;
@@ -260,8 +261,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             {
                 xml.AppendLine("<SchemeElement>");
 
-                // Numeric and boolean values use the current culture's ToString with no escaping;
-                // only the string fields go through ReplaceSepciaCharacterXML.
+                // Numeric and boolean values use ToString with no escaping, decimals with the
+                // invariant culture; only the string fields go through ReplaceSepciaCharacterXML.
                 xml.AppendLine("<SchemeElementID>" + item.SchemeElementID.ToString() + "</SchemeElementID>");
                 xml.AppendLine("<SchemeID>" + item.SchemeID.ToString() + "</SchemeID>");
                 // A null nullable value becomes an empty element, so the element is always present
@@ -365,8 +366,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // The 12-hour "hh" pattern needs the "tt" marker to tell morning from
                     // afternoon, e.g. 14:05:09 on 3 March 2021 becomes "2021-03-03 02:05:09 PM".
-                    // The marker text comes from the current culture.
-                    xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    // The marker text comes from the invariant culture.
+                    xml.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 xml.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (!item.CreatedOn.HasValue)
@@ -375,7 +376,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    xml.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
                 xml.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 xml.AppendLine("<MinDL>" + Global.ReplaceSepciaCharacterXML(item.MinDL) + "</MinDL>");
@@ -387,7 +388,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<CatchWeight>" + item.CatchWeight.Value.ToString() + "</CatchWeight>");
+                    xml.AppendLine("<CatchWeight>" + item.CatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</CatchWeight>");
                 }
                 xml.AppendLine("<REquation>" + Global.ReplaceSepciaCharacterXML(item.REquation) + "</REquation>");
                 xml.AppendLine("<TriggerType>" + Global.ReplaceSepciaCharacterXML(item.TriggerType) + "</TriggerType>");
@@ -399,7 +400,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<MinCatchWeight>" + item.MinCatchWeight.Value.ToString() + "</MinCatchWeight>");
+                    xml.AppendLine("<MinCatchWeight>" + item.MinCatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</MinCatchWeight>");
                 }
                 if (!item.MaxCatchWeight.HasValue)
                 {
@@ -407,7 +408,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    xml.AppendLine("<MaxCatchWeight>" + item.MaxCatchWeight.Value.ToString() + "</MaxCatchWeight>");
+                    xml.AppendLine("<MaxCatchWeight>" + item.MaxCatchWeight.Value.ToString(CultureInfo.InvariantCulture) + "</MaxCatchWeight>");
                 }
                 xml.AppendLine("<EquationText>" + Global.ReplaceSepciaCharacterXML(item.EquationText) + "</EquationText>");
                 if (!item.SchemeNo.HasValue)
@@ -439,21 +440,21 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("<MinDLDisplay>" + Global.ReplaceSepciaCharacterXML(item.MinDLDisplay) + "</MinDLDisplay>");
                 xml.AppendLine("<MaxDLDisplay>" + Global.ReplaceSepciaCharacterXML(item.MaxDLDisplay) + "</MaxDLDisplay>");
                 xml.AppendLine("<ListTypeName>" + Global.ReplaceSepciaCharacterXML(item.ListTypeName) + "</ListTypeName>");
-                // ActionRequired is written without ReplaceSepciaCharacterXML, so it goes into the
-                // XML as given; null and empty both become an empty element.
+                // ActionRequired goes through ReplaceSepciaCharacterXML like the other string
+                // fields; null and empty both become an empty element.
                 if (string.IsNullOrEmpty(item.ActionRequired))
                 {
                     xml.AppendLine("<ActionRequired></ActionRequired>");
                 }
                 else
                 {
-                    xml.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    xml.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
                 }
                 // Unlike the other fields, DefaultValue is left out entirely when null instead of
-                // being written as an empty element, and it is not escaped.
+                // being written as an empty element.
                 if (item.DefaultValue != null)
                 {
-                    xml.AppendLine("<DefaultValue>" + item.DefaultValue + "</DefaultValue>");
+                    xml.AppendLine("<DefaultValue>" + Global.ReplaceSepciaCharacterXML(item.DefaultValue.ToString()) + "</DefaultValue>");
                 }
                 xml.AppendLine("</SchemeElement>");
             }

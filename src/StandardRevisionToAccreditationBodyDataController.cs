@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
@@ -107,7 +108,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <summary>
         /// Packs every link into one XML batch for a single repository call. The three ID columns
         /// are non-nullable and are always written. Optional values become empty elements, and only
-        /// CreatedBy and LastUpdatedBy are escaped.
+        /// CreatedBy, LastUpdatedBy and ActionRequired are escaped.
         /// </summary>
         public List<StandardRevisionToAccreditationBody> ProcessManyStandardRevisionToAccreditationBodyXML(List<StandardRevisionToAccreditationBody> items)
         {
@@ -129,7 +130,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.MinReportThreshold == null)
                     sbXMLDef.AppendLine("<MinReportThreshold></MinReportThreshold>");
                 else
-                    sbXMLDef.AppendLine("<MinReportThreshold>" + item.MinReportThreshold.ToString() + "</MinReportThreshold>");
+                    sbXMLDef.AppendLine("<MinReportThreshold>" + Convert.ToString(item.MinReportThreshold, CultureInfo.InvariantCulture) + "</MinReportThreshold>");
                 if (item.Flags == null)
                     sbXMLDef.AppendLine("<Flags></Flags>");
                 else
@@ -139,17 +140,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (item.CreatedOn == null)
                     sbXMLDef.AppendLine("<CreatedOn></CreatedOn>");
                 else
-                    sbXMLDef.AppendLine("<CreatedOn>" + ((DateTime)item.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    sbXMLDef.AppendLine("<CreatedOn>" + ((DateTime)item.CreatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 sbXMLDef.AppendLine("<CreatedBy>" + Global.ReplaceSepciaCharacterXML(item.CreatedBy) + "</CreatedBy>");
                 if (item.LastUpdatedOn == null)
                     sbXMLDef.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sbXMLDef.AppendLine("<LastUpdatedOn>" + ((DateTime)item.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbXMLDef.AppendLine("<LastUpdatedOn>" + ((DateTime)item.LastUpdatedOn).ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 sbXMLDef.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
                 if (String.IsNullOrEmpty(item.ActionRequired))
                     sbXMLDef.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sbXMLDef.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                    sbXMLDef.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
                 sbXMLDef.AppendLine("</StandardRevisionToAccreditationBody>");
             }

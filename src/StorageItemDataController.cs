@@ -3,6 +3,7 @@ using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 
@@ -217,7 +218,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<Capacity>" + item.Capacity.Value + "</Capacity>");
+                    itemsXML.AppendLine("<Capacity>" + item.Capacity.Value.ToString(CultureInfo.InvariantCulture) + "</Capacity>");
                 }
 
                 itemsXML.AppendLine("<Barcode>" + Global.ReplaceSepciaCharacterXML(item.Barcode) + "</Barcode>");
@@ -228,7 +229,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<ItemWidth>" + item.ItemWidth.Value + "</ItemWidth>");
+                    itemsXML.AppendLine("<ItemWidth>" + item.ItemWidth.Value.ToString(CultureInfo.InvariantCulture) + "</ItemWidth>");
                 }
 
                 if (!item.ItemHeight.HasValue)
@@ -237,7 +238,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<ItemHeight>" + item.ItemHeight.Value + "</ItemHeight>");
+                    itemsXML.AppendLine("<ItemHeight>" + item.ItemHeight.Value.ToString(CultureInfo.InvariantCulture) + "</ItemHeight>");
                 }
 
                 if (!item.ItemLength.HasValue)
@@ -246,7 +247,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<ItemLength>" + item.ItemLength.Value + "</ItemLength>");
+                    itemsXML.AppendLine("<ItemLength>" + item.ItemLength.Value.ToString(CultureInfo.InvariantCulture) + "</ItemLength>");
                 }
 
                 if (!item.Flags.HasValue)
@@ -279,9 +280,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 else
                 {
                     // This is a 12-hour clock with an AM/PM designator, for example 2024-03-05
-                    // 02:07:09 PM. The designator follows the current culture, and all dates in
+                    // 02:07:09 PM. The designator uses the invariant culture, and all dates in
                     // this document use the same format.
-                    itemsXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CreatedOn>");
+                    itemsXML.AppendLine("<CreatedOn>" + item.CreatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CreatedOn>");
                 }
 
                 itemsXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(item.LastUpdatedBy) + "</LastUpdatedBy>");
@@ -292,7 +293,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    itemsXML.AppendLine("<LastUpdatedOn>" + item.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
 
 
@@ -323,7 +324,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<TotalWeight>" + item.TotalWeight.Value + "</TotalWeight>");
+                    itemsXML.AppendLine("<TotalWeight>" + item.TotalWeight.Value.ToString(CultureInfo.InvariantCulture) + "</TotalWeight>");
                 }
 
                 if (!item.LocationID.HasValue)
@@ -365,7 +366,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<OpenDate>" + item.OpenDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</OpenDate>");
+                    itemsXML.AppendLine("<OpenDate>" + item.OpenDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</OpenDate>");
                 }
 
                 if (!item.CloseDate.HasValue)
@@ -374,7 +375,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    itemsXML.AppendLine("<CloseDate>" + item.CloseDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</CloseDate>");
+                    itemsXML.AppendLine("<CloseDate>" + item.CloseDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</CloseDate>");
                 }
 
                 if (!item.DivisionID.HasValue)
@@ -408,7 +409,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
 
                 // Written directly; the same bool text form as the other flags.
-                itemsXML.AppendLine("<ActionRequired>" + item.ActionRequired + "</ActionRequired>");
+                itemsXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
 
                 itemsXML.AppendLine("</StorageItem>");
             }
@@ -490,7 +491,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 string.Empty,
                 null,
                 null,
-                "StorageItemID"
+                null
                 );
         }
         #endregion

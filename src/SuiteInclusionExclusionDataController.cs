@@ -5,6 +5,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.DAL.DataAccess;
 using BraveNor.LIMS.ServiceObjects;
 using System.Data.Common;
+using System.Globalization;
 
 
 namespace BraveNor.LIMS.DAL.BusinessLogic
@@ -140,7 +141,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (!sie.LastUpdatedOn.HasValue)
                     sbSuiteInclusionXML.AppendLine("<LastUpdatedOn></LastUpdatedOn>");
                 else
-                    sbSuiteInclusionXML.AppendLine("<LastUpdatedOn>" + sie.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbSuiteInclusionXML.AppendLine("<LastUpdatedOn>" + sie.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 sbSuiteInclusionXML.AppendLine("<LastUpdatedBy>" + Global.ReplaceSepciaCharacterXML(sie.LastUpdatedBy) + "</LastUpdatedBy>");
                 sbSuiteInclusionXML.AppendLine("<SpecType>" + Global.ReplaceSepciaCharacterXML(sie.SpecType) + "</SpecType>");
                 if (!sie.IsInclusion.HasValue)
@@ -172,7 +173,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 if (String.IsNullOrEmpty(sie.ActionRequired))
                     sbSuiteInclusionXML.AppendLine("<ActionRequired></ActionRequired>");
                 else
-                    sbSuiteInclusionXML.AppendLine("<ActionRequired>" + sie.ActionRequired + "</ActionRequired>");
+                    sbSuiteInclusionXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(sie.ActionRequired) + "</ActionRequired>");
                 sbSuiteInclusionXML.AppendLine("</SuiteInclusionExclusion>");
             }
             sbSuiteInclusionXML.AppendLine("</SuiteInclusionExclusions>");
@@ -234,7 +235,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 // the empty element for null dates, like HasValue does in the method above.
                 if (sie.LastUpdatedOn.ToString() != "")
                 {
-                    sbSuiteInclusionXML.AppendLine("<LastUpdatedOn>" + sie.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt") + "</LastUpdatedOn>");
+                    sbSuiteInclusionXML.AppendLine("<LastUpdatedOn>" + sie.LastUpdatedOn.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture) + "</LastUpdatedOn>");
                 }
                 else
                 {
@@ -256,7 +257,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sbSuiteInclusionXML.AppendLine("<IsInclusion>" + (sie.IsInclusion == null ? "" : sie.IsInclusion.ToString()) + "</IsInclusion>");
                 sbSuiteInclusionXML.AppendLine("<JobID>" + sie.JobID.ToString() + "</JobID>");
                 sbSuiteInclusionXML.AppendLine("<InvoiceGroupID>" + (sie.InvoiceGroupID == null ? "" : sie.InvoiceGroupID.ToString()) + "</InvoiceGroupID>");
-                sbSuiteInclusionXML.AppendLine("<InvoiceBasis>" + (sie.InvoiceBasis == null ? "" : sie.InvoiceBasis.ToString()) + "</InvoiceBasis>");
+                sbSuiteInclusionXML.AppendLine("<InvoiceBasis>" + (sie.InvoiceBasis == null ? "" : Global.ReplaceSepciaCharacterXML(sie.InvoiceBasis.ToString())) + "</InvoiceBasis>");
                 sbSuiteInclusionXML.AppendLine("<ReportingUnitID>" + (sie.ReportingUnitID == null ? "" : sie.ReportingUnitID.ToString()) + "</ReportingUnitID>");
                 sbSuiteInclusionXML.AppendLine("<Trials>" + (sie.Trials == null ? "" : sie.Trials.ToString()) + "</Trials>");
                 sbSuiteInclusionXML.AppendLine("<ElementName>" + Global.ReplaceSepciaCharacterXML(sie.ElementName) + "</ElementName>");
