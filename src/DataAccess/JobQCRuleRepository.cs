@@ -42,7 +42,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
             InTransaction(transaction =>
             {
                 var held = GetManyWhere(new { JobID = jobID }, transaction).Select(r => r.QCRuleSetID).ToList();
-                foreach (int id in qCRuleSetIDs.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Select(int.Parse).Distinct())
+                foreach (int id in SplitList(qCRuleSetIDs).Select(int.Parse).Distinct())
                     if (!held.Contains(id))
                         Add(new JobQCRule { JobID = jobID, QCRuleSetID = id }, transaction);
                 return 0;

@@ -73,7 +73,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<JobSamplePreparation> GetJobSamplePreparationByManySampleID(string sampleID)
         {
-            var ids = sampleID.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Select(long.Parse).ToArray();
+            var ids = SplitList(sampleID).Select(long.Parse).ToArray();
             return Query<JobSamplePreparation>("SELECT * FROM " + Table + " WHERE JobID IN (SELECT JobID FROM Sample WHERE SampleID IN @ids)", new { ids });
         }
 

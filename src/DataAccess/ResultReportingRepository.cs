@@ -68,7 +68,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public void DeleteResultReportingByIDs(string resultIDs)
         {
-            Execute("DELETE FROM ResultReporting WHERE ResultID IN @ids", new { ids = resultIDs.Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray() });
+            Execute("DELETE FROM ResultReporting WHERE ResultID IN @ids", new { ids = SplitList(resultIDs) });
         }
 }
 }
