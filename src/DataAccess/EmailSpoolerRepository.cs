@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Xml.Linq;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -44,30 +42,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<EmailSpooler> UpdateEmailSpoolersXML(string specsXML)
         {
-            return InTransaction(transaction =>
+            return InTransaction(transaction => ReadFields(specsXML).Select(fields =>
             {
-                var updated = new List<EmailSpooler>();
-                foreach (XElement record in XDocument.Parse(specsXML).Root.Elements())
-                {
-                    var values = new Dictionary<string, object>();
-                    foreach (XElement field in record.Elements())
-                    {
-                        PropertyInfo column = Column(field.Name.LocalName);
-                        if (column != null && !field.HasElements)
-                            values[column.Name] = ConvertText(field.Value, column.PropertyType);
-                    }
-                    object id;
-                    if (!values.TryGetValue("EmailSpoolerID", out id) || id == null)
-                        continue;
-                    var set = values.Keys.Where(k => k != "EmailSpoolerID").Select(k => Quote(k) + " = @" + k).ToList();
-                    if (set.Count > 0)
-                        Execute("UPDATE " + Table + " SET " + string.Join(", ", set) + " WHERE " + Quote("EmailSpoolerID") + " = @EmailSpoolerID", values, transaction);
-                    EmailSpooler stored = GetOne(id, transaction);
-                    if (stored != null)
-                        updated.Add(stored);
-                }
-                return updated;
-            });
+                UpdateFields(fields, "EmailSpoolerID", transaction);
+                return GetOne(ConvertText(fields.GetValueOrDefault("EmailSpoolerID"), typeof(long)), transaction);
+            }).Where(stored => stored != null).ToList());
         }
     }
 }

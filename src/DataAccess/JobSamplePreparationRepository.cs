@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Xml.Linq;
-using Dapper;
 using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
@@ -94,30 +91,15 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// Per job element of the document, sets the prep checks it carries on every preparation
         /// of that JobID (an empty element clears the value; where a name stands twice, the first
-        /// counts). All in one transaction.
+        /// non-empty text counts). All in one transaction.
         /// </summary>
         public void UpdateManyJobSamplePreparationPrepChecksXML(string xml)
         {
-            InTransaction(transaction =>
+            InTransaction(transaction => ReadFields(xml).Sum(fields =>
             {
-                foreach (XElement job in XDocument.Parse(xml).Root.Elements())
-                {
-                    var values = new DynamicParameters();
-                    var sets = new List<string>();
-                    foreach (var field in job.Elements().GroupBy(e => e.Name.LocalName).Select(g => g.First()))
-                    {
-                        PropertyInfo column = Column(field.Name.LocalName);
-                        if (column == null || column.Name == "JobID" || column.Name == "JobSamplePreparationID")
-                            continue;
-                        values.Add(column.Name, ConvertText(field.Value, column.PropertyType));
-                        sets.Add(Quote(column.Name) + " = @" + column.Name);
-                    }
-                    values.Add("jobID", ConvertText((string)job.Element("JobID"), typeof(long?)));
-                    if (sets.Count > 0)
-                        Execute("UPDATE " + Table + " SET " + string.Join(", ", sets) + " WHERE JobID = @jobID", values, transaction);
-                }
-                return 0;
-            });
+                fields.Remove("JobSamplePreparationID");
+                return UpdateFields(fields, "JobID", transaction);
+            }));
         }
     }
 }
