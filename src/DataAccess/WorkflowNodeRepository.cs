@@ -108,9 +108,10 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private static TItem Read<TItem>(XElement record) where TItem : new()
         {
             var item = new TItem();
+            PropertyInfo[] columns = Columns(typeof(TItem));
             foreach (XElement field in record.Elements().Where(f => !f.HasElements))
             {
-                PropertyInfo property = Columns(typeof(TItem)).FirstOrDefault(c => c.Name == field.Name.LocalName);
+                PropertyInfo property = columns.FirstOrDefault(c => c.Name == field.Name.LocalName);
                 object value = property == null ? null : ConvertText(field.Value.Trim('\r', '\n'), property.PropertyType);
                 if (value != null)
                     property.SetValue(item, value);
