@@ -47,7 +47,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                     history.AuditID = auditID;
                     if (history.ResultID <= 0)
                     {
-                        Result match = Build<Result>(fields);
+                        Result match = Repository<Result>.Build(fields);
                         long? resultID = Query<long?>("SELECT MAX(ResultID) FROM Result WHERE JobID = @JobID AND SampleID IS @SampleID AND ElementID IS @ElementID AND DigestCode IS @DigestCode",
                             match, transaction).FirstOrDefault();
                         if (resultID == null)
@@ -61,18 +61,6 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 }
                 return 0;
             }, dbTransaction);
-        }
-
-        private static TRecord Build<TRecord>(Dictionary<string, string> fields) where TRecord : class, new()
-        {
-            var record = new TRecord();
-            foreach (var property in Columns(typeof(TRecord)))
-            {
-                string text;
-                if (fields.TryGetValue(property.Name, out text) && !string.IsNullOrEmpty(text))
-                    property.SetValue(record, ConvertText(text, property.PropertyType));
-            }
-            return record;
         }
     }
 }

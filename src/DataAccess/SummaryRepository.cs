@@ -20,7 +20,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<Summary> Search(DateTime startDate, DateTime endDate, string clientid)
         {
-            List<int> clients = Ids(clientid, ',');
+            List<int> clients = Ids(clientid);
             return GetAll().Where(s => s.SummaryDate >= startDate && s.SummaryDate <= endDate
                 && (clients.Count == 0 || (s.ClientID.HasValue && clients.Contains(s.ClientID.Value)))).ToList();
         }
@@ -31,14 +31,14 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<Summary> Search(DateTime startDate, DateTime endDate, string clientid, int locationID, string jobTypeIDs = "")
         {
-            List<int> jobTypes = Ids(jobTypeIDs, ',');
+            List<int> jobTypes = Ids(jobTypeIDs);
             return Search(startDate, endDate, clientid).Where(s => s.LocationID == locationID
                 && (jobTypes.Count == 0 || (s.JobTypeID.HasValue && jobTypes.Contains(s.JobTypeID.Value)))).ToList();
         }
 
-        private static List<int> Ids(string ids, char separator)
+        private static List<int> Ids(string ids)
         {
-            return (ids ?? "").Split(separator).Select(id => id.Trim()).Where(id => id.Length > 0).Select(int.Parse).ToList();
+            return SplitList(ids).Select(int.Parse).ToList();
         }
     }
 }
