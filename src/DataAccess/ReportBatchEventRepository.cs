@@ -34,7 +34,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
     
 
         /// <summary>
-        /// The XML batch of DESIGN.md: records without a key are inserted, "Delete" deletes, the
+        /// The XML batch, as in ProcessXML: records without a key are inserted, "Delete" deletes, the
         /// others are updated.
         /// </summary>
         public List<ReportBatchEvent> UpdateReportBatchEventsXML(string xml)

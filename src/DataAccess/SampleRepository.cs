@@ -112,7 +112,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
                 Sample root = sample;
                 while (root.ParentSampleID != null && seen.Add(root.ParentSampleID.Value))
                 {
-                    Sample parent = GetOne((long)root.ParentSampleID.Value, dbTransaction);
+                    Sample parent = GetOne(root.ParentSampleID.Value, dbTransaction);
                     if (parent == null)
                         break;
                     root = parent;
