@@ -41,7 +41,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public List<Batch> GetBatchByBatchNameAndSchemeID(string batchName, int? schemeID)
         {
-            return GetManyWhere(schemeID == null ? (object)new { name = batchName } : new { name = batchName, schemeID });
+            return GetManyWhere(schemeID == null ? new { name = batchName } : new { name = batchName, schemeID });
         }
     }
 }

@@ -17,7 +17,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public void Remove(int addressID, int clientContactID, DbTransaction dbTransaction = null)
         {
-            RemoveWhere(addressID <= 0 ? (object)new { clientContactID } : new { addressID, clientContactID }, dbTransaction);
+            RemoveWhere(addressID <= 0 ? new { clientContactID } : new { addressID, clientContactID }, dbTransaction);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// </summary>
         public void Remove(int clientContactID, int? phoneEmailID, DbTransaction dbTransaction = null)
         {
-            RemoveWhere(phoneEmailID == null ? (object)new { clientContactID } : new { clientContactID, phoneEmailID }, dbTransaction);
+            RemoveWhere(phoneEmailID == null ? new { clientContactID } : new { clientContactID, phoneEmailID }, dbTransaction);
         }
     }
 }

@@ -71,7 +71,7 @@ namespace BraveNor.LIMS.DAL.DataAccess
         private static long? Number(string text)
         {
             long value;
-            return long.TryParse(text, out value) ? value : (long?)null;
+            return long.TryParse(text, out value) ? value : null;
         }
     }
 }
