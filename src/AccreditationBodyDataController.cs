@@ -195,8 +195,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] with the Flags value at index 0 and the Active
             // value at index 1. Any other type makes the cast throw.
-            decimal? Flags = (decimal?)((Object[])domainObject.SearchObjects)[0];
-            bool? Active = (bool?)((Object[])domainObject.SearchObjects)[1];
+            decimal? Flags = (decimal?)domainObject.SearchObjects[0];
+            bool? Active = (bool?)domainObject.SearchObjects[1];
             
             // SearchInts layout: 0 is the id, 1 is the threshold operator, 2 to 5 are the
             // operators for the text fields, 6 and 7 are the date operators. The array needs at

@@ -179,8 +179,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] with MinReportThreshold at index 0 and Active at
             // index 1.
-            var MinReportThreshold = (decimal?)((Object[])domainObject.SearchObjects)[0];
-            var Active = (bool?)((Object[])domainObject.SearchObjects)[1];
+            var MinReportThreshold = (decimal?)domainObject.SearchObjects[0];
+            var Active = (bool?)domainObject.SearchObjects[1];
 
             // SearchInts layout: 0 is the id, 1 is the body id, 2 is the division, 3 is the
             // location, 4 is Flags, 5 is the name operator, 6 and 7 are the date operators. The

@@ -104,7 +104,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<Address> Search(WCFSearchParameter domainObject)
         {
             // SearchObjects must be an object[] with Active at index 0.
-            bool? Active = (bool?)((Object[])domainObject.SearchObjects)[0];
+            bool? Active = (bool?)domainObject.SearchObjects[0];
             
             // SearchInts needs at least 17 entries. Index 0 is the id and indexes 1 to 16 are
             // operators.

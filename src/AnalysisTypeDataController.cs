@@ -118,7 +118,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // The operator for the code match is read from SearchInts[1], the same slot read into
             // LocationID, and the code text comes from SearchStrings[0]. SearchObjects[0] must be
             // a bool or null, and SearchInts needs at least 4 entries.
-            return repository.GetAnalysisTypeSearch(Active, AnalyticalSetupID, SearchHelper.StringOp((int?)domainObject.SearchInts[1], domainObject.SearchStrings[0]), AnalyticalMethodID, AnalysisTypeID, OldAnalysisCode);
+            return repository.GetAnalysisTypeSearch(Active, AnalyticalSetupID, SearchHelper.StringOp(domainObject.SearchInts[1], domainObject.SearchStrings[0]), AnalyticalMethodID, AnalysisTypeID, OldAnalysisCode);
         }
         
     }

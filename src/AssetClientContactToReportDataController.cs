@@ -124,7 +124,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // BelongsTo and SequenceNo, act as the operators for CreatedBy and LastUpdatedBy.
             // SearchInts needs 7 entries, SearchStrings needs 3, and SearchObjects[0] must be a
             // bool or null.
-            return repository.GetAssetClientContactToReportSearch((int?)domainObject.SearchInts[0], SearchHelper.StringOp((int?)domainObject.SearchInts[3], domainObject.SearchStrings[0]), SearchHelper.StringOp((int?)domainObject.SearchInts[4], domainObject.SearchStrings[1]), (int?)domainObject.SearchInts[1], (int?)domainObject.SearchInts[2], Active, (int?)domainObject.SearchInts[5], (int?)domainObject.SearchInts[6], domainObject.SearchStrings[2]);
+            return repository.GetAssetClientContactToReportSearch(domainObject.SearchInts[0], SearchHelper.StringOp(domainObject.SearchInts[3], domainObject.SearchStrings[0]), SearchHelper.StringOp(domainObject.SearchInts[4], domainObject.SearchStrings[1]), domainObject.SearchInts[1], domainObject.SearchInts[2], Active, domainObject.SearchInts[5], domainObject.SearchInts[6], domainObject.SearchStrings[2]);
         }
 
         #region ProcessManyAssetClientContactToReportXML

@@ -121,7 +121,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			// The null check is needed because casting a null int? to short throws. Non-null
 			// values outside the short range are truncated in an unchecked context, so 70000
 			// becomes 4464.
-			short? operatoerID = (domainObject.SearchInts[8] == null? (short?) null : (short)domainObject.SearchInts[8]);
+			short? operatoerID = (domainObject.SearchInts[8] == null? null : (short)domainObject.SearchInts[8]);
 			int? assetTypeID = domainObject.SearchInts[9];
 			int? storageReferenceNoID = domainObject.SearchInts[10];
 

@@ -99,7 +99,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
 			// A null element gives a null bool?, which leaves that flag unset. A boxed value of
 			// any other type throws.
-			bool? includeStandardBoolean = (bool?)((object[])domainObject.SearchObjects)[0];
+			bool? includeStandardBoolean = (bool?)domainObject.SearchObjects[0];
 			int? assetDetailProcessID = domainObject.SearchInts[0];
 			int? assetDetailDefectTypeID = domainObject.SearchInts[1];
 			int? reportNrOp = domainObject.SearchInts[2];
@@ -116,7 +116,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			int? repairDepthMMOp = domainObject.SearchInts[13];
 			// Guarded because casting a null int? to short throws. Values beyond the short range
 			// wrap in an unchecked context.
-			short? operatoerID = (domainObject.SearchInts[14] == null? (short?) null : (short)domainObject.SearchInts[14]);
+			short? operatoerID = (domainObject.SearchInts[14] == null? null : (short)domainObject.SearchInts[14]);
 			int? widthMMOp = domainObject.SearchInts[15];
 			int? heightMMOp = domainObject.SearchInts[16];
 			int? HBOp = domainObject.SearchInts[17];

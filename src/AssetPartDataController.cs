@@ -107,10 +107,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<AssetPart> Search(ServiceObjects.WCFSearchParameter domainObject)
         {
-			decimal? gaugeLengthMin = (decimal?)((object[])domainObject.SearchObjects)[0];
-			decimal? gaugeLengthMax = (decimal?)((object[])domainObject.SearchObjects)[1];
-			bool? includeBoolean1 = (bool?)((object[])domainObject.SearchObjects)[2];
-			bool? includeBoolean2 = (bool?)((object[])domainObject.SearchObjects)[3];
+			decimal? gaugeLengthMin = (decimal?)domainObject.SearchObjects[0];
+			decimal? gaugeLengthMax = (decimal?)domainObject.SearchObjects[1];
+			bool? includeBoolean1 = (bool?)domainObject.SearchObjects[2];
+			bool? includeBoolean2 = (bool?)domainObject.SearchObjects[3];
 			int? operatoerID = domainObject.SearchInts[0];
 			int? assetPartNoOp = domainObject.SearchInts[1];
 			int? descriptionOp = domainObject.SearchInts[2];
@@ -122,8 +122,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			int? assetPartMaterialID = domainObject.SearchInts[8];
 			int? assetPartIDOperatoer = domainObject.SearchInts[9];
 			// Both short slots check for null first, because casting a null int? to short throws.
-			short? operatoerID1 = (domainObject.SearchInts[10] == null? (short?) null : (short)domainObject.SearchInts[10]);
-			short? operatoerID2 = (domainObject.SearchInts[11] == null? (short?) null : (short)domainObject.SearchInts[11]);
+			short? operatoerID1 = (domainObject.SearchInts[10] == null? null : (short)domainObject.SearchInts[10]);
+			short? operatoerID2 = (domainObject.SearchInts[11] == null? null : (short)domainObject.SearchInts[11]);
 			int? conditionOp = domainObject.SearchInts[12];
 			int? assetPartIDMinMax = domainObject.SearchInts[13];
 

@@ -159,7 +159,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<AssetSubType> Search(ServiceObjects.WCFSearchParameter domainObject)
         {
-			bool? includeStandardBoolean = (bool?)((object[])domainObject.SearchObjects)[0];
+			bool? includeStandardBoolean = (bool?)domainObject.SearchObjects[0];
 			int? machineID = domainObject.SearchInts[0];
 			int? assetGroupLimitID = domainObject.SearchInts[1];
 			int? assetSubTypeName = domainObject.SearchInts[2];

@@ -93,13 +93,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<AssetType> Search(ServiceObjects.WCFSearchParameter domainObject)
         {
-			bool? includeStandardBoolean = (bool?)((object[])domainObject.SearchObjects)[0];
+			bool? includeStandardBoolean = (bool?)domainObject.SearchObjects[0];
 			int? machineID = domainObject.SearchInts[0];
 			int? assetTypeName = domainObject.SearchInts[1];
 			int? assetGroupLimitID = domainObject.SearchInts[2];
 			// Checked for null first, because casting a null int? to short throws. Values out of
 			// range wrap in an unchecked context.
-			short? affinityID = (domainObject.SearchInts[3] == null? (short?) null : (short)domainObject.SearchInts[3]);
+			short? affinityID = (domainObject.SearchInts[3] == null? null : (short)domainObject.SearchInts[3]);
 			int? assetTypeID = domainObject.SearchInts[4];
 			int? operatoerID = domainObject.SearchInts[5];
 

@@ -165,8 +165,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] of at least 2 entries; each entry must be null or
             // a boxed bool, or the cast throws InvalidCastException.
-            bool? isCustomerTo = (bool?)((object[])domainObject.SearchObjects)[0];
-            bool? isCustomerFrom = (bool?)((object[])domainObject.SearchObjects)[1];
+            bool? isCustomerTo = (bool?)domainObject.SearchObjects[0];
+            bool? isCustomerFrom = (bool?)domainObject.SearchObjects[1];
             // SearchInts needs 17 entries, SearchStrings 11 and SearchBigInts 3, or indexing
             // throws.
             int? schemeIDFrom = domainObject.SearchInts[0];

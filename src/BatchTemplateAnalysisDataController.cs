@@ -149,9 +149,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] of at least 3 entries, each null or a boxed bool,
             // or the cast throws.
-            bool? sampleEmailRequiredFrom = (bool?)((object[])domainObject.SearchObjects)[0];
-            bool? sampleEmailRequiredTo = (bool?)((object[])domainObject.SearchObjects)[1];
-            bool? batchReportRequiredFrom = (bool?)((object[])domainObject.SearchObjects)[2];
+            bool? sampleEmailRequiredFrom = (bool?)domainObject.SearchObjects[0];
+            bool? sampleEmailRequiredTo = (bool?)domainObject.SearchObjects[1];
+            bool? batchReportRequiredFrom = (bool?)domainObject.SearchObjects[2];
             // SearchInts needs 6 entries, SearchStrings 3 and SearchBigInts 2.
             int? batchEmailIDFrom = domainObject.SearchInts[0];
             int? batchEmailIDTo = domainObject.SearchInts[1];

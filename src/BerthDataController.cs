@@ -144,7 +144,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] whose first entry is null or a boxed bool;
             // SearchInts needs 5 entries and SearchStrings 3.
-            bool? mooredFrom = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? mooredFrom = (bool?)domainObject.SearchObjects[0];
             int? shipIDFrom = domainObject.SearchInts[0];
             int? shipIDTo = domainObject.SearchInts[1];
             int? shipIDOp = domainObject.SearchInts[2];

@@ -116,7 +116,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<BusinessUnit> Search(WCFSearchParameter domainObject)
         {
-            bool? status = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? status = (bool?)domainObject.SearchObjects[0];
             int? displayOrder = domainObject.SearchInts[0];
             int? businessUnitNameOp = domainObject.SearchInts[1];
             int? abbreviationNameOp = domainObject.SearchInts[2];

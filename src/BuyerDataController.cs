@@ -100,7 +100,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<Buyer> Search(WCFSearchParameter domainObject)
         {
 
-            bool? status = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? status = (bool?)domainObject.SearchObjects[0];
             int? divisionID = domainObject.SearchInts[0];
             int? buyerID = domainObject.SearchInts[1];
             int? nameOp = domainObject.SearchInts[3];

@@ -114,7 +114,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? searchInt3 = domainObject.SearchInts[3];
             // SearchObjects has to hold an object[] whose first element is null or a bool,
             // otherwise the cast throws. The value read here is not passed to the search.
-            bool? active = (bool?)((Object[])domainObject.SearchObjects)[0]; // Active
+            bool? active = (bool?)domainObject.SearchObjects[0]; // Active
             string classMethod = domainObject.SearchStrings[0];
             string classMethodDescription = null;
             string classMethodResult = null;

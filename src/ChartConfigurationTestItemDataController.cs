@@ -296,7 +296,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] whose first slot is null or a boxed bool. Any
             // other type makes the cast throw.
-            Boolean? Active = (Boolean?)((Object[])domainObject.SearchObjects)[0];
+            Boolean? Active = (Boolean?)domainObject.SearchObjects[0];
 
             // Each int is a match-mode code. SearchHelper.StringOp pairs a code with the string it
             // applies to.

@@ -289,7 +289,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<Chart> Search(BraveNor.LIMS.ServiceObjects.WCFSearchParameter domainObject)
         {
-            Boolean? Active = (Boolean?)((Object[])domainObject.SearchObjects)[0];
+            Boolean? Active = (Boolean?)domainObject.SearchObjects[0];
 
             int? idsearchmethod = domainObject.SearchInts[0];
             int? intOptional1searchmethod = domainObject.SearchInts[1];

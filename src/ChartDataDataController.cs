@@ -248,7 +248,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<ChartData> Search(BraveNor.LIMS.ServiceObjects.WCFSearchParameter domainObject)
         {
-            bool? sActive = (bool?)(((object[])(domainObject.SearchObjects))[(0)]);
+            bool? sActive = (bool?)(domainObject.SearchObjects[(0)]);
             // SearchInts serve two roles. Slots 1 to 7 and 18 to 19 are direct filter values.
             // Slots 8 to 17 are paired through SearchHelper.StringOp with string slots 1 to 10.
             int? sSearchInt1 = domainObject.SearchInts[(0)];

@@ -345,7 +345,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<ChartDataPoint> Search(WCFSearchParameter domainObject)
         {
-            bool? sActive = (bool?)(((object[])(domainObject.SearchObjects))[(0)]);
+            bool? sActive = (bool?)(domainObject.SearchObjects[(0)]);
             // Int slots 6 and 7 are the operator codes paired through SearchHelper.StringOp with
             // string slots 1 and 2. The other int slots are direct filter values.
             int? sSearchInt1 = domainObject.SearchInts[(0)];

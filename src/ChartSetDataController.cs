@@ -265,7 +265,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				schemeID, // 7
 				instrumentID, // 8
 				standardID, // 9
-				assessmentStatusID == null ? (short?)null : (short)assessmentStatusID, // 10
+				assessmentStatusID == null ? null : (short)assessmentStatusID, // 10
 				divisionID, // 11
 				active, // 12
 				lockedOnTicks, // 13

@@ -188,7 +188,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				SearchHelper.StringOp(questionOperatorID, question), // 1
 				active, // 2
 				checklistQuestionID, // 3
-				divisionID == null ? (short?)null : (short)divisionID, // 4
+				divisionID == null ? null : (short)divisionID, // 4
 				createdOnOperatorID, // 5
 				activeOperatorID, // 6
 				createdBy // 7

@@ -164,7 +164,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The cast to object[] throws if SearchObjects holds another type. The bool? cast
             // accepts null or a boxed bool only.
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[CommonConstants.FIRST_OBJECT];
+            bool? active = (bool?)domainObject.SearchObjects[CommonConstants.FIRST_OBJECT];
             int? divisionID = domainObject.SearchInts[CommonConstants.FIRST_INT];
             int? sampleTypeID = domainObject.SearchInts[CommonConstants.SECOND_INT];
             // This int is the match mode that SearchHelper.StringOp applies to the name value.

@@ -161,7 +161,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // Throws InvalidCastException unless SearchObjects is an object[] and that entry is
             // null or a boxed bool.
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[CommonConstants.FIRST_OBJECT];
+            bool? active = (bool?)domainObject.SearchObjects[CommonConstants.FIRST_OBJECT];
             int? checklistQuestionID = domainObject.SearchInts[CommonConstants.FIRST_INT];
             int? checklistTemplateID = domainObject.SearchInts[CommonConstants.SECOND_INT];
             int? stringFilter = domainObject.SearchInts[CommonConstants.THIRD_INT];

@@ -130,7 +130,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The cast needs SearchObjects to be an object array whose first item is a bool or
             // null; anything else throws InvalidCastException.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
             // SearchInts[0..5] are plain id and count filters; SearchInts[6..20] are operators,
             // each paired with the string in the same order from SearchStrings[0..14].
             int? searchClientContactID = domainObject.SearchInts[0];

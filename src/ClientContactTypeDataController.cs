@@ -105,7 +105,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<ClientContactType> Search(WCFSearchParameter domainObject)
         {
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
             int? searchClientContactTypeID = domainObject.SearchInts[0];
             // The explicit cast to short throws OverflowException under checked arithmetic, and
             // truncates otherwise, when the value lies outside −32768..32767.

@@ -115,7 +115,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<Client> Search(WCFSearchParameter domainObject)
         {
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
             // SearchInts[0..14] are plain value filters; SearchInts[15..28] are operators, mostly
             // paired in order with SearchStrings[0..11].
             int? searchClientID = domainObject.SearchInts[0];

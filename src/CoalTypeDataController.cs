@@ -108,7 +108,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<CoalType> Search(WCFSearchParameter domainObject)
         {
-            bool? active = (bool?)((Object[])domainObject.SearchObjects)[0]; // Active
+            bool? active = (bool?)domainObject.SearchObjects[0]; // Active
             int? searchInt0 = domainObject.SearchInts[0];
             int? searchInt1 = domainObject.SearchInts[1];
             int? searchInt2 = domainObject.SearchInts[2];

@@ -241,14 +241,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // mismatch or a short array throws.
             decimal? ContainerSize = (decimal?)domainObject.SearchObjects[0];
             bool? Active = (bool?)domainObject.SearchObjects[1];
-            int? ContainerTypeID = (int?)domainObject.SearchInts[0];
-            int? ContainerUnitID = (int?)domainObject.SearchInts[1];
-            int? DivisionID = (int?)domainObject.SearchInts[2];
-            int? Flags = (int?)domainObject.SearchInts[3];
-            int? LocationID = (int?)domainObject.SearchInts[4];
-            int? ContainerTypeDescriptionOperator = (int?)domainObject.SearchInts[5];
-            int? MinContainers = (int?)domainObject.SearchInts[6];
-            int? MaxContainers = (int?)domainObject.SearchInts[7];
+            int? ContainerTypeID = domainObject.SearchInts[0];
+            int? ContainerUnitID = domainObject.SearchInts[1];
+            int? DivisionID = domainObject.SearchInts[2];
+            int? Flags = domainObject.SearchInts[3];
+            int? LocationID = domainObject.SearchInts[4];
+            int? ContainerTypeDescriptionOperator = domainObject.SearchInts[5];
+            int? MinContainers = domainObject.SearchInts[6];
+            int? MaxContainers = domainObject.SearchInts[7];
             string ContainerTypeDescription = (domainObject.SearchStrings[0]);
             string CreatedBy = (domainObject.SearchStrings[1]);
             // Flags is cast to short?, so values outside the short range wrap around in the

@@ -130,14 +130,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // Positional parameters: the indexes must match what the caller fills in, and a wrong
             // type or a short array throws.
             bool? DefaultLanguage = (bool?)domainObject.SearchObjects[0];
-            int? ContractDetailID = (int?)domainObject.SearchInts[0];
-            int? ContractID = (int?)domainObject.SearchInts[1];
-            int? LanguageID = (int?)domainObject.SearchInts[2];
-            int? QuoteID = (int?)domainObject.SearchInts[3];
-            int? ApprovedByOperator = (int?)domainObject.SearchInts[4];
-            int? CodModuleOperator = (int?)domainObject.SearchInts[5];
-            int? Flags = (int?)domainObject.SearchInts[6];
-            int? TATID = (int?)domainObject.SearchInts[7];
+            int? ContractDetailID = domainObject.SearchInts[0];
+            int? ContractID = domainObject.SearchInts[1];
+            int? LanguageID = domainObject.SearchInts[2];
+            int? QuoteID = domainObject.SearchInts[3];
+            int? ApprovedByOperator = domainObject.SearchInts[4];
+            int? CodModuleOperator = domainObject.SearchInts[5];
+            int? Flags = domainObject.SearchInts[6];
+            int? TATID = domainObject.SearchInts[7];
             string ApprovedBy = (domainObject.SearchStrings[0]);
             string CodModule = (domainObject.SearchStrings[1]);
             string DocPath = (domainObject.SearchStrings[2]);

@@ -259,7 +259,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object array whose first element is a bool or null; any
             // other type makes the cast throw.
-            bool? boolean_Active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? boolean_Active = (bool?)domainObject.SearchObjects[0];
             int? int_Sequence = domainObject.SearchInts[0];
             int? int_GroupID = domainObject.SearchInts[1];
             int? int_DivisionID = domainObject.SearchInts[2];

@@ -215,7 +215,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<ControlLimitTemplate> Search(WCFSearchParameter domainObject)
         {
             // The first SearchObjects entry must be a bool or null, or the cast throws.
-            bool? boolean_Active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? boolean_Active = (bool?)domainObject.SearchObjects[0];
             int? int_SQCChartType = domainObject.SearchInts[0];
             int? int_LocationID = domainObject.SearchInts[1];
             int? int_DivisionID = domainObject.SearchInts[2];

@@ -107,7 +107,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		/// </summary>
 		public List<CostItemCategory> Search(WCFSearchParameter domainObject)
         {
-            bool? isDefault = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isDefault = (bool?)domainObject.SearchObjects[0];
             int? costItemCategoryID = domainObject.SearchInts[0];
             int? nameOp = domainObject.SearchInts[1];
             int? descriptionOp = domainObject.SearchInts[2];

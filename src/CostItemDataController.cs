@@ -104,7 +104,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		/// </summary>
 		public List<CostItem> Search(WCFSearchParameter domainObject)
         {
-            bool? isDefault = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isDefault = (bool?)domainObject.SearchObjects[0];
             int? costItemID = domainObject.SearchInts[0];
             int? costItemCategoryID = domainObject.SearchInts[1];
             int? currencyID = domainObject.SearchInts[2];

@@ -81,7 +81,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<Crusher> Search(WCFSearchParameter domainObject)
         {
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? active = (bool?)domainObject.SearchObjects[0];
 
             int? iIsleID = domainObject.SearchInts[0];
             int? iSearchIsle = domainObject.SearchInts[1];

@@ -163,18 +163,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             #region Get Objects
             // SearchObjects slot 0 carries the disabled flag; a missing array or entry throws.
-            var wcfDisabled = (Boolean?)(domainObject.SearchObjects as object[])[0];
+            var wcfDisabled = (Boolean?)domainObject.SearchObjects[0];
             #endregion
             #region Get Ints
             // SearchInts needs eight slots and SearchStrings four, in these orders.
-            var locationID = (int?)domainObject.SearchInts[0];
-            var desc = (int?)domainObject.SearchInts[1];
-            var text = (int?)domainObject.SearchInts[2];
-            var type = (int?)domainObject.SearchInts[3];
-            var equation = (int?)domainObject.SearchInts[4];
-            var weightUsed = (int?)domainObject.SearchInts[5];
-            var onetooneComplete = (int?)domainObject.SearchInts[6];
-            var hideFromEDD = (int?)domainObject.SearchInts[7];
+            var locationID = domainObject.SearchInts[0];
+            var desc = domainObject.SearchInts[1];
+            var text = domainObject.SearchInts[2];
+            var type = domainObject.SearchInts[3];
+            var equation = domainObject.SearchInts[4];
+            var weightUsed = domainObject.SearchInts[5];
+            var onetooneComplete = domainObject.SearchInts[6];
+            var hideFromEDD = domainObject.SearchInts[7];
             #endregion
             #region Get Strings
             var digestCode = domainObject.SearchStrings[0];

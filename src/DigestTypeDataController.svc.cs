@@ -160,15 +160,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             #region Get Objects
             // SearchObjects slot 0 carries the disabled flag; a missing array or entry throws.
-            var wcfDisabled = (Boolean?)(domainObject.SearchObjects as object[])[0];
+            var wcfDisabled = (Boolean?)domainObject.SearchObjects[0];
             #endregion
             #region Get Ints
             // SearchInts needs four slots in this order; slot 1 is the match operator for the
             // digest type name.
-            var digestTypeID = (int?)domainObject.SearchInts[0];
-            var desc = (int?)domainObject.SearchInts[1];
-            var text = (int?)domainObject.SearchInts[2];
-            var type = (int?)domainObject.SearchInts[3];
+            var digestTypeID = domainObject.SearchInts[0];
+            var desc = domainObject.SearchInts[1];
+            var text = domainObject.SearchInts[2];
+            var type = domainObject.SearchInts[3];
             #endregion
             #region Get Strings
             var digestType = domainObject.SearchStrings[0];

@@ -138,8 +138,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? dynamicFieldTemplateName  =  domainObject.SearchInts[3]; //int?  // DynamicFieldTemplateName
             int? dynamicFieldTemplateDesc  =  domainObject.SearchInts[4]; //int?  // DynamicFieldTemplateDesc
             int? addRecordMode  =  domainObject.SearchInts[5]; //int?  // AddRecordMode
-            string xMLFormat  =  (string) domainObject.SearchStrings[0]; //string  // XMLFormat
-            string sQLCommand  =  (string) domainObject.SearchStrings[1]; //string  // SQLCommand
+            string xMLFormat  = domainObject.SearchStrings[0]; //string  // XMLFormat
+            string sQLCommand  = domainObject.SearchStrings[1]; //string  // SQLCommand
             
             // The argument order follows GetDynamicFieldTemplateSearch. Only the fourth argument
             // combines two slots, SearchInts[3] with SearchStrings[0].

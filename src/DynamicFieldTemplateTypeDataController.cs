@@ -136,8 +136,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? objectMappingID  =  domainObject.SearchInts[2]; //int?  // ObjectMappingID
             int? count  =  domainObject.SearchInts[3]; //int?  // Count
             int? loopBy  =  domainObject.SearchInts[4]; //int?  // LoopBy
-            string dynamicFieldTemplateTypeName  =  (string) domainObject.SearchStrings[0]; //string  // DynamicFieldTemplateTypeName
-            string dynamicFieldTemplateTypeDesc  =  (string) domainObject.SearchStrings[1]; //string  // DynamicFieldTemplateTypeDesc
+            string dynamicFieldTemplateTypeName  = domainObject.SearchStrings[0]; //string  // DynamicFieldTemplateTypeName
+            string dynamicFieldTemplateTypeDesc  = domainObject.SearchStrings[1]; //string  // DynamicFieldTemplateTypeDesc
             
             // The argument order follows GetDynamicFieldTemplateTypeSearch. The third argument
             // joins SearchInts[2] with SearchStrings[0].

@@ -191,7 +191,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] whose first entry is a bool or null. Any other
             // type throws InvalidCastException.
-            bool? a = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? a = (bool?)domainObject.SearchObjects[0];
             // The search arrays are read by fixed position. Callers must fill SearchInts[0..5],
             // SearchStrings[0..1] and SearchBigInts[0], or an index exception is thrown.
             int? b = domainObject.SearchInts[0];

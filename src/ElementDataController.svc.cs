@@ -174,23 +174,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             #region Get Objects
             // SearchObjects slot 0 carries the disabled flag; a missing array or entry throws.
-            var wcfDisabled = (Boolean?)(domainObject.SearchObjects as object[])[0];
+            var wcfDisabled = (Boolean?)domainObject.SearchObjects[0];
             #endregion
             #region Get Ints
             // SearchInts needs twelve slots and SearchStrings six, in these orders. Slots 4 to 8
             // are match operators, paired in order with strings 0 to 4.
-            var elementID = (int?)domainObject.SearchInts[0];
-            var elementGroupID = (int?)domainObject.SearchInts[1];
-            var equipmentProfile = (int?)domainObject.SearchInts[2];
-            var xRFFormula = (int?)domainObject.SearchInts[3];
-            var headerText = (int?)domainObject.SearchInts[4];
-            var footerText = (int?)domainObject.SearchInts[5];
-            var symElement = (int?)domainObject.SearchInts[6];
-            var symMath = (int?)domainObject.SearchInts[7];
-            var symMetric1 = (int?)domainObject.SearchInts[8];
-            var _operator = (int?)domainObject.SearchInts[9];
-            var symMetric2 = (int?)domainObject.SearchInts[10];
-            var symMetric5 = (int?)domainObject.SearchInts[11];
+            var elementID = domainObject.SearchInts[0];
+            var elementGroupID = domainObject.SearchInts[1];
+            var equipmentProfile = domainObject.SearchInts[2];
+            var xRFFormula = domainObject.SearchInts[3];
+            var headerText = domainObject.SearchInts[4];
+            var footerText = domainObject.SearchInts[5];
+            var symElement = domainObject.SearchInts[6];
+            var symMath = domainObject.SearchInts[7];
+            var symMetric1 = domainObject.SearchInts[8];
+            var _operator = domainObject.SearchInts[9];
+            var symMetric2 = domainObject.SearchInts[10];
+            var symMetric5 = domainObject.SearchInts[11];
             #endregion
             #region Get Strings
             var symXRF = domainObject.SearchStrings[0];

@@ -71,7 +71,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<EmailSpooler> Search(WCFSearchParameter domainObject)
         {
-            bool? mb1 = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? mb1 = (bool?)domainObject.SearchObjects[0];
             int? mi1 = domainObject.SearchInts[0];
             int? mi2 = domainObject.SearchInts[1];
             int? mi3 = domainObject.SearchInts[2];
@@ -85,21 +85,21 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? mi11 = domainObject.SearchInts[10];
             int? mi12 = domainObject.SearchInts[11];
             int? mi13 = domainObject.SearchInts[12];
-            string ms1 = (string)domainObject.SearchStrings[0];
-            string ms2 = (string)domainObject.SearchStrings[1];
-            string ms3 = (string)domainObject.SearchStrings[2];
-            string ms4 = (string)domainObject.SearchStrings[3];
-            string ms5 = (string)domainObject.SearchStrings[4];
-            string ms6 = (string)domainObject.SearchStrings[5];
-            string ms7 = (string)domainObject.SearchStrings[6];
-            string ms8 = (string)domainObject.SearchStrings[7];
-            string ms9 = (string)domainObject.SearchStrings[8];
-            string ms10 = (string)domainObject.SearchStrings[9];
-            string ms11 = (string)domainObject.SearchStrings[10];
-            string ms12 = (string)domainObject.SearchStrings[11];
-            string ms13 = (string)domainObject.SearchStrings[12];
-            string ms14 = (string)domainObject.SearchStrings[13];
-            string ms15 = (string)domainObject.SearchStrings[14];
+            string ms1 = domainObject.SearchStrings[0];
+            string ms2 = domainObject.SearchStrings[1];
+            string ms3 = domainObject.SearchStrings[2];
+            string ms4 = domainObject.SearchStrings[3];
+            string ms5 = domainObject.SearchStrings[4];
+            string ms6 = domainObject.SearchStrings[5];
+            string ms7 = domainObject.SearchStrings[6];
+            string ms8 = domainObject.SearchStrings[7];
+            string ms9 = domainObject.SearchStrings[8];
+            string ms10 = domainObject.SearchStrings[9];
+            string ms11 = domainObject.SearchStrings[10];
+            string ms12 = domainObject.SearchStrings[11];
+            string ms13 = domainObject.SearchStrings[12];
+            string ms14 = domainObject.SearchStrings[13];
+            string ms15 = domainObject.SearchStrings[14];
             // mb1 is passed second. mi4 to mi8 are operators for ms1 to ms5, ms6 to ms9 go in
             // unchanged, and mi9 to mi11 are operators for ms10 to ms12. mi12, mi13 and ms13 to
             // ms15 follow in order.

@@ -130,7 +130,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The first entry of SearchObjects must be a bool or null inside an object[], or the
             // cast throws.
-            bool? a = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? a = (bool?)domainObject.SearchObjects[0];
             // This needs SearchInts[0..4], SearchStrings[0..2] and SearchBigInts[0..1] to be
             // filled.
             int? b = domainObject.SearchInts[0];

@@ -286,7 +286,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object array whose first element is a bool or null. Any
             // other type makes the cast throw.
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? active = (bool?)domainObject.SearchObjects[0];
             // Fixed positional contract: SearchInts needs 13 entries and SearchStrings needs 4.
             // Index 7 is the ID match type, and 11 and 12 are Flags and its match type.
             int? emailTemplateID = domainObject.SearchInts[0];

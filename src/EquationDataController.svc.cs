@@ -159,19 +159,19 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             #region Get Objects
             // SearchObjects slot 0 carries the disabled flag; a missing array or entry throws.
-            var wcfDisabled = (Boolean?)(domainObject.SearchObjects as object[])[0];
+            var wcfDisabled = (Boolean?)domainObject.SearchObjects[0];
             #endregion
             #region Get Ints
             // SearchInts needs eight slots and SearchStrings four. Slots 1 to 3 are match
             // operators for strings 0 to 2.
-            var locationID = (int?)domainObject.SearchInts[0];
-            var newLocationCode = (int?)domainObject.SearchInts[1];
-            var newLocationName = (int?)domainObject.SearchInts[2];
-            var newEquationNotes = (int?)domainObject.SearchInts[3];
-            var _operator = (int?)domainObject.SearchInts[4];
-            var useFormula = (int?)domainObject.SearchInts[5];
-            var groupID = (int?)domainObject.SearchInts[6];
-            var isAlwaysIndependent = (int?)domainObject.SearchInts[7];
+            var locationID = domainObject.SearchInts[0];
+            var newLocationCode = domainObject.SearchInts[1];
+            var newLocationName = domainObject.SearchInts[2];
+            var newEquationNotes = domainObject.SearchInts[3];
+            var _operator = domainObject.SearchInts[4];
+            var useFormula = domainObject.SearchInts[5];
+            var groupID = domainObject.SearchInts[6];
+            var isAlwaysIndependent = domainObject.SearchInts[7];
             #endregion
             #region Get Strings
                 var newLocationCode2 = domainObject.SearchStrings[0];

@@ -124,14 +124,14 @@ public class EquationSetDataController : IDALDataController<EquationSet>
                  // SearchObjects must be an object array, or this cast throws
                  // InvalidCastException. Slot 0 carries the nullable flag that chooses AND or OR
                  // matching.
-                 bool? isAndSearch = (bool?)((object[])domainObject.SearchObjects)[0];
-        var equationsetid = (int?)domainObject.SearchInts[0];
-        var equationsetcode = (int?)domainObject.SearchInts[1];
-        var instrumenttypeid = (int?)domainObject.SearchInts[2];
-        var equationsetcode_Op = (int?)domainObject.SearchInts[3];
-        var equationsetname_Op = (int?)domainObject.SearchInts[4];
-        var active = (int?)domainObject.SearchInts[5];
-        var modifiedby_Op = (int?)domainObject.SearchInts[6];
+                 bool? isAndSearch = (bool?)domainObject.SearchObjects[0];
+        var equationsetid = domainObject.SearchInts[0];
+        var equationsetcode = domainObject.SearchInts[1];
+        var instrumenttypeid = domainObject.SearchInts[2];
+        var equationsetcode_Op = domainObject.SearchInts[3];
+        var equationsetname_Op = domainObject.SearchInts[4];
+        var active = domainObject.SearchInts[5];
+        var modifiedby_Op = domainObject.SearchInts[6];
         var equationsetname = domainObject.SearchStrings[0];
         var equationsetcode_Param = domainObject.SearchStrings[1];
         var equationsetname_Param = domainObject.SearchStrings[2];

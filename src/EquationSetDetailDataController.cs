@@ -168,7 +168,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string equationShortName = domainObject.SearchStrings[1];
             string equationUnCertainty = domainObject.SearchStrings[2];
             // SearchObjects must be an object[] whose first entry is null or a boxed bool.
-            bool? isobsolete = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isobsolete = (bool?)domainObject.SearchObjects[0];
             int? createdby = domainObject.SearchInts[5];
             int? modifiedby = domainObject.SearchInts[6];
             string createddate = domainObject.SearchStrings[3];

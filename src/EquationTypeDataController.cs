@@ -104,7 +104,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? searchInt4 = domainObject.SearchInts[3];
             // SearchObjects must be an object[] whose first item is a bool or null, or the cast
             // throws InvalidCastException.
-            bool? searchBool = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? searchBool = (bool?)domainObject.SearchObjects[0];
             string searchString = domainObject.SearchStrings[0];
             string searchStringOp = domainObject.SearchStrings[1];
 

@@ -108,7 +108,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? searchInt6 = domainObject.SearchInts[5];
             // SearchObjects must be an object[] whose first item is a bool or null, or the cast
             // throws InvalidCastException.
-            bool? searchBool = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? searchBool = (bool?)domainObject.SearchObjects[0];
             string searchString = domainObject.SearchStrings[0];
 
             // The order is reshuffled: SearchInts[2], [3], [0], [1], then the bool, then

@@ -236,7 +236,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects[0] must be a bool or null, or the cast throws. SearchInts needs 6
             // entries and SearchStrings needs 2, in this fixed order.
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? active = (bool?)domainObject.SearchObjects[0];
             int? fleetAssetID = domainObject.SearchInts[0];
             int? fleetID = domainObject.SearchInts[1];
             int? assetID = domainObject.SearchInts[2];

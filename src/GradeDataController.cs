@@ -202,7 +202,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // Throws if SearchObjects is not an object array or if its first item is neither null
             // nor a bool.
-            Boolean? active = (Boolean?)((object[])domainObject.SearchObjects)[0];
+            Boolean? active = (Boolean?)domainObject.SearchObjects[0];
             Int32? gradeID = domainObject.SearchInts[0];
             Int32? divisionID = domainObject.SearchInts[1];
             Int32? flagsOp = domainObject.SearchInts[2];

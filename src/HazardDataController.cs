@@ -205,7 +205,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<Hazard> Search(WCFSearchParameter domainObject)
         {
-            Boolean? active = (Boolean?)((object[])domainObject.SearchObjects)[0];
+            Boolean? active = (Boolean?)domainObject.SearchObjects[0];
             Int32? divisionID = domainObject.SearchInts[0];
             Int32? flagsOp = domainObject.SearchInts[1];
             Int32? hazardNameOp = domainObject.SearchInts[2];

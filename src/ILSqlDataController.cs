@@ -20,9 +20,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             int?[] iLookups = sp.SearchInts;
             string[] sContainers = sp.SearchStrings;
-            string sTable = (string)((object[])sp.SearchObjects)[0];
-            string sSearchField = (string)((object[])sp.SearchObjects)[1];
-            string sSearchClause = (string)((object[])sp.SearchObjects)[2];
+            string sTable = (string)sp.SearchObjects[0];
+            string sSearchField = (string)sp.SearchObjects[1];
+            string sSearchClause = (string)sp.SearchObjects[2];
 
             if ((sSearchClause == null) && (iLookups.Length == 0 || sContainers.Length == 0 || sTable == null)) return new List<ILSql>();
 

@@ -94,7 +94,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? instructedVia = domainObject.SearchInts[1];
             int? labid = domainObject.SearchInts[2];
             int? slotID = domainObject.SearchInts[3];
-            bool? deletePhysical = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? deletePhysical = (bool?)domainObject.SearchObjects[0];
             string name = domainObject.SearchStrings[0];
             string description = domainObject.SearchStrings[1];
             // The instructed-via id and name are merged into one argument. The lab and slot ids

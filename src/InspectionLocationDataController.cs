@@ -234,23 +234,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<InspectionLocation> Search(WCFSearchParameter domainObject)
         {
-			bool? _Active = (bool?)((object[])domainObject.SearchObjects)[0];
-			int? _InspectionLocationID = (int?)domainObject.SearchInts[0];
-			int? _InspectionLocationTypeID = (int?)domainObject.SearchInts[1];
-			int? _DivisionID = (int?)domainObject.SearchInts[2];
-			int? _InspectionLocationNameOperator = (int?)domainObject.SearchInts[3];
-			int? _DescriptionOperator = (int?)domainObject.SearchInts[4];
-			int? _LastUpdatedByOperator = (int?)domainObject.SearchInts[5];
-			int? _CreatedOnOperator = (int?)domainObject.SearchInts[6];
-			int? _LastUpdatedOnOperator = (int?)domainObject.SearchInts[7];
-			int? _CountryOperator = (int?)domainObject.SearchInts[8];
-			int? _CityOperator = (int?)domainObject.SearchInts[9];
-			string _InspectionLocationName = (string)domainObject.SearchStrings[0];
-			string _Description = (string)domainObject.SearchStrings[1];
-			string _LastUpdatedBy = (string)domainObject.SearchStrings[2];
-			string _ActionRequired = (string)domainObject.SearchStrings[3];
-			string _Country = (string)domainObject.SearchStrings[4];
-			string _City = (string)domainObject.SearchStrings[5];
+			bool? _Active = (bool?)domainObject.SearchObjects[0];
+			int? _InspectionLocationID = domainObject.SearchInts[0];
+			int? _InspectionLocationTypeID = domainObject.SearchInts[1];
+			int? _DivisionID = domainObject.SearchInts[2];
+			int? _InspectionLocationNameOperator = domainObject.SearchInts[3];
+			int? _DescriptionOperator = domainObject.SearchInts[4];
+			int? _LastUpdatedByOperator = domainObject.SearchInts[5];
+			int? _CreatedOnOperator = domainObject.SearchInts[6];
+			int? _LastUpdatedOnOperator = domainObject.SearchInts[7];
+			int? _CountryOperator = domainObject.SearchInts[8];
+			int? _CityOperator = domainObject.SearchInts[9];
+			string _InspectionLocationName = domainObject.SearchStrings[0];
+			string _Description = domainObject.SearchStrings[1];
+			string _LastUpdatedBy = domainObject.SearchStrings[2];
+			string _ActionRequired = domainObject.SearchStrings[3];
+			string _Country = domainObject.SearchStrings[4];
+			string _City = domainObject.SearchStrings[5];
             // Each string criterion is paired with its operator through SearchHelper.StringOp.
             // DivisionID is narrowed to short?, so a value outside the short range does not keep
             // its number.

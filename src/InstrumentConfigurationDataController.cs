@@ -128,31 +128,31 @@ public class InstrumentConfigurationDataController : IDALDataController<Instrume
         
                  // Here SearchObjects slot 0 holds a nullable decimal version, not an AND/OR flag.
                  // A boxed value of any other type throws InvalidCastException.
-                 decimal? version = (decimal?)((object[])domainObject.SearchObjects)[0];
-        var instrumentconfigurationid = (int?)domainObject.SearchInts[0];
-        var instrumentid = (int?)domainObject.SearchInts[1];
+                 decimal? version = (decimal?)domainObject.SearchObjects[0];
+        var instrumentconfigurationid = domainObject.SearchInts[0];
+        var instrumentid = domainObject.SearchInts[1];
         // Int slots 13 and 14 hold operators, while slots 2 to 12 hold id filters read further
         // down. Slot numbers, not line order, define the contract.
-        var instrumentconfigurationcode_Op = (int?)domainObject.SearchInts[13];
-        var instrumentconfigurationdescription_Op = (int?)domainObject.SearchInts[14];
-        var centriorstationid = (int?)domainObject.SearchInts[2];
-        var departmentid = (int?)domainObject.SearchInts[3];
-        var revenuecentreid = (int?)domainObject.SearchInts[4];
-        var businessid = (int?)domainObject.SearchInts[5];
-        var equationsetid_sulphur = (int?)domainObject.SearchInts[6];
-        var equationsetid_carbon = (int?)domainObject.SearchInts[7];
-        var equationsetid_nitrogen = (int?)domainObject.SearchInts[8];
-        var equationsetid_oxygen = (int?)domainObject.SearchInts[9];
-        var equationsetid_ash = (int?)domainObject.SearchInts[10];
+        var instrumentconfigurationcode_Op = domainObject.SearchInts[13];
+        var instrumentconfigurationdescription_Op = domainObject.SearchInts[14];
+        var centriorstationid = domainObject.SearchInts[2];
+        var departmentid = domainObject.SearchInts[3];
+        var revenuecentreid = domainObject.SearchInts[4];
+        var businessid = domainObject.SearchInts[5];
+        var equationsetid_sulphur = domainObject.SearchInts[6];
+        var equationsetid_carbon = domainObject.SearchInts[7];
+        var equationsetid_nitrogen = domainObject.SearchInts[8];
+        var equationsetid_oxygen = domainObject.SearchInts[9];
+        var equationsetid_ash = domainObject.SearchInts[10];
         // Operator slots 15 to 18 each pair with text slots 2 to 5, in the same order.
-        var instrumenttemplateblankname_Op = (int?)domainObject.SearchInts[15];
-        var instrumenttemplatecalibname_Op = (int?)domainObject.SearchInts[16];
-        var instrumenttemplatecorrectcalibname_Op = (int?)domainObject.SearchInts[17];
-        var instrumenttemplateresultsname_Op = (int?)domainObject.SearchInts[18];
-        var instrumenttypeid = (int?)domainObject.SearchInts[11];
-        var active = (int?)domainObject.SearchInts[12];
-        var colorindicator = (int?)domainObject.SearchInts[19];
-        var modifiedby_Op = (int?)domainObject.SearchInts[20];
+        var instrumenttemplateblankname_Op = domainObject.SearchInts[15];
+        var instrumenttemplatecalibname_Op = domainObject.SearchInts[16];
+        var instrumenttemplatecorrectcalibname_Op = domainObject.SearchInts[17];
+        var instrumenttemplateresultsname_Op = domainObject.SearchInts[18];
+        var instrumenttypeid = domainObject.SearchInts[11];
+        var active = domainObject.SearchInts[12];
+        var colorindicator = domainObject.SearchInts[19];
+        var modifiedby_Op = domainObject.SearchInts[20];
         var instrumentconfigurationcode_Param = domainObject.SearchStrings[0];
         var instrumentconfigurationdescription_Param = domainObject.SearchStrings[1];
         var instrumenttemplateblankname_Param = domainObject.SearchStrings[2];

@@ -113,11 +113,11 @@ public class InstrumentImportTemplateDataController : IDALDataController<Instrum
      public List<InstrumentImportTemplate> Search(WCFSearchParameter domainObject)
     {
         
-        var active = (int?)domainObject.SearchInts[0];
-        var instrumentid = (int?)domainObject.SearchInts[1];
-        var destinationtable_Op = (int?)domainObject.SearchInts[2];
-        var colorindicator = (int?)domainObject.SearchInts[3];
-        var modifiedby = (int?)domainObject.SearchInts[4];
+        var active = domainObject.SearchInts[0];
+        var instrumentid = domainObject.SearchInts[1];
+        var destinationtable_Op = domainObject.SearchInts[2];
+        var colorindicator = domainObject.SearchInts[3];
+        var modifiedby = domainObject.SearchInts[4];
         // Text slots are read out of order: slot 1 is the name and slot 0 is the destination-table
         // operand.
         var instrumentimporttemplatename = domainObject.SearchStrings[1];

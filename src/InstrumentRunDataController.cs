@@ -114,18 +114,18 @@ public class InstrumentRunDataController : IDALDataController<InstrumentRun>
         
                  // Throws InvalidCastException if SearchObjects is not an object array. Slot 0 is
                  // the nullable AND/OR flag.
-                 bool? isAndSearch = (bool?)((object[])domainObject.SearchObjects)[0];
-        var instrumentrunid = (int?)domainObject.SearchInts[0];
-        var instrumentid = (int?)domainObject.SearchInts[1];
-        var centriorstationid = (int?)domainObject.SearchInts[2];
-        var departmentid = (int?)domainObject.SearchInts[3];
-        var revenuecentreid = (int?)domainObject.SearchInts[4];
-        var businessid = (int?)domainObject.SearchInts[5];
-        var runnumber_Op = (int?)domainObject.SearchInts[6];
-        var instrumentrungroupkey_Op = (int?)domainObject.SearchInts[7];
-        var instrumentrungroupcode_Op = (int?)domainObject.SearchInts[8];
-        var iscombinedrun = (int?)domainObject.SearchInts[9];
-        var status = (int?)domainObject.SearchInts[10];
+                 bool? isAndSearch = (bool?)domainObject.SearchObjects[0];
+        var instrumentrunid = domainObject.SearchInts[0];
+        var instrumentid = domainObject.SearchInts[1];
+        var centriorstationid = domainObject.SearchInts[2];
+        var departmentid = domainObject.SearchInts[3];
+        var revenuecentreid = domainObject.SearchInts[4];
+        var businessid = domainObject.SearchInts[5];
+        var runnumber_Op = domainObject.SearchInts[6];
+        var instrumentrungroupkey_Op = domainObject.SearchInts[7];
+        var instrumentrungroupcode_Op = domainObject.SearchInts[8];
+        var iscombinedrun = domainObject.SearchInts[9];
+        var status = domainObject.SearchInts[10];
         // Unlike the other string filters, runnumber has no separate _Param slot. Its operand
         // comes from text slot 0.
         var runnumber = domainObject.SearchStrings[0];

@@ -111,17 +111,17 @@ public class InstrumentRunDetailDataController : IDALDataController<InstrumentRu
     {
         
                  // SearchObjects must be an object array. Its slot 0 is the nullable AND/OR flag.
-                 bool? isAndSearch = (bool?)((object[])domainObject.SearchObjects)[0];
-        var instrumentrunid = (int?)domainObject.SearchInts[0];
-        var instrumentid = (int?)domainObject.SearchInts[1];
-        var centriorstationid = (int?)domainObject.SearchInts[2];
-        var departmentid = (int?)domainObject.SearchInts[3];
-        var revenuecentreid = (int?)domainObject.SearchInts[4];
-        var businessid = (int?)domainObject.SearchInts[5];
-        var rackposition_Op = (int?)domainObject.SearchInts[6];
-        var barcode_Op = (int?)domainObject.SearchInts[7];
-        var status = (int?)domainObject.SearchInts[8];
-        var origin = (int?)domainObject.SearchInts[9];
+                 bool? isAndSearch = (bool?)domainObject.SearchObjects[0];
+        var instrumentrunid = domainObject.SearchInts[0];
+        var instrumentid = domainObject.SearchInts[1];
+        var centriorstationid = domainObject.SearchInts[2];
+        var departmentid = domainObject.SearchInts[3];
+        var revenuecentreid = domainObject.SearchInts[4];
+        var businessid = domainObject.SearchInts[5];
+        var rackposition_Op = domainObject.SearchInts[6];
+        var barcode_Op = domainObject.SearchInts[7];
+        var status = domainObject.SearchInts[8];
+        var origin = domainObject.SearchInts[9];
         var rackposition_Param = domainObject.SearchStrings[0];
         var barcode_Param = domainObject.SearchStrings[1];
         var results = domainObject.SearchStrings[2];

@@ -118,11 +118,11 @@ public class InstrumentTypeDataController : IDALDataController<InstrumentType>
      public List<InstrumentType> Search(WCFSearchParameter domainObject)
     {
         
-        var instrumenttypeid = (int?)domainObject.SearchInts[0];
-        var instrumenttypecode_Op = (int?)domainObject.SearchInts[2];
-        var disciplineid = (int?)domainObject.SearchInts[1];
-        var active = (int?)domainObject.SearchInts[3];
-        var modifiedby = (int?)domainObject.SearchInts[4];
+        var instrumenttypeid = domainObject.SearchInts[0];
+        var instrumenttypecode_Op = domainObject.SearchInts[2];
+        var disciplineid = domainObject.SearchInts[1];
+        var active = domainObject.SearchInts[3];
+        var modifiedby = domainObject.SearchInts[4];
         var instrumenttypecode_Param = domainObject.SearchStrings[1];
         var instrumenttypename = domainObject.SearchStrings[0];
            return repository.GetInstrumentTypeSearch( instrumenttypeid ,disciplineid ,(SearchHelper.StringOp(instrumenttypecode_Op, instrumenttypecode_Param )),active ,modifiedby ,instrumenttypename);

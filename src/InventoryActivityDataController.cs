@@ -266,29 +266,29 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<InventoryActivity> Search(WCFSearchParameter domainObject)
         {
-			bool? _Active = (bool?)((object[])domainObject.SearchObjects)[1];
-			decimal? _Quantity = (decimal?)((object[])domainObject.SearchObjects)[0];
-			decimal? _Cost = (decimal?)((object[])domainObject.SearchObjects)[2];
-			int? _InventoryActivityID = (int?)domainObject.SearchInts[0];
-			int? _InventoryID = (int?)domainObject.SearchInts[1];
-			int? _OrderID = (int?)domainObject.SearchInts[2];
-			int? _TransactionByOperator = (int?)domainObject.SearchInts[3];
-			int? _TypeOperator = (int?)domainObject.SearchInts[4];
-			int? _CommentOperator = (int?)domainObject.SearchInts[5];
-			int? _PONumberOperator = (int?)domainObject.SearchInts[6];
-			int? _ReceivedByOperator = (int?)domainObject.SearchInts[7];
-			int? _InvoiceNumberOperator = (int?)domainObject.SearchInts[8];
-			int? _CreatedByOperator = (int?)domainObject.SearchInts[9];
-			int? _LastUpdatedByOperator = (int?)domainObject.SearchInts[10];
-			string _TransactionBy = (string)domainObject.SearchStrings[0];
-			string _Type = (string)domainObject.SearchStrings[1];
-			string _Comment = (string)domainObject.SearchStrings[2];
-			string _PONumber = (string)domainObject.SearchStrings[3];
-			string _ReceivedBy = (string)domainObject.SearchStrings[4];
-			string _InvoiceNumber = (string)domainObject.SearchStrings[5];
-			string _ActionRequired = (string)domainObject.SearchStrings[6];
-			DateTime? _TransactionON = (DateTime?)domainObject.SearchDates[0];
-			DateTime? _ReceivedOn = (DateTime?)domainObject.SearchDates[1];			
+			bool? _Active = (bool?)domainObject.SearchObjects[1];
+			decimal? _Quantity = (decimal?)domainObject.SearchObjects[0];
+			decimal? _Cost = (decimal?)domainObject.SearchObjects[2];
+			int? _InventoryActivityID = domainObject.SearchInts[0];
+			int? _InventoryID = domainObject.SearchInts[1];
+			int? _OrderID = domainObject.SearchInts[2];
+			int? _TransactionByOperator = domainObject.SearchInts[3];
+			int? _TypeOperator = domainObject.SearchInts[4];
+			int? _CommentOperator = domainObject.SearchInts[5];
+			int? _PONumberOperator = domainObject.SearchInts[6];
+			int? _ReceivedByOperator = domainObject.SearchInts[7];
+			int? _InvoiceNumberOperator = domainObject.SearchInts[8];
+			int? _CreatedByOperator = domainObject.SearchInts[9];
+			int? _LastUpdatedByOperator = domainObject.SearchInts[10];
+			string _TransactionBy = domainObject.SearchStrings[0];
+			string _Type = domainObject.SearchStrings[1];
+			string _Comment = domainObject.SearchStrings[2];
+			string _PONumber = domainObject.SearchStrings[3];
+			string _ReceivedBy = domainObject.SearchStrings[4];
+			string _InvoiceNumber = domainObject.SearchStrings[5];
+			string _ActionRequired = domainObject.SearchStrings[6];
+			DateTime? _TransactionON = domainObject.SearchDates[0];
+			DateTime? _ReceivedOn = domainObject.SearchDates[1];			
             // The repository takes its arguments by position, so changing their order changes the
             // filter each value applies to.
             return repository.GetInventoryActivitySearch(_InventoryActivityID, _TransactionON, SearchHelper.StringOp(_TransactionByOperator, _TransactionBy), SearchHelper.StringOp(_TypeOperator, _Type), _Cost , _Quantity , SearchHelper.StringOp(_CommentOperator, _Comment), SearchHelper.StringOp(_PONumberOperator, _PONumber), _ReceivedOn, SearchHelper.StringOp(_ReceivedByOperator, _ReceivedBy), SearchHelper.StringOp(_InvoiceNumberOperator, _InvoiceNumber), _InventoryID, _Active, _OrderID, _CreatedByOperator, _LastUpdatedByOperator, _ActionRequired);

@@ -120,24 +120,24 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<InventoryCheckInCheckOut> Search(WCFSearchParameter domainObject)
         {
-			decimal? _Quantity = (decimal?)((object[])domainObject.SearchObjects)[0];
-			int? _InventoryCheckInCheckOutTypeID = (int?)domainObject.SearchInts[0];
-			int? _InventoryStockID = (int?)domainObject.SearchInts[1];
-			int? _FromUserID = (int?)domainObject.SearchInts[2];
-			int? _ToUserID = (int?)domainObject.SearchInts[3];
-			int? _ToLocationIDOperator = (int?)domainObject.SearchInts[4];
-			int? _CreatedByOperator = (int?)domainObject.SearchInts[5];
-			int? _LastUpdatedByOperator = (int?)domainObject.SearchInts[6];
-			int? _CommentsOperator = (int?)domainObject.SearchInts[7];
-			int? _AcknowledgedByOperator = (int?)domainObject.SearchInts[8];
-			int? _ActionRequiredOperator = (int?)domainObject.SearchInts[9];
-			long? _InventoryCheckInCheckOutID = (long?)domainObject.SearchBigInts[0];
-			string _ToLocationID = (string)domainObject.SearchStrings[0];
-			string _CreatedBy = (string)domainObject.SearchStrings[1];
-			string _LastUpdatedBy = (string)domainObject.SearchStrings[2];
-			string _Comments = (string)domainObject.SearchStrings[3];
-			string _ActionRequired = (string)domainObject.SearchStrings[4];
-			DateTime? _AcknowledgedOn = (DateTime?)domainObject.SearchDates[0];			
+			decimal? _Quantity = (decimal?)domainObject.SearchObjects[0];
+			int? _InventoryCheckInCheckOutTypeID = domainObject.SearchInts[0];
+			int? _InventoryStockID = domainObject.SearchInts[1];
+			int? _FromUserID = domainObject.SearchInts[2];
+			int? _ToUserID = domainObject.SearchInts[3];
+			int? _ToLocationIDOperator = domainObject.SearchInts[4];
+			int? _CreatedByOperator = domainObject.SearchInts[5];
+			int? _LastUpdatedByOperator = domainObject.SearchInts[6];
+			int? _CommentsOperator = domainObject.SearchInts[7];
+			int? _AcknowledgedByOperator = domainObject.SearchInts[8];
+			int? _ActionRequiredOperator = domainObject.SearchInts[9];
+			long? _InventoryCheckInCheckOutID = domainObject.SearchBigInts[0];
+			string _ToLocationID = domainObject.SearchStrings[0];
+			string _CreatedBy = domainObject.SearchStrings[1];
+			string _LastUpdatedBy = domainObject.SearchStrings[2];
+			string _Comments = domainObject.SearchStrings[3];
+			string _ActionRequired = domainObject.SearchStrings[4];
+			DateTime? _AcknowledgedOn = domainObject.SearchDates[0];			
             // Arguments are matched by position. ToLocationID is searched as text through
             // SearchHelper.StringOp.
             return repository.GetInventoryCheckInCheckOutSearch(_InventoryCheckInCheckOutID, _InventoryCheckInCheckOutTypeID, _InventoryStockID, _Quantity, _FromUserID, SearchHelper.StringOp(_ToLocationIDOperator, _ToLocationID), _AcknowledgedOn, SearchHelper.StringOp(_CreatedByOperator, _CreatedBy), _ToUserID, SearchHelper.StringOp(_LastUpdatedByOperator, _LastUpdatedBy), SearchHelper.StringOp(_CommentsOperator, _Comments), _AcknowledgedByOperator, _ActionRequiredOperator, _ActionRequired);

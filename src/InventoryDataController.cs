@@ -226,9 +226,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public System.Collections.Generic.List<BraveNor.LIMS.DAL.BusinessEntities.Inventory> Search(BraveNor.LIMS.ServiceObjects.WCFSearchParameter domainObject)
         {
-            System.Nullable<decimal> _Quantity = (System.Nullable<decimal>)((object[])domainObject.SearchObjects)[0];
-            System.Nullable<bool> _Active = (System.Nullable<bool>)((object[])domainObject.SearchObjects)[1];
-            System.Nullable<decimal> _AverageCost = (System.Nullable<decimal>)((object[])domainObject.SearchObjects)[2];
+            System.Nullable<decimal> _Quantity = (System.Nullable<decimal>)domainObject.SearchObjects[0];
+            System.Nullable<bool> _Active = (System.Nullable<bool>)domainObject.SearchObjects[1];
+            System.Nullable<decimal> _AverageCost = (System.Nullable<decimal>)domainObject.SearchObjects[2];
             System.Nullable<int> _InventoryID = domainObject.SearchInts[0];
             // Slot 1 is read again in the repository call and narrowed to short. The cast is
             // unchecked by default, so a value outside the short range wraps. For example, 40000

@@ -154,7 +154,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public System.Collections.Generic.List<BraveNor.LIMS.DAL.BusinessEntities.InventoryUnitDetails> Search(BraveNor.LIMS.ServiceObjects.WCFSearchParameter domainObject)
         {
-            System.Nullable<bool> _Active = (System.Nullable<bool>)((object[])domainObject.SearchObjects)[0];
+            System.Nullable<bool> _Active = (System.Nullable<bool>)domainObject.SearchObjects[0];
             System.Nullable<int> _InventoryUnitDetailsID = domainObject.SearchInts[0];
             System.Nullable<int> _InventoryID = domainObject.SearchInts[1];
             System.Nullable<int> _DisposalMethodOperation = domainObject.SearchInts[2];

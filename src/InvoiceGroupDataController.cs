@@ -106,7 +106,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {           
             // SearchObjects must be an object array whose first entry is a bool or null; anything
             // else fails the cast.
-            bool? Active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? Active = (bool?)domainObject.SearchObjects[0];
             int? ContractCurrencyId = domainObject.SearchInts[0];
             int? ContractId = domainObject.SearchInts[1];
             int? InvoiceGroupID = domainObject.SearchInts[2];

@@ -178,7 +178,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		{
 			// SearchObjects must be an object array whose first item is a boxed decimal or null;
 			// any other boxed type makes this cast throw.
-			decimal? factorA = ( decimal? )( ( object[] )(domainObject.SearchObjects) )[0];
+			decimal? factorA = ( decimal? )domainObject.SearchObjects[0];
 			// Needs SearchBigInts with 1 entry, SearchInts with 6 and SearchStrings with 3, read
 			// in this fixed order.
 			long? jobID = domainObject.SearchBigInts[0];

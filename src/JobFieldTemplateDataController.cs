@@ -156,8 +156,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		{
 			// SearchObjects must be an object array holding two boxed bools or nulls first;
 			// SearchInts needs 7 entries and SearchStrings 4.
-			bool? hideColumn = ( bool? )( ( object[] )(domainObject.SearchObjects) )[0];
-			bool? mandatory = ( bool? )( ( object[] )(domainObject.SearchObjects) )[1];
+			bool? hideColumn = ( bool? )domainObject.SearchObjects[0];
+			bool? mandatory = ( bool? )domainObject.SearchObjects[1];
 			int? jobFieldTemplateID = domainObject.SearchInts[0];
 			int? jobTemplateID = domainObject.SearchInts[1];
 			int? fieldColumnIndex = domainObject.SearchInts[2];

@@ -225,12 +225,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? searchInt12 = domainObject.SearchInts[12];
             // Slots 13 to 18 are read only when present, so older callers that send 13 ints still
             // work.
-            int? searchInt13 = domainObject.SearchInts.Length > 13 ? domainObject.SearchInts[13] : (int?)null;
-            int? searchInt14 = domainObject.SearchInts.Length > 14 ? domainObject.SearchInts[14] : (int?)null;
-            int? searchInt15 = domainObject.SearchInts.Length > 15 ? domainObject.SearchInts[15] : (int?)null;
-            int? searchInt16 = domainObject.SearchInts.Length > 16 ? domainObject.SearchInts[16] : (int?)null;
-            int? searchInt17 = domainObject.SearchInts.Length > 17 ? domainObject.SearchInts[17] : (int?)null;
-            int? searchInt18 = domainObject.SearchInts.Length > 18 ? domainObject.SearchInts[18] : (int?)null;
+            int? searchInt13 = domainObject.SearchInts.Length > 13 ? domainObject.SearchInts[13] : null;
+            int? searchInt14 = domainObject.SearchInts.Length > 14 ? domainObject.SearchInts[14] : null;
+            int? searchInt15 = domainObject.SearchInts.Length > 15 ? domainObject.SearchInts[15] : null;
+            int? searchInt16 = domainObject.SearchInts.Length > 16 ? domainObject.SearchInts[16] : null;
+            int? searchInt17 = domainObject.SearchInts.Length > 17 ? domainObject.SearchInts[17] : null;
+            int? searchInt18 = domainObject.SearchInts.Length > 18 ? domainObject.SearchInts[18] : null;
             string searchString0 = domainObject.SearchStrings[0];
             string searchString1 = domainObject.SearchStrings[1];
             string searchString2 = domainObject.SearchStrings[2];
@@ -252,7 +252,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             DateTime? searchDate3 = domainObject.SearchDates[3];
             // SearchObjects must be an object[] whose first element is a bool or null. Any other
             // type makes the cast throw.
-            bool? matchAll = (bool?)((object[])(domainObject.SearchObjects))[0];
+            bool? matchAll = (bool?)domainObject.SearchObjects[0];
             // Int slots are not passed in index order: for example, slot 4 goes before slot 3.
             // SearchHelper.StringOp pairs an int slot with a string slot, such as int 8 with
             // string 0.

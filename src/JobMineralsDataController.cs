@@ -186,7 +186,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // The cast to short is unchecked, so a value outside -32768..32767 wraps, e.g. 40000
             // becomes -25536.
-            short? totalMonitor = domainObject.SearchInts[45] == null ? (short?)null : (short?)domainObject.SearchInts[45];
+            short? totalMonitor = domainObject.SearchInts[45] == null ? null : (short?)domainObject.SearchInts[45];
 
             // Arguments are positional and must follow the repository's parameter order exactly.
             // Operators are paired by position as written, not by their number: op14 goes with

@@ -171,8 +171,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		/// </summary>
 		public List<JobOP> Search(WCFSearchParameter domainObject)
 		{
-			bool? matchAll = (bool?)((object[])(domainObject.SearchObjects))[0];
-			bool? isActive = (bool?)((object[])(domainObject.SearchObjects))[1];
+			bool? matchAll = (bool?)domainObject.SearchObjects[0];
+			bool? isActive = (bool?)domainObject.SearchObjects[1];
 			int? searchInt0 = domainObject.SearchInts[0];
 			int? searchInt1 = domainObject.SearchInts[1];
 			int? searchInt2 = domainObject.SearchInts[2];
@@ -188,8 +188,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			int? searchInt12 = domainObject.SearchInts[12];
 			int? searchInt13 = domainObject.SearchInts[13];
 			int? searchInt14 = domainObject.SearchInts[14];
-			int? searchInt15 = domainObject.SearchInts.Length>15? domainObject.SearchInts[15]:(int?)null;
-			int? searchInt16 = domainObject.SearchInts.Length > 16 ? domainObject.SearchInts[16] : (int?)null;
+			int? searchInt15 = domainObject.SearchInts.Length>15? domainObject.SearchInts[15]:null;
+			int? searchInt16 = domainObject.SearchInts.Length > 16 ? domainObject.SearchInts[16] : null;
 			int? searchInt17 = domainObject.SearchInts[17];
 			string searchString0 = domainObject.SearchStrings[0];
 			string searchString1 = domainObject.SearchStrings[1];

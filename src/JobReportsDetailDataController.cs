@@ -227,7 +227,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // A null SearchObjects[0] casts to a null bool?. A boxed value of any other type
             // throws InvalidCastException.
-            bool? Active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? Active = (bool?)domainObject.SearchObjects[0];
             int? rows =  domainObject.SearchInts[0];
             int? page =  domainObject.SearchInts[1];
             int? orderBy =  domainObject.SearchInts[2];

@@ -116,8 +116,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object array holding bool or null values; any other type
             // makes these casts throw.
-            bool? exportsToCSV = (bool?)((object[])domainObject.SearchObjects)[0];
-            bool? exportsToCustomerLIMS = (bool?)((object[])domainObject.SearchObjects)[1];
+            bool? exportsToCSV = (bool?)domainObject.SearchObjects[0];
+            bool? exportsToCustomerLIMS = (bool?)domainObject.SearchObjects[1];
             int? hoursToWait = domainObject.SearchInts[0];
             int? minutesToWait = domainObject.SearchInts[1];
             int? jobResultExportsID = domainObject.SearchInts[2];

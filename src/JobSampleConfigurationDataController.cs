@@ -115,7 +115,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 WCFSearchParameter _wcfSearchParameter = new WCFSearchParameter();
                 // The first two slots stay null; only the third, the statement text, is filled in
                 // for GenericSearch.
-                _wcfSearchParameter.SearchObjects = new object[] { (bool?)null, (int?)null, "exec DeleteJobConfigurationByJobID @jobID = " + iJobID.ToString() };
+                _wcfSearchParameter.SearchObjects = new object[] { null, null, "exec DeleteJobConfigurationByJobID @jobID = " + iJobID.ToString() };
 
                 var controller = new ILSqlDataController();
                 controller.GenericSearch(_wcfSearchParameter, null);

@@ -142,7 +142,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		public void DeleteOne(BraveNor.LIMS.DAL.BusinessEntities.JobTank domainObject)
 		{
 		// Deletes by JobTankID only. No other field of the entity is read.
-		repository.Remove((Int64) domainObject.JobTankID);
+		repository.Remove(domainObject.JobTankID);
 		}
 
 		/// <summary>

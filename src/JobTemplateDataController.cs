@@ -155,8 +155,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		{
 			// SearchObjects must start with two boxed bools or nulls; SearchInts needs 10 entries
 			// and SearchStrings 4.
-			bool? hideDate = ( bool? )( ( object[] )(domainObject.SearchObjects) )[0];
-			bool? importStyle = ( bool? )( ( object[] )(domainObject.SearchObjects) )[1];
+			bool? hideDate = ( bool? )domainObject.SearchObjects[0];
+			bool? importStyle = ( bool? )domainObject.SearchObjects[1];
 			int? jobTemplateID = domainObject.SearchInts[0];
 			int? fieldColImportOrder = domainObject.SearchInts[1];
 			int? fieldMaxLength = domainObject.SearchInts[2];

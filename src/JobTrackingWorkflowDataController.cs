@@ -262,7 +262,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // SearchObjects is cast to an object array, and its first element is converted to a
             // boolean. A null element stays null, which leaves validity open.
-            bool? isValid = ((object[])domainObject.SearchObjects)[0] == null ? (bool?)null : System.Convert.ToBoolean(((object[])domainObject.SearchObjects)[0]);
+            bool? isValid = domainObject.SearchObjects[0] == null ? null : System.Convert.ToBoolean(domainObject.SearchObjects[0]);
             // The positions in SearchInts, SearchBigInts and SearchStrings are the contract with
             // the client that builds the WCFSearchParameter. Reordering these reads changes which
             // column each value filters. Each array must hold at least as many entries as the

@@ -141,7 +141,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		#region Delete
 		public void DeleteOne(BraveNor.LIMS.DAL.BusinessEntities.JobTrackingWorkflowDependency domainObject)
 		{
-		repository.Remove((Int64) domainObject.JobTrackingWorkflowDependencyID);
+		repository.Remove(domainObject.JobTrackingWorkflowDependencyID);
 		}
 
 		/// <summary>

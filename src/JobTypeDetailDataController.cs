@@ -123,7 +123,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		#region Delete
 		public void DeleteOne(BraveNor.LIMS.DAL.BusinessEntities.JobTypeDetail domainObject)
 		{
-		repository.Remove((int) domainObject.JobTypeDetailID);
+		repository.Remove(domainObject.JobTypeDetailID);
 		}
 
 		/// <summary>

@@ -249,32 +249,32 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // Indexes 0 to 14 of SearchInts must exist; a shorter array throws
             // IndexOutOfRangeException.
-            int? fleetID = (int?)domainObject.SearchInts[0];
-            int? bunkerDateSearchID = (int?)domainObject.SearchInts[1];
-            int? updateDateSearchID = (int?)domainObject.SearchInts[2];
-            int? productID = (int?)domainObject.SearchInts[3];
-            int? productSearchID = (int?)domainObject.SearchInts[4];
-            int? flags = (int?)domainObject.SearchInts[5];
-            int? flagSearchID = (int?)domainObject.SearchInts[6];
-            int? vesselNameSearchID = (int?)domainObject.SearchInts[7];
-            int? fleetSearchID = (int?)domainObject.SearchInts[8];
-            int? supplierSearchID = (int?)domainObject.SearchInts[9];
-            int? gradeOrderedSearchID = (int?)domainObject.SearchInts[10];
-            int? productGradeSulphurContentSearchID = (int?)domainObject.SearchInts[11];
-            int? weatherConditionSearchID = (int?)domainObject.SearchInts[12];
-            int? gradeSulphurContentSearchID = (int?)domainObject.SearchInts[13];
-            int? createdBySearchID = (int?)domainObject.SearchInts[14];
+            int? fleetID = domainObject.SearchInts[0];
+            int? bunkerDateSearchID = domainObject.SearchInts[1];
+            int? updateDateSearchID = domainObject.SearchInts[2];
+            int? productID = domainObject.SearchInts[3];
+            int? productSearchID = domainObject.SearchInts[4];
+            int? flags = domainObject.SearchInts[5];
+            int? flagSearchID = domainObject.SearchInts[6];
+            int? vesselNameSearchID = domainObject.SearchInts[7];
+            int? fleetSearchID = domainObject.SearchInts[8];
+            int? supplierSearchID = domainObject.SearchInts[9];
+            int? gradeOrderedSearchID = domainObject.SearchInts[10];
+            int? productGradeSulphurContentSearchID = domainObject.SearchInts[11];
+            int? weatherConditionSearchID = domainObject.SearchInts[12];
+            int? gradeSulphurContentSearchID = domainObject.SearchInts[13];
+            int? createdBySearchID = domainObject.SearchInts[14];
             int? gradeLowSulphurSearchID = null;
             // Indexes 15 and 16 are optional: a shorter array leaves these filters null, so
             // requests from clients that send only 15 values still work.
             if (domainObject.SearchInts.Length > 15)
             {
-                gradeLowSulphurSearchID = (int?)domainObject.SearchInts[15];
+                gradeLowSulphurSearchID = domainObject.SearchInts[15];
             }
             int? productGradeLowSulphurSearchID = null;
             if (domainObject.SearchInts.Length > 16)
             {
-                productGradeLowSulphurSearchID = (int?)domainObject.SearchInts[16];
+                productGradeLowSulphurSearchID = domainObject.SearchInts[16];
             }
             // SearchStrings must hold at least 12 entries; index 12 is optional and defaults to an
             // empty string.

@@ -146,11 +146,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<JobVerifuelPickup> Search(WCFSearchParameter domainObject)
         {
-            int? flags = (int?)domainObject.SearchInts[0];
-            int? companyNameSearchID = (int?)domainObject.SearchInts[1];
-            int? contactPersonSearchID = (int?)domainObject.SearchInts[2];
-            int? flagSearchID = (int?)domainObject.SearchInts[3];
-            int? fleetSearchID = (int?)domainObject.SearchInts[4];
+            int? flags = domainObject.SearchInts[0];
+            int? companyNameSearchID = domainObject.SearchInts[1];
+            int? contactPersonSearchID = domainObject.SearchInts[2];
+            int? flagSearchID = domainObject.SearchInts[3];
+            int? fleetSearchID = domainObject.SearchInts[4];
             string companyName = domainObject.SearchStrings[0];
             string contactPerson = domainObject.SearchStrings[1];
             string pickupAddress = domainObject.SearchStrings[2];

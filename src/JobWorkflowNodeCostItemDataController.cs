@@ -95,7 +95,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<JobWorkflowNodeCostItem> Search(ServiceObjects.WCFSearchParameter domainObject)
         {
-            System.Boolean? IsBH = (System.Boolean?)((object[])domainObject.SearchObjects)[0];
+            System.Boolean? IsBH = (System.Boolean?)domainObject.SearchObjects[0];
             var ClientID = domainObject.SearchInts[0];
             var ContactID = domainObject.SearchInts[1];
             var CompanyID = domainObject.SearchInts[2];

@@ -278,7 +278,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // Unlike the other controllers, this is a direct cast, not Convert.ToBoolean. A null
             // element stays null, so the active filter is left open. An element that is not a
             // boxed bool throws an InvalidCastException.
-            bool? isActive = (bool?)(((object[])domainObject.SearchObjects)[0]);
+            bool? isActive = (bool?)(domainObject.SearchObjects[0]);
             // SearchInts must hold at least 12 entries, SearchStrings 4 and SearchDates 2. The
             // positions are the contract with the client that fills the parameter.
             int? labelSettingID = domainObject.SearchInts[0];

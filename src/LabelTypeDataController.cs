@@ -146,27 +146,27 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
               SearchDates[0]---DateModifiedOn;//DateTime?; 
               SearchDates[1]---DateCreatedOn;//DateTime?; 
             */
-            bool? isDefaultLabelType  =  (bool?)((object[])domainObject.SearchObjects)[0]; //bool? // IsDefaultLabelType
+            bool? isDefaultLabelType  =  (bool?)domainObject.SearchObjects[0]; //bool? // IsDefaultLabelType
             // The slot positions are fixed by the caller. A SearchObjects that is not an object[]
             // throws InvalidCastException, and a short array throws IndexOutOfRangeException. A
             // null slot unboxes to a null filter.
-            int? labelTypeID  =  (int?)domainObject.SearchInts[0]; //int?  // LabelTypeID
-            int? numberOfLabels  =  (int?)domainObject.SearchInts[1]; //int?  // NumberOfLabels
+            int? labelTypeID  = domainObject.SearchInts[0]; //int?  // LabelTypeID
+            int? numberOfLabels  = domainObject.SearchInts[1]; //int?  // NumberOfLabels
             // This int is not used as a filter of its own. It is paired with a string below
             // through SearchHelper.StringOp.
-            int? labelFormatOption  =  (int?)domainObject.SearchInts[2]; //int?  // LabelFormatOption
-            int? labelDescriptionFormatOption =  (int?)domainObject.SearchInts[3]; //int?  // LabelDescriptionFormatOption
-            int? labelTemplate  =  (int?)domainObject.SearchInts[4]; //int?  // LabelTemplate
-            int? reportTitle  =  (int?)domainObject.SearchInts[5]; //int?  // ReportTitle
-            int? internalUseOnly  =  (int?)domainObject.SearchInts[6]; //int?  // InternalUseOnly
-            int? isActive  =  (int?)domainObject.SearchInts[7]; //int?  // IsActive
-            string labelDescription  =  (string)domainObject.SearchStrings[0]; //string  // LabelDescription
-            string labelInstructions  =  (string)domainObject.SearchStrings[1]; //string  // LabelInstructions
-            string labelPrintDescription  =  (string)domainObject.SearchStrings[2]; //string  // LabelPrintDescription
-            string printText  =  (string)domainObject.SearchStrings[3]; //string  // PrintText
-            string extendedAttributes  =  (string)domainObject.SearchStrings[4]; //string  // ExtendedAttributes
-            System.DateTime? dateModifiedOn  =  (System.DateTime?)domainObject.SearchDates[0]; //System.DateTime?  // DateModifiedOn
-            System.DateTime? dateCreatedOn  =  (System.DateTime?)domainObject.SearchDates[1]; //System.DateTime?  // DateCreatedOn
+            int? labelFormatOption  = domainObject.SearchInts[2]; //int?  // LabelFormatOption
+            int? labelDescriptionFormatOption = domainObject.SearchInts[3]; //int?  // LabelDescriptionFormatOption
+            int? labelTemplate  = domainObject.SearchInts[4]; //int?  // LabelTemplate
+            int? reportTitle  = domainObject.SearchInts[5]; //int?  // ReportTitle
+            int? internalUseOnly  = domainObject.SearchInts[6]; //int?  // InternalUseOnly
+            int? isActive  = domainObject.SearchInts[7]; //int?  // IsActive
+            string labelDescription  = domainObject.SearchStrings[0]; //string  // LabelDescription
+            string labelInstructions  = domainObject.SearchStrings[1]; //string  // LabelInstructions
+            string labelPrintDescription  = domainObject.SearchStrings[2]; //string  // LabelPrintDescription
+            string printText  = domainObject.SearchStrings[3]; //string  // PrintText
+            string extendedAttributes  = domainObject.SearchStrings[4]; //string  // ExtendedAttributes
+            System.DateTime? dateModifiedOn  = domainObject.SearchDates[0]; //System.DateTime?  // DateModifiedOn
+            System.DateTime? dateCreatedOn  = domainObject.SearchDates[1]; //System.DateTime?  // DateCreatedOn
             // The arguments go in the order the repository signature expects, not in slot order.
             // Each StringOp joins an int slot with a string slot, for example SearchInts[2] with
             // SearchStrings[0]. Moving a slot means changing both the caller and this mapping.

@@ -114,7 +114,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<LinkTable> Search(BraveNor.LIMS.ServiceObjects.WCFSearchParameter domainObject)
         {
             ///Link
-            bool? LinkSearch = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? LinkSearch = (bool?)domainObject.SearchObjects[0];
 
             ///Source_Op
             int? Source_OpSearch = domainObject.SearchInts[0];

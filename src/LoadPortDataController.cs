@@ -160,17 +160,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
            
             // The slots are read by fixed position. A short array throws, except for slot 3 below.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0]; //bool? // IsActive
-            int? loadPortID = (int?) domainObject.SearchInts[0]; //int?  // LoadPortID
-            int? boat = (int?) domainObject.SearchInts[1]; //int?  // Boat
+            bool? isActive = (bool?)domainObject.SearchObjects[0]; //bool? // IsActive
+            int? loadPortID = domainObject.SearchInts[0]; //int?  // LoadPortID
+            int? boat = domainObject.SearchInts[1]; //int?  // Boat
             // This int is not a filter of its own. It is paired with LoadPortName in the StringOp
             // call below.
-            int? loadPortNumber = (int?) domainObject.SearchInts[2]; //int?  // LoadPortNumber
-            int? port = (int?) domainObject.SearchInts[3]; //int?  // Port
-            int? row = (int?)domainObject.SearchInts[4]; //int?  // Row
-            string extendedAttributes = (string) domainObject.SearchStrings[0]; //string  // ExtendedAttributes
-            string loadPortName = (string) domainObject.SearchStrings[1]; //string  // LoadPortName
-            string loadPortDescription = (string) domainObject.SearchStrings[2]; //string  // LoadPortDescription
+            int? loadPortNumber = domainObject.SearchInts[2]; //int?  // LoadPortNumber
+            int? port = domainObject.SearchInts[3]; //int?  // Port
+            int? row = domainObject.SearchInts[4]; //int?  // Row
+            string extendedAttributes = domainObject.SearchStrings[0]; //string  // ExtendedAttributes
+            string loadPortName = domainObject.SearchStrings[1]; //string  // LoadPortName
+            string loadPortDescription = domainObject.SearchStrings[2]; //string  // LoadPortDescription
             // ElementAtOrDefault lets a caller send only three strings. The production code filter
             // is then null instead of throwing.
             string loadPortProductionCode = domainObject.SearchStrings.ElementAtOrDefault(3); //string  // LoadPortProductionCode

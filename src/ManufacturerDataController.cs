@@ -193,7 +193,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<Manufacturer> Search(BraveNor.LIMS.ServiceObjects.WCFSearchParameter domainObject)
         {
             ///Active
-            bool? ActiveSearch = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? ActiveSearch = (bool?)domainObject.SearchObjects[0];
 
             ///ManufacturerID
             int? ManufacturerIDSearch = domainObject.SearchInts[0];

@@ -233,7 +233,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // All search slots are read by fixed position; a short array throws
             // IndexOutOfRangeException.
-            bool? active = (bool?)(((object[])(domainObject.SearchObjects))[0]);
+            bool? active = (bool?)(domainObject.SearchObjects[0]);
             // SearchInts slots: 0 to 3 string operators for source, source id, target and target
             // id, 4 flags, 5 flags operator.
             int? searchStringOp1 = (domainObject.SearchInts)[0];

@@ -148,7 +148,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<MasterConfigType> Search(WCFSearchParameter domainObject)
         {
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? active = (bool?)domainObject.SearchObjects[0];
             int? masterConfigTypeID = domainObject.SearchInts[0];
             int? masterConfigTypeIDOp = domainObject.SearchInts[1];
             int? nameOp = domainObject.SearchInts[2];

@@ -155,7 +155,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<MaterialSafetyData> Search(WCFSearchParameter domainObject)
         {
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? active = (bool?)domainObject.SearchObjects[0];
             int? materialSafetyDataID = domainObject.SearchInts[0];
             int? locationID = domainObject.SearchInts[1];
             int? divisionID = domainObject.SearchInts[2];

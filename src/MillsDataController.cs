@@ -163,11 +163,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The four int fields come from SearchInts[0] to [3] and the text from
             // SearchStrings[0]; the caller must fill each one.
-            int? millsID = (int?)domainObject.SearchInts[0];
-            int? millStatusID = (int?)domainObject.SearchInts[1];
-            int? creator = (int?)domainObject.SearchInts[2];
-            int? jobID = (int?)domainObject.SearchInts[3];
-            string searchText = (string)domainObject.SearchStrings[0];
+            int? millsID = domainObject.SearchInts[0];
+            int? millStatusID = domainObject.SearchInts[1];
+            int? creator = domainObject.SearchInts[2];
+            int? jobID = domainObject.SearchInts[3];
+            string searchText = domainObject.SearchStrings[0];
             return repository.GetMillsSearch(millsID, millStatusID, creator, jobID, searchText);
         }
     }

@@ -107,7 +107,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<NameValueSet> Search(WCFSearchParameter domainObject)
         {
-            bool? mb1 = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? mb1 = (bool?)domainObject.SearchObjects[0];
             int? mi1 = domainObject.SearchInts[0];
             int? mi2 = domainObject.SearchInts[1];
             int? mi3 = domainObject.SearchInts[2];
@@ -117,9 +117,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? mi7 = domainObject.SearchInts[6];
             int? mi8 = domainObject.SearchInts[7];
             int? mi9 = domainObject.SearchInts[8];
-            string ms1 = (string)domainObject.SearchStrings[0];
-            string ms2 = (string)domainObject.SearchStrings[1];
-            string ms3 = (string)domainObject.SearchStrings[2];
+            string ms1 = domainObject.SearchStrings[0];
+            string ms2 = domainObject.SearchStrings[1];
+            string ms3 = domainObject.SearchStrings[2];
             // The repository takes its arguments in a different order from the array slots. For
             // example, mi3 comes before mi1 and mi2, and ms2 goes last. mi5 and mi7 are operators
             // paired with strings ms1 and ms3.

@@ -132,13 +132,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? mi9 = domainObject.SearchInts[8];
             int? mi10 = domainObject.SearchInts[9];
             int? mi11 = domainObject.SearchInts[10];
-            string ms1 = (string)domainObject.SearchStrings[0];
-            string ms2 = (string)domainObject.SearchStrings[1];
-            string ms3 = (string)domainObject.SearchStrings[2];
-            string ms4 = (string)domainObject.SearchStrings[3];
-            string ms5 = (string)domainObject.SearchStrings[4];
-            string ms6 = (string)domainObject.SearchStrings[5];
-            string ms7 = (string)domainObject.SearchStrings[6];
+            string ms1 = domainObject.SearchStrings[0];
+            string ms2 = domainObject.SearchStrings[1];
+            string ms3 = domainObject.SearchStrings[2];
+            string ms4 = domainObject.SearchStrings[3];
+            string ms5 = domainObject.SearchStrings[4];
+            string ms6 = domainObject.SearchStrings[5];
+            string ms7 = domainObject.SearchStrings[6];
             // Argument order does not follow slot order. mi2 to mi6 are operators paired with ms1
             // to ms5, and mi9 pairs with ms7. mi8 comes before mi10 and mi11, and ms6 goes last
             // unchanged.

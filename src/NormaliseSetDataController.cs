@@ -94,7 +94,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object array whose first item is a bool or null. Any other
             // type makes the cast throw.
-            Boolean? IsEnabled = (bool?)((object[])domainObject.SearchObjects)[0];
+            Boolean? IsEnabled = (bool?)domainObject.SearchObjects[0];
 
             // SearchInts needs 6 entries and SearchStrings 2, or an index exception is thrown.
             Int32? NormaliseSetID = domainObject.SearchInts[0];

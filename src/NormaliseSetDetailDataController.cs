@@ -144,7 +144,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // least 3, otherwise a cast or index exception is thrown. SearchInts[3] and [4] choose
             // the string operator for SearchStrings[0] and [1].
             return repository.GetNormaliseSetDetailSearch(
-                (bool?)((object[])domainObject.SearchObjects)[0],
+                (bool?)domainObject.SearchObjects[0],
                 domainObject.SearchInts[0],
                 domainObject.SearchInts[1],
                 domainObject.SearchInts[2],

@@ -151,7 +151,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<NotificationQueue> Search(WCFSearchParameter domainObject)
         {
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? active = (bool?)domainObject.SearchObjects[0];
             int? notificationQueueID = domainObject.SearchInts[0];
             int? subscriptionID = domainObject.SearchInts[1];
             int? status = domainObject.SearchInts[2];

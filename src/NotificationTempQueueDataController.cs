@@ -140,7 +140,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<NotificationTempQueue> Search(WCFSearchParameter domainObject)
         {
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? active = (bool?)domainObject.SearchObjects[0];
             int? notificationTempQueueID = domainObject.SearchInts[0];
             int? notificationTempQueueIDOp = domainObject.SearchInts[1];
             int? notificationCategoryNameOp = domainObject.SearchInts[2];

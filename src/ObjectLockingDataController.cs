@@ -223,7 +223,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {               
                 // SearchObjects must be an object array whose slot 0 holds a bool or null; any
                 // other type makes the cast throw.
-                bool? _IsLocked = (bool?)((object[])domainObject.SearchObjects)[0];
+                bool? _IsLocked = (bool?)domainObject.SearchObjects[0];
                 int? _LockedBy = domainObject.SearchInts[0];
                 int? _BelongsTo = domainObject.SearchInts[1];
                 string _BelongsToString = domainObject.SearchStrings[0];

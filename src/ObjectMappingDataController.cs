@@ -132,24 +132,24 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
               SearchStrings[1]---LIMSProperty;//string; 
               SearchStrings[2]---XMLLabel;//string; 
             */
-            bool? isActive  =  (bool?)((object[])domainObject.SearchObjects)[0]; //bool? // IsActive
+            bool? isActive  =  (bool?)domainObject.SearchObjects[0]; //bool? // IsActive
             // The slots are read by fixed position. A short array or a non-array SearchObjects
             // throws, and a null slot becomes a null filter.
-            int? objectMappingID  =  (int?)domainObject.SearchInts[0]; //int?  // ObjectMappingID
-            int? className  =  (int?)domainObject.SearchInts[1]; //int?  // ClassName
+            int? objectMappingID  = domainObject.SearchInts[0]; //int?  // ObjectMappingID
+            int? className  = domainObject.SearchInts[1]; //int?  // ClassName
             // These two ints are not filters of their own. Each is paired with a string through
             // StringOp below.
-            int? keyPropertyName  =  (int?)domainObject.SearchInts[2]; //int?  // KeyPropertyName
-            int? columnName  =  (int?)domainObject.SearchInts[3]; //int?  // ColumnName
-            int? isIdentity  =  (int?)domainObject.SearchInts[4]; //int?  // IsIdentity
-            int? direction  =  (int?)domainObject.SearchInts[5]; //int?  // Direction
+            int? keyPropertyName  = domainObject.SearchInts[2]; //int?  // KeyPropertyName
+            int? columnName  = domainObject.SearchInts[3]; //int?  // ColumnName
+            int? isIdentity  = domainObject.SearchInts[4]; //int?  // IsIdentity
+            int? direction  = domainObject.SearchInts[5]; //int?  // Direction
             // The long slots come from SearchBigInts, not SearchInts. Index 0 here is a different
             // array from SearchInts[0].
-            long? propertyName  =  (long?)domainObject.SearchBigInts[0]; //long?  // PropertyName
-            long? tableName  =  (long?)domainObject.SearchBigInts[1]; //long?  // TableName
-            string callingMethod  =  (string)domainObject.SearchStrings[0]; //string  // CallingMethod
-            string lIMSProperty  =  (string)domainObject.SearchStrings[1]; //string  // LIMSProperty
-            string xMLLabel  =  (string)domainObject.SearchStrings[2]; //string  // XMLLabel
+            long? propertyName  = domainObject.SearchBigInts[0]; //long?  // PropertyName
+            long? tableName  = domainObject.SearchBigInts[1]; //long?  // TableName
+            string callingMethod  = domainObject.SearchStrings[0]; //string  // CallingMethod
+            string lIMSProperty  = domainObject.SearchStrings[1]; //string  // LIMSProperty
+            string xMLLabel  = domainObject.SearchStrings[2]; //string  // XMLLabel
             // The argument order follows GetObjectMappingSearch, not slot order. KeyPropertyName
             // goes with CallingMethod, and ColumnName goes with LIMSProperty.
             return repository.GetObjectMappingSearch(

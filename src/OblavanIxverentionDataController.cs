@@ -219,26 +219,26 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<OblavanIxverention> Search(ServiceObjects.WCFSearchParameter domainObject)
         {
-            bool? isIxverented = (bool?)((Object[])domainObject.SearchObjects)[0];
-            int? actionOp = (int?)domainObject.SearchInts[0];
-            int? actionOperator = (int?)domainObject.SearchInts[1];
-            int? typeOp = (int?)domainObject.SearchInts[2];
-            int? typeOperator = (int?)domainObject.SearchInts[3];
-            int? belogsToOp = (int?)domainObject.SearchInts[4];
-            int? belogsToOperator = (int?)domainObject.SearchInts[5];
-            int? recordIDOp = (int?)domainObject.SearchInts[6];
-            int? recordIDOperator = (int?)domainObject.SearchInts[7];
-            int? reponseMessageOperator = (int?)domainObject.SearchInts[8];
-            long? oblavanIxverentionID = (long?)domainObject.SearchBigInts[0];
-            string action = (string)domainObject.SearchStrings[0];
-            string type = (string)domainObject.SearchStrings[1];
-            string belongsTo = (string)domainObject.SearchStrings[2];
-            string recordID = (string)domainObject.SearchStrings[3];
-            string reponseMessage = (string)domainObject.SearchStrings[4];
-            string oblavanResponseMessage = (string)domainObject.SearchStrings[5];
-            string processedBy = (string)domainObject.SearchStrings[6];
-            DateTime? fromATimeStamp = (DateTime?)domainObject.SearchDates[0];
-            DateTime? toATimeStamp = (DateTime?)domainObject.SearchDates[1];
+            bool? isIxverented = (bool?)domainObject.SearchObjects[0];
+            int? actionOp = domainObject.SearchInts[0];
+            int? actionOperator = domainObject.SearchInts[1];
+            int? typeOp = domainObject.SearchInts[2];
+            int? typeOperator = domainObject.SearchInts[3];
+            int? belogsToOp = domainObject.SearchInts[4];
+            int? belogsToOperator = domainObject.SearchInts[5];
+            int? recordIDOp = domainObject.SearchInts[6];
+            int? recordIDOperator = domainObject.SearchInts[7];
+            int? reponseMessageOperator = domainObject.SearchInts[8];
+            long? oblavanIxverentionID = domainObject.SearchBigInts[0];
+            string action = domainObject.SearchStrings[0];
+            string type = domainObject.SearchStrings[1];
+            string belongsTo = domainObject.SearchStrings[2];
+            string recordID = domainObject.SearchStrings[3];
+            string reponseMessage = domainObject.SearchStrings[4];
+            string oblavanResponseMessage = domainObject.SearchStrings[5];
+            string processedBy = domainObject.SearchStrings[6];
+            DateTime? fromATimeStamp = domainObject.SearchDates[0];
+            DateTime? toATimeStamp = domainObject.SearchDates[1];
 
             // Operators are paired with strings by argument position, not by variable name. For
             // example, typeOperator builds the belongsTo filter, and actionOp is passed as a raw

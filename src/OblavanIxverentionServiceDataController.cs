@@ -109,34 +109,34 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<OblavanIxverentionService> Search(ServiceObjects.WCFSearchParameter domainObject)
         {
-            bool? sentToOblavan = (bool?)((Object[])domainObject.SearchObjects)[0];
-            bool? isIxverented = (bool?)((Object[])domainObject.SearchObjects)[1];
-            int? maxRow = (int?)domainObject.SearchInts[0];
-            int? instrumentOp = (int?)domainObject.SearchInts[1];
-            int? instrumentOperator = (int?)domainObject.SearchInts[2];
-            int? actionOp = (int?)domainObject.SearchInts[3];
-            int? actionOperator = (int?)domainObject.SearchInts[4];
-            int? belongsToOp = (int?)domainObject.SearchInts[5];
-            int? belongsToOperator = (int?)domainObject.SearchInts[6];
-            int? objectIDOp = (int?)domainObject.SearchInts[7];
-            int? objectIDOperator = (int?)domainObject.SearchInts[8];
-            int? recordIDOp = (int?)domainObject.SearchInts[9];
-            int? recordIDOperator = (int?)domainObject.SearchInts[10];
-            int? oblavanResponseMessagOperator = (int?)domainObject.SearchInts[11];
-            string instrument = (string)domainObject.SearchStrings[0];
-            string action = (string)domainObject.SearchStrings[1];
-            string arguments = (string)domainObject.SearchStrings[2];
-            string resultSet = (string)domainObject.SearchStrings[3];
-            string functionResults = (string)domainObject.SearchStrings[4];
-            string belongsTo = (string)domainObject.SearchStrings[5];
-            string objectID = (string)domainObject.SearchStrings[6];
-            string recordID = (string)domainObject.SearchStrings[7];
-            string oblavanResponseMessage = (string)domainObject.SearchStrings[8];
-            long? oblavanIxverentionID = (long?)domainObject.SearchBigInts[0];
-            long? resultID = (long?)domainObject.SearchBigInts[1];
-            long? oblavanIxverentionServiceID = (long?)domainObject.SearchBigInts[2];
-            DateTime? fromATimeStamp = (DateTime?)domainObject.SearchDates[0];
-            DateTime? toATimeStamp = (DateTime?)domainObject.SearchDates[1];
+            bool? sentToOblavan = (bool?)domainObject.SearchObjects[0];
+            bool? isIxverented = (bool?)domainObject.SearchObjects[1];
+            int? maxRow = domainObject.SearchInts[0];
+            int? instrumentOp = domainObject.SearchInts[1];
+            int? instrumentOperator = domainObject.SearchInts[2];
+            int? actionOp = domainObject.SearchInts[3];
+            int? actionOperator = domainObject.SearchInts[4];
+            int? belongsToOp = domainObject.SearchInts[5];
+            int? belongsToOperator = domainObject.SearchInts[6];
+            int? objectIDOp = domainObject.SearchInts[7];
+            int? objectIDOperator = domainObject.SearchInts[8];
+            int? recordIDOp = domainObject.SearchInts[9];
+            int? recordIDOperator = domainObject.SearchInts[10];
+            int? oblavanResponseMessagOperator = domainObject.SearchInts[11];
+            string instrument = domainObject.SearchStrings[0];
+            string action = domainObject.SearchStrings[1];
+            string arguments = domainObject.SearchStrings[2];
+            string resultSet = domainObject.SearchStrings[3];
+            string functionResults = domainObject.SearchStrings[4];
+            string belongsTo = domainObject.SearchStrings[5];
+            string objectID = domainObject.SearchStrings[6];
+            string recordID = domainObject.SearchStrings[7];
+            string oblavanResponseMessage = domainObject.SearchStrings[8];
+            long? oblavanIxverentionID = domainObject.SearchBigInts[0];
+            long? resultID = domainObject.SearchBigInts[1];
+            long? oblavanIxverentionServiceID = domainObject.SearchBigInts[2];
+            DateTime? fromATimeStamp = domainObject.SearchDates[0];
+            DateTime? toATimeStamp = domainObject.SearchDates[1];
 
             // The repository's parameter order does not follow the variable names. For example,
             // the arguments string is paired with actionOperator, and instrumentOp is passed raw.

@@ -144,7 +144,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The unboxing cast accepts null, giving "no Active filter", but throws for a boxed
             // value that is not a bool.
-            bool? Active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? Active = (bool?)domainObject.SearchObjects[0];
             int? oblavanSchedulerID_INT = domainObject.SearchInts[0];
             int? taskID_INT = domainObject.SearchInts[1];
             int? commentsOperator_INT = domainObject.SearchInts[2];

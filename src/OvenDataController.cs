@@ -153,7 +153,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects[0] must be null or a boxed bool. Other types throw
             // InvalidCastException.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
             // Needs five SearchInts and three SearchStrings, read by position.
             int? iFS1Op = domainObject.SearchInts[0];
             int? iFS1Type = domainObject.SearchInts[1];

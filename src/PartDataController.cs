@@ -189,9 +189,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             Int32? searchObject = domainObject.SearchInts[0];
             // SearchObjects must really be an object[] or the cast throws. Slot 0 must hold a
             // boxed decimal or null, since unboxing any other type throws InvalidCastException.
-            Decimal? searchValue = (Decimal?)((object[])domainObject.SearchObjects)[0];
+            Decimal? searchValue = (Decimal?)domainObject.SearchObjects[0];
             // Slot 1 must hold a boxed bool or null for the same reason.
-            Boolean? searchIsPartActive = (Boolean?)((object[])domainObject.SearchObjects)[1];
+            Boolean? searchIsPartActive = (Boolean?)domainObject.SearchObjects[1];
             Int32? searchIsPartRemoved = domainObject.SearchInts[1];
             Int32? searchHasErrors = domainObject.SearchInts[2];
             Int32? searchHasWarnings = domainObject.SearchInts[3];

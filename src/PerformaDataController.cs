@@ -90,7 +90,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<Performa> Search(WCFSearchParameter domainObject)
         {
-            bool? possiblyContaminated = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? possiblyContaminated = (bool?)domainObject.SearchObjects[0];
             int? promisedTAT = domainObject.SearchInts[0];
             int? nominatedPrepLogID = domainObject.SearchInts[1];
             int? performaStatusID = domainObject.SearchInts[2];

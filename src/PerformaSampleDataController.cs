@@ -90,7 +90,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<PerformaSample> Search(WCFSearchParameter domainObject)
         {
-            bool? isRejected = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isRejected = (bool?)domainObject.SearchObjects[0];
             int? schemeSampleID = domainObject.SearchInts[0];
             int? performaSampleStatusID = domainObject.SearchInts[1];
             int? clientSampleID = domainObject.SearchInts[2];

@@ -223,7 +223,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] whose slot 0 is a boxed bool or null. SearchInts
             // needs 10 entries and SearchStrings 6, otherwise indexing throws.
-            Boolean? searchActive = (Boolean?)((object[])domainObject.SearchObjects)[0];
+            Boolean? searchActive = (Boolean?)domainObject.SearchObjects[0];
             Int32? searchPortID = domainObject.SearchInts[0];
             Int32? searchPortName = domainObject.SearchInts[1];
             Int32? searchDescription = domainObject.SearchInts[2];

@@ -139,7 +139,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // This cast needs SearchObjects to be an object array. A null element gives a null
             // flag, but an element of any other type throws InvalidCastException.
-            var bHeaderonly = (bool?)((object[])domainObject.SearchObjects)[0];
+            var bHeaderonly = (bool?)domainObject.SearchObjects[0];
             var iFuelSupprierid = domainObject.SearchInts[0];
             var iFuelsuppliercontactid = domainObject.SearchInts[1];
             var iLabTechnicianid = domainObject.SearchInts[2];
@@ -215,7 +215,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<PreFormedHeader> GetMatchingPreformedHeader(WCFSearchParameter domainObject)
         {
-            var bHeaderonly = (bool?)((object[])domainObject.SearchObjects)[0];
+            var bHeaderonly = (bool?)domainObject.SearchObjects[0];
             var iFuelSupprierid = domainObject.SearchInts[0];
             var iFuelsuppliercontactid = domainObject.SearchInts[1];
             var iLabTechnicianid = domainObject.SearchInts[2];
@@ -232,8 +232,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<PreFormedHeader> GetMatchingPreformedHeaderForVerifuel(WCFSearchParameter domainObject)
         {
-            var bHeaderonly = (bool?)((object[])domainObject.SearchObjects)[0];
-            var bOnlyDue = (bool)((object[])domainObject.SearchObjects)[1];
+            var bHeaderonly = (bool?)domainObject.SearchObjects[0];
+            var bOnlyDue = (bool)domainObject.SearchObjects[1];
             var iFuelSupprierid = domainObject.SearchInts[0];
             var iFuelsuppliercontactid = domainObject.SearchInts[1];
             var iPortAgentid = domainObject.SearchInts[2];
@@ -265,8 +265,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<PreFormedHeader> GetMatchingPreformedHeaderForMMT(WCFSearchParameter domainObject)
         {
-            var bHeaderonly = (bool?)((object[])domainObject.SearchObjects)[0];
-            var bOnlyDue = (bool)((object[])domainObject.SearchObjects)[1];
+            var bHeaderonly = (bool?)domainObject.SearchObjects[0];
+            var bOnlyDue = (bool)domainObject.SearchObjects[1];
             var iFuelSupprierid = domainObject.SearchInts[0];
             var iFuelsuppliercontactid = domainObject.SearchInts[1];
             var iPortAgentid = domainObject.SearchInts[2];

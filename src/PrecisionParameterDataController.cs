@@ -260,7 +260,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] whose slot 0 is a bool or null. SearchInts needs
             // 12 entries, SearchStrings 6 and SearchBigInts 1.
-            Boolean? searchActive = (Boolean?)((object[])domainObject.SearchObjects)[0];
+            Boolean? searchActive = (Boolean?)domainObject.SearchObjects[0];
             Int32? searchPrecisionParameterID = domainObject.SearchInts[0];
             Int32? searchName = domainObject.SearchInts[1];
             Int32? searchCaption = domainObject.SearchInts[2];

@@ -153,7 +153,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] whose first slot is null or a boxed bool. Any
             // other type throws InvalidCastException.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
             // Needs at least four SearchInts and two SearchStrings, in the positional order read
             // below.
             int? iPrepKeyOp = domainObject.SearchInts[0];

@@ -128,7 +128,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<Printer> Search(WCFSearchParameter domainObject)
         {
-            var bEnabled = (bool?)((object[])domainObject.SearchObjects)[0];
+            var bEnabled = (bool?)domainObject.SearchObjects[0];
             var iFuelSupprierid = domainObject.SearchInts[0];
             var iFuelSupplierCodeid = domainObject.SearchInts[1];
             var iLocationid = domainObject.SearchInts[2];

@@ -111,7 +111,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects is cast to object[] and its first item to bool?; a different runtime
             // type throws InvalidCastException.
-            bool? searchBool = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? searchBool = (bool?)domainObject.SearchObjects[0];
             // Seven SearchInts and two SearchStrings entries are required; fewer throws
             // IndexOutOfRangeException.
             int? searchInt = domainObject.SearchInts[0];

@@ -188,7 +188,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<ProductGrade> Search(WCFSearchParameter domainObject)
 		{
-    	    bool? isOverSpec = (bool?)((object[])domainObject.SearchObjects)[0];
+    	    bool? isOverSpec = (bool?)domainObject.SearchObjects[0];
     	    int? productGradeID = domainObject.SearchInts[0];
     	    int? divisionID = domainObject.SearchInts[1];
     	    int? productID = domainObject.SearchInts[2];

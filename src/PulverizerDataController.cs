@@ -154,7 +154,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects[0] must be null or a boxed bool. Other types throw
             // InvalidCastException.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
             // Needs five SearchInts and three SearchStrings. Fewer throws
             // IndexOutOfRangeException.
             int? iFS1Op = domainObject.SearchInts[0];

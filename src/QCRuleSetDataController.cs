@@ -136,7 +136,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 SearchHelper.StringOp(domainObject.SearchInts[5], domainObject.SearchStrings[1]),
                 domainObject.SearchInts[2],
                 domainObject.SearchInts[3],
-                (bool?)((object[])domainObject.SearchObjects)[0],
+                (bool?)domainObject.SearchObjects[0],
                 domainObject.SearchInts[6],
                 domainObject.SearchInts[7],
                 domainObject.SearchStrings[2]

@@ -159,7 +159,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 SearchHelper.StringOp(domainObject.SearchInts[6], domainObject.SearchStrings[2]),
                 domainObject.SearchInts[2],
                 domainObject.SearchInts[3],
-                (bool?)((object[])domainObject.SearchObjects)[0],
+                (bool?)domainObject.SearchObjects[0],
                 domainObject.SearchInts[7],
                 domainObject.SearchInts[8],
                 domainObject.SearchStrings[3]

@@ -196,7 +196,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		    // The repository takes its arguments by position, so each SearchHelper.StringOp
 		    // pairing and the explicit null byte array must match the repository's parameter order
 		    // exactly.
-		    return repository.GetReleaseNoteSearch(releaseNoteID, SearchHelper.StringOp(description, releasedOn), SearchHelper.StringOp(createdBy, lastUpdatedOn), createdOnFrom, SearchHelper.StringOp(releasedBy, createdOn), (byte[])null, SearchHelper.StringOp(active, owner), lastUpdatedBy, createdOnTo, SearchHelper.StringOp(division, releaseNotesFileName), lastUpdatedOnFrom, SearchHelper.StringOp(ownerID, lastDivisionName), lastDivision, ownerDivision, ownerDivisionName);
+		    return repository.GetReleaseNoteSearch(releaseNoteID, SearchHelper.StringOp(description, releasedOn), SearchHelper.StringOp(createdBy, lastUpdatedOn), createdOnFrom, SearchHelper.StringOp(releasedBy, createdOn), null, SearchHelper.StringOp(active, owner), lastUpdatedBy, createdOnTo, SearchHelper.StringOp(division, releaseNotesFileName), lastUpdatedOnFrom, SearchHelper.StringOp(ownerID, lastDivisionName), lastDivision, ownerDivision, ownerDivisionName);
         }
 
         

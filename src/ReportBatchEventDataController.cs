@@ -213,8 +213,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<ReportBatchEvent> Search(WCFSearchParameter domainObject)
 		{
-    	    bool? active = (bool?)((object[])domainObject.SearchObjects)[0];
-    	    bool? showDetail = (bool?)((object[])domainObject.SearchObjects)[1];
+    	    bool? active = (bool?)domainObject.SearchObjects[0];
+    	    bool? showDetail = (bool?)domainObject.SearchObjects[1];
     	    int? reportBatchEventID = domainObject.SearchInts[0];
     	    int? divisionID = domainObject.SearchInts[1];
     	    int? locationID = domainObject.SearchInts[2];

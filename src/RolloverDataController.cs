@@ -126,14 +126,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<Rollover> Search(WCFSearchParameter domainObject)
         {
-            bool? mb1 = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? mb1 = (bool?)domainObject.SearchObjects[0];
             int? mi1 = domainObject.SearchInts[0];
             int? mi2 = domainObject.SearchInts[1];
             int? mi3 = domainObject.SearchInts[2];
             int? mi4 = domainObject.SearchInts[3];
             int? mi5 = domainObject.SearchInts[4];
             int? mi6 = domainObject.SearchInts[5];
-            string ms1 = (string)domainObject.SearchStrings[0];
+            string ms1 = domainObject.SearchStrings[0];
             // mb1 is passed fifth, between mi4 and mi5, not first.
             return repository.GetRolloverSearch(mi1, mi2, mi3, mi4, mb1, mi5, mi6, ms1);
         }

@@ -253,7 +253,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
                 // The cast requires SearchObjects to be an object array. Its first entry must be a
                 // bool or null.
-                var parameter0 = ((object[])domainObject.SearchObjects)[0];
+                var parameter0 = domainObject.SearchObjects[0];
                 var parameter1 = searchInts[0];
                 var parameter2 = searchInts[1];
                 var parameter3 = searchInts[2];

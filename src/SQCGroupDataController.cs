@@ -172,7 +172,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
 			// SearchObjects must be an object[] whose first element is a bool or null; any other
 			// type throws on the cast.
-			bool? active   = (bool?) ((object[])domainObject.SearchObjects)[0];
+			bool? active   = (bool?)domainObject.SearchObjects[0];
 			// Group search reads 10 int slots, 4 string slots and 1 big-int slot, in fixed
 			// positions.
 			int? groupTypeID       = domainObject.SearchInts[0];

@@ -212,7 +212,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<SQCGroupDetail> Search(WCFSearchParameter domainObject){
             // SearchObjects must be an object[] whose first item is a bool or null; anything else
             // throws an InvalidCastException.
-            bool? xActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? xActive = (bool?)domainObject.SearchObjects[0];
             // The index of each slot must match what the caller puts in; for example, the Flags
             // operator is read from slot 0 and the SecondaryRecordID operator from slot 1, which
             // is not field order.

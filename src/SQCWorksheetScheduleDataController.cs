@@ -203,7 +203,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<SQCWorksheetSchedule> Search(WCFSearchParameter domainObject){
             // SearchObjects must be an object[] with a bool or null first; any other shape throws
             // on the cast.
-            bool? xActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? xActive = (bool?)domainObject.SearchObjects[0];
             // The slot order is a contract with the caller: Flags is read from slot 0 and
             // DivisionID from slot 1, not in the order used by the repository call.
             int? iDescriptionType = domainObject.SearchInts[2];

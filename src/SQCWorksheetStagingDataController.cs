@@ -173,7 +173,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             //Get the searching string here
             //index 0 bool
-            bool? bolProcessed = (Nullable<bool>)((object[])domainObject.SearchObjects)[0];
+            bool? bolProcessed = (Nullable<bool>)domainObject.SearchObjects[0];
 
             //index 0 Int
             int? propSQCWorksheetStagingID = domainObject.SearchInts[0];
@@ -186,18 +186,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? propFlagsRelOpt = domainObject.SearchInts[5];
 
             //index 0 String
-            string propising = (string)domainObject.SearchStrings[0];
-            string propCreatedBy = (string)domainObject.SearchStrings[1];
-            string propLastUpdatedBy = (string)domainObject.SearchStrings[2];
-            string propActionRequired = (string)domainObject.SearchStrings[3];
+            string propising = domainObject.SearchStrings[0];
+            string propCreatedBy = domainObject.SearchStrings[1];
+            string propLastUpdatedBy = domainObject.SearchStrings[2];
+            string propActionRequired = domainObject.SearchStrings[3];
 
             //index 0 BigInt
-            long? propSampleID = (long?)domainObject.SearchBigInts[0];
-            long? propChartConfigurationID = (long?)domainObject.SearchBigInts[1];
-            long? propSQCWorksheetWorksheetID = (long?)domainObject.SearchBigInts[2];
+            long? propSampleID = domainObject.SearchBigInts[0];
+            long? propChartConfigurationID = domainObject.SearchBigInts[1];
+            long? propSQCWorksheetWorksheetID = domainObject.SearchBigInts[2];
 
             //index 0 Date
-            DateTime? propIsProcessedOn = (DateTime?)domainObject.SearchDates[0];
+            DateTime? propIsProcessedOn = domainObject.SearchDates[0];
             // SearchStrings[0] is paired with the ProcessedBy operator, SearchInts[4] and [5] go
             // through as raw ints, and SearchStrings[3] is passed alone as the last argument.
             return repository.GetSQCWorksheetStagingSearch(propSampleID, propChartConfigurationID, propSQCWorksheetWorksheetID, SearchHelper.StringOp(propProcessedByRelOpt, propising), bolProcessed, propIsProcessedOn, SearchHelper.StringOp(propCreatedByRelOpt, propCreatedBy), SearchHelper.StringOp(propLastUpdatedByRelOpt, propLastUpdatedBy), propSQCWorksheetStagingID, propActionRequiredRelOpt, propFlagsRelOpt, propActionRequired);

@@ -170,7 +170,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<SampleContainer> Search(WCFSearchParameter domainObject)
         {
             // Casting a null entry to bool? gives null rather than throwing.
-            bool? isNotDeleted = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isNotDeleted = (bool?)domainObject.SearchObjects[0];
             int? containerTypeIDs = domainObject.SearchInts[0];
             int? containerTypeIDMatch = domainObject.SearchInts[1];
             int? destinationLocationIDs = domainObject.SearchInts[2];

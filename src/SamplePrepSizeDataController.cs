@@ -109,7 +109,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             long? mbi2 = domainObject.SearchBigInts[1];
             int? mi1 = domainObject.SearchInts[0];
             int? mi2 = domainObject.SearchInts[1];
-            string ms1 = (string)domainObject.SearchStrings[0];
+            string ms1 = domainObject.SearchStrings[0];
             return repository.GetSamplePrepSizeSearch(mbi1, mbi2, mi1, mi2, ms1);
         }
     }

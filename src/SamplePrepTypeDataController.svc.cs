@@ -178,18 +178,18 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             #region Get Objects
             // SearchObjects must be an object array with at least one entry; if it is some other
             // type the cast gives null and indexing throws.
-            var wcfDisabled = (Boolean?)(domainObject.SearchObjects as object[])[0];
+            var wcfDisabled = (Boolean?)domainObject.SearchObjects[0];
             #endregion
             #region Get Ints
             // The positions in SearchInts are fixed: the caller must fill all six slots in this
             // order or the criteria shift or the index throws.
-            var samplePrepTypeID = (int?)domainObject.SearchInts[0];
-            var departmentID = (int?)domainObject.SearchInts[1];
-            var locationID = (int?)domainObject.SearchInts[2];
+            var samplePrepTypeID = domainObject.SearchInts[0];
+            var departmentID = domainObject.SearchInts[1];
+            var locationID = domainObject.SearchInts[2];
             // This slot holds the match operator for newDescription, not a value to filter on.
-            var sT1 = (int?)domainObject.SearchInts[3];
-            var desc = (int?)domainObject.SearchInts[4];
-            var descType = (int?)domainObject.SearchInts[5];
+            var sT1 = domainObject.SearchInts[3];
+            var desc = domainObject.SearchInts[4];
+            var descType = domainObject.SearchInts[5];
             #endregion
             #region Get Strings
             var newDescription = domainObject.SearchStrings[0];

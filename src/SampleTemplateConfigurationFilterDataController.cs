@@ -146,7 +146,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // The search arrays are positional: each index must match the order the client fills
             // them in. SearchObjects must be an object array with a bool or null at index 0, or
             // the casts throw.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
             int? sampleTemplateConfigurationFilterID = domainObject.SearchInts[0];
             int? sampleTemplateConfigurationRuleID = domainObject.SearchInts[1];
             // Each operator type is paired with its edit text by SearchHelper.StringOp. The

@@ -142,7 +142,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The indexes are a positional contract with the client. SearchObjects must be an
             // object array whose element 0 is a bool or null.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
             int? sampleTemplateConfigurationQCRuleID = domainObject.SearchInts[0];
             int? testID = domainObject.SearchInts[1];
             // operatorType goes to the repository unchanged. Only operator1Type and operator2Type

@@ -202,7 +202,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<SampleType> Search(WCFSearchParameter domainObject)
 		{
-			bool? dbActive = (bool?)((object[])domainObject.SearchObjects)[0];
+			bool? dbActive = (bool?)domainObject.SearchObjects[0];
 
 			int? SampleTypeID = domainObject.SearchInts[0];
 			int? LocationID = domainObject.SearchInts[1];

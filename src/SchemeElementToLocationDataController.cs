@@ -141,13 +141,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // SearchObjects must be an object array with at least seven slots. Slots 0 to 3 must
             // hold a bool or null, and slots 4 to 6 a decimal or null. A boxed value of any other
             // type makes the unboxing cast throw, so a double in a decimal slot also fails.
-            bool? addImageOrder = (bool?)((object[])domainObject.SearchObjects)[0];
-            bool? addOrder = (bool?)((object[])domainObject.SearchObjects)[1];
-            bool? fileDirLink = (bool?)((object[])domainObject.SearchObjects)[2];
-            bool? flags = (bool?)((object[])domainObject.SearchObjects)[3];
-            decimal? defaultBinWidth = (decimal?)((object[])domainObject.SearchObjects)[4];
-            decimal? imageProcessDegree = (decimal?)((object[])domainObject.SearchObjects)[5];
-            decimal? minPeakSlope = (decimal?)((object[])domainObject.SearchObjects)[6];
+            bool? addImageOrder = (bool?)domainObject.SearchObjects[0];
+            bool? addOrder = (bool?)domainObject.SearchObjects[1];
+            bool? fileDirLink = (bool?)domainObject.SearchObjects[2];
+            bool? flags = (bool?)domainObject.SearchObjects[3];
+            decimal? defaultBinWidth = (decimal?)domainObject.SearchObjects[4];
+            decimal? imageProcessDegree = (decimal?)domainObject.SearchObjects[5];
+            decimal? minPeakSlope = (decimal?)domainObject.SearchObjects[6];
             int? schemeElementID = domainObject.SearchInts[0];
             int? schemeToLocationID = domainObject.SearchInts[1];
             int? filesVisualMethodID = domainObject.SearchInts[2];

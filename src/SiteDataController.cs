@@ -104,7 +104,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<Site> Search(WCFSearchParameter domainObject)
         {
             SiteRepository _repository;
-            bool? dbActive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? dbActive = (bool?)domainObject.SearchObjects[0];
 
             int? SiteID = domainObject.SearchInts[0];
             int? LocationID = domainObject.SearchInts[1];

@@ -186,16 +186,16 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<SourceSystem> Search(ServiceObjects.WCFSearchParameter domainObject)
         {
-            bool? active = (bool?)((Object[])domainObject.SearchObjects)[0];
-            int? sourceSystemNameOp = (int?)domainObject.SearchInts[0];
-            int? sourceSystemNameOperator = (int?)domainObject.SearchInts[1];
-            int? methodTypeOp = (int?)domainObject.SearchInts[2];
-            int? methodTypeOperator = (int?)domainObject.SearchInts[3];
-            int? passwordOp = (int?)domainObject.SearchInts[4];
-            string sourceSystemName = (string)domainObject.SearchStrings[0];
-            string methodType = (string)domainObject.SearchStrings[1];
-            string password = (string)domainObject.SearchStrings[2];
-            long? oblavanIxverentionID = (long?)domainObject.SearchBigInts[0];
+            bool? active = (bool?)domainObject.SearchObjects[0];
+            int? sourceSystemNameOp = domainObject.SearchInts[0];
+            int? sourceSystemNameOperator = domainObject.SearchInts[1];
+            int? methodTypeOp = domainObject.SearchInts[2];
+            int? methodTypeOperator = domainObject.SearchInts[3];
+            int? passwordOp = domainObject.SearchInts[4];
+            string sourceSystemName = domainObject.SearchStrings[0];
+            string methodType = domainObject.SearchStrings[1];
+            string password = domainObject.SearchStrings[2];
+            long? oblavanIxverentionID = domainObject.SearchBigInts[0];
 
             // Only the name and method type are wrapped with StringOp. The other operators are
             // passed as raw ints, and the password is passed as an unwrapped string.

@@ -107,14 +107,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<SpecComment> Search(ServiceObjects.WCFSearchParameter domainObject)
         {
-            int? jobIDOp = (int?)domainObject.SearchInts[0];
-            int? jobIDOperator = (int?)domainObject.SearchInts[1];
-            int? sampleIDOp = (int?)domainObject.SearchInts[2];
-            int? sampleIDOperator = (int?)domainObject.SearchInts[3];
-            int? specIdOperator = (int?)domainObject.SearchInts[4];
-            string jobID = (string)domainObject.SearchStrings[0];
-            string sampleID = (string)domainObject.SearchStrings[1];
-            string specID = (string)domainObject.SearchStrings[2];
+            int? jobIDOp = domainObject.SearchInts[0];
+            int? jobIDOperator = domainObject.SearchInts[1];
+            int? sampleIDOp = domainObject.SearchInts[2];
+            int? sampleIDOperator = domainObject.SearchInts[3];
+            int? specIdOperator = domainObject.SearchInts[4];
+            string jobID = domainObject.SearchStrings[0];
+            string sampleID = domainObject.SearchStrings[1];
+            string specID = domainObject.SearchStrings[2];
 
             // Only jobID and sampleID are wrapped with StringOp. jobIDOp, sampleIDOperator and
             // specIdOperator pass through as raw ints, and specID is passed unwrapped.

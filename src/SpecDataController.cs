@@ -175,7 +175,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string preformedHeaderIDs = domainObject.SearchStrings[0];
             // SearchObjects must be an object array whose first element is a bool or null; any
             // other type throws InvalidCastException.
-            bool? isFromHeader = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isFromHeader = (bool?)domainObject.SearchObjects[0];
 
             return repository.GetSpecsByPreformedHeaderIDsSearch(preformedHeaderIDs, isFromHeader, null);
         }

@@ -305,8 +305,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // SearchObjects must be an object array whose slot 0 holds IsActive and slot 1 holds
             // IsDeleted, each as a bool or null; any other shape throws on the cast.
-            bool? IsActive = (bool?)((object[])domainObject.SearchObjects)[0];
-            bool? IsDeleted = (bool?)((object[])domainObject.SearchObjects)[1];
+            bool? IsActive = (bool?)domainObject.SearchObjects[0];
+            bool? IsDeleted = (bool?)domainObject.SearchObjects[1];
             // SearchInts slots 0 to 6 map to the fields in the order read here, so callers must
             // fill them in this exact order.
             int? rs_SpecElementRuleID = domainObject.SearchInts[0];

@@ -130,22 +130,22 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<SpecRule> Search(WCFSearchParameter domainObject)
         {
             // Unpack standard parameter
-            int? specRuleID = (int?)domainObject.SearchInts[0];
-            int? specID = (int?)domainObject.SearchInts[1];
-            int? productionGroupID = (int?)domainObject.SearchInts[2];
-            int? productionSubgroupID = (int?)domainObject.SearchInts[3];
-            int? specRuleID2 = (int?)domainObject.SearchInts[4];
-            int? specID2 = (int?)domainObject.SearchInts[5];
-            int? productionGroupID2 = (int?)domainObject.SearchInts[6];
-            int? productionSubgroupID2 = (int?)domainObject.SearchInts[7];
-            int? pageIndex = (int?)domainObject.SearchInts[8];
-            int? pageSize = (int?)domainObject.SearchInts[9];
+            int? specRuleID = domainObject.SearchInts[0];
+            int? specID = domainObject.SearchInts[1];
+            int? productionGroupID = domainObject.SearchInts[2];
+            int? productionSubgroupID = domainObject.SearchInts[3];
+            int? specRuleID2 = domainObject.SearchInts[4];
+            int? specID2 = domainObject.SearchInts[5];
+            int? productionGroupID2 = domainObject.SearchInts[6];
+            int? productionSubgroupID2 = domainObject.SearchInts[7];
+            int? pageIndex = domainObject.SearchInts[8];
+            int? pageSize = domainObject.SearchInts[9];
 
-            string specRuleIDOp = (string)domainObject.SearchStrings[0];
-            string specIDOp = (string)domainObject.SearchStrings[1];
-            string productionGroupIDOp = (string)domainObject.SearchStrings[2];
-            string productionSubgroupIDOp = (string)domainObject.SearchStrings[3];
-            string sortList = (string)domainObject.SearchStrings[4];
+            string specRuleIDOp = domainObject.SearchStrings[0];
+            string specIDOp = domainObject.SearchStrings[1];
+            string productionGroupIDOp = domainObject.SearchStrings[2];
+            string productionSubgroupIDOp = domainObject.SearchStrings[3];
+            string sortList = domainObject.SearchStrings[4];
 
             return repository.GetSpecRuleSearch(specRuleID, specID, productionGroupID, productionSubgroupID,
                 SearchHelper.StringOp(specRuleID2, specRuleIDOp),

@@ -209,14 +209,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? propOtherInfoRelOpt = domainObject.SearchInts[8];
 
             //index 0 String
-            string propStandardCertNo = (string)domainObject.SearchStrings[0];
-            string propStandardCertDesc = (string)domainObject.SearchStrings[1];
-            string propStandardSupplier = (string)domainObject.SearchStrings[2];
+            string propStandardCertNo = domainObject.SearchStrings[0];
+            string propStandardCertDesc = domainObject.SearchStrings[1];
+            string propStandardSupplier = domainObject.SearchStrings[2];
 
             //index 0 Date
-            DateTime? propReceivedDate = (DateTime?)domainObject.SearchDates[0];
-            DateTime? propInServiceDate = (DateTime?)domainObject.SearchDates[1];
-            DateTime? propDisposalDate = (DateTime?)domainObject.SearchDates[2];
+            DateTime? propReceivedDate = domainObject.SearchDates[0];
+            DateTime? propInServiceDate = domainObject.SearchDates[1];
+            DateTime? propDisposalDate = domainObject.SearchDates[2];
             // The argument order is fixed by the repository signature. The certificate number is
             // combined with the CreatedBy operator, and the description with the LastUpdatedBy
             // operator. The description operator is narrowed to short, and the supplier string is

@@ -166,7 +166,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             //Get the searching string here
             //index 0 decimal
-            decimal? propMinReportThreshold = (Nullable<decimal>)((object[])domainObject.SearchObjects)[0];
+            decimal? propMinReportThreshold = (Nullable<decimal>)domainObject.SearchObjects[0];
 
             //index 0 Int
             int? propStandardRevisionToAccreditationBodyID = domainObject.SearchInts[0];
@@ -179,7 +179,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? propActionRequiredRelOpt = domainObject.SearchInts[7];
 
             //index 0 String
-            string propActionRequired = (string)domainObject.SearchStrings[0];
+            string propActionRequired = domainObject.SearchStrings[0];
 
             // DivisionID is narrowed to short to match the repository parameter, so an int outside
             // the short range wraps in an unchecked context. The RelOpt values go to the

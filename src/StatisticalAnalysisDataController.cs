@@ -229,7 +229,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			{
 				// SearchObjects must be an object array, and its first entry must be a bool or
 				// null.
-				bool? Active = (bool?)((object[])domainObject.SearchObjects)[0];
+				bool? Active = (bool?)domainObject.SearchObjects[0];
 				int? SearchActionInt = domainObject.SearchInts[0];
 				int? SearchDivisionID = domainObject.SearchInts[1];
 				int? SearchLocationID = domainObject.SearchInts[2];
@@ -246,7 +246,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 				// SearchPageSize is combined with the action string through SearchHelper.StringOp.
 				// LocationID is narrowed to short, so a value outside the short range wraps
 				// instead of failing.
-				return repository.GetStatisticalAnalysisSearch(SearchStatisticalAnalysisID,SearchChartSetID,SearchChartDataID,SearchHelper.StringOp(SearchPageSize, SearchActionString),SearchActionInt,SearchDivisionID,SearchLocationID == null ? (short?)null : ((short)SearchLocationID),Active,SearchPageNumber,SearchSortOrder,SearchStatusID,SearchSortColumn);
+				return repository.GetStatisticalAnalysisSearch(SearchStatisticalAnalysisID,SearchChartSetID,SearchChartDataID,SearchHelper.StringOp(SearchPageSize, SearchActionString),SearchActionInt,SearchDivisionID,SearchLocationID == null ? null : ((short)SearchLocationID),Active,SearchPageNumber,SearchSortOrder,SearchStatusID,SearchSortColumn);
 			}
 	}
 }

@@ -430,7 +430,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The unboxing cast allows null, meaning no filter, but throws for a boxed non-bool
             // value.
-            bool? isStorageLocationForDisposal_BIT = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isStorageLocationForDisposal_BIT = (bool?)domainObject.SearchObjects[0];
             int? storageItemID_INT = domainObject.SearchInts[0];
             int? storageItemTemplateID_INT = domainObject.SearchInts[1];
             int? parentStorageItemID_INT = domainObject.SearchInts[2];

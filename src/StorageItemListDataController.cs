@@ -77,8 +77,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? OTCCustomerID = domainObject.SearchInts[3];
             // SearchObjects must really be an object[]. Each entry must be null or a boxed bool,
             // or the casts throw.
-            bool? QuantityRemainingSearch = (bool?)((object[])domainObject.SearchObjects)[0];
-            bool? ReturnSearch = (bool?)((object[])domainObject.SearchObjects)[1];
+            bool? QuantityRemainingSearch = (bool?)domainObject.SearchObjects[0];
+            bool? ReturnSearch = (bool?)domainObject.SearchObjects[1];
 
             // Seventeen arguments that are order-sensitive. Several strings sit next to each
             // other, so a swap compiles without error.

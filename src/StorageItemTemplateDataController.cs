@@ -150,15 +150,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<StorageItemTemplate> Search(WCFSearchParameter domainObject)
         {
             // SearchObjects must really be an object array, otherwise this cast throws.
-            bool? includeDisabled = (bool?)((object[])domainObject.SearchObjects)[0];
-            int? storageTemplateID = (int?)domainObject.SearchInts[0];
-            int? locationID = (int?)domainObject.SearchInts[1];
-            int? yearCreated = (int?)domainObject.SearchInts[2];
-            int? storageTemplateStatusID = (int?)domainObject.SearchInts[3];
-            int? yearCreatedOp = (int?)domainObject.SearchInts[4];
-            int? locationIDOp = (int?)domainObject.SearchInts[5];
-            string searchFilter = (string)domainObject.SearchStrings[0];
-            string orderby = (string)domainObject.SearchStrings[1];
+            bool? includeDisabled = (bool?)domainObject.SearchObjects[0];
+            int? storageTemplateID = domainObject.SearchInts[0];
+            int? locationID = domainObject.SearchInts[1];
+            int? yearCreated = domainObject.SearchInts[2];
+            int? storageTemplateStatusID = domainObject.SearchInts[3];
+            int? yearCreatedOp = domainObject.SearchInts[4];
+            int? locationIDOp = domainObject.SearchInts[5];
+            string searchFilter = domainObject.SearchStrings[0];
+            string orderby = domainObject.SearchStrings[1];
             // The status id and the free-text filter are merged into one argument by
             // SearchHelper.StringOp before the repository sees them.
             return repository.GetStorageItemTemplateSearch(includeDisabled, storageTemplateID, locationID, yearCreated, SearchHelper.StringOp(storageTemplateStatusID, searchFilter), yearCreatedOp, locationIDOp, orderby);

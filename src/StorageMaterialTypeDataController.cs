@@ -161,7 +161,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<StorageMaterialType> Search(WCFSearchParameter domainObject)
         {
             // SearchObjects must be an object[] whose first entry is null or a boxed bool.
-            bool? isObsolete = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isObsolete = (bool?)domainObject.SearchObjects[0];
             // SearchInts needs at least 6 entries and SearchStrings at least 2.
             int? storageYearID = domainObject.SearchInts[0];
             int? divisionID = domainObject.SearchInts[1];

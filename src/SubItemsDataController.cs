@@ -211,8 +211,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<SubItems> Search(WCFSearchParameter domainObject)
         {
             //Read in the objects
-            decimal? quantity = (decimal?)((object[])domainObject.SearchObjects)[0];
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[1];
+            decimal? quantity = (decimal?)domainObject.SearchObjects[0];
+            bool? active = (bool?)domainObject.SearchObjects[1];
             int? inventoryID = domainObject.SearchInts[0];
             int? itemID = domainObject.SearchInts[1];
             int? unitID = domainObject.SearchInts[2];

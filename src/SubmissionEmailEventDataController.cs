@@ -134,7 +134,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<SubmissionEmailEvent> Search(WCFSearchParameter domainObject)
         {
             //Read in the objects
-            bool? eventSuccessful = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? eventSuccessful = (bool?)domainObject.SearchObjects[0];
             int? submissionEmailID = domainObject.SearchInts[0];
             int? submissionEmailEventTypeID = domainObject.SearchInts[1];
             int? eventDescriptionSearchOp = domainObject.SearchInts[2];

@@ -184,7 +184,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object[] whose first item is a bool or null; any other type
             // throws InvalidCastException here.
-            bool? _provideSuiteAdditive = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? _provideSuiteAdditive = (bool?)domainObject.SearchObjects[0];
             // SearchInts needs at least 13 entries, SearchStrings 6 and SearchBigInts 1, or the
             // reads below throw ArgumentOutOfRangeException or IndexOutOfRangeException, depending
             // on the collection type.

@@ -155,7 +155,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The cast throws InvalidCastException unless SearchObjects is an object[] whose first
             // item is a bool or null.
-            bool? as400comp = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? as400comp = (bool?)domainObject.SearchObjects[0];
             int? compNo = domainObject.SearchInts[0];
             int? leg = domainObject.SearchInts[1];
             int? dept = domainObject.SearchInts[2];

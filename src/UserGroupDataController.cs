@@ -202,7 +202,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object array; slot 0 holds the Active filter as a bool or
             // null.
-            bool? _Active = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? _Active = (bool?)domainObject.SearchObjects[0];
 
             // Slot positions here are a fixed contract with the caller; a different order or fewer
             // entries gives wrong filters or an index exception.

@@ -152,14 +152,14 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // Slot positions are a fixed contract with the caller: SearchObjects[0] is the active
             // flag, SearchInts needs at least 5 slots and SearchStrings at least 2, or this throws
             // IndexOutOfRangeException.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
-            int? userToPrinterID = (int?)domainObject.SearchInts[0];
-            int? divisionID = (int?)domainObject.SearchInts[1];
-            int? returnTypeID = (int?)domainObject.SearchInts[2];
-            int? printerTypeID = (int?)domainObject.SearchInts[3];
-            int? transactionModifiedUser = (int?)domainObject.SearchInts[4];
-            string userToPrinterName = (string)domainObject.SearchStrings[0];
-            string printerName = (string)domainObject.SearchStrings[1];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
+            int? userToPrinterID = domainObject.SearchInts[0];
+            int? divisionID = domainObject.SearchInts[1];
+            int? returnTypeID = domainObject.SearchInts[2];
+            int? printerTypeID = domainObject.SearchInts[3];
+            int? transactionModifiedUser = domainObject.SearchInts[4];
+            string userToPrinterName = domainObject.SearchStrings[0];
+            string printerName = domainObject.SearchStrings[1];
             // SearchInts[2] is not a filter of its own; it is combined with the name text by
             // SearchHelper.StringOp into one name criterion.
             return repository.GetUserToPrinterSearch(isActive, userToPrinterID, divisionID, SearchHelper.StringOp(returnTypeID, userToPrinterName), printerTypeID, transactionModifiedUser, printerName);

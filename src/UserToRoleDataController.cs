@@ -170,7 +170,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             wsp.SearchInts = new int?[8];
             wsp.SearchStrings = new string[2];
 
-            ((object[])wsp.SearchObjects)[0] = true;
+            wsp.SearchObjects[0] = true;
             // Slot 2 is the returnTypeID that Search passes with the name to
             // SearchHelper.StringOp; 3 selects the string operation applied to strID.
             wsp.SearchInts[2] = 3;
@@ -189,23 +189,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The caller must fill SearchObjects with at least 2 slots, SearchInts with 8 and
             // SearchStrings with 2; a shorter array throws IndexOutOfRangeException.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
-            bool? supervisor = (bool?)((object[])domainObject.SearchObjects)[1];
-            int? userToRoleID = (int?)domainObject.SearchInts[0];
-            int? locationID = (int?)domainObject.SearchInts[1];
-            int? returnTypeID = (int?)domainObject.SearchInts[2];
-            int? roleID = (int?)domainObject.SearchInts[3];
-            int? transactionModifiedUser = (int?)domainObject.SearchInts[4];
-            int? ldapAuthenticationTypeID = (int?)domainObject.SearchInts[5];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
+            bool? supervisor = (bool?)domainObject.SearchObjects[1];
+            int? userToRoleID = domainObject.SearchInts[0];
+            int? locationID = domainObject.SearchInts[1];
+            int? returnTypeID = domainObject.SearchInts[2];
+            int? roleID = domainObject.SearchInts[3];
+            int? transactionModifiedUser = domainObject.SearchInts[4];
+            int? ldapAuthenticationTypeID = domainObject.SearchInts[5];
             // The cast narrows int? to short?; a value outside the short range wraps silently
             // unless a checked context is in force.
             short? divisionID = (short?)domainObject.SearchInts[6];
-            int? userToRoleSecurityID = (int?)domainObject.SearchInts[7];
-            string userToRoleName = (string)domainObject.SearchStrings[0];
-            string data = (string)domainObject.SearchStrings[1];
+            int? userToRoleSecurityID = domainObject.SearchInts[7];
+            string userToRoleName = domainObject.SearchStrings[0];
+            string data = domainObject.SearchStrings[1];
             // Slot 2 is optional, so older two-slot callers such as GetAllByUserName still work,
             // with the NT user ID left as null.
-            string userNTUserID = null; if (domainObject.SearchStrings.Length > 2) userNTUserID = (string)domainObject.SearchStrings[2];
+            string userNTUserID = null; if (domainObject.SearchStrings.Length > 2) userNTUserID = domainObject.SearchStrings[2];
             return repository.GetUserToRoleSearch(isActive, userToRoleID, locationID, SearchHelper.StringOp(returnTypeID, userToRoleName), roleID, transactionModifiedUser, data, ldapAuthenticationTypeID, divisionID, supervisor, userToRoleSecurityID, userNTUserID);
         }
     }

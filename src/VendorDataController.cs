@@ -174,9 +174,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object array of at least three entries: Active,
             // UsesLocation and Lat, each boxed as its type or null.
-            bool? _Active = (bool?)((object[])domainObject.SearchObjects)[0];
-            bool? _UsesLocation = (bool?)((object[])domainObject.SearchObjects)[1];
-            decimal? _Lat = (decimal?)((object[])domainObject.SearchObjects)[2];
+            bool? _Active = (bool?)domainObject.SearchObjects[0];
+            bool? _UsesLocation = (bool?)domainObject.SearchObjects[1];
+            decimal? _Lat = (decimal?)domainObject.SearchObjects[2];
 
             // SearchInts slot 1 holds VendorType and slot 2 LocationID; the order differs from the
             // order of the lines below.

@@ -143,19 +143,19 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The three ids come from SearchBigInts, the flags and type fields from SearchInts and
             // the date fields from SearchStrings, each at a fixed index the caller must fill.
-            long? weighingAlertID = (long?)domainObject.SearchBigInts[0];
-            long? jobID = (long?)domainObject.SearchBigInts[1];
-            long? retainSampleID = (long?)domainObject.SearchBigInts[2];
-            int? passAlert = (int?)domainObject.SearchInts[0];
-            int? readyToAnalyseAlert = (int?)domainObject.SearchInts[1];
-            int? readyToAnalyseAlertUpdateTypeID = (int?)domainObject.SearchInts[2];
-            int? alertEmailed = (int?)domainObject.SearchInts[3];
-            int? weighingAlertTypeID = (int?)domainObject.SearchInts[4];
-            int? weighingAlertTypeIDOp = (int?)domainObject.SearchInts[5];
-            int? alertEmailedOp = (int?)domainObject.SearchInts[6];
-            string dateEmailedOp = (string)domainObject.SearchStrings[0];
-            string dateEmailed = (string)domainObject.SearchStrings[1];
-            string orderby = (string)domainObject.SearchStrings[2];
+            long? weighingAlertID = domainObject.SearchBigInts[0];
+            long? jobID = domainObject.SearchBigInts[1];
+            long? retainSampleID = domainObject.SearchBigInts[2];
+            int? passAlert = domainObject.SearchInts[0];
+            int? readyToAnalyseAlert = domainObject.SearchInts[1];
+            int? readyToAnalyseAlertUpdateTypeID = domainObject.SearchInts[2];
+            int? alertEmailed = domainObject.SearchInts[3];
+            int? weighingAlertTypeID = domainObject.SearchInts[4];
+            int? weighingAlertTypeIDOp = domainObject.SearchInts[5];
+            int? alertEmailedOp = domainObject.SearchInts[6];
+            string dateEmailedOp = domainObject.SearchStrings[0];
+            string dateEmailed = domainObject.SearchStrings[1];
+            string orderby = domainObject.SearchStrings[2];
             // Arguments are passed in the repository's order, not the order read above, and two
             // int/string pairs are merged through SearchHelper.StringOp.
             return repository.GetWeighingAlertSearch(weighingAlertID, passAlert, jobID, retainSampleID, readyToAnalyseAlert, readyToAnalyseAlertUpdateTypeID, SearchHelper.StringOp(alertEmailed, dateEmailedOp), SearchHelper.StringOp(weighingAlertTypeID, dateEmailed), weighingAlertTypeIDOp, alertEmailedOp, orderby);

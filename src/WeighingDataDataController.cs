@@ -156,15 +156,15 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<WeighingData> Search(WCFSearchParameter domainObject)
         {
-            long? weighingDataID = (long?)domainObject.SearchBigInts[0];
-            int? jobID = (int?)domainObject.SearchInts[0];
-            int? jobPrepID = (int?)domainObject.SearchInts[1];
-            int? jobSampleID = (int?)domainObject.SearchInts[2];
-            int? elementSymbol = (int?)domainObject.SearchInts[3];
-            int? jobPrepIDOp = (int?)domainObject.SearchInts[4];
-            int? jobSampleIDOp = (int?)domainObject.SearchInts[5];
-            string monitorData = (string)domainObject.SearchStrings[0];
-            string targetWeight = (string)domainObject.SearchStrings[1];
+            long? weighingDataID = domainObject.SearchBigInts[0];
+            int? jobID = domainObject.SearchInts[0];
+            int? jobPrepID = domainObject.SearchInts[1];
+            int? jobSampleID = domainObject.SearchInts[2];
+            int? elementSymbol = domainObject.SearchInts[3];
+            int? jobPrepIDOp = domainObject.SearchInts[4];
+            int? jobSampleIDOp = domainObject.SearchInts[5];
+            string monitorData = domainObject.SearchStrings[0];
+            string targetWeight = domainObject.SearchStrings[1];
             // The element symbol and monitor data are merged by SearchHelper.StringOp, and
             // targetWeight is passed as the last argument.
             return repository.GetWeighingDataSearch(weighingDataID, jobID, jobPrepID, jobSampleID, SearchHelper.StringOp(elementSymbol, monitorData), jobPrepIDOp, jobSampleIDOp, targetWeight);

@@ -138,16 +138,16 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // Ids come from SearchBigInts, weights and property text from SearchStrings, and flags
             // from SearchInts, at fixed positions.
-            long? weighingDataDetailID = (long?)domainObject.SearchBigInts[0];
-            long? weighingDataID = (long?)domainObject.SearchBigInts[1];
-            long? weighingtackheapes = (long?)domainObject.SearchBigInts[2];
-            string weighingTackHeapProperty = (string)domainObject.SearchStrings[0];
-            string containerWeight = (string)domainObject.SearchStrings[1];
-            string enteredWeight = (string)domainObject.SearchStrings[2];
-            int? statusFlag = (int?)domainObject.SearchInts[0];
-            int? user = (int?)domainObject.SearchInts[1];
-            int? row = (int?)domainObject.SearchInts[2];
-            int? wtHeapPropertyIDOp = (int?)domainObject.SearchInts[3];
+            long? weighingDataDetailID = domainObject.SearchBigInts[0];
+            long? weighingDataID = domainObject.SearchBigInts[1];
+            long? weighingtackheapes = domainObject.SearchBigInts[2];
+            string weighingTackHeapProperty = domainObject.SearchStrings[0];
+            string containerWeight = domainObject.SearchStrings[1];
+            string enteredWeight = domainObject.SearchStrings[2];
+            int? statusFlag = domainObject.SearchInts[0];
+            int? user = domainObject.SearchInts[1];
+            int? row = domainObject.SearchInts[2];
+            int? wtHeapPropertyIDOp = domainObject.SearchInts[3];
             // Two int/string pairs are combined through SearchHelper.StringOp, and containerWeight
             // is passed last, after user and row.
             return repository.GetWeighingDataDetailSearch(weighingDataDetailID, weighingDataID, weighingtackheapes, SearchHelper.StringOp(statusFlag, weighingTackHeapProperty), SearchHelper.StringOp(wtHeapPropertyIDOp, enteredWeight), user, row, containerWeight);

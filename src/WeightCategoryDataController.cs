@@ -144,20 +144,20 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<WeightCategory> Search(WCFSearchParameter domainObject)
         {
-            int? weightCategoryID = (int?)domainObject.SearchInts[0];
-            int? categoryName = (int?)domainObject.SearchInts[1];
+            int? weightCategoryID = domainObject.SearchInts[0];
+            int? categoryName = domainObject.SearchInts[1];
             // categoryNameOp and locationID both read SearchInts[2], so they always hold the same
             // value.
-            int? categoryNameOp = (int?)domainObject.SearchInts[2];
-            int? locationID = (int?)domainObject.SearchInts[2];
-            int? lensUnitID = (int?)domainObject.SearchInts[3];
-            int? creator = (int?)domainObject.SearchInts[4];
-            int? categoryDesc = (int?)domainObject.SearchInts[5];
-            string label = (string)domainObject.SearchStrings[0];
-            string categoryDescOp = (string)domainObject.SearchStrings[1];
-            string jobSpecificAdditions = (string)domainObject.SearchStrings[2];
+            int? categoryNameOp = domainObject.SearchInts[2];
+            int? locationID = domainObject.SearchInts[2];
+            int? lensUnitID = domainObject.SearchInts[3];
+            int? creator = domainObject.SearchInts[4];
+            int? categoryDesc = domainObject.SearchInts[5];
+            string label = domainObject.SearchStrings[0];
+            string categoryDescOp = domainObject.SearchStrings[1];
+            string jobSpecificAdditions = domainObject.SearchStrings[2];
             // SearchObjects must be an object array whose first item is a bool or null.
-            bool? isDisabled = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? isDisabled = (bool?)domainObject.SearchObjects[0];
 
 
             // Two int/string pairs are merged by SearchHelper.StringOp, and the rest go in the

@@ -141,35 +141,35 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // Requires SearchInts of length at least 13, SearchStrings at least 9 and SearchDates
             // at least 2, or this throws IndexOutOfRangeException.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
-            int? widgetAccessID = (int?) domainObject.SearchInts[0];
-            int? widgetID = (int?)domainObject.SearchInts[1];
-            int? returnTypeID = (int?)domainObject.SearchInts[2];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
+            int? widgetAccessID = domainObject.SearchInts[0];
+            int? widgetID = domainObject.SearchInts[1];
+            int? returnTypeID = domainObject.SearchInts[2];
             // Slots 3 to 10 are read only so the cast runs; the discards keep the slot layout
             // fixed so that 11 and 12 still line up.
-            _ = (int?)domainObject.SearchInts[3];
-            _ = (int?)domainObject.SearchInts[4];
-            _ = (int?)domainObject.SearchInts[5];
-            _ = (int?)domainObject.SearchInts[6];
-            _ = (int?)domainObject.SearchInts[7];
-            _ = (int?)domainObject.SearchInts[8];
-            _ = (int?)domainObject.SearchInts[9];
-            _ = (int?)domainObject.SearchInts[10];
-            int? userToRoleID = (int?)domainObject.SearchInts[11];
-            int? divisionID = (int?)domainObject.SearchInts[12];
-            string widgetName = (string)domainObject.SearchStrings[0];
-            string widgetHeader = (string)domainObject.SearchStrings[1];
-            string widgetHelp = (string)domainObject.SearchStrings[2];
+            _ = domainObject.SearchInts[3];
+            _ = domainObject.SearchInts[4];
+            _ = domainObject.SearchInts[5];
+            _ = domainObject.SearchInts[6];
+            _ = domainObject.SearchInts[7];
+            _ = domainObject.SearchInts[8];
+            _ = domainObject.SearchInts[9];
+            _ = domainObject.SearchInts[10];
+            int? userToRoleID = domainObject.SearchInts[11];
+            int? divisionID = domainObject.SearchInts[12];
+            string widgetName = domainObject.SearchStrings[0];
+            string widgetHeader = domainObject.SearchStrings[1];
+            string widgetHelp = domainObject.SearchStrings[2];
             // The string slots are read out of order: 6 to 8 hold user fields, while 3 to 5 hold
             // the modifier and region fields read below.
-            string userToRoleFirstName = (string)domainObject.SearchStrings[6];
-            string userToRoleLastName = (string)domainObject.SearchStrings[7];
-            string userToRoleName = (string)domainObject.SearchStrings[8];
-            string widgetModifierTypeName = (string)domainObject.SearchStrings[3];
-            string widgetModifierTypeDisplayName = (string)domainObject.SearchStrings[4];
-            DateTime? startDate = (DateTime?)domainObject.SearchDates[0];
-            DateTime? endDate = (DateTime?)domainObject.SearchDates[1];
-            string regionName = (string)domainObject.SearchStrings[5];
+            string userToRoleFirstName = domainObject.SearchStrings[6];
+            string userToRoleLastName = domainObject.SearchStrings[7];
+            string userToRoleName = domainObject.SearchStrings[8];
+            string widgetModifierTypeName = domainObject.SearchStrings[3];
+            string widgetModifierTypeDisplayName = domainObject.SearchStrings[4];
+            DateTime? startDate = domainObject.SearchDates[0];
+            DateTime? endDate = domainObject.SearchDates[1];
+            string regionName = domainObject.SearchStrings[5];
             // The argument order differs from the read order; the named locals are what keep each
             // value in its repository parameter.
             return repository.GetWidgetAccessSearch(widgetAccessID, widgetID, widgetName, widgetHeader, widgetHelp, returnTypeID, widgetModifierTypeName, widgetModifierTypeDisplayName, regionName, isActive, userToRoleFirstName, startDate, userToRoleLastName, endDate, userToRoleID, divisionID, userToRoleName);

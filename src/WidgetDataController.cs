@@ -139,32 +139,32 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // Requires SearchObjects of at least 2, SearchInts of at least 11, SearchTinyInts of
             // 1, SearchStrings of 6 and SearchDates of 2 slots.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
-            bool? needUpdate = (bool?)((object[])domainObject.SearchObjects)[1];
-            int? widgetID = (int?)domainObject.SearchInts[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
+            bool? needUpdate = (bool?)domainObject.SearchObjects[1];
+            int? widgetID = domainObject.SearchInts[0];
             // Here returnTypeID is slot 1 and goes to the repository as its own argument, not
             // through SearchHelper.StringOp as in the user controllers.
-            int? returnTypeID = (int?)domainObject.SearchInts[1];
-            int? transactionModifiedUser = (int?)domainObject.SearchInts[2];
-            int? widgetModifierTypeID = (int?)domainObject.SearchInts[3];
+            int? returnTypeID = domainObject.SearchInts[1];
+            int? transactionModifiedUser = domainObject.SearchInts[2];
+            int? widgetModifierTypeID = domainObject.SearchInts[3];
             // Slots 4 to 8 are read but ignored, which keeps site and location at slots 9 and 10.
-            _ = (int?)domainObject.SearchInts[4];
-            _ = (int?)domainObject.SearchInts[5];
-            _ = (int?)domainObject.SearchInts[6];
-            _ = (int?)domainObject.SearchInts[7];
-            _ = (int?)domainObject.SearchInts[8];
-            int? siteID = (int?)domainObject.SearchInts[9];
-            int? locationID = (int?)domainObject.SearchInts[10];
+            _ = domainObject.SearchInts[4];
+            _ = domainObject.SearchInts[5];
+            _ = domainObject.SearchInts[6];
+            _ = domainObject.SearchInts[7];
+            _ = domainObject.SearchInts[8];
+            int? siteID = domainObject.SearchInts[9];
+            int? locationID = domainObject.SearchInts[10];
             // The widget group comes from a separate byte array, not from SearchInts.
-            byte? widgetGroup = (byte?)domainObject.SearchTinyInts[0];
-            string widgetName = (string)domainObject.SearchStrings[0];
-            string widgetHeader = (string)domainObject.SearchStrings[1];
-            string widgetHelp = (string)domainObject.SearchStrings[2];
-            string widgetModifierTypeName = (string)domainObject.SearchStrings[3];
-            string widgetModifierTypeDisplayName = (string)domainObject.SearchStrings[4];
-            DateTime? startDate = (DateTime?)domainObject.SearchDates[0];
-            DateTime? endDate = (DateTime?)domainObject.SearchDates[1];
-            string widgetPackageName = (string)domainObject.SearchStrings[5];
+            byte? widgetGroup = domainObject.SearchTinyInts[0];
+            string widgetName = domainObject.SearchStrings[0];
+            string widgetHeader = domainObject.SearchStrings[1];
+            string widgetHelp = domainObject.SearchStrings[2];
+            string widgetModifierTypeName = domainObject.SearchStrings[3];
+            string widgetModifierTypeDisplayName = domainObject.SearchStrings[4];
+            DateTime? startDate = domainObject.SearchDates[0];
+            DateTime? endDate = domainObject.SearchDates[1];
+            string widgetPackageName = domainObject.SearchStrings[5];
             return repository.GetWidgetSearch(widgetID, widgetName, widgetHeader, widgetHelp, widgetGroup, returnTypeID, transactionModifiedUser, isActive, widgetModifierTypeID, needUpdate, widgetModifierTypeName, startDate, widgetModifierTypeDisplayName, endDate, siteID, locationID, widgetPackageName);
         }
     }

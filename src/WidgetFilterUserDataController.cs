@@ -139,26 +139,26 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // Requires SearchInts of at least 6, SearchStrings of at least 4, SearchBigInts of 2
             // and SearchDates of 2 slots.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
-            int? widgetQueryFilterID = (int?)domainObject.SearchInts[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
+            int? widgetQueryFilterID = domainObject.SearchInts[0];
             // Slots 1 to 3 are ignored, which keeps widgetID at 4 and userToRoleID at 5.
-            _ = (int?)domainObject.SearchInts[1];
-            _ = (int?)domainObject.SearchInts[2];
-            _ = (int?)domainObject.SearchInts[3];
-            int? widgetID = (int?)domainObject.SearchInts[4];
-            int? userToRoleID = (int?)domainObject.SearchInts[5];
-            string description = (string)domainObject.SearchStrings[0];
+            _ = domainObject.SearchInts[1];
+            _ = domainObject.SearchInts[2];
+            _ = domainObject.SearchInts[3];
+            int? widgetID = domainObject.SearchInts[4];
+            int? userToRoleID = domainObject.SearchInts[5];
+            string description = domainObject.SearchStrings[0];
             // The widget name is in slot 2 and the header in slot 1, the reverse of the other
             // widget controllers, which use 0 for name and 1 for header.
-            string widgetName = (string)domainObject.SearchStrings[2];
-            string widgetHeader = (string)domainObject.SearchStrings[1];
-            string userToRoleName = (string)domainObject.SearchStrings[3];
+            string widgetName = domainObject.SearchStrings[2];
+            string widgetHeader = domainObject.SearchStrings[1];
+            string userToRoleName = domainObject.SearchStrings[3];
             // The record's own ID comes from SearchBigInts because it is a long, while
             // widgetQueryFilterID is an int taken from SearchInts[0].
-            long? widgetFilterUserID = (long?)domainObject.SearchBigInts[0];
-            long? pK = (long?)domainObject.SearchBigInts[1];
-            DateTime? startDate = (DateTime?)domainObject.SearchDates[0];
-            DateTime? endDate = (DateTime?)domainObject.SearchDates[1];
+            long? widgetFilterUserID = domainObject.SearchBigInts[0];
+            long? pK = domainObject.SearchBigInts[1];
+            DateTime? startDate = domainObject.SearchDates[0];
+            DateTime? endDate = domainObject.SearchDates[1];
             return repository.GetWidgetFilterUserSearch(widgetFilterUserID, widgetQueryFilterID, pK, description, isActive, widgetHeader, startDate, widgetName, endDate, widgetID, userToRoleID, userToRoleName);
         }
     }

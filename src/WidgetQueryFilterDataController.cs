@@ -139,30 +139,30 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // Requires SearchInts of at least 10, SearchStrings of at least 7 and SearchDates of 2
             // slots.
-            bool? isActive = (bool?)((object[])domainObject.SearchObjects)[0];
-            int? widgetQueryFilterID = (int?)domainObject.SearchInts[0];
+            bool? isActive = (bool?)domainObject.SearchObjects[0];
+            int? widgetQueryFilterID = domainObject.SearchInts[0];
             // Slots 2 to 7 are ignored; returnTypeID is read from slot 1 below, and 8 and 9 are
             // the modifying user and division.
-            _ = (int?)domainObject.SearchInts[2];
-            _ = (int?)domainObject.SearchInts[3];
-            _ = (int?)domainObject.SearchInts[4];
-            _ = (int?)domainObject.SearchInts[5];
-            _ = (int?)domainObject.SearchInts[6];
-            _ = (int?)domainObject.SearchInts[7];
-            int? returnTypeID = (int?)domainObject.SearchInts[1];
-            int? transactionModifiedUser = (int?)domainObject.SearchInts[8];
-            int? divisionID = (int?)domainObject.SearchInts[9];
-            string description = (string)domainObject.SearchStrings[0];
+            _ = domainObject.SearchInts[2];
+            _ = domainObject.SearchInts[3];
+            _ = domainObject.SearchInts[4];
+            _ = domainObject.SearchInts[5];
+            _ = domainObject.SearchInts[6];
+            _ = domainObject.SearchInts[7];
+            int? returnTypeID = domainObject.SearchInts[1];
+            int? transactionModifiedUser = domainObject.SearchInts[8];
+            int? divisionID = domainObject.SearchInts[9];
+            string description = domainObject.SearchStrings[0];
             // Widget name is slot 5 and header slot 4, while slots 1 to 3 hold the attribute,
             // filter name and filter value read further down.
-            string widgetName = (string)domainObject.SearchStrings[5];
-            string widgetHeader = (string)domainObject.SearchStrings[4];
-            string divisionAltID = (string)domainObject.SearchStrings[6];
-            DateTime? startDate = (DateTime?)domainObject.SearchDates[0];
-            DateTime? endDate = (DateTime?)domainObject.SearchDates[1];
-            string capillaryAttribute = (string)domainObject.SearchStrings[1];
-            string filterName = (string)domainObject.SearchStrings[2];
-            string filterValue = (string)domainObject.SearchStrings[3];
+            string widgetName = domainObject.SearchStrings[5];
+            string widgetHeader = domainObject.SearchStrings[4];
+            string divisionAltID = domainObject.SearchStrings[6];
+            DateTime? startDate = domainObject.SearchDates[0];
+            DateTime? endDate = domainObject.SearchDates[1];
+            string capillaryAttribute = domainObject.SearchStrings[1];
+            string filterName = domainObject.SearchStrings[2];
+            string filterValue = domainObject.SearchStrings[3];
             return repository.GetWidgetQueryFilterSearch(widgetQueryFilterID, returnTypeID, description, capillaryAttribute, filterName, filterValue, isActive, widgetHeader, startDate, widgetName, endDate, transactionModifiedUser, divisionID, divisionAltID);
         }
 

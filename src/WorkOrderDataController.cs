@@ -186,8 +186,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<WorkOrder> Search(WCFSearchParameter domainObject)
         {
-            bool? p0 = ((bool?)(((object[])domainObject.SearchObjects)[0]));
-            bool? p1 = ((bool?)(((object[])domainObject.SearchObjects)[1]));
+            bool? p0 = ((bool?)(domainObject.SearchObjects[0]));
+            bool? p1 = ((bool?)(domainObject.SearchObjects[1]));
             int? p2 = domainObject.SearchInts[0];
             int? p3 = domainObject.SearchInts[1];
             int? p4 = domainObject.SearchInts[2];

@@ -243,9 +243,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<WorkOrderDetail> Search(WCFSearchParameter domainObject)
         {
-            decimal? p0 = ((decimal?)(((object[])domainObject.SearchObjects)[0]));
-            bool? p1 = ((bool?)(((object[])domainObject.SearchObjects)[1]));
-            decimal? p2 = ((decimal?)(((object[])domainObject.SearchObjects)[2]));
+            decimal? p0 = ((decimal?)(domainObject.SearchObjects[0]));
+            bool? p1 = ((bool?)(domainObject.SearchObjects[1]));
+            decimal? p2 = ((decimal?)(domainObject.SearchObjects[2]));
             int? p3 = domainObject.SearchInts[0];
             int? p4 = domainObject.SearchInts[1];
             int? p5 = domainObject.SearchInts[2];

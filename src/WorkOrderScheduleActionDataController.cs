@@ -164,17 +164,17 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		    // Positions are fixed: SearchInts needs at least 7 entries and SearchDates and
 		    // SearchStrings at least 1. A shorter array throws here, and a non-null entry of the
 		    // wrong type fails the cast.
-		    int? workOrderScheduleActionID = (int? )domainObject.SearchInts[0];
-            int? workOrderScheduleID = (int? )domainObject.SearchInts[1];
-            DateTime? executionDateTime = (DateTime? )domainObject.SearchDates[0];
-            int? workOrderID = (int? )domainObject.SearchInts[2];
-            int? taskID = (int? )domainObject.SearchInts[3];
+		    int? workOrderScheduleActionID = domainObject.SearchInts[0];
+            int? workOrderScheduleID = domainObject.SearchInts[1];
+            DateTime? executionDateTime = domainObject.SearchDates[0];
+            int? workOrderID = domainObject.SearchInts[2];
+            int? taskID = domainObject.SearchInts[3];
             // Slots 4 and 5 are passed through unchanged. Unlike the other controllers, they are
             // not combined with a string through SearchHelper.StringOp.
-            int? test3 = (int? )domainObject.SearchInts[4];
-            int? test4 = (int? )domainObject.SearchInts[5];
-            int? flags = (int? )domainObject.SearchInts[6];
-            string actionRequired = (string )domainObject.SearchStrings[0];
+            int? test3 = domainObject.SearchInts[4];
+            int? test4 = domainObject.SearchInts[5];
+            int? flags = domainObject.SearchInts[6];
+            string actionRequired = domainObject.SearchStrings[0];
 
 
 			return repository.GetWorkOrderScheduleActionSearch( workOrderScheduleActionID,  workOrderScheduleID,  executionDateTime,  workOrderID,  taskID,  test3,  test4,  flags,  actionRequired);

@@ -280,51 +280,51 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		    // SearchObjects is cast to object[] and must hold at least 3 entries: isDisabled, cost
 		    // and sendWarningEmail, in that order. Each must be null or of exactly that boxed
 		    // type.
-		    bool? isDisabled = (bool? )((object[])domainObject.SearchObjects)[0];
-            decimal? cost = (decimal? )((object[])domainObject.SearchObjects)[1];
-            bool? sendWarningEmail = (bool? )((object[])domainObject.SearchObjects)[2];
+		    bool? isDisabled = (bool? )domainObject.SearchObjects[0];
+            decimal? cost = (decimal? )domainObject.SearchObjects[1];
+            bool? sendWarningEmail = (bool? )domainObject.SearchObjects[2];
             // SearchInts needs 17 entries. Slots 8 to 14 are not field filters; each is paired
             // with a string below through StringOp.
-            int? workOrderScheduleDetailID = (int? )domainObject.SearchInts[0];
-            int? frequency = (int? )domainObject.SearchInts[1];
-            int? warningPeriod = (int? )domainObject.SearchInts[2];
-            int? gracePeriod = (int? )domainObject.SearchInts[3];
-            int? warningGracePeriod = (int? )domainObject.SearchInts[4];
-            int? maxRuns = (int? )domainObject.SearchInts[5];
-            int? repetitionTypeID = (int? )domainObject.SearchInts[6];
-            int? flags = (int? )domainObject.SearchInts[7];
+            int? workOrderScheduleDetailID = domainObject.SearchInts[0];
+            int? frequency = domainObject.SearchInts[1];
+            int? warningPeriod = domainObject.SearchInts[2];
+            int? gracePeriod = domainObject.SearchInts[3];
+            int? warningGracePeriod = domainObject.SearchInts[4];
+            int? maxRuns = domainObject.SearchInts[5];
+            int? repetitionTypeID = domainObject.SearchInts[6];
+            int? flags = domainObject.SearchInts[7];
             // Operator values test13 to test19 map, in order, to belongsTo, recordID,
             // isDisabledBy, taskCategory, taskToPerform, sendWarningEmail2 and repetitionSetting.
-            int? test13 = (int? )domainObject.SearchInts[8];
-            int? test14 = (int? )domainObject.SearchInts[9];
-            int? test15 = (int? )domainObject.SearchInts[10];
-            int? test16 = (int? )domainObject.SearchInts[11];
-            int? test17 = (int? )domainObject.SearchInts[12];
-            int? test18 = (int? )domainObject.SearchInts[13];
-            int? test19 = (int? )domainObject.SearchInts[14];
+            int? test13 = domainObject.SearchInts[8];
+            int? test14 = domainObject.SearchInts[9];
+            int? test15 = domainObject.SearchInts[10];
+            int? test16 = domainObject.SearchInts[11];
+            int? test17 = domainObject.SearchInts[12];
+            int? test18 = domainObject.SearchInts[13];
+            int? test19 = domainObject.SearchInts[14];
             // test20 and test21 are passed to the repository on their own, without a paired
             // string.
-            int? test20 = (int? )domainObject.SearchInts[15];
-            int? test21 = (int? )domainObject.SearchInts[16];
+            int? test20 = domainObject.SearchInts[15];
+            int? test21 = domainObject.SearchInts[16];
             // SearchStrings needs 8 entries. ActionRequired is read last, from slot 7, even though
             // it is declared after the dates.
-            string belongsTo = (string )domainObject.SearchStrings[0];
-            string recordID = (string )domainObject.SearchStrings[1];
-            string isDisabledBy = (string )domainObject.SearchStrings[2];
-            string taskCategory = (string )domainObject.SearchStrings[3];
-            string taskToPerform = (string )domainObject.SearchStrings[4];
-            string sendWarningEmail2 = (string )domainObject.SearchStrings[5];
-            string repetitionSetting = (string )domainObject.SearchStrings[6];
+            string belongsTo = domainObject.SearchStrings[0];
+            string recordID = domainObject.SearchStrings[1];
+            string isDisabledBy = domainObject.SearchStrings[2];
+            string taskCategory = domainObject.SearchStrings[3];
+            string taskToPerform = domainObject.SearchStrings[4];
+            string sendWarningEmail2 = domainObject.SearchStrings[5];
+            string repetitionSetting = domainObject.SearchStrings[6];
             // SearchDates needs 7 entries, and their order differs from the order of the entity
             // fields.
-            DateTime? lastUpdatedOn = (DateTime? )domainObject.SearchDates[0];
-            DateTime? nextEventDate = (DateTime? )domainObject.SearchDates[1];
-            DateTime? createdOn = (DateTime? )domainObject.SearchDates[2];
-            DateTime? endDateTime = (DateTime? )domainObject.SearchDates[3];
-            DateTime? startDateTime = (DateTime? )domainObject.SearchDates[4];
-            DateTime? isDisabledOn = (DateTime? )domainObject.SearchDates[5];
-            DateTime? lastRunAt = (DateTime? )domainObject.SearchDates[6];
-            string actionRequired = (string )domainObject.SearchStrings[7];
+            DateTime? lastUpdatedOn = domainObject.SearchDates[0];
+            DateTime? nextEventDate = domainObject.SearchDates[1];
+            DateTime? createdOn = domainObject.SearchDates[2];
+            DateTime? endDateTime = domainObject.SearchDates[3];
+            DateTime? startDateTime = domainObject.SearchDates[4];
+            DateTime? isDisabledOn = domainObject.SearchDates[5];
+            DateTime? lastRunAt = domainObject.SearchDates[6];
+            string actionRequired = domainObject.SearchStrings[7];
 
 
 			// Arguments are positional and follow the repository's parameter order, not the order

@@ -177,23 +177,23 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		{
 		    // SearchObjects must be an object[] with at least one entry, a boolean or null for
 		    // Active.
-		    bool? active = (bool? )((object[])domainObject.SearchObjects)[0];
+		    bool? active = (bool? )domainObject.SearchObjects[0];
             // SearchInts needs 8 entries. Slots 3 to 5 are operators paired with belongsTo,
             // recordID and detail. Slots 2 and 6 are passed through separately.
-            int? workOrderToNotificationID = (int? )domainObject.SearchInts[0];
-            int? statusID = (int? )domainObject.SearchInts[1];
-            int? test1 = (int? )domainObject.SearchInts[2];
-            int? test2 = (int? )domainObject.SearchInts[3];
-            int? test3 = (int? )domainObject.SearchInts[4];
-            int? test4 = (int? )domainObject.SearchInts[5];
-            int? test5 = (int? )domainObject.SearchInts[6];
-            int? flags = (int? )domainObject.SearchInts[7];
-            string belongsTo = (string )domainObject.SearchStrings[0];
-            string recordID = (string )domainObject.SearchStrings[1];
-            string detail = (string )domainObject.SearchStrings[2];
+            int? workOrderToNotificationID = domainObject.SearchInts[0];
+            int? statusID = domainObject.SearchInts[1];
+            int? test1 = domainObject.SearchInts[2];
+            int? test2 = domainObject.SearchInts[3];
+            int? test3 = domainObject.SearchInts[4];
+            int? test4 = domainObject.SearchInts[5];
+            int? test5 = domainObject.SearchInts[6];
+            int? flags = domainObject.SearchInts[7];
+            string belongsTo = domainObject.SearchStrings[0];
+            string recordID = domainObject.SearchStrings[1];
+            string detail = domainObject.SearchStrings[2];
             // createdBy is passed as a plain string with no operator, unlike the other three
             // strings.
-            string createdBy = (string )domainObject.SearchStrings[3];
+            string createdBy = domainObject.SearchStrings[3];
 
 
 			// Positional call. The order must match the repository method, and it is not the order

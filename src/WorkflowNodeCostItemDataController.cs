@@ -155,7 +155,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // SearchObjects must be an object array whose first slot holds the Active filter as a
             // bool or null; any other type there throws an InvalidCastException on this cast.
-            bool? _Active = (bool?)(((object[])domainObject.SearchObjects)[0]);
+            bool? _Active = (bool?)(domainObject.SearchObjects[0]);
 
             // The caller must fill SearchInts in exactly this order, with at least nine slots; a
             // shorter array throws before the repository is reached, and a slot left null is
