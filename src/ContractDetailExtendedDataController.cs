@@ -195,7 +195,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The first search object must be a boxed bool or null; any other type makes this cast
             // throw.
-            bool? mode = (bool?)((object[])domainObject.SearchObjects)[0];
+            bool? mode = (bool?)domainObject.SearchObjects[0];
             int? where_ContractDetailExtendedID = domainObject.SearchInts[0];
             int? where_ContractID = domainObject.SearchInts[1];
             int? where_Active = domainObject.SearchInts[2];
@@ -216,7 +216,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 SearchHelper.StringOp(where_BelongsTo_operator, where_BelongsTo), 
                 SearchHelper.StringOp(where_RecordID_operator, where_RecordID), 
                 where_Active
-                     == null ? (short?)null : (short)where_Active.Value, 
+                     == null ? null : (short)where_Active.Value, 
                 mode, 
                  where_SequenceNo , 
                  where_Flags , 

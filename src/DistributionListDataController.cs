@@ -211,7 +211,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // A non-null divisionID is narrowed to Int16 in an unchecked cast, so values outside
             // -32768..32767 wrap rather than fail; 40000 becomes -25536.
-            return repository.GetDistributionListSearch(iD, SearchHelper.StringOp(lastUpdatedOnDateOp, distributionGroupEmailStringOp), divisionID == null ? (Int16?)null : (Int16)divisionID, divisionIDStringOp, iGN, lastUpdatedByIDStringOp, locationIDStringOp, locationID, distributionGroupEmail);
+            return repository.GetDistributionListSearch(iD, SearchHelper.StringOp(lastUpdatedOnDateOp, distributionGroupEmailStringOp), divisionID == null ? null : (Int16)divisionID, divisionIDStringOp, iGN, lastUpdatedByIDStringOp, locationIDStringOp, locationID, distributionGroupEmail);
 
         }
     }

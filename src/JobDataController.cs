@@ -49,7 +49,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<Job> GetJobSummaryByStatus(int iD, int? clientID, string priority, int? locationID)
         {
-            return (List<Job>)repository.GetJobSummaryByStatus(iD, clientID, priority, locationID);
+            return repository.GetJobSummaryByStatus(iD, clientID, priority, locationID);
         }
 
         /// <summary>

@@ -263,13 +263,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             return repository.GetJobFoodSearch(jobID
                                    , SearchHelper.StringOp(workflowStatus, op1)
                                    , SearchHelper.StringOp(jobStatus, op2)
-                                   , jobType == null ? (short?)null : (short?)jobType
+                                   , jobType == null ? null : (short?)jobType
                                    , SearchHelper.StringOp(jobPriority, op3)
                                    , SearchHelper.StringOp(tRFStatus, op4)
                                    , SearchHelper.StringOp(department, op5)
                                    , SearchHelper.StringOp(assignedTo, op6)
                                    , SearchHelper.StringOp(labID, op7)
-                                   , workflowID == null ? (short?)null : (short?)workflowID
+                                   , workflowID == null ? null : (short?)workflowID
                                    , SearchHelper.StringOp(laboratory, op8)
                                    , SearchHelper.StringOp(labArea, op9)
                                    , SearchHelper.StringOp(contactID, op10)

@@ -219,7 +219,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     // Each coal result is cast to JobMaster so callers get one list type whichever
                     // repository answered.
-                    returnJobMaster.Add((JobMaster)jC);
+                    returnJobMaster.Add(jC);
                 }
             }
             else

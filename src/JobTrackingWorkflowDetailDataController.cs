@@ -87,7 +87,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The int ID is widened to long for the repository key. Every int fits in a long, so
             // no value is lost.
-            return repository.GetJobTrackingWorkflowDetailByJobTrackingWorkflowDetailID((long)iD);
+            return repository.GetJobTrackingWorkflowDetailByJobTrackingWorkflowDetailID(iD);
 
         }
 
@@ -111,7 +111,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // There is one lookup per ID, in order. Duplicate IDs give duplicate entries.
             foreach (int id in iD)
             {
-                items.Add(repository.GetJobTrackingWorkflowDetailByJobTrackingWorkflowDetailID((long)id));
+                items.Add(repository.GetJobTrackingWorkflowDetailByJobTrackingWorkflowDetailID(id));
             }
 
             return items;
@@ -270,7 +270,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // The first element of SearchObjects is converted with Convert.ToBoolean. A null
             // element stays null, which leaves validity open.
-            bool? isValid = ((object[])domainObject.SearchObjects)[0] == null ? (bool?)null : Convert.ToBoolean(((object[])domainObject.SearchObjects)[0]);
+            bool? isValid = domainObject.SearchObjects[0] == null ? null : Convert.ToBoolean(domainObject.SearchObjects[0]);
             // The index positions are fixed by the client that fills WCFSearchParameter. The
             // arrays must be at least this long, or an IndexOutOfRangeException is thrown.
             int? jobTrackingWorkflowID = domainObject.SearchInts[0];

@@ -107,7 +107,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The as cast is to the same type, so a null argument is not caught here and fails on
             // the next line.
-            WCFSearchParameter searchObject = domainObject as WCFSearchParameter;
+            WCFSearchParameter searchObject = domainObject;
             Int32? IdMin = searchObject.SearchInts[0];
             Int32? IdMax = searchObject.SearchInts[1];
             Int32? NameOpCode = searchObject.SearchInts[3];

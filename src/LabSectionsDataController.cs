@@ -195,7 +195,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                                                  inspectFlag,
                                                  departmentID,
                                                  departmentLocationIDOp,
-                                                 description) as List<LabSection>;
+                                                 description);
         }
     }
 }

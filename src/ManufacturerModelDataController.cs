@@ -239,7 +239,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The search arrays are read by fixed position, so callers must fill every slot listed
             // here; a short array throws IndexOutOfRangeException.
-            bool? active = (bool?)(((object[])(domainObject.SearchObjects))[0]);
+            bool? active = (bool?)(domainObject.SearchObjects[0]);
             // SearchInts slots: 0 model id, 1 manufacturer id, 2 unit type, 3 component, 4 flags,
             // 5 flags operator, 6 to 11 string operators.
             int? manufacturerModelID = (domainObject.SearchInts)[0];
@@ -265,7 +265,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // Unit type and flags operator are narrowed to short; a value outside the short range
             // wraps silently since the code is not checked. Operators 5 and 6 are passed raw, not
             // paired with a string.
-            return repository.GetManufacturerModelSearch(manufacturerModelID,manufacturerID,SearchHelper.StringOp(searchStringOp1, modelName),SearchHelper.StringOp(searchStringOp2, modelDescription),SearchHelper.StringOp(searchStringOp3, serialNo),unitTypeID.HasValue ? (short?)unitTypeID.Value : (short?)null,isComponent,SearchHelper.StringOp(searchStringOp4, unit),active,flags,flagsOperator.HasValue ? (short?)flagsOperator.Value : (short?)null,searchStringOp5,searchStringOp6,sortParameter);
+            return repository.GetManufacturerModelSearch(manufacturerModelID,manufacturerID,SearchHelper.StringOp(searchStringOp1, modelName),SearchHelper.StringOp(searchStringOp2, modelDescription),SearchHelper.StringOp(searchStringOp3, serialNo),unitTypeID.HasValue ? (short?)unitTypeID.Value : null,isComponent,SearchHelper.StringOp(searchStringOp4, unit),active,flags,flagsOperator.HasValue ? (short?)flagsOperator.Value : null,searchStringOp5,searchStringOp6,sortParameter);
         }
         #endregion
     }

@@ -224,7 +224,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // All search slots are read by fixed position; a short array throws
             // IndexOutOfRangeException.
-            bool? active = (bool?)(((object[])(domainObject.SearchObjects))[0]);
+            bool? active = (bool?)(domainObject.SearchObjects[0]);
             // SearchInts slots: 0 config type, 1 flags, 2 flags operator, 3 to 9 string operators.
             int? masterConfigTypeID = (domainObject.SearchInts)[0];
             int? flags = (domainObject.SearchInts)[1];
@@ -250,7 +250,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // Operator 1 pairs with name, 2 with data, 3 with category, 4 with data type and 5
             // with description; operators 6 and 7 are passed raw. The flags operator is narrowed
             // to short and wraps outside that range.
-            return repository.GetMasterConfigItemSearch(masterConfigItemID,SearchHelper.StringOp(searchStringOp1, name),SearchHelper.StringOp(searchStringOp2, masterConfigData),masterConfigTypeID,SearchHelper.StringOp(searchStringOp3, masterConfigDataCategory),SearchHelper.StringOp(searchStringOp4, masterConfigDataType),SearchHelper.StringOp(searchStringOp5, description),active,flags,flagsOperator.HasValue ? (short?)flagsOperator.Value : (short?)null,searchStringOp6,searchStringOp7,sortParameter);
+            return repository.GetMasterConfigItemSearch(masterConfigItemID,SearchHelper.StringOp(searchStringOp1, name),SearchHelper.StringOp(searchStringOp2, masterConfigData),masterConfigTypeID,SearchHelper.StringOp(searchStringOp3, masterConfigDataCategory),SearchHelper.StringOp(searchStringOp4, masterConfigDataType),SearchHelper.StringOp(searchStringOp5, description),active,flags,flagsOperator.HasValue ? (short?)flagsOperator.Value : null,searchStringOp6,searchStringOp7,sortParameter);
         }
         #endregion
     }

@@ -32,7 +32,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <returns></returns>
         public OblavanFlexIxverention GetOne(long iD)
         {
-            return repository.GetOblavanFlexIxverentionByOblavanFlexIxverentionID((long)iD);
+            return repository.GetOblavanFlexIxverentionByOblavanFlexIxverentionID(iD);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // duplicates included.
             foreach (long id in iD)
             {
-                rv.Add(repository.GetOblavanFlexIxverentionByOblavanFlexIxverentionID((long)id));
+                rv.Add(repository.GetOblavanFlexIxverentionByOblavanFlexIxverentionID(id));
             }
 
             return rv;

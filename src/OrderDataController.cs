@@ -27,7 +27,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
              // The "as" cast returns null, not an exception, when the repository result is not an
              // Order.
-             return repository.GetOrderByOrderID(iD) as Order;
+             return repository.GetOrderByOrderID(iD);
         }              
 
         public List<Order> GetMany(List<int> iD)
@@ -47,7 +47,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<Order> GetAll() 
         {
-            return repository.GetAllFromOrder() as List<Order>;           
+            return repository.GetAllFromOrder();           
         }                       
 
         public Order InsertOne(Order domainObject)
@@ -168,7 +168,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  sb.AppendLine("</Order>");
              }
              sb.AppendLine("</Orders>");
-             return repository.ProcessManyOrderXML(sb.ToString()) as List<Order>;
+             return repository.ProcessManyOrderXML(sb.ToString());
          }
 
          /// <summary>
@@ -178,7 +178,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
          /// </summary>
          public List<Order> Search(WCFSearchParameter domainObject)
          {
-             bool? Active = (System.Boolean?)((object[])domainObject.SearchObjects)[0];
+             bool? Active = (System.Boolean?)domainObject.SearchObjects[0];
              int? OrderID = domainObject.SearchInts[0];
              int? VendorID = domainObject.SearchInts[1];
              int? DivisionID = domainObject.SearchInts[2];
@@ -214,7 +214,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  Active,
                  DivisionID, SearchOrderIDType,
                  SearchActionRequiredType, LocationID,
-                 SearchActionRequiredText) as List<Order>;
+                 SearchActionRequiredText);
          }
 
          

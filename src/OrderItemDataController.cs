@@ -27,7 +27,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public OrderItem GetOne(int iD)
         {
              // The "as" cast yields null, not an exception, when the result is not an OrderItem.
-             return repository.GetOrderItemByOrderItemID(iD) as OrderItem;
+             return repository.GetOrderItemByOrderItemID(iD);
         }              
 
         public List<OrderItem> GetMany(List<int> iD)
@@ -45,7 +45,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<OrderItem> GetAll() 
         {
-            return repository.GetAllFromOrderItem() as List<OrderItem>;           
+            return repository.GetAllFromOrderItem();           
         }                       
 
         public OrderItem InsertOne(OrderItem domainObject)
@@ -182,7 +182,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  sb.AppendLine("</OrderItem>");
              }
              sb.AppendLine("</OrderItems>");
-             return repository.ProcessManyOrderItemXML(sb.ToString()) as List<OrderItem>;
+             return repository.ProcessManyOrderItemXML(sb.ToString());
          }
 
          /// <summary>
@@ -194,10 +194,10 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
          {
              // A boxed value of another numeric type, such as an int, fails this unboxing cast
              // even when the number would fit.
-             decimal? PriceGreaterThan = (decimal?)((object[])domainObject.SearchObjects)[0];
-             decimal? PriceLessThan = (decimal?)((object[])domainObject.SearchObjects)[1];
-             decimal? TotalCost = (decimal?)((object[])domainObject.SearchObjects)[2];
-             System.Boolean? Active = (System.Boolean?)((object[])domainObject.SearchObjects)[3];
+             decimal? PriceGreaterThan = (decimal?)domainObject.SearchObjects[0];
+             decimal? PriceLessThan = (decimal?)domainObject.SearchObjects[1];
+             decimal? TotalCost = (decimal?)domainObject.SearchObjects[2];
+             System.Boolean? Active = (System.Boolean?)domainObject.SearchObjects[3];
              int? OrderID = domainObject.SearchInts[0];
              int? SearchItemIDType = domainObject.SearchInts[1];
              int? OrderQtyGreater = domainObject.SearchInts[2];
@@ -232,7 +232,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  SearchHelper.StringOp(SearchSerialNumberType, SearchLotNumberText),
                  SearchExpirationDateGreaterLessDate,
                  SearchOrderedQtyType,
-                 Active, UnitOfMeasureID, InventoryItemID, SearchStatusType, OrderItemStatusID, SearchSerialNumberText) as List<OrderItem>;
+                 Active, UnitOfMeasureID, InventoryItemID, SearchStatusType, OrderItemStatusID, SearchSerialNumberText);
          }
 
          

@@ -24,7 +24,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public OutboundMessage GetOne(long iD)
         {
              // The "as" cast returns null when the result is not an OutboundMessage.
-             return repository.GetOutboundMessageByOutboundMessageID(iD) as OutboundMessage;
+             return repository.GetOutboundMessageByOutboundMessageID(iD);
         }              
 
         public List<OutboundMessage> GetMany(List<long> iD)
@@ -42,7 +42,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<OutboundMessage> GetAll() 
         {
-            return repository.GetAllFromOutboundMessage() as List<OutboundMessage>;           
+            return repository.GetAllFromOutboundMessage();           
         }                       
 
         public OutboundMessage InsertOne(OutboundMessage domainObject)
@@ -101,8 +101,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
          /// </summary>
          public List<OutboundMessage> Search(WCFSearchParameter domainObject)
          {
-             System.Boolean? MessageProcessingStarted = (System.Boolean?)((object[])domainObject.SearchObjects)[0];
-             System.Boolean? OutboundListenerSuccess = (System.Boolean?)((object[])domainObject.SearchObjects)[1];
+             System.Boolean? MessageProcessingStarted = (System.Boolean?)domainObject.SearchObjects[0];
+             System.Boolean? OutboundListenerSuccess = (System.Boolean?)domainObject.SearchObjects[1];
              int? SearchEntityActionType = domainObject.SearchInts[0];
              int? OutboundMessageQueueIndicatorID = domainObject.SearchInts[1];
              int? SearchMessageQueueIndicatorIDType = domainObject.SearchInts[2];
@@ -137,7 +137,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                  OutboundListenerSuccess, SearchCreatedOnGreaterLessDate,
                  SearchHelper.StringOp(SearchMessageTextType, SearchOutboundListenerTypeText), SearchLastModifiedDateGreaterLessDate,
                  SearchHelper.StringOp(SearchLastModifiedByType, SearchMessageText),
-                 SearchLastModifiedDateType, SearchCreatedByType, SearchLastModifiedByText) as List<OutboundMessage>;
+                 SearchLastModifiedDateType, SearchCreatedByType, SearchLastModifiedByText);
          }
 
          

@@ -114,7 +114,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // The operator arrives as text, so it is read as its number for StringOp; empty
             // means no operator.
-            return repository.GetRegisterBETableSearch(searchInt, searchInt2, SearchHelper.StringOp(string.IsNullOrEmpty(searchStringOp) ? (int?)null : int.Parse(searchStringOp), searchString));
+            return repository.GetRegisterBETableSearch(searchInt, searchInt2, SearchHelper.StringOp(string.IsNullOrEmpty(searchStringOp) ? null : int.Parse(searchStringOp), searchString));
 
         }
     }

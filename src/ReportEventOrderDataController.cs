@@ -288,7 +288,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                                                       ReportEventItemID,
                                                       ReportEventID,
                                                       ReportBatchEventID,
-                                                      ItemOrder.HasValue ? (short)ItemOrder : (short?)null,
+                                                      ItemOrder.HasValue ? (short)ItemOrder : null,
                                                       SearchHelper.StringOp(CreatedBy, BelongsTo),
                                                       DigestCode,
                                                       Flags,

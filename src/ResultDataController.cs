@@ -955,7 +955,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         WeightColumn = schemeElement.WeightColumn,
                         AllowNegatives = schemeElement.AllowNegatives,
                         ReportOrder = schemeElement.ReportOrder,
-                        WorksheetOrder = (Int16?)schemeElement.ReportOrder,
+                        WorksheetOrder = schemeElement.ReportOrder,
                         Flags = 0,
                         Entry = entryValue,
                         FormatedEntry = entryValueString

@@ -247,7 +247,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 return repository.GetSQCActionSearch(parameter1,
                                                   SearchHelper.StringOp(parameter5, localParameter1),
                                                   parameter2,
-                                                  parameter3 == null ? (short?)null : (short)parameter3,
+                                                  parameter3 == null ? null : (short)parameter3,
                                                   parameter4,
                                                   parameter6,
                                                   parameter7,

@@ -242,7 +242,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 var searchStrings = domainObject.SearchStrings;
 
                 // SearchObjects must be an object array, or the cast throws InvalidCastException.
-                var parameter0 = ((object[])domainObject.SearchObjects)[0];
+                var parameter0 = domainObject.SearchObjects[0];
                 var parameter1 = searchInts[0];
                 var parameter2 = searchInts[1];
                 var parameter3 = searchInts[2];
@@ -261,7 +261,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 return repository.GetSQCActionRuleSearch(parameter1,
                                                   parameter2,
                                                   SearchHelper.StringOp(parameter6, localParameter1),
-                                                  parameter3 == null ? (short?)null : (short)parameter3,
+                                                  parameter3 == null ? null : (short)parameter3,
                                                   parameter4,
                                                   (bool?)parameter0,
                                                   parameter5,

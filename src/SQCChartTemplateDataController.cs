@@ -256,7 +256,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {		
               // SearchObjects is cast to object[] and its first entry to bool?. Any other shape
               // throws an InvalidCastException. A null first entry means no Active filter.
-              bool? Active = (bool?)((object[])domainObject.SearchObjects)[0];
+              bool? Active = (bool?)domainObject.SearchObjects[0];
               // Positions read: SearchObjects 0, SearchInts 0 to 9 and SearchStrings 0 to 1. Fewer
               // entries than that makes the indexing throw.
               int? SQCChartTemplateID = domainObject.SearchInts[0];
@@ -274,7 +274,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
               // The id and Direction are narrowed to short, and a null stays null. In an unchecked
               // context, values outside the short range wrap: 40000 becomes -25536. The argument
               // order must match the repository method.
-              return repository.GetSQCChartTemplateSearch( ((SQCChartTemplateID.HasValue)?((short)SQCChartTemplateID):(short?)null), SearchHelper.StringOp(SearchField, Name), Sequence, SearchOp, SearchField, SortBy, ((Direction.HasValue)?((short)Direction):(short?)null), Active,SQCChartTypeID,DivisionID,LocationID,UserName);
+              return repository.GetSQCChartTemplateSearch( ((SQCChartTemplateID.HasValue)?((short)SQCChartTemplateID):null), SearchHelper.StringOp(SearchField, Name), Sequence, SearchOp, SearchField, SortBy, ((Direction.HasValue)?((short)Direction):null), Active,SQCChartTypeID,DivisionID,LocationID,UserName);
         }
     }
 }

@@ -195,7 +195,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                                                  locationIDOp,
                                                  inspectFlag,
                                                  departmentID,
-                                                 departmentIDOp) as List<SampleCategory>;
+                                                 departmentIDOp);
         }
 
         public SampleCategory GetSampleCategoryByName(string sampleCategoryName, DbTransaction dbTransaction = null)

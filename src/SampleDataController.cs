@@ -29,7 +29,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public Sample GetOne(long iD)
         {
-            return repository.GetSampleBySampleID((long)iD);
+            return repository.GetSampleBySampleID(iD);
         }
 
         public Sample GetSampleByJobIDAndByLocationIDAndBySampleCategoryIDAndByStatusID(int jobID, int sampleTypeID, int locationID, int statusID)
@@ -45,7 +45,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             List<Sample> samples = new List<Sample>();
             foreach (var item in iD)
             {
-                samples.Add(repository.GetSampleBySampleID((long)item));
+                samples.Add(repository.GetSampleBySampleID(item));
             }
 
             return samples;
@@ -712,7 +712,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             long? jobElementID = domainObject.SearchBigInts[1];
             int? statusID = domainObject.SearchInts[0];
             // The category id arrives as int? and is widened to long?, and null stays null.
-            long? sampleCategoryID = domainObject.SearchInts[1] != null ? (long?)domainObject.SearchInts[1] : null;
+            long? sampleCategoryID = domainObject.SearchInts[1] != null ? domainObject.SearchInts[1] : null;
             int? discrepancyStatus = domainObject.SearchInts[2];
             int? weighted = domainObject.SearchInts[3];
             int? sampleStatus = domainObject.SearchInts[4];

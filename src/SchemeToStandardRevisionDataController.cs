@@ -32,7 +32,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <returns></returns>
         public SchemeToStandardRevision GetOne(int iD)
         {
-            return repository.GetSchemeToStandardRevisionBySchemeToStandardRevisionID((int)iD);
+            return repository.GetSchemeToStandardRevisionBySchemeToStandardRevisionID(iD);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // included, so the output can be matched back to the input by position.
             foreach (int id in iD)
             {
-                rv.Add(repository.GetSchemeToStandardRevisionBySchemeToStandardRevisionID((int)id));
+                rv.Add(repository.GetSchemeToStandardRevisionBySchemeToStandardRevisionID(id));
             }
 
             return rv;

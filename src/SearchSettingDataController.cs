@@ -32,7 +32,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <returns></returns>
         public SearchSetting GetOne(long iD)
         {
-            return repository.GetSearchSettingBySearchSettingID((long)iD);
+            return repository.GetSearchSettingBySearchSettingID(iD);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // repository call per id.
             foreach (long id in iD)
             {
-                rv.Add(repository.GetSearchSettingBySearchSettingID((long)id));
+                rv.Add(repository.GetSearchSettingBySearchSettingID(id));
             }
 
             return rv;

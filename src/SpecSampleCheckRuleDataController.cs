@@ -202,38 +202,38 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<SpecSampleCheckRule> Search(WCFSearchParameter domainObject)
         {
             // Unpack standard parameter
-            bool? active = (bool?)((object[])domainObject.SearchObjects)[0];
-            int? specSampleCheckRuleID = (int?)domainObject.SearchInts[0];
-            int? specID = (int?)domainObject.SearchInts[1];
+            bool? active = (bool?)domainObject.SearchObjects[0];
+            int? specSampleCheckRuleID = domainObject.SearchInts[0];
+            int? specID = domainObject.SearchInts[1];
             // Display order is read as short? to match the repository's plain display-order
             // parameter. Its paired second value in slot 7 stays an int.
             short? displayOrder = (short?)domainObject.SearchInts[2];
-            int? occurance = (int?)domainObject.SearchInts[3];
-            int? flags = (int?)domainObject.SearchInts[4];
-            int? specSampleCheckRuleID2 = (int?)domainObject.SearchInts[5];
-            int? specID2 = (int?)domainObject.SearchInts[6];
-            int? displayOrder2 = (int?)domainObject.SearchInts[7];
-            int? occurance2 = (int?)domainObject.SearchInts[8];
-            int? flags2 = (int?)domainObject.SearchInts[9];
-            int? flags3 = (int?)domainObject.SearchInts[10];
-            int? flags4 = (int?)domainObject.SearchInts[11];
-            int? flags5 = (int?)domainObject.SearchInts[12];
-            int? pageIndex = (int?)domainObject.SearchInts[13];
-            int? pageSize = (int?)domainObject.SearchInts[14];
+            int? occurance = domainObject.SearchInts[3];
+            int? flags = domainObject.SearchInts[4];
+            int? specSampleCheckRuleID2 = domainObject.SearchInts[5];
+            int? specID2 = domainObject.SearchInts[6];
+            int? displayOrder2 = domainObject.SearchInts[7];
+            int? occurance2 = domainObject.SearchInts[8];
+            int? flags2 = domainObject.SearchInts[9];
+            int? flags3 = domainObject.SearchInts[10];
+            int? flags4 = domainObject.SearchInts[11];
+            int? flags5 = domainObject.SearchInts[12];
+            int? pageIndex = domainObject.SearchInts[13];
+            int? pageSize = domainObject.SearchInts[14];
 
-            string specSampleCheckRuleIDOp = (string)domainObject.SearchStrings[0];
-            string specIDOp = (string)domainObject.SearchStrings[1];
-            string displayOrderOp = (string)domainObject.SearchStrings[2];
-            string occuranceOp = (string)domainObject.SearchStrings[3];
-            string flagsOp = (string)domainObject.SearchStrings[4];
-            string flags3Op = (string)domainObject.SearchStrings[5];
-            string flags4Op = (string)domainObject.SearchStrings[6];
-            string flags5Op = (string)domainObject.SearchStrings[7];
-            string sortList = (string)domainObject.SearchStrings[8];
+            string specSampleCheckRuleIDOp = domainObject.SearchStrings[0];
+            string specIDOp = domainObject.SearchStrings[1];
+            string displayOrderOp = domainObject.SearchStrings[2];
+            string occuranceOp = domainObject.SearchStrings[3];
+            string flagsOp = domainObject.SearchStrings[4];
+            string flags3Op = domainObject.SearchStrings[5];
+            string flags4Op = domainObject.SearchStrings[6];
+            string flags5Op = domainObject.SearchStrings[7];
+            string sortList = domainObject.SearchStrings[8];
 
             // The arguments follow the repository's parameter order. Flags goes in both as a plain
             // value near the end and, through flags2-5, as four operator pairs.
-            return repository.GetSpecSampleCheckRuleSearch(specSampleCheckRuleID, specID, (short?)displayOrder, occurance,
+            return repository.GetSpecSampleCheckRuleSearch(specSampleCheckRuleID, specID, displayOrder, occurance,
                 SearchHelper.StringOp(specSampleCheckRuleID2, specSampleCheckRuleIDOp),
                 SearchHelper.StringOp(specID2, specIDOp),
                 SearchHelper.StringOp(displayOrder2, displayOrderOp),

@@ -198,28 +198,28 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<SpecSubGroupRule> Search(WCFSearchParameter domainObject)
         {
             // Unpack standard parameter
-            int? specSubGroupRuleID = (int?)domainObject.SearchInts[0];
-            int? specGroupRuleID = (int?)domainObject.SearchInts[1];
-            int? specID = (int?)domainObject.SearchInts[2];
+            int? specSubGroupRuleID = domainObject.SearchInts[0];
+            int? specGroupRuleID = domainObject.SearchInts[1];
+            int? specID = domainObject.SearchInts[2];
             short? displayOrder = (short?)domainObject.SearchInts[3];
-            int? specSubGroupRuleID2 = (int?)domainObject.SearchInts[4];
-            int? specGroupRuleID2 = (int?)domainObject.SearchInts[5];
-            int? specID2 = (int?)domainObject.SearchInts[6];
-            int? displayOrder2 = (int?)domainObject.SearchInts[7];
-            int? pageIndex = (int?)domainObject.SearchInts[8];
-            int? pageSize = (int?)domainObject.SearchInts[9];
+            int? specSubGroupRuleID2 = domainObject.SearchInts[4];
+            int? specGroupRuleID2 = domainObject.SearchInts[5];
+            int? specID2 = domainObject.SearchInts[6];
+            int? displayOrder2 = domainObject.SearchInts[7];
+            int? pageIndex = domainObject.SearchInts[8];
+            int? pageSize = domainObject.SearchInts[9];
 
-            string specSubGroupRuleIDOp = (string)domainObject.SearchStrings[0];
-            string specGroupRuleIDOp = (string)domainObject.SearchStrings[1];
-            string specIDOp = (string)domainObject.SearchStrings[2];
-            string displayOrderOp = (string)domainObject.SearchStrings[3];
-            string sortList = (string)domainObject.SearchStrings[4];
+            string specSubGroupRuleIDOp = domainObject.SearchStrings[0];
+            string specGroupRuleIDOp = domainObject.SearchStrings[1];
+            string specIDOp = domainObject.SearchStrings[2];
+            string displayOrderOp = domainObject.SearchStrings[3];
+            string sortList = domainObject.SearchStrings[4];
 
             // The plain display order sits after the first operator pair because that is the
             // repository's parameter order. Keep this order when editing the call.
             return repository.GetSpecSubGroupRuleSearch(specSubGroupRuleID, specGroupRuleID, specID,
                 SearchHelper.StringOp(specSubGroupRuleID2, specSubGroupRuleIDOp),
-                (short?)displayOrder,
+                displayOrder,
                 SearchHelper.StringOp(specGroupRuleID2, specGroupRuleIDOp),
                 SearchHelper.StringOp(specID2, specIDOp),
                 SearchHelper.StringOp(displayOrder2, displayOrderOp),

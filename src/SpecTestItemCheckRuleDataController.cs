@@ -206,7 +206,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string actionRequired = domainObject.SearchStrings[2];
             // The int display order is cast to short. In an unchecked context a value outside the
             // short range wraps, so 40000 becomes -25536.
-            return repository.GetSpecTestItemCheckRuleSearch(iD,specID,displayOrder.HasValue ? (short?)displayOrder.Value : (short?)null
+            return repository.GetSpecTestItemCheckRuleSearch(iD,specID,displayOrder.HasValue ? (short?)displayOrder.Value : null
                                         ,SearchHelper.StringOp(action,createdOn),SearchHelper.StringOp(actionType,lastUpdatedOn),flags,createdBy,lastUpdatedBy,actionRequired);
         }
 

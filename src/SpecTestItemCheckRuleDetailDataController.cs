@@ -226,7 +226,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string actionRequired = domainObject.SearchStrings[8];
             // The display order is narrowed to short, so out-of-range values wrap in an unchecked
             // context (for example, 40000 becomes -25536).
-            return repository.GetSpecTestItemCheckRuleDetailSearch(iD,specTestItemCheckRuleID,specID,displayOrder.HasValue ? (short?)displayOrder.Value : (short?)null
+            return repository.GetSpecTestItemCheckRuleDetailSearch(iD,specTestItemCheckRuleID,specID,displayOrder.HasValue ? (short?)displayOrder.Value : null
                                         ,SearchHelper.StringOp(operatorBitwiseOp,operatorBitwise),SearchHelper.StringOp(sourceOp,source),SearchHelper.StringOp(fieldNameOp,fieldName),SearchHelper.StringOp(operatorOp,operatorText),SearchHelper.StringOp(operandOp,operand),SearchHelper.StringOp(conditionOp,condition),SearchHelper.StringOp(equationOp,equation),SearchHelper.StringOp(commentOp,comment),flags,extraFilter1,extraFilter2,actionRequired);
         }
 
