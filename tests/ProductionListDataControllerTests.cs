@@ -22,7 +22,7 @@ namespace BraveNor.LIMS.DAL.Tests
         public void ProductionListFiltersTheLocationAndTheGivenFilters()
         {
             Assert.Equal(new long[] { 1, 2 }, list.GetProductionList(3, null).Select(p => p.JobID));
-            Assert.Equal(new long[] { 2 }, list.GetProductionList(3, (short?)2).Select(p => p.JobID));
+            Assert.Equal(new long[] { 2 }, list.GetProductionList(3, 2).Select(p => p.JobID));
             Assert.Equal(new long[] { 1 }, list.GetProductionList(3, null, "Coal", "10,12", jobStatus: "Open").Select(p => p.JobID));
             Assert.Equal(new long[] { 2 }, list.GetProductionList(3, null, isTargetDate: true, targetDateFrom: new DateTime(2024, 2, 1)).Select(p => p.JobID));
             Assert.Equal(new long[] { 2, 1 }, list.GetProductionList(3, null, sortBy: "JobStatus").Select(p => p.JobID));
