@@ -31,8 +31,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <param name="ID">The ID to find by</param>
         public Audit GetOne(long ID)
         {
-            Audit auditObject = repository.GetAuditByAuditID(ID);
-            return auditObject;
+            return repository.GetAuditByAuditID(ID);
         }
 
         /// <summary>

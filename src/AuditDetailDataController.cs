@@ -27,13 +27,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public AuditDetail GetOne(long iD)
         {
-            AuditDetail order = repository.GetAuditDetailByAuditDetailID(iD);
-            return order;
+            return repository.GetAuditDetailByAuditDetailID(iD);
         }
         public AuditDetail GetOneByAuditIDAndByAuditTypeID(long iD, int auditTypeID)
         {
-            AuditDetail order = repository.GetAuditDetailByAuditIDAndByAuditTypeID(iD, auditTypeID);
-            return order;
+            return repository.GetAuditDetailByAuditIDAndByAuditTypeID(iD, auditTypeID);
         }
         public List<AuditDetail> GetMany(List<long> iD)
         {
@@ -56,8 +54,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<AuditDetail> GetAll()
         {
-            List<AuditDetail> orders = repository.GetAllFromAuditDetail();
-            return orders;
+            return repository.GetAllFromAuditDetail();
         }
 
         public AuditDetail InsertOne(AuditDetail domainObject)

@@ -25,8 +25,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public AuditType GetOne(int iD)
         {
-            AuditType order = repository.GetAuditTypeByAuditTypeID(iD);
-            return order;
+            return repository.GetAuditTypeByAuditTypeID(iD);
         }
 
         /// <summary>
@@ -54,8 +53,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<AuditType> GetAll()
         {
-            List<AuditType> orders = repository.GetAllFromAuditType();
-            return orders;
+            return repository.GetAllFromAuditType();
         }
 
         public AuditType InsertOne(AuditType domainObject)

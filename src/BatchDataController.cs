@@ -30,8 +30,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <param name="ID">The BatchID</param>
         public Batch GetOne(long ID)
         {
-            Batch batchObject = repository.GetBatchByBatchID(ID);
-            return batchObject;
+            return repository.GetBatchByBatchID(ID);
         }
 
         public List<Batch> GetMany(List<long> ID)

@@ -32,8 +32,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <param name="ID">The BatchObjectsID</param>
         public BatchObjects GetOne(int ID)
         {
-            BatchObjects batchObjectsObject = repository.GetBatchObjectsByBatchObjectsID(ID);
-            return batchObjectsObject;
+            return repository.GetBatchObjectsByBatchObjectsID(ID);
         }
 
         public List<BatchObjects> GetMany(List<int> ID)

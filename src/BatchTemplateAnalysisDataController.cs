@@ -30,8 +30,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <param name="ID">The BatchTemplateAnalysisID</param>
         public BatchTemplateAnalysis GetOne(int ID)
         {
-            BatchTemplateAnalysis batchTemplateAnalysisObject = repository.GetBatchTemplateAnalysisByBatchTemplateAnalysisID(ID);
-            return batchTemplateAnalysisObject;
+            return repository.GetBatchTemplateAnalysisByBatchTemplateAnalysisID(ID);
         }
 
         public List<BatchTemplateAnalysis> GetMany(List<int> ID)

@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// <param name="ID">The ID</param>
         public Berth GetOne(int ID)
         {
-            Berth berthObject = repository.GetBerthByBerthID(ID);
-            return berthObject;
+            return repository.GetBerthByBerthID(ID);
         }
 
         /// <summary>

@@ -24,8 +24,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public Calibration GetOne(int iD)
         {
-            Calibration order = repository.GetCalibrationByCalibrationID(iD);
-            return order;
+            return repository.GetCalibrationByCalibrationID(iD);
         }
 
         /// <summary>
@@ -51,8 +50,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<Calibration> GetAll()
         {
-            List<Calibration> orders = repository.GetAllFromCalibration();
-            return orders;
+            return repository.GetAllFromCalibration();
         }
 
         public Calibration InsertOne(Calibration domainObject)

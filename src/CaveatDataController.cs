@@ -29,8 +29,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         #region Standard CRUD
         public Caveat GetOne(int iD)
         {
-            var items = repository.GetCaveatByCaveatID(iD);
-            return items;
+            return repository.GetCaveatByCaveatID(iD);
         }
 
         /// <summary>
@@ -56,8 +55,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<Caveat> GetAll()
         {
-            var items = repository.GetAllFromCaveat();
-            return items;
+            return repository.GetAllFromCaveat();
         }
 
         /// <summary>
@@ -68,15 +66,13 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         public List<Caveat> GetCaveatsByCaveatIDs(List<int> caveatIds)
         {
             var ids = String.Join($",", caveatIds);
-            var items = repository.GetCaveatsByCaveatIDs(ids);
-            return items;
+            return repository.GetCaveatsByCaveatIDs(ids);
         }
 
         public List<Caveat> GetCaveatsByReportingTemplateIDs(List<int> reportingTemplateIds)
         {
             var ids = String.Join($",", reportingTemplateIds);
-            var items = repository.GetCaveatsByReportingTemplateIDs(ids);
-            return items;
+            return repository.GetCaveatsByReportingTemplateIDs(ids);
         }
 
         /// <summary>
@@ -275,8 +271,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             var xmlString = xml.ToString();
             #endregion
-            var results = repository.ProcessManyCaveatXML(xmlString);
-            return results;
+            return repository.ProcessManyCaveatXML(xmlString);
         }
         #endregion
 

@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         #region Standard CRUD
         public ChartConfiguration GetOne(long iD)
         {
-            var items = repository.GetChartConfigurationByChartConfigurationID(iD);
-            return items;
+            return repository.GetChartConfigurationByChartConfigurationID(iD);
         }
 
         /// <summary>
@@ -55,8 +54,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ChartConfiguration> GetAll()
         {
-            var items = repository.GetAllFromChartConfiguration();
-            return items;
+            return repository.GetAllFromChartConfiguration();
         }
 
         /// <summary>
@@ -291,8 +289,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             var xmlString = xml.ToString();
             #endregion
-            var results = repository.ProcessManyChartConfigurationXML(xmlString);
-            return results;
+            return repository.ProcessManyChartConfigurationXML(xmlString);
         }
         #endregion
 

@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public ClientConfiguration GetOne(int iD)
         {
-            ClientConfiguration order = new ClientConfiguration();
-            return order;
+            return new ClientConfiguration();
         }
 
         /// <summary>
@@ -40,8 +39,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             if (iD != null)
             {
-                List<ClientConfiguration> orders = new List<ClientConfiguration>();
-                return orders;
+                return new List<ClientConfiguration>();
             }
             else
             {
@@ -54,8 +52,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<ClientConfiguration> GetAll()
         {
-            List<ClientConfiguration> orders = new List<ClientConfiguration>();
-            return orders;
+            return new List<ClientConfiguration>();
         }
 
         public ClientConfiguration InsertOne(ClientConfiguration domainObject)

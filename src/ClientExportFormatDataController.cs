@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ClientExportFormat GetOne(int iD)
         {
-            ClientExportFormat retVal = repository.GetClientExportFormatByClientExportFormatID(iD);
-            return retVal;
+            return repository.GetClientExportFormatByClientExportFormatID(iD);
         }
 
         /// <summary>
@@ -57,8 +56,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ClientExportFormat> GetAll()
         {
-            List<ClientExportFormat> retVal = repository.GetAllFromClientExportFormat();
-            return retVal;
+            return repository.GetAllFromClientExportFormat();
         }
 
         /// <summary>

@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ClientFTPExportConfiguration GetOne(int iD)
         {
-            ClientFTPExportConfiguration retVal = repository.GetClientFTPExportConfigurationByClientFTPExportConfigurationID(iD);
-            return retVal;
+            return repository.GetClientFTPExportConfigurationByClientFTPExportConfigurationID(iD);
         }
 
         /// <summary>
@@ -57,8 +56,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ClientFTPExportConfiguration> GetAll()
         {
-            List<ClientFTPExportConfiguration> retVal = repository.GetAllFromClientFTPExportConfiguration();
-            return retVal;
+            return repository.GetAllFromClientFTPExportConfiguration();
         }
 
         /// <summary>

@@ -40,14 +40,12 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ClientMapping> GetAll()
         {
-            List<ClientMapping> retVal = repository.GetAllFromClientMapping();
-            return retVal;
+            return repository.GetAllFromClientMapping();
         }
 
         public List<ClientMapping> GetClientMappingByBelongsToAndByClientID(string belongsTo, int clientID)
         {
-            List<ClientMapping> retVal = repository.GetClientMappingByBelongsToAndByClientID(belongsTo, clientID);
-            return retVal;
+            return repository.GetClientMappingByBelongsToAndByClientID(belongsTo, clientID);
         }
 
 
@@ -57,8 +55,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<ClientMapping> GetClientMappingByBelongsToAndByClientIDAndByRecordID(string belongsTo, int clientID, int recordID)
         {
-            List<ClientMapping> retVal = repository.GetClientMappingByBelongsToAndByClientIDAndByRecordID(belongsTo, clientID, recordID);
-            return retVal;
+            return repository.GetClientMappingByBelongsToAndByClientIDAndByRecordID(belongsTo, clientID, recordID);
         }
 
         public ClientMapping InsertOne(ClientMapping domainObject)

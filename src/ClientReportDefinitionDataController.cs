@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ClientReportDefinition GetOne(int iD)
         {
-            ClientReportDefinition retVal = repository.GetClientReportDefinitionByClientReportDefinitionID(iD);
-            return retVal;
+            return repository.GetClientReportDefinitionByClientReportDefinitionID(iD);
         }
 
         /// <summary>
@@ -57,8 +56,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ClientReportDefinition> GetAll()
         {
-            List<ClientReportDefinition> retVal = repository.GetAllFromClientReportDefinition();
-            return retVal;
+            return repository.GetAllFromClientReportDefinition();
         }
 
         /// <summary>

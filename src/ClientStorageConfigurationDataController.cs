@@ -28,8 +28,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ClientStorageConfiguration GetOne(int iD)
         {
-            ClientStorageConfiguration retVal = repository.GetClientStorageConfigurationByClientStorageConfigurationID(iD);
-            return retVal;
+            return repository.GetClientStorageConfigurationByClientStorageConfigurationID(iD);
         }
 
         /// <summary>
@@ -57,8 +56,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ClientStorageConfiguration> GetAll()
         {
-            List<ClientStorageConfiguration> retVal = repository.GetAllFromClientStorageConfiguration();
-            return retVal;
+            return repository.GetAllFromClientStorageConfiguration();
         }
 
         /// <summary>

@@ -31,8 +31,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public ClientStorageRegime GetOne(int iD)
         {
-            ClientStorageRegime retVal = repository.GetClientStorageRegimeByClientStorageConfigurationID(iD);
-            return retVal;
+            return repository.GetClientStorageRegimeByClientStorageConfigurationID(iD);
         }
 
         /// <summary>
@@ -58,8 +57,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ClientStorageRegime> GetAll()
         {
-            List<ClientStorageRegime> retVal = repository.GetAllFromClientStorageRegime();
-            return retVal;
+            return repository.GetAllFromClientStorageRegime();
         }
 
         /// <summary>

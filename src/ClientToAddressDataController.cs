@@ -27,8 +27,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public ClientToAddress GetOne(int iD)
         {
-            ClientToAddress retVal = repository.GetClientToAddressByClientID(iD);
-            return retVal;
+            return repository.GetClientToAddressByClientID(iD);
         }
 
         /// <summary>
@@ -56,8 +55,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ClientToAddress> GetAll()
         {
-            List<ClientToAddress> retVal = repository.GetAllFromClientToAddress();
-            return retVal;
+            return repository.GetAllFromClientToAddress();
         }
 
         /// <summary>

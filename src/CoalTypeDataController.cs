@@ -24,8 +24,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public CoalType GetOne(int iD)
         {
-            CoalType order = repository.GetCoalTypeByCoalTypeID(iD);
-            return order;
+            return repository.GetCoalTypeByCoalTypeID(iD);
         }
 
         /// <summary>
@@ -51,8 +50,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<CoalType> GetAll()
         {
-            List<CoalType> orders = repository.GetAllFromCoalType();
-            return orders;
+            return repository.GetAllFromCoalType();
         }
 
         public CoalType InsertOne(CoalType domainObject)

@@ -181,8 +181,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             	xmlString.AppendLine("</ContractDetailExtended>");
             } 
             xmlString.AppendLine("</ContractDetailExtendeds>");
-            List<ContractDetailExtended> contractdetailextendeds = repository.ProcessManyContractDetailExtendedXML(xmlString.ToString());
-            return contractdetailextendeds;
+            return repository.ProcessManyContractDetailExtendedXML(xmlString.ToString());
         }
 
     

@@ -171,8 +171,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             	xmlString.AppendLine("</ContractInvoiceCalculation>");
             } 
             xmlString.AppendLine("</ContractInvoiceCalculations>");
-            List<ContractInvoiceCalculation> contractinvoicecalculations = repository.InsertManySamplesJobCrossStandardCalculationXML(xmlString.ToString());
-            return contractinvoicecalculations;
+            return repository.InsertManySamplesJobCrossStandardCalculationXML(xmlString.ToString());
         }
         
     }

@@ -198,8 +198,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             	xmlString.AppendLine("</ContractSample>");
             } 
             xmlString.AppendLine("</ContractSamples>");
-            List<ContractSample> contractsamples = repository.ProcessManyContractSampleXML(xmlString.ToString());
-            return contractsamples;
+            return repository.ProcessManyContractSampleXML(xmlString.ToString());
         }
 
     

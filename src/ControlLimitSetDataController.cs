@@ -21,9 +21,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ControlLimitSet GetOne(long iD)
         {
-            var result = repository.GetControlLimitSetByControlLimitSetID(iD);
-
-            return result;
+            return repository.GetControlLimitSetByControlLimitSetID(iD);
         }
 
         /// <summary>
@@ -52,9 +50,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ControlLimitSet> GetAll()
         {
-            var result = repository.GetAllFromControlLimitSet();
-
-            return result;
+            return repository.GetAllFromControlLimitSet();
         }
 
         public ControlLimitSet InsertOne(ControlLimitSet domainObject)

@@ -18,9 +18,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ControlLimitTemplate GetOne(long iD)
         {
-            var result = repository.GetControlLimitTemplateByControlLimitTemplateID(iD);
-
-            return result;
+            return repository.GetControlLimitTemplateByControlLimitTemplateID(iD);
         }
 
         /// <summary>
@@ -47,9 +45,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ControlLimitTemplate> GetAll()
         {
-            var result = repository.GetAllFromControlLimitTemplate();
-
-            return result;
+            return repository.GetAllFromControlLimitTemplate();
         }
 
         public ControlLimitTemplate InsertOne(ControlLimitTemplate domainObject)

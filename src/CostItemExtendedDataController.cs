@@ -18,9 +18,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public CostItemExtended GetOne(int iD)
         {
-            var result = repository.GetCostItemExtendedByCostItemExtendedID(iD);
-
-            return result;
+            return repository.GetCostItemExtendedByCostItemExtendedID(iD);
         }
 
         /// <summary>
@@ -47,9 +45,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<CostItemExtended> GetAll()
         {
-            var result = repository.GetAllFromCostItemExtended();
-
-            return result;
+            return repository.GetAllFromCostItemExtended();
         }
 
         /// <summary>

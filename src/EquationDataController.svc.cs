@@ -214,8 +214,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             }
             // The enum name, not its number, is sent, so renaming an EquationGetMany member
             // changes what the repository receives.
-            var result = repository.GetManyEquationByIDs(strXMLEquationID, fieldName.ToString());
-            return result;
+            return repository.GetManyEquationByIDs(strXMLEquationID, fieldName.ToString());
         }
         #endregion        
         #endregion

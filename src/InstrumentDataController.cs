@@ -26,9 +26,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public Instrument GetOne(Int32 iD)
         {
-            Instrument returnVal = repository.GetInstrumentByInstrumentID(iD);
-
-            return returnVal;
+            return repository.GetInstrumentByInstrumentID(iD);
         }
 
         /// <summary>
@@ -73,9 +71,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<Instrument> GetAll()
         {
-            List<Instrument> returnCollection = repository.GetAllFromInstrument();
-
-            return returnCollection;
+            return repository.GetAllFromInstrument();
         }
 
         /// <summary>

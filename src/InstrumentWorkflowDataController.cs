@@ -20,9 +20,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public InstrumentWorkflow GetOne(Int32 iD)
         {
-            InstrumentWorkflow returnVal = repository.GetInstrumentWorkflowByInstrumentWorkFlowID(iD);
-
-            return returnVal;
+            return repository.GetInstrumentWorkflowByInstrumentWorkFlowID(iD);
         }
 
         /// <summary>
@@ -47,9 +45,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<InstrumentWorkflow> GetAll()
         {
-            List<InstrumentWorkflow> returnCollection = repository.GetAllFromInstrumentWorkflow();
-
-            return returnCollection;
+            return repository.GetAllFromInstrumentWorkflow();
         }
 
         public InstrumentWorkflow InsertOne(InstrumentWorkflow domainObject)

@@ -20,9 +20,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public InstrumentWorkflowManager GetOne(Int32 iD)
         {
-            InstrumentWorkflowManager returnVal = repository.GetInstrumentWorkflowManagerByInstrumentWorkflowManagerID(iD);
-
-            return returnVal;
+            return repository.GetInstrumentWorkflowManagerByInstrumentWorkflowManagerID(iD);
         }
 
         /// <summary>
@@ -47,9 +45,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<InstrumentWorkflowManager> GetAll()
         {
-            List<InstrumentWorkflowManager> returnCollection = repository.GetAllFromInstrumentWorkflowManager();
-
-            return returnCollection;
+            return repository.GetAllFromInstrumentWorkflowManager();
         }
 
         public InstrumentWorkflowManager InsertOne(InstrumentWorkflowManager domainObject)

@@ -22,9 +22,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public InstrumentWorkflowManagerStep GetOne(Int32 iD)
         {
-            InstrumentWorkflowManagerStep returnVal = repository.GetInstrumentWorkflowManagerStepByInstrumentWorkflowManagerStepID(iD);
-
-            return returnVal;
+            return repository.GetInstrumentWorkflowManagerStepByInstrumentWorkflowManagerStepID(iD);
         }
 
         /// <summary>
@@ -49,9 +47,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<InstrumentWorkflowManagerStep> GetAll()
         {
-            List<InstrumentWorkflowManagerStep> returnCollection = repository.GetAllFromInstrumentWorkflowManagerStep();
-
-            return returnCollection;
+            return repository.GetAllFromInstrumentWorkflowManagerStep();
         }
 
         public InstrumentWorkflowManagerStep InsertOne(InstrumentWorkflowManagerStep domainObject)

@@ -49,8 +49,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<DALBusinessEntities.JobStandard> GetAll()
         {
-            List<DALBusinessEntities.JobStandard> JobStandards = repository.GetAllFromJobStandard();
-            return JobStandards;
+            return repository.GetAllFromJobStandard();
         }
 
         public DALBusinessEntities.JobStandard InsertOne(DALBusinessEntities.JobStandard domainObject)

@@ -20,9 +20,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public JobStatusHistory GetOne(Int32 iD)
         {
-            JobStatusHistory returnVal = repository.GetJobStatusHistoryByJobStatusHistoryID(iD);
-
-            return returnVal;
+            return repository.GetJobStatusHistoryByJobStatusHistoryID(iD);
         }
 
         /// <summary>
@@ -47,9 +45,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<JobStatusHistory> GetAll()
         {
-            List<JobStatusHistory> returnCollection = repository.GetAllFromJobStatusHistory();
-
-            return returnCollection;
+            return repository.GetAllFromJobStatusHistory();
         }
 
         /// <summary>
@@ -57,9 +53,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public JobStatusHistory GetJobStatusHistoryByJobStatusHistoryID(long iD)
         {
-            JobStatusHistory returnVal = repository.GetJobStatusHistoryByJobStatusHistoryID(iD);
-
-            return returnVal;
+            return repository.GetJobStatusHistoryByJobStatusHistoryID(iD);
         }
 
         /// <summary>
@@ -67,9 +61,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public JobStatusHistory GetJobStatusHistoryByJobID(long iD)
         {
-            JobStatusHistory returnVal = repository.GetJobStatusHistoryByJobID(iD);
-
-            return returnVal;
+            return repository.GetJobStatusHistoryByJobID(iD);
         }
 
         public JobStatusHistory InsertOne(JobStatusHistory domainObject)

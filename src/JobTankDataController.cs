@@ -54,8 +54,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		/// </summary>
 		public BraveNor.LIMS.DAL.BusinessEntities.JobTank GetOne(Int64 iD)
 		{
-		BraveNor.LIMS.DAL.BusinessEntities.JobTank businessEntity = repository.GetJobTankByJobTankID(iD);
-		return businessEntity;
+		return repository.GetJobTankByJobTankID(iD);
 		}
 		#endregion
 
@@ -89,8 +88,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		#region GetAll
 		public List<BraveNor.LIMS.DAL.BusinessEntities.JobTank> GetAll()
 		{
-		List<BraveNor.LIMS.DAL.BusinessEntities.JobTank> JobTankList = repository.GetAllFromJobTank();
-		return JobTankList;
+		return repository.GetAllFromJobTank();
 
 		}
 		#endregion
@@ -406,9 +404,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
 			XMLbuilder.AppendLine("</JobTanks>");
 
-			List<BraveNor.LIMS.DAL.BusinessEntities.JobTank> returnResults = repository.ProcessManyJobTankXML(XMLbuilder.ToString());
-
-			return returnResults;
+			return repository.ProcessManyJobTankXML(XMLbuilder.ToString());
 		}
 
 		#endregion

@@ -47,8 +47,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		#region GetOne
 		public BraveNor.LIMS.DAL.BusinessEntities.JobTrackingWorkflowDependency GetOne(Int64 iD)
 		{
-		BraveNor.LIMS.DAL.BusinessEntities.JobTrackingWorkflowDependency businessEntity = repository.GetJobTrackingWorkflowDependencyByJobTrackingWorkflowDependencyID(iD);
-		return businessEntity;
+		return repository.GetJobTrackingWorkflowDependencyByJobTrackingWorkflowDependencyID(iD);
 		}
 		#endregion
 
@@ -80,8 +79,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		#region GetAll
 		public List<BraveNor.LIMS.DAL.BusinessEntities.JobTrackingWorkflowDependency> GetAll()
 		{
-		List<BraveNor.LIMS.DAL.BusinessEntities.JobTrackingWorkflowDependency> JobTrackingWorkflowDependencyList = repository.GetAllFromJobTrackingWorkflowDependency();
-		return JobTrackingWorkflowDependencyList;
+		return repository.GetAllFromJobTrackingWorkflowDependency();
 
 		}
 		#endregion
@@ -93,8 +91,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		/// </summary>
 		public List<BraveNor.LIMS.DAL.BusinessEntities.JobTrackingWorkflowDependency> GetManyJobTrackingWorkflowDependenciesByField(string xmlFields, string searchField, string extraParameter = "")
 		{
-		List<BraveNor.LIMS.DAL.BusinessEntities.JobTrackingWorkflowDependency> JobTrackingWorkflowDependencyList = repository.GetManyJobTrackingWorkflowDependenciesByField(xmlFields, searchField, extraParameter);
-		return JobTrackingWorkflowDependencyList;
+		return repository.GetManyJobTrackingWorkflowDependenciesByField(xmlFields, searchField, extraParameter);
 
 		}
 		#endregion
@@ -213,9 +210,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
 			XMLbuilder.AppendLine("</JobTrackingWorkflowDependencys>");
 
-			List<BraveNor.LIMS.DAL.BusinessEntities.JobTrackingWorkflowDependency> returnResults = repository.ProcessManyJobTrackingWorkflowDependencyXML(XMLbuilder.ToString());
-
-			return returnResults;
+			return repository.ProcessManyJobTrackingWorkflowDependencyXML(XMLbuilder.ToString());
 		}
 
 		#endregion

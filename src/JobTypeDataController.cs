@@ -46,8 +46,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<DALBusinessEntities.JobType> GetAll()
         {
-            List<DALBusinessEntities.JobType> jobtypes = repository.GetAllFromJobType();
-            return jobtypes;
+            return repository.GetAllFromJobType();
         }
 
         public DALBusinessEntities.JobType InsertOne(DALBusinessEntities.JobType domainObject)

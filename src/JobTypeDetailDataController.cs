@@ -45,8 +45,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		#region GetOne
 		public BraveNor.LIMS.DAL.BusinessEntities.JobTypeDetail GetOne(int iD)
 		{
-		BraveNor.LIMS.DAL.BusinessEntities.JobTypeDetail businessEntity = repository.GetJobTypeDetailByJobTypeDetailID(iD);
-		return businessEntity;
+		return repository.GetJobTypeDetailByJobTypeDetailID(iD);
 		}
 		#endregion
 
@@ -78,8 +77,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 		#region GetAll
 		public List<BraveNor.LIMS.DAL.BusinessEntities.JobTypeDetail> GetAll()
 		{
-		List<BraveNor.LIMS.DAL.BusinessEntities.JobTypeDetail> JobTypeDetailList = repository.GetAllFromJobTypeDetail();
-		return JobTypeDetailList;
+		return repository.GetAllFromJobTypeDetail();
 
 		}
 		#endregion
@@ -212,9 +210,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
 			XMLbuilder.AppendLine("</JobTypeDetails>");
 
-			List<BraveNor.LIMS.DAL.BusinessEntities.JobTypeDetail> returnResults = repository.ProcessManyJobTypeDetailXML(XMLbuilder.ToString());
-
-			return returnResults;
+			return repository.ProcessManyJobTypeDetailXML(XMLbuilder.ToString());
 		}
 
 		#endregion

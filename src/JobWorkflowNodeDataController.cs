@@ -171,9 +171,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             
             // The repository's argument order differs from the order the values are read here.
             // screenedMass comes first and the name comes last, so keep this order when editing.
-            List<JobWorkflowNode> jobWorkflowNode = repository.GetJobWorkflowNodeSearch(screenedMass, iD, jobID, workflowNodeID, parentWorkflowNodeID, workflowID, sampleType, workflowNodeName);
-
-            return jobWorkflowNode;
+            return repository.GetJobWorkflowNodeSearch(screenedMass, iD, jobID, workflowNodeID, parentWorkflowNodeID, workflowID, sampleType, workflowNodeName);
         }
 
         /// <summary>

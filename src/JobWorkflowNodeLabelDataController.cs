@@ -139,9 +139,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // The argument order must match the repository signature. The only string filter,
             // line1Text, comes last.
-            List<JobWorkflowNodeLabel> jobWorkflowNodeLabel = repository.GetJobWorkflowNodeLabelSearch(jobWorkflowNodelabelID, schemeID, jobWorkflowNodeID, jobID, labelType, locationID, line1Text);
-
-            return jobWorkflowNodeLabel;
+            return repository.GetJobWorkflowNodeLabelSearch(jobWorkflowNodelabelID, schemeID, jobWorkflowNodeID, jobID, labelType, locationID, line1Text);
         }
     }
 }

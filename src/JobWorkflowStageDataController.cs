@@ -127,9 +127,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string stageName = domainObject.SearchStrings[(int)WorkflowStageSearchStrings.StageName];
 
             // The repository takes the stage filters in this order, with stageName last.
-            List<JobWorkflowStage> jobWorkflowStage = repository.GetJobWorkflowStageSearch(iD, workflowID, workflowStageID, jobID, priority, locationID, flags, stageName);
-
-            return jobWorkflowStage;
+            return repository.GetJobWorkflowStageSearch(iD, workflowID, workflowStageID, jobID, priority, locationID, flags, stageName);
         }
     }
 }

@@ -178,8 +178,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("</ProductGrade>");
             }
             sb.AppendLine("</ProductGrades>");
-            var results = repository.ProcessManyProductGradeXML(sb.ToString());
-            return results;
+            return repository.ProcessManyProductGradeXML(sb.ToString());
         }
 
         /// <summary>

@@ -162,8 +162,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("</ReleaseNote>");
             }
             sb.AppendLine("</ReleaseNotes>");
-            var results = repository.ProcessManyReleaseNoteXML(sb.ToString());
-            return results;
+            return repository.ProcessManyReleaseNoteXML(sb.ToString());
         }
 
         /// <summary>

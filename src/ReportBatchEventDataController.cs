@@ -203,8 +203,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 sb.AppendLine("</ReportBatchEvent>");
             }
             sb.AppendLine("</ReportBatchEvents>");
-            var results = repository.ProcessManyReportBatchEventXML(sb.ToString());
-            return results;
+            return repository.ProcessManyReportBatchEventXML(sb.ToString());
         }
 
         /// <summary>

@@ -37,9 +37,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ReportEventOrder GetOne(int ID)
         {
-            ReportEventOrder reporteventorder = repository.GetReportEventOrderByReportEventOrderID(ID);
-
-            return reporteventorder;
+            return repository.GetReportEventOrderByReportEventOrderID(ID);
         }
 
         #endregion
@@ -82,9 +80,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
             // The enum member's name is sent as the column name, so renaming a member of
             // ReportEventOrderGetMany changes which field is matched.
-            List<ReportEventOrder> reporteventorders = repository.GetManyReportEventOrderByIDs(strXMLIDs, FieldName.ToString());
-
-            return reporteventorders;
+            return repository.GetManyReportEventOrderByIDs(strXMLIDs, FieldName.ToString());
         }
         #endregion
 
@@ -92,9 +88,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ReportEventOrder> GetAll()
         {
-            List<ReportEventOrder> allReportEventOrders = repository.GetAllFromReportEventOrder();
-
-            return allReportEventOrders;
+            return repository.GetAllFromReportEventOrder();
         }
         #endregion
 

@@ -32,9 +32,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ReportExportTemplate GetOne(int ID)
         {
-            ReportExportTemplate reportexporttemplate = repository.GetReportExportTemplateByID(ID);
-
-            return reportexporttemplate;
+            return repository.GetReportExportTemplateByID(ID);
         }
 
         #endregion
@@ -62,9 +60,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ReportExportTemplate> GetAll()
         {
-            List<ReportExportTemplate> allReportExportTemplates = repository.GetAllFromReportExportTemplate();
-
-            return allReportExportTemplates;
+            return repository.GetAllFromReportExportTemplate();
         }
         #endregion
 
@@ -146,9 +142,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             if (String.IsNullOrEmpty(strXMLIDs))
                 throw new Exception("You must supply an XML containing job ids for ReportExportTemplate.GetManyByIDS.");
 
-            List<ReportExportTemplate> reportexporttemplates = repository.GetManyReportExportTemplateByIDs(strXMLIDs);
-
-            return reportexporttemplates;
+            return repository.GetManyReportExportTemplateByIDs(strXMLIDs);
         }
 
         #region Search

@@ -32,9 +32,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ReportExportTemplateType GetOne(int ID)
         {
-            ReportExportTemplateType reportexporttemplatetype = repository.GetReportExportTemplateTypeByID(ID);
-
-            return reportexporttemplatetype;
+            return repository.GetReportExportTemplateTypeByID(ID);
         }
 
         #endregion
@@ -63,9 +61,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ReportExportTemplateType> GetAll()
         {
-            List<ReportExportTemplateType> allReportExportTemplateTypes = repository.GetAllFromReportExportTemplateType();
-
-            return allReportExportTemplateTypes;
+            return repository.GetAllFromReportExportTemplateType();
         }
         #endregion
 
@@ -147,9 +143,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             if (String.IsNullOrEmpty(strXMLIDs))
                 throw new Exception("You must supply an XML containing job ids for ReportExportTemplateType.GetManyByIDS.");
 
-            List<ReportExportTemplateType> reportexporttemplatetypes = repository.GetManyReportExportTemplateTypeByIDs(strXMLIDs);
-
-            return reportexporttemplatetypes;
+            return repository.GetManyReportExportTemplateTypeByIDs(strXMLIDs);
         }
 
         #region Search

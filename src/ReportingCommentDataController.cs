@@ -33,9 +33,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public ReportingComment GetOne(long ID)
         {
-            ReportingComment reportingcomment = repository.GetReportingCommentByReportingCommentID(ID);
-
-            return reportingcomment;
+            return repository.GetReportingCommentByReportingCommentID(ID);
         }
 
         #endregion
@@ -71,9 +69,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<ReportingComment> GetAll()
         {
-            List<ReportingComment> allReportingComments = repository.GetAllFromReportingComment();
-
-            return allReportingComments;
+            return repository.GetAllFromReportingComment();
         }
         #endregion
 

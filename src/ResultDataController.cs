@@ -1047,9 +1047,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             }
 
             // A new controller is used here, but it works on the same static repository.
-            List<Result> insertedResults = new ResultDataController().InsertMany(results);
-
-            return insertedResults;
+            return new ResultDataController().InsertMany(results);
         }
 
         /// <summary>

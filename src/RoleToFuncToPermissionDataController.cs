@@ -27,8 +27,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         #region Read
         public RoleToFuncToPermission GetOne(int iD)
         {
-            var result = repository.GetRoleToFuncToPermissionByRoleToFuncToPermissionID(iD);
-            return result;
+            return repository.GetRoleToFuncToPermissionByRoleToFuncToPermissionID(iD);
         }
         /// <summary>
         /// A null list throws, and an empty list returns an empty list. Each id makes one
@@ -49,13 +48,11 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         }
         public List<RoleToFuncToPermission> GetManyByRoleID(int roleID)
         {
-            List<RoleToFuncToPermission> result = repository.GetRoleToFuncToPermissionByRoleID(roleID);
-            return result;
+            return repository.GetRoleToFuncToPermissionByRoleID(roleID);
         }
         public List<RoleToFuncToPermission> GetAll()
         {
-            var result = repository.GetAllFromRoleToFuncToPermission();
-            return result;
+            return repository.GetAllFromRoleToFuncToPermission();
         }
         #endregion
         #region Write

@@ -156,8 +156,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             }
             xmlItems.AppendLine("</SampleBlends>");
             #endregion
-            List<SampleBlend> result = repository.ProcessManySampleBlendXML(xmlItems.ToString());
-            return result;
+            return repository.ProcessManySampleBlendXML(xmlItems.ToString());
         }
 
 

@@ -50,8 +50,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<DALBusinessEntities.SampleConfiguration> GetAll()
         {
-            List<DALBusinessEntities.SampleConfiguration> SampleConfigurations = repository.GetAllFromSampleConfiguration();
-            return SampleConfigurations;
+            return repository.GetAllFromSampleConfiguration();
         }
 
         public DALBusinessEntities.SampleConfiguration InsertOne(DALBusinessEntities.SampleConfiguration domainObject)

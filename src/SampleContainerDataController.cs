@@ -159,8 +159,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             }
             xmlItems.AppendLine("</SampleContainers>");
             #endregion
-            List<SampleContainer> result = repository.ProcessManySampleContainerXML(xmlItems.ToString(), dbTransaction);
-            return result;
+            return repository.ProcessManySampleContainerXML(xmlItems.ToString(), dbTransaction);
         }
 
         /// <summary>

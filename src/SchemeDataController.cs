@@ -30,8 +30,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public Scheme GetOne(int iD)
         {
-            var result = repository.GetSchemeBySchemeID(iD);
-            return result;
+            return repository.GetSchemeBySchemeID(iD);
         }
 
         /// <summary>
@@ -54,8 +53,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<Scheme> GetAll()
         {
-            var result = repository.GetAllFromScheme();
-            return result;
+            return repository.GetAllFromScheme();
         }
 
         /// <summary>
@@ -64,8 +62,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// </summary>
         public List<Scheme> GetManySchemesBySchemeIDs(string schemeIds,  System.Data.Common.DbTransaction dbTransaction = null)
         {
-            var result = repository.GetManySchemesBySchemeIDs(schemeIds, dbTransaction);
-            return result;
+            return repository.GetManySchemesBySchemeIDs(schemeIds, dbTransaction);
         }
 
         #endregion
@@ -284,8 +281,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             bool? Active = (bool?)domainObject.SearchObjects[0];
             int PreformedHeaderID = domainObject.SearchInts[0].Value;
-            var result = repository.GetSchemeByPreformedHeaderIDSearch(PreformedHeaderID, Active, dbTransaction);
-            return result;
+            return repository.GetSchemeByPreformedHeaderIDSearch(PreformedHeaderID, Active, dbTransaction);
         }
         #endregion
 

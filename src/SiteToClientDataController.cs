@@ -50,8 +50,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 
         public List<DALBusinessEntities.SiteToClient> GetAll()
         {
-            List<DALBusinessEntities.SiteToClient> SiteToClients = repository.GetAllFromSiteToClient();
-            return SiteToClients;
+            return repository.GetAllFromSiteToClient();
         }
 
         /// <summary>

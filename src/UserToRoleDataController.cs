@@ -48,8 +48,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             // which only rejects null.
             if (string.IsNullOrWhiteSpace(strID))
                 throw new Exception("You must supply an id for UserToRole.GetOne.");
-            UserToRole returnObj = repository.GetUserToRoleByUserName(divisionID, strID);
-            return returnObj;
+            return repository.GetUserToRoleByUserName(divisionID, strID);
         }
 
         /// <summary>

@@ -198,8 +198,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The ids are passed to the repository as a single string, so the caller must already
             // have them formatted the way that query expects.
-            List<WorkflowNodeCostItem> items = repository.GetManyWorkflowNodeCostItemByWorkflowNodeID(ids);
-            return items;
+            return repository.GetManyWorkflowNodeCostItemByWorkflowNodeID(ids);
         }
         #endregion
 

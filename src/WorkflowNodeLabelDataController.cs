@@ -196,8 +196,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         {
             // The ids are passed as one preformatted string in whatever form the repository query
             // expects.
-            List<WorkflowNodeLabel> items = repository.GetManyWorkflowNodeLabelByWorkflowNodeID(ids);
-            return items;
+            return repository.GetManyWorkflowNodeLabelByWorkflowNodeID(ids);
         }
         #endregion
 
