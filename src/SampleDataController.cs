@@ -712,7 +712,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             long? jobElementID = domainObject.SearchBigInts[1];
             int? statusID = domainObject.SearchInts[0];
             // The category id arrives as int? and is widened to long?, and null stays null.
-            long? sampleCategoryID = domainObject.SearchInts[1] != null ? domainObject.SearchInts[1] : null;
+            long? sampleCategoryID = domainObject.SearchInts[1];
             int? discrepancyStatus = domainObject.SearchInts[2];
             int? weighted = domainObject.SearchInts[3];
             int? sampleStatus = domainObject.SearchInts[4];

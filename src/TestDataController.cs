@@ -705,7 +705,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                         WeightColumn = schemeElement.WeightColumn,
                         AllowNegatives = schemeElement.AllowNegatives,
                         ReportOrder = schemeElement.ReportOrder,
-                        WorksheetOrder = schemeElement.ReportOrder == null ? null : schemeElement.ReportOrder,
+                        WorksheetOrder = schemeElement.ReportOrder,
                         Flags = 0,
                         Entry = entry,
                         FormatedEntry = formatedEntry,
