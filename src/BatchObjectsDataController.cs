@@ -312,9 +312,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             long? batchID = domainObject.SearchBigInts[2];
             long? sampleIDTo = domainObject.SearchBigInts[3];
 
-            // Positional call; the argument order must match the repository signature, with
-            // batchObjectsIDFrom and objectTypeFrom combined by StringOp into one argument.
-            return repository.GetBatchObjectsSearch(batchIDFrom, batchIDTo, batchID, SearchHelper.StringOp(batchObjectsIDFrom, objectTypeFrom), sampleIDTo, objectIDFrom, objectIDTo, batchObjectsIDTo, batchObjectsID, objectTypeTo);
+            // Positional call; the argument order must match the repository signature.
+            return repository.GetBatchObjectsSearch(batchIDFrom, batchIDTo, batchID, objectTypeFrom, sampleIDTo, objectIDFrom, objectIDTo, batchObjectsIDFrom, batchObjectsIDTo, batchObjectsID, objectTypeTo);
         }
     }
 }

@@ -132,9 +132,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string clientStorageRegimeExternalCode  = domainObject.SearchStrings[0];
             string useTypeName = domainObject.SearchStrings[1];
 
-            // The arguments are passed by position: useTypeName comes before useTypeID here. Two
-            // of the values are combined through SearchHelper.StringOp before they are passed in.
-            return repository.GetClientStorageConfigurationSearch(basketID, clientStorageConfigurationID, currentContainerID, sampleID, SearchHelper.StringOp(sampleBatchID, clientStorageRegimeExternalCode), sampleBatchRecordID, sampleStorageRegimeID, useTypeName, useTypeID);
+            // The arguments are passed by position: useTypeName comes before useTypeID here.
+            return repository.GetClientStorageConfigurationSearch(basketID, clientStorageConfigurationID, currentContainerID, sampleID, sampleBatchID, clientStorageRegimeExternalCode, sampleBatchRecordID, sampleStorageRegimeID, useTypeName, useTypeID);
         }
     }
 }

@@ -260,7 +260,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
 			long? schemeID = domainObject.SearchBigInts[1];
 			// The argument order must follow the repository signature exactly, because the values
 			// are bound by position.
-			return repository.GetCrossStandardCalculationTemplateDetailSearch(cSTD_cstdID, schemeID, dependentSchemeElementID, SearchHelper.StringOp(flags, dependentElementSymbol), dependentSchemeElementID_Op, fieldType, fieldType_Op, flags_Op, locationID, equation);
+			return repository.GetCrossStandardCalculationTemplateDetailSearch(cSTD_cstdID, schemeID, dependentSchemeElementID, dependentElementSymbol, dependentSchemeElementID_Op, fieldType, fieldType_Op, flags, flags_Op, locationID, equation);
 		}
 		/// <summary>
 		/// fieldIDs and fieldName are passed through unchanged. Their format is defined by the

@@ -297,9 +297,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string sLastUpdatedBy = domainObject.SearchStrings[8];
             string sActionRequired = domainObject.SearchStrings[9];
             // The argument order must match the repository signature exactly. Each string
-            // criterion is combined with an operator slot through SearchHelper.StringOp before
-            // being passed on.
-            return repository.GetItemSearch(SearchHelper.StringOp(iDefaultStorageItemID, sItemCode), SearchHelper.StringOp(iCreatedByOp, sDescription), bActive, SearchHelper.StringOp(iLastUpdatedByOp, sManufacturer), SearchHelper.StringOp(iBelongsToOp, sDefaultStorageLocation), SearchHelper.StringOp(iRecordIDOp, sBarcode), dDefaultCost, iItemID, iDefaultCurrencyID, iDefaultQuantity, SearchHelper.StringOp(iItemCodeOp, sBelongsTo), iDefaultVendorID, iDefaultUnitID, iThresholdMinQty, SearchHelper.StringOp(iDescriptionOp, sRecordID), bEnableInventory, iThresholdMaxQty, (short?)iLocationID, SearchHelper.StringOp(iTypeOp, sCreatedBy), SearchHelper.StringOp(iSubTypeOp, sLastUpdatedBy), iDivisionID, iFlags, iManufacturerOp, iDefaultStorageLocationOp, sActionRequired);
+            // criterion but the barcode and ActionRequired is combined with its operator slot
+            // through SearchHelper.StringOp before being passed on.
+            return repository.GetItemSearch(SearchHelper.StringOp(iItemCodeOp, sItemCode), SearchHelper.StringOp(iDescriptionOp, sDescription), bActive, SearchHelper.StringOp(iManufacturerOp, sManufacturer), SearchHelper.StringOp(iDefaultStorageLocationOp, sDefaultStorageLocation), sBarcode, dDefaultCost, iItemID, iDefaultCurrencyID, iDefaultQuantity, SearchHelper.StringOp(iBelongsToOp, sBelongsTo), iDefaultVendorID, iDefaultUnitID, iThresholdMinQty, SearchHelper.StringOp(iRecordIDOp, sRecordID), bEnableInventory, iThresholdMaxQty, (short?)iLocationID, SearchHelper.StringOp(iCreatedByOp, sCreatedBy), SearchHelper.StringOp(iLastUpdatedByOp, sLastUpdatedBy), iDivisionID, iFlags, iDefaultStorageItemID, iManufacturerOp, iDefaultStorageLocationOp, sActionRequired);
         }
     }
 }

@@ -157,9 +157,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string name = domainObject.SearchStrings[0];
             string description = domainObject.SearchStrings[1];
             string nameRaw = domainObject.SearchStrings[2];
-            // Each operator is paired with the string at the next array slot, and nameRaw is
-            // passed through without an operator.
-            return repository.GetMasterConfigTypeSearch(masterConfigTypeID, SearchHelper.StringOp(masterConfigTypeIDOp, name), SearchHelper.StringOp(nameOp, description), active, flags, flagsOp, nameRaw);
+            // The name is paired with its operator; description and nameRaw are passed through
+            // without one.
+            return repository.GetMasterConfigTypeSearch(masterConfigTypeID, masterConfigTypeIDOp, SearchHelper.StringOp(nameOp, name), description, active, flags, flagsOp, nameRaw);
         }
 		#endregion Custom Methods
     }

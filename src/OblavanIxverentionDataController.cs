@@ -196,9 +196,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 }
                 else
                 {
-                    // This field is also appended without the replacement applied to the other
-                    // text fields.
-                    sbItem.AppendLine("<SourceSystemResponse>" + item.SourceSystemResponse + "</SourceSystemResponse>");
+                    sbItem.AppendLine("<SourceSystemResponse>" + Global.ReplaceSepciaCharacterXML(item.SourceSystemResponse) + "</SourceSystemResponse>");
                 }
                 sbItem.AppendLine("</OblavanIxverention>");
             }

@@ -4,6 +4,7 @@ using BraveNor.LIMS.DAL.BusinessEntities;
 using BraveNor.LIMS.ServiceObjects;
 using System.Data.SqlClient;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Text;
 using System;
 using System.Globalization;
@@ -119,7 +120,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
         /// Builds one XML batch for all units and hands it to the repository in a single call.
         /// Element names and their order must match what the repository reads.
         /// </summary>
-        public List<ResultAdditionalUnit> ProcessManyResultAdditionalUnitXML(List<ResultAdditionalUnit> items)
+        public List<ResultAdditionalUnit> ProcessManyResultAdditionalUnitXML(List<ResultAdditionalUnit> items, DbTransaction dbTransaction = null)
         {
             StringBuilder xml = new StringBuilder("<ResultAdditionalUnits>");
             foreach (ResultAdditionalUnit resultAdditionalUnit in items)
@@ -213,7 +214,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 xml.AppendLine("</ResultAdditionalUnit>");
             }
             xml.AppendLine("</ResultAdditionalUnits>");
-            return repository.ProcessManyResultAdditionalUnitXML(xml.ToString());
+            return repository.ProcessManyResultAdditionalUnitXML(xml.ToString(), dbTransaction);
         }
 
         /// <summary>

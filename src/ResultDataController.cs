@@ -592,7 +592,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                 {
                     resultHistoryDataController.InsertResultHistoryDeltas(auditID, resultDelta, true, dbTransaction);
                 }
-                repository.UpdateResultXML(sbResult.ToString());
+                repository.UpdateResultXML(sbResult.ToString(), dbTransaction);
             }
             return resultDelta;
         }

@@ -182,10 +182,9 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             string descriptionMatch = domainObject.SearchStrings[1];
             long? beginStorageItemID = domainObject.SearchBigInts[0];
             long? endStorageItemID = domainObject.SearchBigInts[1];
-            // StringOp here pairs disposalMethodIDMatch with descriptions, and descriptionMatch is
-            // passed on as a raw string; the arguments follow GetSampleContainerSearch's parameter
-            // order.
-            return repository.GetSampleContainerSearch(beginStorageItemID, endStorageItemID, containerTypeIDs, SearchHelper.StringOp(disposalMethodIDMatch, descriptions), containerTypeIDMatch, destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, disposalMethodIDs, sampleIDs, sampleIDMatch, descriptionMatch);
+            // descriptionMatch is passed on as a raw string; the arguments follow
+            // GetSampleContainerSearch's parameter order.
+            return repository.GetSampleContainerSearch(beginStorageItemID, endStorageItemID, containerTypeIDs, descriptions, containerTypeIDMatch, destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, disposalMethodIDs, disposalMethodIDMatch, sampleIDs, sampleIDMatch, descriptionMatch);
         }
 
 

@@ -283,15 +283,6 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(sampleMMT.ActionRequired) + "</ActionRequired>");
                 }
 
-                if (string.IsNullOrEmpty(sampleMMT.ActionRequired))
-                {
-                    sb.AppendLine("<ActionRequired></ActionRequired>");
-                }
-                else
-                {
-                    sb.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(sampleMMT.SampleComment) + "</ActionRequired>");
-                }
-
                 // Whitespace-only comments are written as empty elements, so a value of "   " is
                 // sent as empty.
                 if (string.IsNullOrWhiteSpace(sampleMMT.SampleComment))

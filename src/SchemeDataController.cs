@@ -195,7 +195,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     schemeXML.AppendLine("<ActionRequired></ActionRequired>");
                 else
                     schemeXML.AppendLine("<ActionRequired>" + Global.ReplaceSepciaCharacterXML(item.ActionRequired) + "</ActionRequired>");
-                schemeXML.AppendLine("<ExternalSystemID>" + Global.ReplaceSepciaCharacterXML(item.ReportedName) + "</ExternalSystemID>");
+                schemeXML.AppendLine("<ExternalSystemID>" + Global.ReplaceSepciaCharacterXML(item.ExternalSystemID) + "</ExternalSystemID>");
 
                 schemeXML.AppendLine("</Scheme>");
             }

@@ -520,9 +520,8 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
                     if (resultAdditionalUnits.Count > 0)
                     {
                         // Scheme units and additional limits are sent together in one call. Each
-                        // item is still told apart by bit 8 in its Flags. This call is not given
-                        // dbTransaction.
-                        new ResultAdditionalUnitDataController().ProcessManyResultAdditionalUnitXML(resultAdditionalUnits);
+                        // item is still told apart by bit 8 in its Flags.
+                        new ResultAdditionalUnitDataController().ProcessManyResultAdditionalUnitXML(resultAdditionalUnits, dbTransaction);
                     }
 
                 }

@@ -102,9 +102,7 @@ namespace BraveNor.LIMS.DAL.BusinessLogic
             int? locationRow_Op = domainObject.SearchInts[3];
             string locationDesc = domainObject.SearchStrings[0];
             string locationDesc_Op = domainObject.SearchStrings[1];
-            // yardLocationId_Op is combined with locationDesc through StringOp rather than passed
-            // beside yardLocationId.
-            return repository.GetYardLocationSearch(activeStatusId, yardLocationId, SearchHelper.StringOp(yardLocationId_Op, locationDesc), locationRow, locationRow_Op, locationDesc_Op);
+            return repository.GetYardLocationSearch(activeStatusId, yardLocationId, yardLocationId_Op, locationDesc, locationRow, locationRow_Op, locationDesc_Op);
         }
     }
 }

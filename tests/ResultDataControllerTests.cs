@@ -184,6 +184,22 @@ namespace BraveNor.LIMS.DAL.Tests
         }
 
         [Fact]
+        public void UpdateManyXmlInTheCallersTransactionRollsBackWithIt()
+        {
+            var seeded = Seed();
+            seeded[0].Entry = 4m;
+
+            Assert.Throws<InvalidOperationException>(() => DatabaseTransactionDataController.Execute<string>(null, (data, transaction) =>
+            {
+                results.UpdateManyXML(new List<Result> { seeded[0] }, "Job", 1, "f.csv", 77, dbTransaction: transaction);
+                throw new InvalidOperationException("roll back");
+            }));
+
+            Assert.Equal(1.5m, results.GetOne(seeded[0].ResultID).Entry);
+            Assert.Empty(new ResultHistoryDataController().GetAll());
+        }
+
+        [Fact]
         public void UpdateResultXmlBalanceSetsEntryFlagsAndStamp()
         {
             var seeded = Seed();

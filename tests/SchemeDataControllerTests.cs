@@ -31,6 +31,14 @@ namespace BraveNor.LIMS.DAL.Tests
         }
 
         [Fact]
+        public void ProcessManyXmlKeepsTheExternalSystemIdApartFromTheReportedName()
+        {
+            schemes.ProcessManySchemeXML(new List<Scheme> { new Scheme { SchemeID = -1, SchemeName = "New", ReportedName = "Shown", ExternalSystemID = "EXT-7" } });
+
+            Assert.Equal("EXT-7", schemes.GetOne(4).ExternalSystemID);
+        }
+
+        [Fact]
         public void PreformedHeaderSearchGivesTheHeadersSchemesByActive()
         {
             new PreformaDetailSchemeElementDataController().InsertMany(new List<PreformaDetailSchemeElement>

@@ -127,6 +127,21 @@ namespace BraveNor.LIMS.DAL.Tests
         }
 
         [Fact]
+        public void InsertTestsAndResultsInTheCallersTransactionRollsBackWithIt()
+        {
+            SeedSuite();
+
+            Assert.Throws<InvalidOperationException>(() => DatabaseTransactionDataController.Execute<List<Test>>(null, (data, transaction) =>
+            {
+                tests.InsertTestsAndResults(new List<Test> { new Test { JobID = 1, SampleID = 10, SuiteID = 7 } }, dbTransaction: transaction);
+                throw new InvalidOperationException("roll back");
+            }));
+
+            Assert.Empty(tests.GetAll());
+            Assert.Empty(new ResultAdditionalUnitDataController().GetAll());
+        }
+
+        [Fact]
         public void CreateTestsAndResultsCreatesTheSuitesResults()
         {
             SeedSuite();

@@ -13,6 +13,7 @@ namespace BraveNor.LIMS.DAL.BusinessEntities
         public string DigestCode { get; set; }
         public decimal? ETV { get; set; }
         public string ETVUnit { get; set; }
+        public string ExternalSystemID { get; set; }
         public int? Flags { get; set; }
         public decimal? HTV { get; set; }
         public string HTVUnit { get; set; }

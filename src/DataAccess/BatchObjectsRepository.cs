@@ -24,9 +24,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return GetOne(batchObjectsID);
         }
 
-        public List<BatchObjects> GetBatchObjectsSearch(long? batchIDFrom, long? batchIDTo, long? batchID, string objectTypeFrom, long? sampleIDTo, int? objectIDFrom, int? objectIDTo, int? batchObjectsIDTo, int? batchObjectsID, string objectTypeTo)
+        public List<BatchObjects> GetBatchObjectsSearch(long? batchIDFrom, long? batchIDTo, long? batchID, string objectTypeFrom, long? sampleIDTo, int? objectIDFrom, int? objectIDTo, int? batchObjectsIDFrom, int? batchObjectsIDTo, int? batchObjectsID, string objectTypeTo)
         {
-            return Search(new { batchIDFrom, batchIDTo, batchID, objectTypeFrom, sampleIDTo, objectIDFrom, objectIDTo, batchObjectsIDTo, batchObjectsID, objectTypeTo });
+            return Search(new { batchIDFrom, batchIDTo, batchID, objectTypeFrom, sampleIDTo, objectIDFrom, objectIDTo, batchObjectsIDFrom, batchObjectsIDTo, batchObjectsID, objectTypeTo });
         }
 
         public List<BatchObjects> ProcessManyBatchObjectsXML(string xml)

@@ -23,9 +23,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// clientStorageConfigurationID filters; the other names name no column of
         /// ClientStorageRegime, so they filter nothing.
         /// </summary>
-        public List<ClientStorageRegime> GetClientStorageConfigurationSearch(int? basketID, int? clientStorageConfigurationID, int? currentContainerID, int? sampleID, string clientStorageRegimeExternalCode, int? sampleBatchRecordID, int? sampleStorageRegimeID, string useTypeName, int? useTypeID)
+        public List<ClientStorageRegime> GetClientStorageConfigurationSearch(int? basketID, int? clientStorageConfigurationID, int? currentContainerID, int? sampleID, int? sampleBatchID, string clientStorageRegimeExternalCode, int? sampleBatchRecordID, int? sampleStorageRegimeID, string useTypeName, int? useTypeID)
         {
-            return Search(new { basketID, clientStorageConfigurationID, currentContainerID, sampleID, clientStorageRegimeExternalCode, sampleBatchRecordID, sampleStorageRegimeID, useTypeName, useTypeID });
+            return Search(new { basketID, clientStorageConfigurationID, currentContainerID, sampleID, sampleBatchID, clientStorageRegimeExternalCode, sampleBatchRecordID, sampleStorageRegimeID, useTypeName, useTypeID });
         }
     }
 }

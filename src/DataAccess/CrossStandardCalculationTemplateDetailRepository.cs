@@ -20,11 +20,11 @@ namespace BraveNor.LIMS.DAL.DataAccess
         }
 
         /// <summary>
-        /// cSTD_cstdID, fieldType and fieldType_Op name no column of CrossStandardCalculationTemplateDetail, so they filter nothing; flagsOp has no flags value to apply to.
+        /// cSTD_cstdID, fieldType and fieldType_Op name no column of CrossStandardCalculationTemplateDetail, so they filter nothing.
         /// </summary>
-        public List<CrossStandardCalculationTemplateDetail> GetCrossStandardCalculationTemplateDetailSearch(long? cSTD_cstdID, long? schemeID, int? dependentSchemeElementID, string dependentElementSymbol, int? dependentSchemeElementIDOp, int? fieldType, int? fieldType_Op, int? flagsOp, int? locationID, string equation)
+        public List<CrossStandardCalculationTemplateDetail> GetCrossStandardCalculationTemplateDetailSearch(long? cSTD_cstdID, long? schemeID, int? dependentSchemeElementID, string dependentElementSymbol, int? dependentSchemeElementIDOp, int? fieldType, int? fieldType_Op, int? flags, int? flagsOp, int? locationID, string equation)
         {
-            return Search(new { cSTD_cstdID, schemeID, dependentSchemeElementID, dependentElementSymbol, dependentSchemeElementIDOp, fieldType, fieldType_Op, flagsOp, locationID, equation });
+            return Search(new { cSTD_cstdID, schemeID, dependentSchemeElementID, dependentElementSymbol, dependentSchemeElementIDOp, fieldType, fieldType_Op, flags, flagsOp, locationID, equation });
         }
 
         public List<CrossStandardCalculationTemplateDetail> GetManyCrossStandardCalculationTemplateDetailsByFieldIDs(string xmlFields, string searchField)

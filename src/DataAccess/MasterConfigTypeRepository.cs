@@ -22,9 +22,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// nameRaw name no column of MasterConfigType, so they filter nothing.
         /// </summary>
-        public List<MasterConfigType> GetMasterConfigTypeSearch(int? masterConfigTypeID, string name, string description, bool? active, int? flags, int? flagsOp, string nameRaw)
+        public List<MasterConfigType> GetMasterConfigTypeSearch(int? masterConfigTypeID, int? masterConfigTypeIDOp, string name, string description, bool? active, int? flags, int? flagsOp, string nameRaw)
         {
-            return Search(new { masterConfigTypeID, name, description, active, flags, flagsOp, nameRaw });
+            return Search(new { masterConfigTypeID, masterConfigTypeIDOp, name, description, active, flags, flagsOp, nameRaw });
         }
 
         public List<MasterConfigType> ProcessManyMasterConfigTypeXML(string xml)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data.Common;
 using BraveNor.LIMS.DAL.BusinessEntities;
 
 namespace BraveNor.LIMS.DAL.DataAccess
@@ -32,9 +33,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
             return Search(new { resultAdditionalUnitID, resultID, entry, formatedEntry, unitID, displayFormat, minDL, minDLDisplay, maxDL, maxDLDisplay, searchType, active, searchType8, searchType9, searchOption7 });
         }
 
-        public List<ResultAdditionalUnit> ProcessManyResultAdditionalUnitXML(string xml)
+        public List<ResultAdditionalUnit> ProcessManyResultAdditionalUnitXML(string xml, DbTransaction dbTransaction = null)
         {
-            return ProcessXML(xml);
+            return ProcessXML(xml, dbTransaction);
         }
     }
 }

@@ -28,9 +28,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, descriptionMatch name no column of SampleContainer, so they filter nothing.
         /// </summary>
-        public List<SampleContainer> GetSampleContainerSearch(long? beginStorageItemID, long? endStorageItemID, int? containerTypeIDs, string descriptions, int? containerTypeIDMatch, int? destinationLocationIDs, int? destinationLocationIDMatch, bool? isNotDeleted, int? disposalMethodIDs, int? sampleIDs, int? sampleIDMatch, string descriptionMatch)
+        public List<SampleContainer> GetSampleContainerSearch(long? beginStorageItemID, long? endStorageItemID, int? containerTypeIDs, string descriptions, int? containerTypeIDMatch, int? destinationLocationIDs, int? destinationLocationIDMatch, bool? isNotDeleted, int? disposalMethodIDs, int? disposalMethodIDMatch, int? sampleIDs, int? sampleIDMatch, string descriptionMatch)
         {
-            return Search(new { StorageItemIDFrom = beginStorageItemID, StorageItemIDTo = endStorageItemID, ContainerTypeID = containerTypeIDs, Description = descriptions, ContainerTypeIDOp = containerTypeIDMatch, destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, disposalMethodIDs, SampleID = sampleIDs, SampleIDOp = sampleIDMatch, descriptionMatch });
+            return Search(new { StorageItemIDFrom = beginStorageItemID, StorageItemIDTo = endStorageItemID, ContainerTypeID = containerTypeIDs, Description = descriptions, ContainerTypeIDOp = containerTypeIDMatch, destinationLocationIDs, destinationLocationIDMatch, isNotDeleted, DisposalMethodID = disposalMethodIDs, DisposalMethodIDOp = disposalMethodIDMatch, SampleID = sampleIDs, SampleIDOp = sampleIDMatch, descriptionMatch });
         }
 
         public List<SampleContainer> ProcessManySampleContainerXML(string xml, DbTransaction dbTransaction = null)

@@ -22,9 +22,9 @@ namespace BraveNor.LIMS.DAL.DataAccess
         /// <summary>
         /// activeStatusId, locationDesc, locationRow, locationRow_Op, locationDesc_Op name no column of YardLocation, so they filter nothing.
         /// </summary>
-        public List<YardLocation> GetYardLocationSearch(bool? activeStatusId, int? yardLocationId, string locationDesc, int? locationRow, int? locationRow_Op, string locationDesc_Op)
+        public List<YardLocation> GetYardLocationSearch(bool? activeStatusId, int? yardLocationId, int? yardLocationId_Op, string locationDesc, int? locationRow, int? locationRow_Op, string locationDesc_Op)
         {
-            return Search(new { activeStatusId, yardLocationId, locationDesc, locationRow, locationRow_Op, locationDesc_Op });
+            return Search(new { activeStatusId, yardLocationId, YardLocationIDOp = yardLocationId_Op, locationDesc, locationRow, locationRow_Op, locationDesc_Op });
         }
     }
 }
